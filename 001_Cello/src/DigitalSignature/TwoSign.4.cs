@@ -14,7 +14,7 @@ namespace Cello.DigitalSignature
 
     #endregion
 
-    public class TwoSign : Base
+    public partial class TwoSign : Base
     {
         /// <summary>
         ///     moves the signature fields of the document to its last page.

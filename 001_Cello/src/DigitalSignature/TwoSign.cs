@@ -16,7 +16,7 @@ namespace Cello.DigitalSignature
     /// to errorList, so check it after each awaited call. Call Auth first, then AddPackage, then
     /// UploadDocument or DownloadDocument.
     /// </summary>
-    public class TwoSign : Base
+    public partial class TwoSign : Base
     {
         #region attribute
         private readonly string client_secret = "YOUR_CLIENT_SECRET";

@@ -1,0 +1,21 @@
+#!/usr/bin/env bash
+# Builds the solution and runs every test under Mono; prints "N passed, N failed".
+set -euo pipefail
+cd "$(dirname "$0")/.."
+export MONO_IOMAP=all
+dotnet build Cello.sln -c Debug -v q -nologo
+# The database tests need PostgreSQL and the SQL Server stand-in (001_Cello/db/start.sh).
+if [ -x 001_Cello/db/start.sh ]; then 001_Cello/db/start.sh; fi
+out=tests/Cello.Tests/bin/Debug/net48
+runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+set +e
+timeout 1200 xvfb-run -a mono "$runner" "$out/Cello.Tests.dll" -xml /tmp/cello-tests.xml -noshadow
+rc=$?
+set -e
+python3 - <<'PY'
+import xml.etree.ElementTree as ET
+a = ET.parse('/tmp/cello-tests.xml').getroot().find('assembly')
+total, failed = int(a.get('total')), int(a.get('failed')) + int(a.get('errors', 0))
+print('%d passed, %d failed' % (int(a.get('passed')), failed))
+PY
+exit $rc

@@ -25,7 +25,7 @@ namespace Cello
 					// Items not marked IsUsed are left out of the key.
 					if (!d.GetFieldAsBool(i, "IsUsed")) continue;
 
-					Panel colourBox = new Panel { Size = new Size(15, 15), BackColor = d.GetFieldAsColor(i, "Colour"), BorderStyle = BorderStyle.FixedSingle };
+					Panel colourBox = new Panel { Size = new Size(15, 15), BackColor = d.GetFieldAsColor(i, "Colour"), BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
 					Label itemName = new Label { Text = d.GetFieldAsString(i, "Name"), TextAlign = ContentAlignment.MiddleLeft, AutoSize = false, Width = 170 };
 					// The swatch and its name are added as a pair, so the flow panel places each
 					// colour next to its label; with a 214 wide panel, the 15 swatch and 170 label

@@ -1,0 +1,1470 @@
+-- One function per stored procedure, written from its callers.
+
+CREATE OR REPLACE FUNCTION "accountsdatabaselink_add"("description" text DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "accountsdatabaselink" ("description") VALUES ("accountsdatabaselink_add"."description") RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "accountsdatabaselink_doesnamealreadyexit"("id" integer DEFAULT NULL, "name" text DEFAULT NULL, "result" boolean DEFAULT NULL) RETURNS TABLE("Result" boolean) LANGUAGE sql AS $$
+SELECT EXISTS (SELECT 1 FROM "accountsdatabaselink" WHERE "id" = "accountsdatabaselink_doesnamealreadyexit"."id");
+$$;
+
+CREATE OR REPLACE FUNCTION "accountsdatabaselink_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "AccountsDatabaseLink" LANGUAGE sql AS $$
+SELECT * FROM "AccountsDatabaseLink" WHERE "ID" = "accountsdatabaselink_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "accountsdatabaselink_list"() RETURNS SETOF "AccountsDatabaseLink" LANGUAGE sql AS $$
+SELECT * FROM "AccountsDatabaseLink";
+$$;
+
+CREATE OR REPLACE FUNCTION "accountsdatabaselink_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "accountsdatabaselink" WHERE "id" = "accountsdatabaselink_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "accountsdatabaselink_updatebyid"("id" integer DEFAULT NULL, "companyniref" text DEFAULT NULL, "companypayeref" text DEFAULT NULL, "companyno" text DEFAULT NULL, "databasename" text DEFAULT NULL, "payrolldatabasename" text DEFAULT NULL, "description" text DEFAULT NULL, "invoicelayout" text DEFAULT NULL, "payrollpaymentcode" text DEFAULT NULL, "adminfeecode" text DEFAULT NULL, "admincostscode" text DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "accountsdatabaselink" SET "companyniref" = "accountsdatabaselink_updatebyid"."companyniref", "companypayeref" = "accountsdatabaselink_updatebyid"."companypayeref", "companyno" = "accountsdatabaselink_updatebyid"."companyno", "databasename" = "accountsdatabaselink_updatebyid"."databasename", "payrolldatabasename" = "accountsdatabaselink_updatebyid"."payrolldatabasename", "description" = "accountsdatabaselink_updatebyid"."description", "invoicelayout" = "accountsdatabaselink_updatebyid"."invoicelayout", "payrollpaymentcode" = "accountsdatabaselink_updatebyid"."payrollpaymentcode", "adminfeecode" = "accountsdatabaselink_updatebyid"."adminfeecode", "admincostscode" = "accountsdatabaselink_updatebyid"."admincostscode" WHERE "id" = "accountsdatabaselink_updatebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "address_add"("id" integer DEFAULT NULL, "details" text DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "address" ("details") VALUES ("address_add"."details") RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "address_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "Address" LANGUAGE sql AS $$
+SELECT * FROM "Address" WHERE "ID" = "address_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "address_list"("agencyid" integer DEFAULT NULL) RETURNS SETOF "Address" LANGUAGE sql AS $$
+SELECT * FROM "Address";
+$$;
+
+CREATE OR REPLACE FUNCTION "address_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "address" WHERE "id" = "address_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "address_updatebyid"("id" integer DEFAULT NULL, "typeid" integer DEFAULT NULL, "reference" text DEFAULT NULL, "details" text DEFAULT NULL, "town" text DEFAULT NULL, "county" text DEFAULT NULL, "postcode" text DEFAULT NULL, "country" text DEFAULT NULL, "email" text DEFAULT NULL, "cc1email" text DEFAULT NULL, "cc2email" text DEFAULT NULL, "telephone" text DEFAULT NULL, "fax" text DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "address" SET "typeid" = "address_updatebyid"."typeid", "reference" = "address_updatebyid"."reference", "details" = "address_updatebyid"."details", "town" = "address_updatebyid"."town", "county" = "address_updatebyid"."county", "postcode" = "address_updatebyid"."postcode", "country" = "address_updatebyid"."country", "email" = "address_updatebyid"."email", "cc1email" = "address_updatebyid"."cc1email", "cc2email" = "address_updatebyid"."cc2email", "telephone" = "address_updatebyid"."telephone", "fax" = "address_updatebyid"."fax" WHERE "id" = "address_updatebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "admincost_add"("agencyid" integer DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "admincost" ("agencyid") VALUES ("admincost_add"."agencyid") RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "admincost_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "AdminCost" LANGUAGE sql AS $$
+SELECT * FROM "AdminCost" WHERE "ID" = "admincost_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "admincost_list"("agencyid" integer DEFAULT NULL, "agencyinvoiceid" integer DEFAULT NULL) RETURNS SETOF "AdminCost" LANGUAGE sql AS $$
+SELECT * FROM "AdminCost" WHERE ("admincost_list"."agencyid" IS NULL OR "admincost_list"."agencyid" <= 0 OR "AgencyID" = "admincost_list"."agencyid") AND ("admincost_list"."agencyinvoiceid" IS NULL OR "admincost_list"."agencyinvoiceid" <= 0 OR "AgencyInvoiceID" = "admincost_list"."agencyinvoiceid");
+$$;
+
+CREATE OR REPLACE FUNCTION "admincost_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "admincost" WHERE "id" = "admincost_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "admincost_updatebyid"("id" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "agencyinvoiceid" integer DEFAULT NULL, "batchcodeid" integer DEFAULT NULL, "description" text DEFAULT NULL, "notes" text DEFAULT NULL, "value" numeric DEFAULT NULL, "units" numeric DEFAULT NULL, "save" boolean DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "admincost" SET "agencyid" = "admincost_updatebyid"."agencyid", "agencyinvoiceid" = "admincost_updatebyid"."agencyinvoiceid", "batchcodeid" = "admincost_updatebyid"."batchcodeid", "description" = "admincost_updatebyid"."description", "notes" = "admincost_updatebyid"."notes", "value" = "admincost_updatebyid"."value", "units" = "admincost_updatebyid"."units", "save" = "admincost_updatebyid"."save" WHERE "id" = "admincost_updatebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "agencycontactlink_add"("contactid" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "agencycontactlink" ("contactid", "agencyid") VALUES ("agencycontactlink_add"."contactid", "agencycontactlink_add"."agencyid") RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "agencycontactlink_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "AgencyContactLink" LANGUAGE sql AS $$
+SELECT * FROM "AgencyContactLink" WHERE "ID" = "agencycontactlink_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "agencycontactlink_iscontactinagency"("contactid" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "result" boolean DEFAULT NULL) RETURNS TABLE("Result" boolean) LANGUAGE sql AS $$
+SELECT EXISTS (SELECT 1 FROM "contact");
+$$;
+
+CREATE OR REPLACE FUNCTION "agencycontactlink_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "agencycontactlink" WHERE "id" = "agencycontactlink_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "agencydigitalsignaturedocument_list"("agencyid" integer DEFAULT NULL) RETURNS SETOF "AgencyDigitalSignatureDocument" LANGUAGE sql AS $$
+SELECT * FROM "AgencyDigitalSignatureDocument" WHERE ("agencydigitalsignaturedocument_list"."agencyid" IS NULL OR "agencydigitalsignaturedocument_list"."agencyid" <= 0 OR "AgencyID" = "agencydigitalsignaturedocument_list"."agencyid");
+$$;
+
+CREATE OR REPLACE FUNCTION "agencydigitalsignaturedocument_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "agencydigitalsignaturedocument" WHERE "id" = "agencydigitalsignaturedocument_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "agencydigitalsignaturerole_list"("agencyid" integer DEFAULT NULL) RETURNS SETOF "AgencyDigitalSignatureRole" LANGUAGE sql AS $$
+SELECT * FROM "AgencyDigitalSignatureRole" WHERE ("agencydigitalsignaturerole_list"."agencyid" IS NULL OR "agencydigitalsignaturerole_list"."agencyid" <= 0 OR "AgencyID" = "agencydigitalsignaturerole_list"."agencyid");
+$$;
+
+CREATE OR REPLACE FUNCTION "agencydigitalsignaturerole_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "agencydigitalsignaturerole" WHERE "id" = "agencydigitalsignaturerole_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "agencyinvoiceitem_add"("agencyinvoiceid" integer DEFAULT NULL, "contractorid" integer DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "agencyinvoiceitem" ("agencyinvoiceid", "contractorid") VALUES ("agencyinvoiceitem_add"."agencyinvoiceid", "agencyinvoiceitem_add"."contractorid") RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "agencyinvoiceitem_getidbycontractorpayment"("id" integer DEFAULT NULL, "contractorpaymentid" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+SELECT "id"::integer FROM "contractorpayment" LIMIT 1;
+$$;
+
+CREATE OR REPLACE FUNCTION "agencyinvoice_add"("reference" text DEFAULT NULL, "agencyid" integer DEFAULT NULL, "invoicetypeid" integer DEFAULT NULL, "issueddate" timestamp DEFAULT NULL, "detailed" text DEFAULT NULL, "invoiceaddress" text DEFAULT NULL, "currencyid" integer DEFAULT NULL, "debtordays" text DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "agencyinvoice" ("reference", "agencyid", "invoicetypeid", "issueddate", "detailed", "invoiceaddress", "currencyid", "debtordays") VALUES ("agencyinvoice_add"."reference", "agencyinvoice_add"."agencyid", "agencyinvoice_add"."invoicetypeid", "agencyinvoice_add"."issueddate", "agencyinvoice_add"."detailed", "agencyinvoice_add"."invoiceaddress", "agencyinvoice_add"."currencyid", "agencyinvoice_add"."debtordays") RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "agencyinvoice_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "AgencyInvoice" LANGUAGE sql AS $$
+SELECT * FROM "AgencyInvoice" WHERE "ID" = "agencyinvoice_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "agencyinvoice_getcontractbyid"("agencyinvoiceid" integer DEFAULT NULL) RETURNS SETOF "Contract" LANGUAGE sql AS $$
+SELECT * FROM "Contract";
+$$;
+
+CREATE OR REPLACE FUNCTION "agencyinvoice_getcostbyid"("id" integer DEFAULT NULL, "cost" numeric DEFAULT NULL) RETURNS TABLE("Cost" numeric) LANGUAGE sql AS $$
+SELECT "cost"::numeric FROM "agencyinvoice" WHERE "id" = "agencyinvoice_getcostbyid"."id" LIMIT 1;
+$$;
+
+CREATE OR REPLACE FUNCTION "agencyinvoice_getinvoicelayout"("agencyinvoiceid" integer DEFAULT NULL) RETURNS SETOF "AgencyInvoice" LANGUAGE sql AS $$
+SELECT * FROM "AgencyInvoice" WHERE ("agencyinvoice_getinvoicelayout"."agencyinvoiceid" IS NULL OR "agencyinvoice_getinvoicelayout"."agencyinvoiceid" <= 0 OR "AgencyInvoiceID" = "agencyinvoice_getinvoicelayout"."agencyinvoiceid");
+$$;
+
+CREATE OR REPLACE FUNCTION "agencyinvoice_gettotalcountforcontractor"("contractorid" integer DEFAULT NULL, "result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
+SELECT count(*)::integer FROM "contractor" WHERE ("agencyinvoice_gettotalcountforcontractor"."contractorid" IS NULL OR "agencyinvoice_gettotalcountforcontractor"."contractorid" <= 0 OR "contractorid" = "agencyinvoice_gettotalcountforcontractor"."contractorid");
+$$;
+
+CREATE OR REPLACE FUNCTION "agencyinvoice_list"("agencypaymentid" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "status" integer DEFAULT NULL) RETURNS SETOF "AgencyInvoice" LANGUAGE sql AS $$
+SELECT * FROM "AgencyInvoice" WHERE ("agencyinvoice_list"."agencyid" IS NULL OR "agencyinvoice_list"."agencyid" <= 0 OR "AgencyID" = "agencyinvoice_list"."agencyid");
+$$;
+
+CREATE OR REPLACE FUNCTION "agencyinvoice_listallocation"("agencyinvoiceid" integer DEFAULT NULL) RETURNS SETOF "AgencyInvoice" LANGUAGE sql AS $$
+SELECT * FROM "AgencyInvoice" WHERE ("agencyinvoice_listallocation"."agencyinvoiceid" IS NULL OR "agencyinvoice_listallocation"."agencyinvoiceid" <= 0 OR "AgencyInvoiceID" = "agencyinvoice_listallocation"."agencyinvoiceid");
+$$;
+
+CREATE OR REPLACE FUNCTION "agencyinvoice_listtimesheetsbyid"("agencyinvoiceid" integer DEFAULT NULL, "isproforma" boolean DEFAULT NULL) RETURNS SETOF "Timesheet" LANGUAGE sql AS $$
+SELECT * FROM "Timesheet";
+$$;
+
+CREATE OR REPLACE FUNCTION "agencyinvoice_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "agencyinvoice" WHERE "id" = "agencyinvoice_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "agencyinvoice_setcontractorpayment"("id" integer DEFAULT NULL, "contractorpaymentid" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "agencyinvoice" SET "contractorpaymentid" = "agencyinvoice_setcontractorpayment"."contractorpaymentid" WHERE "id" = "agencyinvoice_setcontractorpayment"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "agencyinvoice_setfullyallocatedflag"("id" integer DEFAULT NULL, "isfullyallocated" boolean DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "agencyinvoice" SET "isfullyallocated" = "agencyinvoice_setfullyallocatedflag"."isfullyallocated" WHERE "id" = "agencyinvoice_setfullyallocatedflag"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "agencyinvoice_setpaymentscreatedflag"("id" integer DEFAULT NULL, "ispaymentscreated" boolean DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "agencyinvoice" SET "ispaymentscreated" = "agencyinvoice_setpaymentscreatedflag"."ispaymentscreated" WHERE "id" = "agencyinvoice_setpaymentscreatedflag"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "agencyinvoice_setpostedflag"("id" integer DEFAULT NULL, "isposted" boolean DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "agencyinvoice" SET "isposted" = "agencyinvoice_setpostedflag"."isposted" WHERE "id" = "agencyinvoice_setpostedflag"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "agencylink_list"("agencyid" integer DEFAULT NULL) RETURNS SETOF "AgencyLink" LANGUAGE sql AS $$
+SELECT * FROM "AgencyLink";
+$$;
+
+CREATE OR REPLACE FUNCTION "agencypaymentallocation_add"("id" integer DEFAULT NULL, "agencypaymentid" integer DEFAULT NULL, "agencyinvoiceid" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "agencypaymentallocation" ("agencypaymentid", "agencyinvoiceid") VALUES ("agencypaymentallocation_add"."agencypaymentid", "agencypaymentallocation_add"."agencyinvoiceid") RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "agencypaymentallocation_getamountbyinvoiceid"("agencyinvoiceid" integer DEFAULT NULL, "amount" numeric DEFAULT NULL) RETURNS TABLE("Amount" numeric) LANGUAGE sql AS $$
+SELECT "amount"::numeric FROM "agencypaymentallocation" WHERE "agencyinvoiceid" = "agencypaymentallocation_getamountbyinvoiceid"."agencyinvoiceid" LIMIT 1;
+$$;
+
+CREATE OR REPLACE FUNCTION "agencypaymentallocation_getamountbypaymentid"("agencypaymentid" integer DEFAULT NULL, "amount" numeric DEFAULT NULL) RETURNS TABLE("Amount" numeric) LANGUAGE sql AS $$
+SELECT "amount"::numeric FROM "agencypaymentallocation" WHERE "agencypaymentid" = "agencypaymentallocation_getamountbypaymentid"."agencypaymentid" LIMIT 1;
+$$;
+
+CREATE OR REPLACE FUNCTION "agencypaymentallocation_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "AgencyPaymentAllocation" LANGUAGE sql AS $$
+SELECT * FROM "AgencyPaymentAllocation" WHERE "ID" = "agencypaymentallocation_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "agencypaymentallocation_getitemsbypaymentid"("agencypaymentid" integer DEFAULT NULL) RETURNS SETOF "AgencyPaymentAllocation" LANGUAGE sql AS $$
+SELECT * FROM "AgencyPaymentAllocation" WHERE ("agencypaymentallocation_getitemsbypaymentid"."agencypaymentid" IS NULL OR "agencypaymentallocation_getitemsbypaymentid"."agencypaymentid" <= 0 OR "AgencyPaymentID" = "agencypaymentallocation_getitemsbypaymentid"."agencypaymentid");
+$$;
+
+CREATE OR REPLACE FUNCTION "agencypaymentallocation_listbypaymentid"("agencypaymentid" integer DEFAULT NULL) RETURNS SETOF "AgencyPaymentAllocation" LANGUAGE sql AS $$
+SELECT * FROM "AgencyPaymentAllocation" WHERE ("agencypaymentallocation_listbypaymentid"."agencypaymentid" IS NULL OR "agencypaymentallocation_listbypaymentid"."agencypaymentid" <= 0 OR "AgencyPaymentID" = "agencypaymentallocation_listbypaymentid"."agencypaymentid");
+$$;
+
+CREATE OR REPLACE FUNCTION "agencypaymentallocation_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "agencypaymentallocation" WHERE "id" = "agencypaymentallocation_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "agencypaymentallocation_updatebyid"("id" integer DEFAULT NULL, "amount" numeric DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "agencypaymentallocation" SET "amount" = "agencypaymentallocation_updatebyid"."amount" WHERE "id" = "agencypaymentallocation_updatebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "agencypayment_add"("id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "agencypayment" DEFAULT VALUES RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "agencypayment_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "AgencyPayment" LANGUAGE sql AS $$
+SELECT * FROM "AgencyPayment" WHERE "ID" = "agencypayment_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "agencypayment_getcountofunallocated"("result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
+SELECT count(*)::integer FROM "agencypayment";
+$$;
+
+CREATE OR REPLACE FUNCTION "agencypayment_list"("onlyshowunallocated" boolean DEFAULT NULL) RETURNS SETOF "AgencyPayment" LANGUAGE sql AS $$
+SELECT * FROM "AgencyPayment";
+$$;
+
+CREATE OR REPLACE FUNCTION "agencypayment_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "agencypayment" WHERE "id" = "agencypayment_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "agencypayment_setfullyallocatedflag"("id" integer DEFAULT NULL, "isfullyallocated" boolean DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "agencypayment" SET "isfullyallocated" = "agencypayment_setfullyallocatedflag"."isfullyallocated" WHERE "id" = "agencypayment_setfullyallocatedflag"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "agencypayment_updatebyid"("id" integer DEFAULT NULL, "reference" text DEFAULT NULL, "agencyid" integer DEFAULT NULL, "receiveddate" timestamp DEFAULT NULL, "amount" numeric DEFAULT NULL, "currencyid" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "agencypayment" SET "reference" = "agencypayment_updatebyid"."reference", "agencyid" = "agencypayment_updatebyid"."agencyid", "receiveddate" = "agencypayment_updatebyid"."receiveddate", "amount" = "agencypayment_updatebyid"."amount", "currencyid" = "agencypayment_updatebyid"."currencyid" WHERE "id" = "agencypayment_updatebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "agency_add"("name" text DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "agency" ("name") VALUES ("agency_add"."name") RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "agency_getactivecontractorlist"("agencyid" integer DEFAULT NULL, "departmentid" integer DEFAULT NULL, "forenames" text DEFAULT NULL, "surname" text DEFAULT NULL) RETURNS SETOF "Contractor" LANGUAGE sql AS $$
+SELECT * FROM "Contractor" WHERE ("agency_getactivecontractorlist"."agencyid" IS NULL OR "agency_getactivecontractorlist"."agencyid" <= 0 OR "AgencyID" = "agency_getactivecontractorlist"."agencyid");
+$$;
+
+CREATE OR REPLACE FUNCTION "agency_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "Agency" LANGUAGE sql AS $$
+SELECT * FROM "Agency" WHERE "ID" = "agency_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "agency_getcount"("result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
+SELECT count(*)::integer FROM "agency";
+$$;
+
+CREATE OR REPLACE FUNCTION "agency_getcurrencybyid"("id" integer DEFAULT NULL) RETURNS SETOF "Currency" LANGUAGE sql AS $$
+SELECT * FROM "Currency";
+$$;
+
+CREATE OR REPLACE FUNCTION "agency_getexpiredcount"("result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
+SELECT count(*)::integer FROM "agency";
+$$;
+
+CREATE OR REPLACE FUNCTION "agency_getidbyreference"("reference" text DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+SELECT "id"::integer FROM "agency" WHERE "reference" = "agency_getidbyreference"."reference" LIMIT 1;
+$$;
+
+CREATE OR REPLACE FUNCTION "agency_getinvoiceemailbyid"("id" integer DEFAULT NULL) RETURNS SETOF "Agency" LANGUAGE sql AS $$
+SELECT * FROM "Agency" WHERE ("agency_getinvoiceemailbyid"."id" IS NULL OR "agency_getinvoiceemailbyid"."id" <= 0 OR "ID" = "agency_getinvoiceemailbyid"."id");
+$$;
+
+CREATE OR REPLACE FUNCTION "agency_getquicktimesheetids"("agency" text DEFAULT NULL, "paydate" timestamp DEFAULT NULL, "currencyid" integer DEFAULT NULL, "exrate" numeric DEFAULT NULL, "payrollid" integer DEFAULT NULL, "batchid" integer DEFAULT NULL) RETURNS SETOF "Timesheet" LANGUAGE sql AS $$
+SELECT * FROM "Timesheet" WHERE ("agency_getquicktimesheetids"."currencyid" IS NULL OR "agency_getquicktimesheetids"."currencyid" <= 0 OR "CurrencyID" = "agency_getquicktimesheetids"."currencyid") AND ("agency_getquicktimesheetids"."batchid" IS NULL OR "agency_getquicktimesheetids"."batchid" <= 0 OR "BatchID" = "agency_getquicktimesheetids"."batchid");
+$$;
+
+CREATE OR REPLACE FUNCTION "agency_getwarningcount"("result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
+SELECT count(*)::integer FROM "agency";
+$$;
+
+CREATE OR REPLACE FUNCTION "agency_list"("status" text DEFAULT NULL) RETURNS SETOF "Agency" LANGUAGE sql AS $$
+SELECT * FROM "Agency";
+$$;
+
+CREATE OR REPLACE FUNCTION "agency_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "agency" WHERE "id" = "agency_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "agency_updatebyid"("params" jsonb DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "agency" SET ("reference", "name", "address", "town", "county", "postcode", "country", "email", "invoicebyemail", "detailed", "splitadmin", "invoicetypeid", "username", "password", "multicurr", "isfunded", "selfbilling", "forcefullyallocatedinvoice", "marinetab", "aviationtab", "paymentnotes", "jurisdiction", "calcbatchinvreportname", "servicesusersort01", "servicesusersort02", "servicesusersort03", "servicesusersort04", "servicesusersort05", "servicesusersort06", "servicesusersort07", "servicesusersort08", "servicesusersort09", "servicesusersort10", "servicesusersort11", "servicesusersort12", "servicesusersort13", "servicesusersort14", "servicesusersort15", "servicesusersort16", "servicesusersort17", "servicesusersort18", "servicesusersort19", "servicesusersort20", "cezanneusername", "cezannepassword", "maltasserbatchcodeid", "maltasseebatchcodeid", "employerss100", "yachtname", "captainname", "yachtphone", "yachtemail", "yachtmobile", "grosstonage", "countryofmanufacture", "imonumber", "ismortgaged", "mortgagelender", "insuranceprovider", "builder", "yearofbuild", "countryofman", "yardofmanufacture", "dateofregistration", "portofmanufacture", "homeport", "vatrateid", "regnumber", "callsign", "mmsinumber", "rediolicence", "length", "waterlength", "breadth", "depth", "nettonage", "yachttype", "imageblob", "flagblob", "flagname", "mesurementunitid", "registrationtype", "vatstatus", "vatnumber", "yachtfax", "owner", "dateofreceipt", "dateofaccept", "accountno", "accountsdatabaselinkid", "senderemail", "invoicefolder", "payslipfolder", "contractfolder", "agencyinvoicefolder", "agencypayslipfolder", "suppressadminfeecheck", "charterratecurrency", "highseasonrate", "lowseasonrate", "statusid", "pandiinsured", "power", "crewcapacity", "aircountryofman", "airdesignation", "airserialno", "airyear", "airclassification", "airnoofengines", "airengineclass", "airmaxtakeoff", "airpassengerno", "aircountryofregistration", "airregistration", "airpreviousreg", "airismortgaged", "airmortgage", "aircomcallsign", "aircomregno", "aircomradiolicence", "airspecrange", "airspeccruise", "airspeccabinheight", "airspeccabinwidth", "airspeccabinlength", "airspecbagcap", "airinsureanceprovider", "airvatstatus", "airvatnumber", "aircraftimageblob", "aircraftflagblob", "airowner", "airname", "airaccountname", "aircaptainname", "airphone", "airfax", "airemail", "airmobile", "dashboardadminemail", "dashboardcc1email", "dashboardcc2email", "dashboardbccemail", "miniismcreation", "miniismdocument", "isadminfeefixedvalue", "adminfee", "notes", "formatnumber", "mlctemplateid", "notificationemail", "notificationemaillimit", "notificationemaillimitamount", "digitalsignaturebrandid", "digitalsignaturebrandname", "digitalsignatureemailsubject", "digitalsignatureemailmessage") = (SELECT r."reference", r."name", r."address", r."town", r."county", r."postcode", r."country", r."email", r."invoicebyemail", r."detailed", r."splitadmin", r."invoicetypeid", r."username", r."password", r."multicurr", r."isfunded", r."selfbilling", r."forcefullyallocatedinvoice", r."marinetab", r."aviationtab", r."paymentnotes", r."jurisdiction", r."calcbatchinvreportname", r."servicesusersort01", r."servicesusersort02", r."servicesusersort03", r."servicesusersort04", r."servicesusersort05", r."servicesusersort06", r."servicesusersort07", r."servicesusersort08", r."servicesusersort09", r."servicesusersort10", r."servicesusersort11", r."servicesusersort12", r."servicesusersort13", r."servicesusersort14", r."servicesusersort15", r."servicesusersort16", r."servicesusersort17", r."servicesusersort18", r."servicesusersort19", r."servicesusersort20", r."cezanneusername", r."cezannepassword", r."maltasserbatchcodeid", r."maltasseebatchcodeid", r."employerss100", r."yachtname", r."captainname", r."yachtphone", r."yachtemail", r."yachtmobile", r."grosstonage", r."countryofmanufacture", r."imonumber", r."ismortgaged", r."mortgagelender", r."insuranceprovider", r."builder", r."yearofbuild", r."countryofman", r."yardofmanufacture", r."dateofregistration", r."portofmanufacture", r."homeport", r."vatrateid", r."regnumber", r."callsign", r."mmsinumber", r."rediolicence", r."length", r."waterlength", r."breadth", r."depth", r."nettonage", r."yachttype", r."imageblob", r."flagblob", r."flagname", r."mesurementunitid", r."registrationtype", r."vatstatus", r."vatnumber", r."yachtfax", r."owner", r."dateofreceipt", r."dateofaccept", r."accountno", r."accountsdatabaselinkid", r."senderemail", r."invoicefolder", r."payslipfolder", r."contractfolder", r."agencyinvoicefolder", r."agencypayslipfolder", r."suppressadminfeecheck", r."charterratecurrency", r."highseasonrate", r."lowseasonrate", r."statusid", r."pandiinsured", r."power", r."crewcapacity", r."aircountryofman", r."airdesignation", r."airserialno", r."airyear", r."airclassification", r."airnoofengines", r."airengineclass", r."airmaxtakeoff", r."airpassengerno", r."aircountryofregistration", r."airregistration", r."airpreviousreg", r."airismortgaged", r."airmortgage", r."aircomcallsign", r."aircomregno", r."aircomradiolicence", r."airspecrange", r."airspeccruise", r."airspeccabinheight", r."airspeccabinwidth", r."airspeccabinlength", r."airspecbagcap", r."airinsureanceprovider", r."airvatstatus", r."airvatnumber", r."aircraftimageblob", r."aircraftflagblob", r."airowner", r."airname", r."airaccountname", r."aircaptainname", r."airphone", r."airfax", r."airemail", r."airmobile", r."dashboardadminemail", r."dashboardcc1email", r."dashboardcc2email", r."dashboardbccemail", r."miniismcreation", r."miniismdocument", r."isadminfeefixedvalue", r."adminfee", r."notes", r."formatnumber", r."mlctemplateid", r."notificationemail", r."notificationemaillimit", r."notificationemaillimitamount", r."digitalsignaturebrandid", r."digitalsignaturebrandname", r."digitalsignatureemailsubject", r."digitalsignatureemailmessage" FROM jsonb_populate_record(NULL::"agency", "agency_updatebyid"."params") r) WHERE "id" = ("agency_updatebyid"."params"->>'id')::int;
+$$;
+
+CREATE OR REPLACE FUNCTION "bankaccount_add"("id" integer DEFAULT NULL, "name" text DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "bankaccount" ("name") VALUES ("bankaccount_add"."name") RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "bankaccount_getbeneficiary"("id" integer DEFAULT NULL) RETURNS SETOF "BankAccount" LANGUAGE sql AS $$
+SELECT * FROM "BankAccount" WHERE ("bankaccount_getbeneficiary"."id" IS NULL OR "bankaccount_getbeneficiary"."id" <= 0 OR "ID" = "bankaccount_getbeneficiary"."id");
+$$;
+
+CREATE OR REPLACE FUNCTION "bankaccount_getcountbybankid"("bankid" integer DEFAULT NULL, "result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
+SELECT count(*)::integer FROM "bank";
+$$;
+
+CREATE OR REPLACE FUNCTION "bankaccount_getcountforcontractor"("contractorid" integer DEFAULT NULL, "result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
+SELECT count(*)::integer FROM "contractor" WHERE ("bankaccount_getcountforcontractor"."contractorid" IS NULL OR "bankaccount_getcountforcontractor"."contractorid" <= 0 OR "contractorid" = "bankaccount_getcountforcontractor"."contractorid");
+$$;
+
+CREATE OR REPLACE FUNCTION "bankaccount_getidbynumber"("contractorid" integer DEFAULT NULL, "number" text DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+SELECT "id"::integer FROM "bankaccount" WHERE "contractorid" = "bankaccount_getidbynumber"."contractorid" AND "number" = "bankaccount_getidbynumber"."number" LIMIT 1;
+$$;
+
+CREATE OR REPLACE FUNCTION "bankaccount_hasbeenused"("id" integer DEFAULT NULL, "result" boolean DEFAULT NULL) RETURNS TABLE("Result" boolean) LANGUAGE sql AS $$
+SELECT EXISTS (SELECT 1 FROM "bankaccount" WHERE "id" = "bankaccount_hasbeenused"."id");
+$$;
+
+CREATE OR REPLACE FUNCTION "bankaccount_list"("id" integer DEFAULT NULL, "bankid" integer DEFAULT NULL, "contractorid" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "name" text DEFAULT NULL, "number" text DEFAULT NULL, "reference" text DEFAULT NULL, "currencyid" integer DEFAULT NULL, "categoryid" integer DEFAULT NULL, "iban" text DEFAULT NULL, "useasdefaultaccount" boolean DEFAULT NULL, "useasoffshoreaccount" boolean DEFAULT NULL, "chapsnextpayment" boolean DEFAULT NULL, "chapsvalue" numeric DEFAULT NULL, "chapspayment" boolean DEFAULT NULL, "fasterpayment" boolean DEFAULT NULL, "customformat" text DEFAULT NULL, "usecustomformatstring" boolean DEFAULT NULL, "formatid" integer DEFAULT NULL, "batchcodeid" integer DEFAULT NULL, "chargepayer" text DEFAULT NULL, "validatedon" timestamp DEFAULT NULL, "custtocust" text DEFAULT NULL, "useintermediarybank" boolean DEFAULT NULL, "intnumberiban" text DEFAULT NULL, "intaddress" text DEFAULT NULL, "intcountry" text DEFAULT NULL, "intbankname" text DEFAULT NULL, "intstate" text DEFAULT NULL, "intswiftsortcode" text DEFAULT NULL, "intzip" text DEFAULT NULL, "paymentprocessingclientcode" text DEFAULT NULL, "paymentprocessingclientsecret" text DEFAULT NULL, "paymentprocessingusername" text DEFAULT NULL, "paymentprocessingbeneficiaryid" integer DEFAULT NULL, "editedby" integer DEFAULT NULL, "authenticatedby" integer DEFAULT NULL) RETURNS SETOF "BankAccount" LANGUAGE sql AS $$
+SELECT * FROM "BankAccount" WHERE ("bankaccount_list"."id" IS NULL OR "bankaccount_list"."id" <= 0 OR "ID" = "bankaccount_list"."id") AND ("bankaccount_list"."bankid" IS NULL OR "bankaccount_list"."bankid" <= 0 OR "BankID" = "bankaccount_list"."bankid") AND ("bankaccount_list"."contractorid" IS NULL OR "bankaccount_list"."contractorid" <= 0 OR "ContractorID" = "bankaccount_list"."contractorid") AND ("bankaccount_list"."agencyid" IS NULL OR "bankaccount_list"."agencyid" <= 0 OR "AgencyID" = "bankaccount_list"."agencyid") AND ("bankaccount_list"."currencyid" IS NULL OR "bankaccount_list"."currencyid" <= 0 OR "CurrencyID" = "bankaccount_list"."currencyid") AND ("bankaccount_list"."categoryid" IS NULL OR "bankaccount_list"."categoryid" <= 0 OR "CategoryID" = "bankaccount_list"."categoryid") AND ("bankaccount_list"."formatid" IS NULL OR "bankaccount_list"."formatid" <= 0 OR "FormatID" = "bankaccount_list"."formatid") AND ("bankaccount_list"."batchcodeid" IS NULL OR "bankaccount_list"."batchcodeid" <= 0 OR "BatchCodeID" = "bankaccount_list"."batchcodeid") AND ("bankaccount_list"."paymentprocessingbeneficiaryid" IS NULL OR "bankaccount_list"."paymentprocessingbeneficiaryid" <= 0 OR "PaymentProcessingBeneficiaryID" = "bankaccount_list"."paymentprocessingbeneficiaryid");
+$$;
+
+CREATE OR REPLACE FUNCTION "bankaccount_listall"("contractorid" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "authenticatedonly" text DEFAULT NULL) RETURNS SETOF "BankAccount" LANGUAGE sql AS $$
+SELECT * FROM "BankAccount" WHERE ("bankaccount_listall"."contractorid" IS NULL OR "bankaccount_listall"."contractorid" <= 0 OR "ContractorID" = "bankaccount_listall"."contractorid") AND ("bankaccount_listall"."agencyid" IS NULL OR "bankaccount_listall"."agencyid" <= 0 OR "AgencyID" = "bankaccount_listall"."agencyid");
+$$;
+
+CREATE OR REPLACE FUNCTION "bankaccount_listforallcontractors"() RETURNS SETOF "Contractor" LANGUAGE sql AS $$
+SELECT * FROM "Contractor";
+$$;
+
+CREATE OR REPLACE FUNCTION "bankaccount_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "bankaccount" WHERE "id" = "bankaccount_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "bankpaymentfile_add"("documentblob" bytea DEFAULT NULL, "bankaccountid" integer DEFAULT NULL, "contractorpaymentids" text DEFAULT NULL, "creationdate" timestamp DEFAULT NULL, "fileextension" text DEFAULT NULL, "filelocation" text DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+INSERT INTO "bankpaymentfile" ("documentblob", "bankaccountid", "contractorpaymentids", "creationdate", "fileextension", "filelocation") VALUES ("bankpaymentfile_add"."documentblob", "bankpaymentfile_add"."bankaccountid", "bankpaymentfile_add"."contractorpaymentids", "bankpaymentfile_add"."creationdate", "bankpaymentfile_add"."fileextension", "bankpaymentfile_add"."filelocation");
+$$;
+
+CREATE OR REPLACE FUNCTION "bankpaymentfile_getbyid"("contractorpaymentid" integer DEFAULT NULL) RETURNS SETOF "BankPaymentFile" LANGUAGE sql AS $$
+SELECT * FROM "BankPaymentFile" WHERE "ContractorPaymentID" = "bankpaymentfile_getbyid"."contractorpaymentid";
+$$;
+
+CREATE OR REPLACE FUNCTION "bank_getidbyname"("name" text DEFAULT NULL, "sortcode" text DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+SELECT "id"::integer FROM "bank" WHERE "name" = "bank_getidbyname"."name" AND "sortcode" = "bank_getidbyname"."sortcode" LIMIT 1;
+$$;
+
+CREATE OR REPLACE FUNCTION "bank_getidrouting"("routingno" text DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+SELECT "id"::integer FROM "bank" WHERE "routingno" = "bank_getidrouting"."routingno" LIMIT 1;
+$$;
+
+CREATE OR REPLACE FUNCTION "bank_getidswift"("swift" text DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+SELECT "id"::integer FROM "bank" WHERE "swift" = "bank_getidswift"."swift" LIMIT 1;
+$$;
+
+CREATE OR REPLACE FUNCTION "bank_getidsortcode"("sortcode" text DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+SELECT "id"::integer FROM "code" LIMIT 1;
+$$;
+
+CREATE OR REPLACE FUNCTION "bank_list"() RETURNS SETOF "Bank" LANGUAGE sql AS $$
+SELECT * FROM "Bank";
+$$;
+
+CREATE OR REPLACE FUNCTION "bank_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "bank" WHERE "id" = "bank_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "batchcode_add"("id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "batchcode" DEFAULT VALUES RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "batchcode_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "BatchCode" LANGUAGE sql AS $$
+SELECT * FROM "BatchCode" WHERE "ID" = "batchcode_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "batchcode_getidbypaymentvalueid"("id" integer DEFAULT NULL, "result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
+SELECT "id"::integer FROM "batchcode" WHERE "id" = "batchcode_getidbypaymentvalueid"."id" LIMIT 1;
+$$;
+
+CREATE OR REPLACE FUNCTION "batchcode_list"("showsystem" boolean DEFAULT NULL, "batchtype" integer DEFAULT NULL) RETURNS SETOF "BatchCode" LANGUAGE sql AS $$
+SELECT * FROM "BatchCode";
+$$;
+
+CREATE OR REPLACE FUNCTION "batchcode_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "batchcode" WHERE "id" = "batchcode_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "batchcode_updatebyid"("id" integer DEFAULT NULL, "code" text DEFAULT NULL, "description" text DEFAULT NULL, "issystem" boolean DEFAULT NULL, "analysiscode" text DEFAULT NULL, "batchtypeid" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "batchcode" SET "code" = "batchcode_updatebyid"."code", "description" = "batchcode_updatebyid"."description", "issystem" = "batchcode_updatebyid"."issystem", "analysiscode" = "batchcode_updatebyid"."analysiscode", "batchtypeid" = "batchcode_updatebyid"."batchtypeid" WHERE "id" = "batchcode_updatebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "batchitems_getbyid"("batchid" integer DEFAULT NULL) RETURNS SETOF "BatchItems" LANGUAGE sql AS $$
+SELECT * FROM "BatchItems" WHERE "BatchID" = "batchitems_getbyid"."batchid";
+$$;
+
+CREATE OR REPLACE FUNCTION "batch_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "Batch" LANGUAGE sql AS $$
+SELECT * FROM "Batch" WHERE "ID" = "batch_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "batch_listbyagency"("agencyid" integer DEFAULT NULL) RETURNS SETOF "Agency" LANGUAGE sql AS $$
+SELECT * FROM "Agency";
+$$;
+
+CREATE OR REPLACE FUNCTION "cabin_getbyagencyid"("agencyid" integer DEFAULT NULL) RETURNS SETOF "Agency" LANGUAGE sql AS $$
+SELECT * FROM "Agency" WHERE ("cabin_getbyagencyid"."agencyid" IS NULL OR "cabin_getbyagencyid"."agencyid" <= 0 OR "AgencyID" = "cabin_getbyagencyid"."agencyid");
+$$;
+
+CREATE OR REPLACE FUNCTION "cabin_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "Cabin" LANGUAGE sql AS $$
+SELECT * FROM "Cabin" WHERE "ID" = "cabin_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "calendar_add"("id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "calendar" DEFAULT VALUES RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "calendar_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "Calendar" LANGUAGE sql AS $$
+SELECT * FROM "Calendar" WHERE "ID" = "calendar_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "calendar_getpaymentvalues"("contractorpaymentid" integer DEFAULT NULL) RETURNS SETOF "Calendar" LANGUAGE sql AS $$
+SELECT * FROM "Calendar";
+$$;
+
+CREATE OR REPLACE FUNCTION "calendar_gettotals"("contractid" integer DEFAULT NULL) RETURNS SETOF "Calendar" LANGUAGE sql AS $$
+SELECT * FROM "Calendar" WHERE ("calendar_gettotals"."contractid" IS NULL OR "calendar_gettotals"."contractid" <= 0 OR "ContractID" = "calendar_gettotals"."contractid");
+$$;
+
+CREATE OR REPLACE FUNCTION "calendar_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "calendar" WHERE "id" = "calendar_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "calendar_updatebyid"("id" integer DEFAULT NULL, "contractid" integer DEFAULT NULL, "startdatetime" timestamp DEFAULT NULL, "enddatetime" timestamp DEFAULT NULL, "leaveid" integer DEFAULT NULL, "description" text DEFAULT NULL, "units" numeric DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "calendar" SET "contractid" = "calendar_updatebyid"."contractid", "startdatetime" = "calendar_updatebyid"."startdatetime", "enddatetime" = "calendar_updatebyid"."enddatetime", "leaveid" = "calendar_updatebyid"."leaveid", "description" = "calendar_updatebyid"."description", "units" = "calendar_updatebyid"."units" WHERE "id" = "calendar_updatebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "chartcust_agency_availlist"() RETURNS SETOF "ChartCust" LANGUAGE sql AS $$
+SELECT * FROM "ChartCust";
+$$;
+
+CREATE OR REPLACE FUNCTION "chartcust_agency_displist"() RETURNS SETOF "ChartCust" LANGUAGE sql AS $$
+SELECT * FROM "ChartCust";
+$$;
+
+CREATE OR REPLACE FUNCTION "chartcust_contractor_availlist"() RETURNS SETOF "ChartCust" LANGUAGE sql AS $$
+SELECT * FROM "ChartCust";
+$$;
+
+CREATE OR REPLACE FUNCTION "chartcust_contractor_displist"() RETURNS SETOF "ChartCust" LANGUAGE sql AS $$
+SELECT * FROM "ChartCust";
+$$;
+
+CREATE OR REPLACE FUNCTION "charterguest_add"("charterid" integer DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "charterguest" ("charterid") VALUES ("charterguest_add"."charterid") RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "charterguest_getbycharterid"("charterid" integer DEFAULT NULL) RETURNS SETOF "Charter" LANGUAGE sql AS $$
+SELECT * FROM "Charter";
+$$;
+
+CREATE OR REPLACE FUNCTION "charterguest_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "CharterGuest" LANGUAGE sql AS $$
+SELECT * FROM "CharterGuest" WHERE "ID" = "charterguest_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "charterguest_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "charterguest" WHERE "id" = "charterguest_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "charterguest_updatebyid"("id" integer DEFAULT NULL, "name" text DEFAULT NULL, "telephone" text DEFAULT NULL, "notes" text DEFAULT NULL, "email" text DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "charterguest" SET "name" = "charterguest_updatebyid"."name", "telephone" = "charterguest_updatebyid"."telephone", "notes" = "charterguest_updatebyid"."notes", "email" = "charterguest_updatebyid"."email" WHERE "id" = "charterguest_updatebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "charterguest_updatedocuments"("id" integer DEFAULT NULL, "passportnumber" text DEFAULT NULL, "passportissuingoffice" text DEFAULT NULL, "passportcountryofissue" text DEFAULT NULL, "passportissuedate" timestamp DEFAULT NULL, "passportexpirydate" timestamp DEFAULT NULL, "documentname1" text DEFAULT NULL, "documentname2" text DEFAULT NULL, "documentname3" text DEFAULT NULL, "documentname4" text DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "charterguest" SET "passportnumber" = "charterguest_updatedocuments"."passportnumber", "passportissuingoffice" = "charterguest_updatedocuments"."passportissuingoffice", "passportcountryofissue" = "charterguest_updatedocuments"."passportcountryofissue", "passportissuedate" = "charterguest_updatedocuments"."passportissuedate", "passportexpirydate" = "charterguest_updatedocuments"."passportexpirydate", "documentname1" = "charterguest_updatedocuments"."documentname1", "documentname2" = "charterguest_updatedocuments"."documentname2", "documentname3" = "charterguest_updatedocuments"."documentname3", "documentname4" = "charterguest_updatedocuments"."documentname4" WHERE "id" = "charterguest_updatedocuments"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "charter_add"("surname" text DEFAULT NULL, "id" integer DEFAULT NULL, "charterer" text DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "charter" ("surname", "charterer") VALUES ("charter_add"."surname", "charter_add"."charterer") RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "charter_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "Charter" LANGUAGE sql AS $$
+SELECT * FROM "Charter" WHERE "ID" = "charter_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "charter_getcountbyname"("surname" text DEFAULT NULL, "result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
+SELECT count(*)::integer FROM "charter";
+$$;
+
+CREATE OR REPLACE FUNCTION "charter_list"() RETURNS SETOF "Charter" LANGUAGE sql AS $$
+SELECT * FROM "Charter";
+$$;
+
+CREATE OR REPLACE FUNCTION "charter_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "charter" WHERE "id" = "charter_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "charter_updatebyid"("id" integer DEFAULT NULL, "reference" text DEFAULT NULL, "surname" text DEFAULT NULL, "forename" text DEFAULT NULL, "address" text DEFAULT NULL, "town" text DEFAULT NULL, "county" text DEFAULT NULL, "postcode" text DEFAULT NULL, "country" text DEFAULT NULL, "startdate" timestamp DEFAULT NULL, "enddate" timestamp DEFAULT NULL, "agencyid" integer DEFAULT NULL, "charterer" text DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "charter" SET "reference" = "charter_updatebyid"."reference", "surname" = "charter_updatebyid"."surname", "forename" = "charter_updatebyid"."forename", "address" = "charter_updatebyid"."address", "town" = "charter_updatebyid"."town", "county" = "charter_updatebyid"."county", "postcode" = "charter_updatebyid"."postcode", "country" = "charter_updatebyid"."country", "startdate" = "charter_updatebyid"."startdate", "enddate" = "charter_updatebyid"."enddate", "agencyid" = "charter_updatebyid"."agencyid", "charterer" = "charter_updatebyid"."charterer" WHERE "id" = "charter_updatebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "clientcontactlink_add"("contactid" integer DEFAULT NULL, "clientid" integer DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "clientcontactlink" ("contactid", "clientid") VALUES ("clientcontactlink_add"."contactid", "clientcontactlink_add"."clientid") RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "clientcontactlink_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "ClientContactLink" LANGUAGE sql AS $$
+SELECT * FROM "ClientContactLink" WHERE "ID" = "clientcontactlink_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "clientcontactlink_iscontactinclient"("contactid" integer DEFAULT NULL, "clientid" integer DEFAULT NULL, "result" boolean DEFAULT NULL) RETURNS TABLE("Result" boolean) LANGUAGE sql AS $$
+SELECT EXISTS (SELECT 1 FROM "contact");
+$$;
+
+CREATE OR REPLACE FUNCTION "clientcontactlink_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "clientcontactlink" WHERE "id" = "clientcontactlink_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "client_add"("id" integer DEFAULT NULL, "name" text DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "client" ("name") VALUES ("client_add"."name") RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "client_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "Client" LANGUAGE sql AS $$
+SELECT * FROM "Client" WHERE "ID" = "client_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "client_list"() RETURNS SETOF "Client" LANGUAGE sql AS $$
+SELECT * FROM "Client";
+$$;
+
+CREATE OR REPLACE FUNCTION "client_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "client" WHERE "id" = "client_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "client_updatebyid"("id" integer DEFAULT NULL, "reference" text DEFAULT NULL, "name" text DEFAULT NULL, "address" text DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "client" SET "reference" = "client_updatebyid"."reference", "name" = "client_updatebyid"."name", "address" = "client_updatebyid"."address" WHERE "id" = "client_updatebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "code_getbankcount"("id" integer DEFAULT NULL, "totalcount" integer DEFAULT NULL) RETURNS TABLE("TotalCount" integer) LANGUAGE sql AS $$
+SELECT count(*)::integer FROM "bank";
+$$;
+
+CREATE OR REPLACE FUNCTION "code_getbydescription"("type" boolean DEFAULT NULL, "description" text DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+SELECT "id"::integer FROM "code" WHERE "type" = "code_getbydescription"."type" AND "description" = "code_getbydescription"."description" LIMIT 1;
+$$;
+
+CREATE OR REPLACE FUNCTION "code_getbysystem"("type" boolean DEFAULT NULL, "issystem" text DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+SELECT "id"::integer FROM "code" WHERE "type" = "code_getbysystem"."type" LIMIT 1;
+$$;
+
+CREATE OR REPLACE FUNCTION "code_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "code" WHERE "id" = "code_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "contact_add"("lastname" text DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "contact" ("lastname") VALUES ("contact_add"."lastname") RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "contact_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "Contact" LANGUAGE sql AS $$
+SELECT * FROM "Contact" WHERE "ID" = "contact_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "contact_getidbyname"("lastname" text DEFAULT NULL, "agencyid" integer DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+SELECT "id"::integer FROM "contact" WHERE "lastname" = "contact_getidbyname"."lastname" LIMIT 1;
+$$;
+
+CREATE OR REPLACE FUNCTION "contact_list"() RETURNS SETOF "Contact" LANGUAGE sql AS $$
+SELECT * FROM "Contact";
+$$;
+
+CREATE OR REPLACE FUNCTION "contact_listbyagency"("agencyid" integer DEFAULT NULL) RETURNS SETOF "Agency" LANGUAGE sql AS $$
+SELECT * FROM "Agency" WHERE ("contact_listbyagency"."agencyid" IS NULL OR "contact_listbyagency"."agencyid" <= 0 OR "AgencyID" = "contact_listbyagency"."agencyid");
+$$;
+
+CREATE OR REPLACE FUNCTION "contact_listbyclient"("clientid" integer DEFAULT NULL) RETURNS SETOF "Client" LANGUAGE sql AS $$
+SELECT * FROM "Client";
+$$;
+
+CREATE OR REPLACE FUNCTION "contact_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "contact" WHERE "id" = "contact_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "contact_updatebyid"("id" integer DEFAULT NULL, "roleid" integer DEFAULT NULL, "lastname" text DEFAULT NULL, "firstname" text DEFAULT NULL, "telephone" text DEFAULT NULL, "fax" text DEFAULT NULL, "mobile" text DEFAULT NULL, "email" text DEFAULT NULL, "branch" text DEFAULT NULL, "company" text DEFAULT NULL, "addressid" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "contact" SET "roleid" = "contact_updatebyid"."roleid", "lastname" = "contact_updatebyid"."lastname", "firstname" = "contact_updatebyid"."firstname", "telephone" = "contact_updatebyid"."telephone", "fax" = "contact_updatebyid"."fax", "mobile" = "contact_updatebyid"."mobile", "email" = "contact_updatebyid"."email", "branch" = "contact_updatebyid"."branch", "company" = "contact_updatebyid"."company", "addressid" = "contact_updatebyid"."addressid" WHERE "id" = "contact_updatebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractcustomname_list"() RETURNS SETOF "ContractCustomName" LANGUAGE sql AS $$
+SELECT * FROM "ContractCustomName";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractcustomname_update"("params" jsonb DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "contractcustomname" SET ("customtab", "custom01tab", "custom02tab", "custom03tab", "userfield01", "userfield02", "userfield03", "userfield04", "userfield05", "userfield06", "userfield07", "userfield08", "userfield09", "userfield10", "userfield11", "userfield12", "userfield13", "userfield14", "userfield15", "userfield16", "userfield17", "userfield18", "userfield19", "userfield20", "userfield21", "userfield22", "userfield23", "userfield24", "userfield25", "userfield26", "userfield27", "userfield28", "userfield29", "userfield30", "uservalue01", "uservalue02", "uservalue03", "uservalue04", "uservalue05", "uservalue06", "uservalue07", "uservalue08", "uservalue09", "uservalue10", "uservalue11", "uservalue12", "uservalue13", "uservalue14", "uservalue15", "uservalue16", "uservalue17", "uservalue18", "uservalue19", "uservalue20", "uservalue21", "uservalue22", "uservalue23", "uservalue24", "uservalue25", "uservalue26", "uservalue27", "uservalue28", "uservalue29", "uservalue30", "userdate01", "userdate02", "userdate03", "userdate04", "userdate05", "userdate06", "userdate07", "userdate08", "userdate09", "userdate10", "userdate11", "userdate12", "userdate13", "userdate14", "userdate15", "userdate16", "userdate17", "userdate18", "userdate19", "userdate20", "userdate21", "userdate22", "userdate23", "userdate24", "userdate25", "userdate26", "userdate27", "userdate28", "userdate29", "userdate30", "userflag01", "userflag02", "userflag03", "userflag04", "userflag05", "userflag06", "userflag07", "userflag08", "userflag09", "userflag10", "userflag11", "userflag12", "userflag13", "userflag14", "userflag15", "userflag16", "userflag17", "userflag18", "userflag19", "userflag20", "userflag21", "userflag22", "userflag23", "userflag24", "userflag25", "userflag26", "userflag27", "userflag28", "userflag29", "userflag30") = (SELECT r."customtab", r."custom01tab", r."custom02tab", r."custom03tab", r."userfield01", r."userfield02", r."userfield03", r."userfield04", r."userfield05", r."userfield06", r."userfield07", r."userfield08", r."userfield09", r."userfield10", r."userfield11", r."userfield12", r."userfield13", r."userfield14", r."userfield15", r."userfield16", r."userfield17", r."userfield18", r."userfield19", r."userfield20", r."userfield21", r."userfield22", r."userfield23", r."userfield24", r."userfield25", r."userfield26", r."userfield27", r."userfield28", r."userfield29", r."userfield30", r."uservalue01", r."uservalue02", r."uservalue03", r."uservalue04", r."uservalue05", r."uservalue06", r."uservalue07", r."uservalue08", r."uservalue09", r."uservalue10", r."uservalue11", r."uservalue12", r."uservalue13", r."uservalue14", r."uservalue15", r."uservalue16", r."uservalue17", r."uservalue18", r."uservalue19", r."uservalue20", r."uservalue21", r."uservalue22", r."uservalue23", r."uservalue24", r."uservalue25", r."uservalue26", r."uservalue27", r."uservalue28", r."uservalue29", r."uservalue30", r."userdate01", r."userdate02", r."userdate03", r."userdate04", r."userdate05", r."userdate06", r."userdate07", r."userdate08", r."userdate09", r."userdate10", r."userdate11", r."userdate12", r."userdate13", r."userdate14", r."userdate15", r."userdate16", r."userdate17", r."userdate18", r."userdate19", r."userdate20", r."userdate21", r."userdate22", r."userdate23", r."userdate24", r."userdate25", r."userdate26", r."userdate27", r."userdate28", r."userdate29", r."userdate30", r."userflag01", r."userflag02", r."userflag03", r."userflag04", r."userflag05", r."userflag06", r."userflag07", r."userflag08", r."userflag09", r."userflag10", r."userflag11", r."userflag12", r."userflag13", r."userflag14", r."userflag15", r."userflag16", r."userflag17", r."userflag18", r."userflag19", r."userflag20", r."userflag21", r."userflag22", r."userflag23", r."userflag24", r."userflag25", r."userflag26", r."userflag27", r."userflag28", r."userflag29", r."userflag30" FROM jsonb_populate_record(NULL::"contractcustomname", "contractcustomname_update"."params") r);
+$$;
+
+CREATE OR REPLACE FUNCTION "contractpayrate_listcurrentbycontractid"("contractid" integer DEFAULT NULL, "contractorid" integer DEFAULT NULL, "date" timestamp DEFAULT NULL) RETURNS SETOF "Contract" LANGUAGE sql AS $$
+SELECT * FROM "Contract" WHERE ("contractpayrate_listcurrentbycontractid"."contractorid" IS NULL OR "contractpayrate_listcurrentbycontractid"."contractorid" <= 0 OR "ContractorID" = "contractpayrate_listcurrentbycontractid"."contractorid");
+$$;
+
+CREATE OR REPLACE FUNCTION "contractscheme_add"("id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "contractscheme" DEFAULT VALUES RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractscheme_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "ContractScheme" LANGUAGE sql AS $$
+SELECT * FROM "ContractScheme" WHERE "ID" = "contractscheme_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractscheme_list"("contractid" integer DEFAULT NULL) RETURNS SETOF "ContractScheme" LANGUAGE sql AS $$
+SELECT * FROM "ContractScheme" WHERE ("contractscheme_list"."contractid" IS NULL OR "contractscheme_list"."contractid" <= 0 OR "ContractID" = "contractscheme_list"."contractid");
+$$;
+
+CREATE OR REPLACE FUNCTION "contractscheme_listbycontractor"("contractorid" integer DEFAULT NULL) RETURNS SETOF "Contractor" LANGUAGE sql AS $$
+SELECT * FROM "Contractor" WHERE ("contractscheme_listbycontractor"."contractorid" IS NULL OR "contractscheme_listbycontractor"."contractorid" <= 0 OR "ContractorID" = "contractscheme_listbycontractor"."contractorid");
+$$;
+
+CREATE OR REPLACE FUNCTION "contractscheme_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "contractscheme" WHERE "id" = "contractscheme_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractscheme_updatebyid"("id" integer DEFAULT NULL, "contractid" integer DEFAULT NULL, "schemetemplateid" integer DEFAULT NULL, "name" text DEFAULT NULL, "provider" text DEFAULT NULL, "employeecontribution" numeric DEFAULT NULL, "employeecontributionispercentage" boolean DEFAULT NULL, "employercontribution" numeric DEFAULT NULL, "employercontributionispercentage" boolean DEFAULT NULL, "startdate" timestamp DEFAULT NULL, "enddate" timestamp DEFAULT NULL, "employerpaysboth" boolean DEFAULT NULL, "employeebatchcodeid" integer DEFAULT NULL, "employerbatchcodeid" integer DEFAULT NULL, "note" text DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "contractscheme" SET "contractid" = "contractscheme_updatebyid"."contractid", "schemetemplateid" = "contractscheme_updatebyid"."schemetemplateid", "name" = "contractscheme_updatebyid"."name", "provider" = "contractscheme_updatebyid"."provider", "employeecontribution" = "contractscheme_updatebyid"."employeecontribution", "employeecontributionispercentage" = "contractscheme_updatebyid"."employeecontributionispercentage", "employercontribution" = "contractscheme_updatebyid"."employercontribution", "employercontributionispercentage" = "contractscheme_updatebyid"."employercontributionispercentage", "startdate" = "contractscheme_updatebyid"."startdate", "enddate" = "contractscheme_updatebyid"."enddate", "employerpaysboth" = "contractscheme_updatebyid"."employerpaysboth", "employeebatchcodeid" = "contractscheme_updatebyid"."employeebatchcodeid", "employerbatchcodeid" = "contractscheme_updatebyid"."employerbatchcodeid", "note" = "contractscheme_updatebyid"."note" WHERE "id" = "contractscheme_updatebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "contract_add"("contractorid" integer DEFAULT NULL, "id" integer DEFAULT NULL, "billagency" boolean DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "contract" ("contractorid", "billagency") VALUES ("contract_add"."contractorid", "contract_add"."billagency") RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "contract_doesreferenceexist"("id" integer DEFAULT NULL, "reference" text DEFAULT NULL, "result" boolean DEFAULT NULL) RETURNS TABLE("Result" boolean) LANGUAGE sql AS $$
+SELECT EXISTS (SELECT 1 FROM "contract" WHERE "reference" = "contract_doesreferenceexist"."reference" AND "id" IS DISTINCT FROM "contract_doesreferenceexist"."id");
+$$;
+
+CREATE OR REPLACE FUNCTION "contract_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "Contract" LANGUAGE sql AS $$
+SELECT * FROM "Contract" WHERE "ID" = "contract_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "contract_getcountbyagencyid"("agencyid" integer DEFAULT NULL, "result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
+SELECT count(*)::integer FROM "agency" WHERE ("contract_getcountbyagencyid"."agencyid" IS NULL OR "contract_getcountbyagencyid"."agencyid" <= 0 OR "agencyid" = "contract_getcountbyagencyid"."agencyid");
+$$;
+
+CREATE OR REPLACE FUNCTION "contract_getcountbyclientid"("clientid" integer DEFAULT NULL, "result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
+SELECT count(*)::integer FROM "client";
+$$;
+
+CREATE OR REPLACE FUNCTION "contract_listbycontractor"("contractorid" integer DEFAULT NULL, "hideexpired" text DEFAULT NULL) RETURNS SETOF "Contractor" LANGUAGE sql AS $$
+SELECT * FROM "Contractor" WHERE ("contract_listbycontractor"."contractorid" IS NULL OR "contract_listbycontractor"."contractorid" <= 0 OR "ContractorID" = "contract_listbycontractor"."contractorid");
+$$;
+
+CREATE OR REPLACE FUNCTION "contract_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "contract" WHERE "id" = "contract_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "contract_updatebyid"("params" jsonb DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "contract" SET ("reference", "startdate", "enddate", "firstpaydate", "agencyid", "agencycontactid", "clientid", "payschemeid", "payfrequencyid", "role", "exemptfromvat", "payrateschemeid", "adminfee", "isadminfeefixedvalue", "billagency", "currencyid", "calculatedtax", "calculatedni", "calculatednier", "isstudent", "payeamount", "payeamountfixedvalue", "niadmin", "digitalsignatureenvelopeid", "voyagecontract", "portofembarkation", "portofdisembarkation", "disembarkationinstructions", "noticeperoid", "leaveentitlement", "medicalcover", "documentname", "documentblob", "repatriation", "notes", "comments", "contracttypeid", "contractstartdate", "contractenddate", "userfield4", "userfield5", "userfield6", "userfield7", "userfield8", "userfield9", "userfield10", "userdate01", "userdate02", "userdate03", "userdate04", "userdate05", "userdate06", "userdate07", "userdate08", "userdate09", "userdate10", "uservalue01", "uservalue02", "uservalue03", "uservalue04", "uservalue05", "uservalue06", "uservalue07", "uservalue08", "uservalue09", "uservalue10", "userflag01", "userflag02", "userflag03", "userflag04", "userflag05", "userflag06", "userflag07", "userflag08", "userflag09", "userflag10", "usercustflag01", "usercustflag02", "usercustflag03", "usercustflag04", "usercustflag05", "usercustflag06", "usercustflag07", "usercustflag08", "usercustflag09", "usercustflag10", "usercustflag11", "usercustflag12", "usercustflag13", "usercustflag14", "usercustflag15", "usercustflag16", "usercustflag17", "usercustflag18", "usercustflag19", "usercustflag20", "usercustflag21", "usercustflag22", "usercustflag23", "usercustflag24", "usercustflag25", "usercustflag26", "usercustflag27", "usercustflag28", "usercustflag29", "usercustflag30", "usercustfield01", "usercustfield02", "usercustfield03", "usercustfield04", "usercustfield05", "usercustfield06", "usercustfield07", "usercustfield08", "usercustfield09", "usercustfield10", "usercustfield11", "usercustfield12", "usercustfield13", "usercustfield14", "usercustfield15", "usercustfield16", "usercustfield17", "usercustfield18", "usercustfield19", "usercustfield20", "usercustfield21", "usercustfield22", "usercustfield23", "usercustfield24", "usercustfield25", "usercustfield26", "usercustfield27", "usercustfield28", "usercustfield29", "usercustfield30", "usercustdate01", "usercustdate02", "usercustdate03", "usercustdate04", "usercustdate05", "usercustdate06", "usercustdate07", "usercustdate08", "usercustdate09", "usercustdate10", "usercustdate11", "usercustdate12", "usercustdate13", "usercustdate14", "usercustdate15", "usercustdate16", "usercustdate17", "usercustdate18", "usercustdate19", "usercustdate20", "usercustdate21", "usercustdate22", "usercustdate23", "usercustdate24", "usercustdate25", "usercustdate26", "usercustdate27", "usercustdate28", "usercustdate29", "usercustdate30", "usercustvalue01", "usercustvalue02", "usercustvalue03", "usercustvalue04", "usercustvalue05", "usercustvalue06", "usercustvalue07", "usercustvalue08", "usercustvalue09", "usercustvalue10", "usercustvalue11", "usercustvalue12", "usercustvalue13", "usercustvalue14", "usercustvalue15", "usercustvalue16", "usercustvalue17", "usercustvalue18", "usercustvalue19", "usercustvalue20", "usercustvalue21", "usercustvalue22", "usercustvalue23", "usercustvalue24", "usercustvalue25", "usercustvalue26", "usercustvalue27", "usercustvalue28", "usercustvalue29", "usercustvalue30", "payrollid", "holidaydays", "holidayaccrual", "holidayflightdays", "shoreleaveaccrual", "useshoreleave", "benefits", "activecontract", "expectedgrossrevenue", "isactive") = (SELECT r."reference", r."startdate", r."enddate", r."firstpaydate", r."agencyid", r."agencycontactid", r."clientid", r."payschemeid", r."payfrequencyid", r."role", r."exemptfromvat", r."payrateschemeid", r."adminfee", r."isadminfeefixedvalue", r."billagency", r."currencyid", r."calculatedtax", r."calculatedni", r."calculatednier", r."isstudent", r."payeamount", r."payeamountfixedvalue", r."niadmin", r."digitalsignatureenvelopeid", r."voyagecontract", r."portofembarkation", r."portofdisembarkation", r."disembarkationinstructions", r."noticeperoid", r."leaveentitlement", r."medicalcover", r."documentname", r."documentblob", r."repatriation", r."notes", r."comments", r."contracttypeid", r."contractstartdate", r."contractenddate", r."userfield4", r."userfield5", r."userfield6", r."userfield7", r."userfield8", r."userfield9", r."userfield10", r."userdate01", r."userdate02", r."userdate03", r."userdate04", r."userdate05", r."userdate06", r."userdate07", r."userdate08", r."userdate09", r."userdate10", r."uservalue01", r."uservalue02", r."uservalue03", r."uservalue04", r."uservalue05", r."uservalue06", r."uservalue07", r."uservalue08", r."uservalue09", r."uservalue10", r."userflag01", r."userflag02", r."userflag03", r."userflag04", r."userflag05", r."userflag06", r."userflag07", r."userflag08", r."userflag09", r."userflag10", r."usercustflag01", r."usercustflag02", r."usercustflag03", r."usercustflag04", r."usercustflag05", r."usercustflag06", r."usercustflag07", r."usercustflag08", r."usercustflag09", r."usercustflag10", r."usercustflag11", r."usercustflag12", r."usercustflag13", r."usercustflag14", r."usercustflag15", r."usercustflag16", r."usercustflag17", r."usercustflag18", r."usercustflag19", r."usercustflag20", r."usercustflag21", r."usercustflag22", r."usercustflag23", r."usercustflag24", r."usercustflag25", r."usercustflag26", r."usercustflag27", r."usercustflag28", r."usercustflag29", r."usercustflag30", r."usercustfield01", r."usercustfield02", r."usercustfield03", r."usercustfield04", r."usercustfield05", r."usercustfield06", r."usercustfield07", r."usercustfield08", r."usercustfield09", r."usercustfield10", r."usercustfield11", r."usercustfield12", r."usercustfield13", r."usercustfield14", r."usercustfield15", r."usercustfield16", r."usercustfield17", r."usercustfield18", r."usercustfield19", r."usercustfield20", r."usercustfield21", r."usercustfield22", r."usercustfield23", r."usercustfield24", r."usercustfield25", r."usercustfield26", r."usercustfield27", r."usercustfield28", r."usercustfield29", r."usercustfield30", r."usercustdate01", r."usercustdate02", r."usercustdate03", r."usercustdate04", r."usercustdate05", r."usercustdate06", r."usercustdate07", r."usercustdate08", r."usercustdate09", r."usercustdate10", r."usercustdate11", r."usercustdate12", r."usercustdate13", r."usercustdate14", r."usercustdate15", r."usercustdate16", r."usercustdate17", r."usercustdate18", r."usercustdate19", r."usercustdate20", r."usercustdate21", r."usercustdate22", r."usercustdate23", r."usercustdate24", r."usercustdate25", r."usercustdate26", r."usercustdate27", r."usercustdate28", r."usercustdate29", r."usercustdate30", r."usercustvalue01", r."usercustvalue02", r."usercustvalue03", r."usercustvalue04", r."usercustvalue05", r."usercustvalue06", r."usercustvalue07", r."usercustvalue08", r."usercustvalue09", r."usercustvalue10", r."usercustvalue11", r."usercustvalue12", r."usercustvalue13", r."usercustvalue14", r."usercustvalue15", r."usercustvalue16", r."usercustvalue17", r."usercustvalue18", r."usercustvalue19", r."usercustvalue20", r."usercustvalue21", r."usercustvalue22", r."usercustvalue23", r."usercustvalue24", r."usercustvalue25", r."usercustvalue26", r."usercustvalue27", r."usercustvalue28", r."usercustvalue29", r."usercustvalue30", r."payrollid", r."holidaydays", r."holidayaccrual", r."holidayflightdays", r."shoreleaveaccrual", r."useshoreleave", r."benefits", r."activecontract", r."expectedgrossrevenue", r."isactive" FROM jsonb_populate_record(NULL::"contract", "contract_updatebyid"."params") r) WHERE "id" = ("contract_updatebyid"."params"->>'id')::int;
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorcalendar_getbycontractoridlist"("contractorids" text DEFAULT NULL) RETURNS SETOF "Contractor" LANGUAGE sql AS $$
+SELECT * FROM "Contractor";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorcalendar_getconflicts"("listofids" text DEFAULT NULL) RETURNS SETOF "ContractorCalendar" LANGUAGE sql AS $$
+SELECT * FROM "ContractorCalendar";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorcalendar_getcontractorsbyagencyid"("agencyid" integer DEFAULT NULL, "departmentid" integer DEFAULT NULL, "forenames" text DEFAULT NULL, "surname" text DEFAULT NULL, "days" integer DEFAULT NULL, "startdate" timestamp DEFAULT NULL) RETURNS SETOF "Contractor" LANGUAGE sql AS $$
+SELECT * FROM "Contractor" WHERE ("contractorcalendar_getcontractorsbyagencyid"."agencyid" IS NULL OR "contractorcalendar_getcontractorsbyagencyid"."agencyid" <= 0 OR "AgencyID" = "contractorcalendar_getcontractorsbyagencyid"."agencyid");
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorcalendar_getleavetotalsbycontractid"("contractid" integer DEFAULT NULL, "day" text DEFAULT NULL, "month" text DEFAULT NULL, "year" integer DEFAULT NULL) RETURNS SETOF "Contract" LANGUAGE sql AS $$
+SELECT * FROM "Contract";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorcalendar_getleavetotalsbycontractorid"("contractorid" integer DEFAULT NULL, "day" text DEFAULT NULL, "month" text DEFAULT NULL, "year" integer DEFAULT NULL) RETURNS SETOF "Contractor" LANGUAGE sql AS $$
+SELECT * FROM "Contractor" WHERE ("contractorcalendar_getleavetotalsbycontractorid"."contractorid" IS NULL OR "contractorcalendar_getleavetotalsbycontractorid"."contractorid" <= 0 OR "ContractorID" = "contractorcalendar_getleavetotalsbycontractorid"."contractorid");
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorcalendar_getunfilledranks"("departmentid" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "date" timestamp DEFAULT NULL) RETURNS SETOF "Rank" LANGUAGE sql AS $$
+SELECT * FROM "Rank";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorcommaccanalysiscode_add"("id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "contractorcommaccanalysiscode" DEFAULT VALUES RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorcommaccanalysiscode_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "ContractorCommAccAnalysisCode" LANGUAGE sql AS $$
+SELECT * FROM "ContractorCommAccAnalysisCode" WHERE "ID" = "contractorcommaccanalysiscode_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorcommaccanalysiscode_getidbycommissionid"("id" integer DEFAULT NULL, "result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
+SELECT "id"::integer FROM "contractorcommaccanalysiscode" WHERE "id" = "contractorcommaccanalysiscode_getidbycommissionid"."id" LIMIT 1;
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorcommaccanalysiscode_list"() RETURNS SETOF "ContractorCommAccAnalysisCode" LANGUAGE sql AS $$
+SELECT * FROM "ContractorCommAccAnalysisCode";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorcommaccanalysiscode_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "contractorcommaccanalysiscode" WHERE "id" = "contractorcommaccanalysiscode_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorcommaccanalysiscode_updatebyid"("id" integer DEFAULT NULL, "commissionid" integer DEFAULT NULL, "analysiscode" text DEFAULT NULL, "isnegative" boolean DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "contractorcommaccanalysiscode" SET "commissionid" = "contractorcommaccanalysiscode_updatebyid"."commissionid", "analysiscode" = "contractorcommaccanalysiscode_updatebyid"."analysiscode", "isnegative" = "contractorcommaccanalysiscode_updatebyid"."isnegative" WHERE "id" = "contractorcommaccanalysiscode_updatebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorpaymentaccountsanalysiscode_add"("id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "contractorpaymentaccountsanalysiscode" DEFAULT VALUES RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorpaymentaccountsanalysiscode_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "ContractorPaymentAccountsAnalysisCode" LANGUAGE sql AS $$
+SELECT * FROM "ContractorPaymentAccountsAnalysisCode" WHERE "ID" = "contractorpaymentaccountsanalysiscode_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorpaymentaccountsanalysiscode_getidbypaymentvalueid"("id" integer DEFAULT NULL, "result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
+SELECT "id"::integer FROM "contractorpaymentaccountsanalysiscode" WHERE "id" = "contractorpaymentaccountsanalysiscode_getidbypaymentvalueid"."id" LIMIT 1;
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorpaymentaccountsanalysiscode_list"() RETURNS SETOF "ContractorPaymentAccountsAnalysisCode" LANGUAGE sql AS $$
+SELECT * FROM "ContractorPaymentAccountsAnalysisCode";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorpaymentaccountsanalysiscode_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "contractorpaymentaccountsanalysiscode" WHERE "id" = "contractorpaymentaccountsanalysiscode_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorpaymentaccountsanalysiscode_updatebyid"("id" integer DEFAULT NULL, "paymentvalueid" integer DEFAULT NULL, "analysiscode" text DEFAULT NULL, "isnegative" boolean DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "contractorpaymentaccountsanalysiscode" SET "paymentvalueid" = "contractorpaymentaccountsanalysiscode_updatebyid"."paymentvalueid", "analysiscode" = "contractorpaymentaccountsanalysiscode_updatebyid"."analysiscode", "isnegative" = "contractorpaymentaccountsanalysiscode_updatebyid"."isnegative" WHERE "id" = "contractorpaymentaccountsanalysiscode_updatebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorpaymentchangesaudit_add"() RETURNS void LANGUAGE sql AS $$
+INSERT INTO "contractorpaymentchangesaudit" DEFAULT VALUES;
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorpaymentline_add"("contractorpaymentid" integer DEFAULT NULL, "retainedvalue" integer DEFAULT NULL, "bankaccountid" integer DEFAULT NULL, "value" numeric DEFAULT NULL, "chapsline" boolean DEFAULT NULL, "fasterline" boolean DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "contractorpaymentline" ("contractorpaymentid", "retainedvalue", "bankaccountid", "value", "chapsline", "fasterline") VALUES ("contractorpaymentline_add"."contractorpaymentid", "contractorpaymentline_add"."retainedvalue", "contractorpaymentline_add"."bankaccountid", "contractorpaymentline_add"."value", "contractorpaymentline_add"."chapsline", "contractorpaymentline_add"."fasterline") RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorpaymentline_get"("contractorpaymentid" integer DEFAULT NULL, "line" text DEFAULT NULL) RETURNS SETOF "ContractorPaymentLine" LANGUAGE sql AS $$
+SELECT * FROM "ContractorPaymentLine" WHERE "ContractorPaymentID" = "contractorpaymentline_get"."contractorpaymentid" AND "Line" = "contractorpaymentline_get"."line";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorpaymentline_getfromapireference"("apireference" text DEFAULT NULL) RETURNS SETOF "ContractorPaymentLine" LANGUAGE sql AS $$
+SELECT * FROM "ContractorPaymentLine";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorpaymentline_getfromapireferencelist"("listofids" text DEFAULT NULL) RETURNS SETOF "ContractorPaymentLine" LANGUAGE sql AS $$
+SELECT * FROM "ContractorPaymentLine";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorpaymentline_list"() RETURNS SETOF "ContractorPaymentLine" LANGUAGE sql AS $$
+SELECT * FROM "ContractorPaymentLine";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorpaymentscheme_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "ContractorPaymentScheme" LANGUAGE sql AS $$
+SELECT * FROM "ContractorPaymentScheme" WHERE "ID" = "contractorpaymentscheme_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorpaymentscheme_list"() RETURNS SETOF "ContractorPaymentScheme" LANGUAGE sql AS $$
+SELECT * FROM "ContractorPaymentScheme";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorpayment_add"("id" integer DEFAULT NULL, "agencyinvoiceid" integer DEFAULT NULL, "createdbyuserid" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "contractorpayment" ("agencyinvoiceid", "createdbyuserid") VALUES ("contractorpayment_add"."agencyinvoiceid", "contractorpayment_add"."createdbyuserid") RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorpayment_addsunjournalnumber"("listofids" text DEFAULT NULL, "journalnumber" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+INSERT INTO "contractorpayment" ("listofids", "journalnumber") VALUES ("contractorpayment_addsunjournalnumber"."listofids", "contractorpayment_addsunjournalnumber"."journalnumber");
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorpayment_batchwithdefault"("contractorpaymentid" integer DEFAULT NULL, "id" integer DEFAULT NULL, "authenticatedonly" boolean DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+SELECT "id"::integer FROM "batch" LIMIT 1;
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorpayment_getadminfeedeductions"("contractorpaymentid" integer DEFAULT NULL) RETURNS SETOF "Admin" LANGUAGE sql AS $$
+SELECT * FROM "Admin";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorpayment_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "ContractorPayment" LANGUAGE sql AS $$
+SELECT * FROM "ContractorPayment" WHERE "ID" = "contractorpayment_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorpayment_getbyidadmin"("id" integer DEFAULT NULL) RETURNS SETOF "Admin" LANGUAGE sql AS $$
+SELECT * FROM "Admin";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorpayment_getcurrencyfromid"("contractorpaymentid" integer DEFAULT NULL) RETURNS SETOF "Currency" LANGUAGE sql AS $$
+SELECT * FROM "Currency";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorpayment_getexpenses"("contractorpaymentid" integer DEFAULT NULL) RETURNS SETOF "ContractorPayment" LANGUAGE sql AS $$
+SELECT * FROM "ContractorPayment";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorpayment_getidlist"("id" integer DEFAULT NULL) RETURNS SETOF "ContractorPayment" LANGUAGE sql AS $$
+SELECT * FROM "ContractorPayment" WHERE ("contractorpayment_getidlist"."id" IS NULL OR "contractorpayment_getidlist"."id" <= 0 OR "ID" = "contractorpayment_getidlist"."id");
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorpayment_getniitems"("contractorpaymentid" integer DEFAULT NULL) RETURNS SETOF "ContractorPayment" LANGUAGE sql AS $$
+SELECT * FROM "ContractorPayment";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorpayment_getoffshorebank"("contractorpaymentid" integer DEFAULT NULL, "currencyid" integer DEFAULT NULL) RETURNS SETOF "Bank" LANGUAGE sql AS $$
+SELECT * FROM "Bank" WHERE ("contractorpayment_getoffshorebank"."currencyid" IS NULL OR "contractorpayment_getoffshorebank"."currencyid" <= 0 OR "CurrencyID" = "contractorpayment_getoffshorebank"."currencyid");
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorpayment_getrelatedcontractbyid"("contractorpaymentid" integer DEFAULT NULL) RETURNS SETOF "Contract" LANGUAGE sql AS $$
+SELECT * FROM "Contract";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorpayment_getrelatedcontractorbyid"("contractorpaymentid" integer DEFAULT NULL) RETURNS SETOF "Contractor" LANGUAGE sql AS $$
+SELECT * FROM "Contractor";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorpayment_getsalarybatchcode"("contractorpaymentid" integer DEFAULT NULL) RETURNS SETOF "BatchCode" LANGUAGE sql AS $$
+SELECT * FROM "BatchCode";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorpayment_gettimesheetitemandpayrate"("contractorpaymentid" integer DEFAULT NULL) RETURNS SETOF "TimesheetItem" LANGUAGE sql AS $$
+SELECT * FROM "TimesheetItem";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorpayment_list"("status" integer DEFAULT NULL) RETURNS SETOF "ContractorPayment" LANGUAGE sql AS $$
+SELECT * FROM "ContractorPayment";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorpayment_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "contractorpayment" WHERE "id" = "contractorpayment_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorpayment_setdocumentid"("id" integer DEFAULT NULL, "documentid" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "contractorpayment" SET "documentid" = "contractorpayment_setdocumentid"."documentid" WHERE "id" = "contractorpayment_setdocumentid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorpayment_setstatus"("id" integer DEFAULT NULL, "status" integer DEFAULT NULL, "manual" text DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "contractorpayment" SET "status" = "contractorpayment_setstatus"."status", "manual" = "contractorpayment_setstatus"."manual" WHERE "id" = "contractorpayment_setstatus"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorpayment_setvaluedate"("id" integer DEFAULT NULL, "valuedate" timestamp DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "contractorpayment" SET "valuedate" = "contractorpayment_setvaluedate"."valuedate" WHERE "id" = "contractorpayment_setvaluedate"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorpayment_updatebyid"("id" integer DEFAULT NULL, "agencyinvoiceid" integer DEFAULT NULL, "period" integer DEFAULT NULL, "taxyear" integer DEFAULT NULL, "invoicecost" numeric DEFAULT NULL, "vat" numeric DEFAULT NULL, "gross" numeric DEFAULT NULL, "expenses" numeric DEFAULT NULL, "totalsalary" text DEFAULT NULL, "adminfeepercent" numeric DEFAULT NULL, "adminfee" numeric DEFAULT NULL, "bankcharge" numeric DEFAULT NULL, "sharepurchasecost" numeric DEFAULT NULL, "employeeni" numeric DEFAULT NULL, "employerni" numeric DEFAULT NULL, "tax" numeric DEFAULT NULL, "corporationtaxpercent" numeric DEFAULT NULL, "corporationtax" numeric DEFAULT NULL, "totaldividend" numeric DEFAULT NULL, "taxcreditpercent" numeric DEFAULT NULL, "taxcredit" text DEFAULT NULL, "net" numeric DEFAULT NULL, "totaldeductionpercent" numeric DEFAULT NULL, "noofpayrollrates" integer DEFAULT NULL, "noofunits" numeric DEFAULT NULL, "details" text DEFAULT NULL, "dateofpayment" timestamp DEFAULT NULL, "hasexportedbankpayment" boolean DEFAULT NULL, "hasprintedpayslip" boolean DEFAULT NULL, "hassentemail" boolean DEFAULT NULL, "currencyid" integer DEFAULT NULL, "hassentsms" boolean DEFAULT NULL, "status" integer DEFAULT NULL, "adminexemptdeductions" text DEFAULT NULL, "holidayaccrued" numeric DEFAULT NULL, "holidaytaken" numeric DEFAULT NULL, "nivalueinbase" text DEFAULT NULL, "niadmininbase" numeric DEFAULT NULL, "niinbase" numeric DEFAULT NULL, "grossinbase" numeric DEFAULT NULL, "ratetobase" numeric DEFAULT NULL, "valuedate" timestamp DEFAULT NULL, "contractorid" integer DEFAULT NULL, "contractid" integer DEFAULT NULL, "payschemeid" integer DEFAULT NULL, "agencybankaccountid" integer DEFAULT NULL, "hasbeensenttoapi" boolean DEFAULT NULL, "timesheetid" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "contractorpayment" SET "agencyinvoiceid" = "contractorpayment_updatebyid"."agencyinvoiceid", "period" = "contractorpayment_updatebyid"."period", "taxyear" = "contractorpayment_updatebyid"."taxyear", "invoicecost" = "contractorpayment_updatebyid"."invoicecost", "vat" = "contractorpayment_updatebyid"."vat", "gross" = "contractorpayment_updatebyid"."gross", "expenses" = "contractorpayment_updatebyid"."expenses", "totalsalary" = "contractorpayment_updatebyid"."totalsalary", "adminfeepercent" = "contractorpayment_updatebyid"."adminfeepercent", "adminfee" = "contractorpayment_updatebyid"."adminfee", "bankcharge" = "contractorpayment_updatebyid"."bankcharge", "sharepurchasecost" = "contractorpayment_updatebyid"."sharepurchasecost", "employeeni" = "contractorpayment_updatebyid"."employeeni", "employerni" = "contractorpayment_updatebyid"."employerni", "tax" = "contractorpayment_updatebyid"."tax", "corporationtaxpercent" = "contractorpayment_updatebyid"."corporationtaxpercent", "corporationtax" = "contractorpayment_updatebyid"."corporationtax", "totaldividend" = "contractorpayment_updatebyid"."totaldividend", "taxcreditpercent" = "contractorpayment_updatebyid"."taxcreditpercent", "taxcredit" = "contractorpayment_updatebyid"."taxcredit", "net" = "contractorpayment_updatebyid"."net", "totaldeductionpercent" = "contractorpayment_updatebyid"."totaldeductionpercent", "noofpayrollrates" = "contractorpayment_updatebyid"."noofpayrollrates", "noofunits" = "contractorpayment_updatebyid"."noofunits", "details" = "contractorpayment_updatebyid"."details", "dateofpayment" = "contractorpayment_updatebyid"."dateofpayment", "hasexportedbankpayment" = "contractorpayment_updatebyid"."hasexportedbankpayment", "hasprintedpayslip" = "contractorpayment_updatebyid"."hasprintedpayslip", "hassentemail" = "contractorpayment_updatebyid"."hassentemail", "currencyid" = "contractorpayment_updatebyid"."currencyid", "hassentsms" = "contractorpayment_updatebyid"."hassentsms", "status" = "contractorpayment_updatebyid"."status", "adminexemptdeductions" = "contractorpayment_updatebyid"."adminexemptdeductions", "holidayaccrued" = "contractorpayment_updatebyid"."holidayaccrued", "holidaytaken" = "contractorpayment_updatebyid"."holidaytaken", "nivalueinbase" = "contractorpayment_updatebyid"."nivalueinbase", "niadmininbase" = "contractorpayment_updatebyid"."niadmininbase", "niinbase" = "contractorpayment_updatebyid"."niinbase", "grossinbase" = "contractorpayment_updatebyid"."grossinbase", "ratetobase" = "contractorpayment_updatebyid"."ratetobase", "valuedate" = "contractorpayment_updatebyid"."valuedate", "contractorid" = "contractorpayment_updatebyid"."contractorid", "contractid" = "contractorpayment_updatebyid"."contractid", "payschemeid" = "contractorpayment_updatebyid"."payschemeid", "agencybankaccountid" = "contractorpayment_updatebyid"."agencybankaccountid", "hasbeensenttoapi" = "contractorpayment_updatebyid"."hasbeensenttoapi", "timesheetid" = "contractorpayment_updatebyid"."timesheetid" WHERE "id" = "contractorpayment_updatebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorpayment_updatecalendarvalues"("id" integer DEFAULT NULL, "holidayaccrued" numeric DEFAULT NULL, "holidaytaken" numeric DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "contractorpayment" SET "holidayaccrued" = "contractorpayment_updatecalendarvalues"."holidayaccrued", "holidaytaken" = "contractorpayment_updatecalendarvalues"."holidaytaken" WHERE "id" = "contractorpayment_updatecalendarvalues"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorpayment_updatetaskstatus"("id" integer DEFAULT NULL, "hasexportedbankpayment" boolean DEFAULT NULL, "hasprintedpayslip" boolean DEFAULT NULL, "hasbeensenttoapi" boolean DEFAULT NULL, "hassentsms" boolean DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "contractorpayment" SET "hasexportedbankpayment" = "contractorpayment_updatetaskstatus"."hasexportedbankpayment", "hasprintedpayslip" = "contractorpayment_updatetaskstatus"."hasprintedpayslip", "hasbeensenttoapi" = "contractorpayment_updatetaskstatus"."hasbeensenttoapi", "hassentsms" = "contractorpayment_updatetaskstatus"."hassentsms" WHERE "id" = "contractorpayment_updatetaskstatus"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractor_add"("surname" text DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "contractor" ("surname") VALUES ("contractor_add"."surname") RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractor_getactivecontractfordate"("contractorid" integer DEFAULT NULL, "date" timestamp DEFAULT NULL) RETURNS SETOF "Contract" LANGUAGE sql AS $$
+SELECT * FROM "Contract" WHERE ("contractor_getactivecontractfordate"."contractorid" IS NULL OR "contractor_getactivecontractfordate"."contractorid" <= 0 OR "ContractorID" = "contractor_getactivecontractfordate"."contractorid");
+$$;
+
+CREATE OR REPLACE FUNCTION "contractor_getactivecount"("result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
+SELECT count(*)::integer FROM "contractor";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractor_getagencybankaccount"("contractorid" integer DEFAULT NULL) RETURNS SETOF "BankAccount" LANGUAGE sql AS $$
+SELECT * FROM "BankAccount" WHERE ("contractor_getagencybankaccount"."contractorid" IS NULL OR "contractor_getagencybankaccount"."contractorid" <= 0 OR "ContractorID" = "contractor_getagencybankaccount"."contractorid");
+$$;
+
+CREATE OR REPLACE FUNCTION "contractor_getagencyid"("contractorid" integer DEFAULT NULL) RETURNS SETOF "Agency" LANGUAGE sql AS $$
+SELECT * FROM "Agency" WHERE ("contractor_getagencyid"."contractorid" IS NULL OR "contractor_getagencyid"."contractorid" <= 0 OR "ContractorID" = "contractor_getagencyid"."contractorid");
+$$;
+
+CREATE OR REPLACE FUNCTION "contractor_getagencynamebyid"("id" integer DEFAULT NULL) RETURNS SETOF "Agency" LANGUAGE sql AS $$
+SELECT * FROM "Agency";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractor_getcalendarbyid"("contractorid" integer DEFAULT NULL) RETURNS SETOF "Calendar" LANGUAGE sql AS $$
+SELECT * FROM "Calendar";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractor_getcount"("result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
+SELECT count(*)::integer FROM "contractor";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractor_getcountofactive"("result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
+SELECT count(*)::integer FROM "contractor";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractor_getcountofinactive"("result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
+SELECT count(*)::integer FROM "contractor";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractor_getexpiredcount"("result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
+SELECT count(*)::integer FROM "contractor";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractor_getidbyreference"("reference" text DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+SELECT "id"::integer FROM "contractor" WHERE "reference" = "contractor_getidbyreference"."reference" LIMIT 1;
+$$;
+
+CREATE OR REPLACE FUNCTION "contractor_getwarningcount"("result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
+SELECT count(*)::integer FROM "contractor";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractor_isshareclasstaken"("contractorid" integer DEFAULT NULL, "shareclass" integer DEFAULT NULL, "accountsdatabaselinkid" integer DEFAULT NULL, "result" boolean DEFAULT NULL) RETURNS TABLE("Result" boolean) LANGUAGE sql AS $$
+SELECT EXISTS (SELECT 1 FROM "contractor" WHERE "contractorid" = "contractor_isshareclasstaken"."contractorid" AND "shareclass" = "contractor_isshareclasstaken"."shareclass" AND "accountsdatabaselinkid" = "contractor_isshareclasstaken"."accountsdatabaselinkid");
+$$;
+
+CREATE OR REPLACE FUNCTION "contractor_list"("status" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "allcontracts" text DEFAULT NULL, "onlycrew" boolean DEFAULT NULL) RETURNS SETOF "Contractor" LANGUAGE sql AS $$
+SELECT * FROM "Contractor" WHERE ("contractor_list"."agencyid" IS NULL OR "contractor_list"."agencyid" <= 0 OR "AgencyID" = "contractor_list"."agencyid");
+$$;
+
+CREATE OR REPLACE FUNCTION "contractor_listshareclasses"("accountsdatabaselinkid" integer DEFAULT NULL) RETURNS SETOF "Contractor" LANGUAGE sql AS $$
+SELECT * FROM "Contractor" WHERE ("contractor_listshareclasses"."accountsdatabaselinkid" IS NULL OR "contractor_listshareclasses"."accountsdatabaselinkid" <= 0 OR "AccountsDatabaseLinkID" = "contractor_listshareclasses"."accountsdatabaselinkid");
+$$;
+
+CREATE OR REPLACE FUNCTION "contractor_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "contractor" WHERE "id" = "contractor_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractor_restrictedlist"("departmentid" integer DEFAULT NULL) RETURNS SETOF "Contractor" LANGUAGE sql AS $$
+SELECT * FROM "Contractor";
+$$;
+
+CREATE OR REPLACE FUNCTION "country_list"() RETURNS SETOF "Country" LANGUAGE sql AS $$
+SELECT * FROM "Country";
+$$;
+
+CREATE OR REPLACE FUNCTION "currency_add"("id" integer DEFAULT NULL, "symbol" text DEFAULT NULL, "description" text DEFAULT NULL, "isdefault" boolean DEFAULT NULL, "code" text DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "currency" ("symbol", "description", "isdefault", "code") VALUES ("currency_add"."symbol", "currency_add"."description", "currency_add"."isdefault", "currency_add"."code") RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "currency_getbyidwithrate"("id" integer DEFAULT NULL, "bymonth" text DEFAULT NULL) RETURNS SETOF "Currency" LANGUAGE sql AS $$
+SELECT * FROM "Currency" WHERE ("currency_getbyidwithrate"."id" IS NULL OR "currency_getbyidwithrate"."id" <= 0 OR "ID" = "currency_getbyidwithrate"."id");
+$$;
+
+CREATE OR REPLACE FUNCTION "currency_getcountbycurrencyid"("currencyid" integer DEFAULT NULL, "result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
+SELECT count(*)::integer FROM "currency" WHERE ("currency_getcountbycurrencyid"."currencyid" IS NULL OR "currency_getcountbycurrencyid"."currencyid" <= 0 OR "currencyid" = "currency_getcountbycurrencyid"."currencyid");
+$$;
+
+CREATE OR REPLACE FUNCTION "currency_getrateforday"("currencyid" integer DEFAULT NULL, "ratedate" timestamp DEFAULT NULL) RETURNS SETOF "Currency" LANGUAGE sql AS $$
+SELECT * FROM "Currency" WHERE ("currency_getrateforday"."currencyid" IS NULL OR "currency_getrateforday"."currencyid" <= 0 OR "CurrencyID" = "currency_getrateforday"."currencyid");
+$$;
+
+CREATE OR REPLACE FUNCTION "currency_getsymbolbyid"("currencyid" integer DEFAULT NULL) RETURNS SETOF "Currency" LANGUAGE sql AS $$
+SELECT * FROM "Currency" WHERE ("currency_getsymbolbyid"."currencyid" IS NULL OR "currency_getsymbolbyid"."currencyid" <= 0 OR "CurrencyID" = "currency_getsymbolbyid"."currencyid");
+$$;
+
+CREATE OR REPLACE FUNCTION "currency_list"("paymentonly" text DEFAULT NULL) RETURNS SETOF "Currency" LANGUAGE sql AS $$
+SELECT * FROM "Currency";
+$$;
+
+CREATE OR REPLACE FUNCTION "currency_listdayrates"("bymonth" text DEFAULT NULL) RETURNS SETOF "Currency" LANGUAGE sql AS $$
+SELECT * FROM "Currency";
+$$;
+
+CREATE OR REPLACE FUNCTION "currency_listforagency"("agencyid" integer DEFAULT NULL) RETURNS SETOF "Agency" LANGUAGE sql AS $$
+SELECT * FROM "Agency" WHERE ("currency_listforagency"."agencyid" IS NULL OR "currency_listforagency"."agencyid" <= 0 OR "AgencyID" = "currency_listforagency"."agencyid");
+$$;
+
+CREATE OR REPLACE FUNCTION "currency_listprepaid"() RETURNS SETOF "Currency" LANGUAGE sql AS $$
+SELECT * FROM "Currency";
+$$;
+
+CREATE OR REPLACE FUNCTION "currency_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "currency" WHERE "id" = "currency_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "currency_updatedayratebyid"("dayrateid" integer DEFAULT NULL, "currencyid" integer DEFAULT NULL, "value" numeric DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+SELECT "id"::integer FROM "currency" WHERE "dayrateid" = "currency_updatedayratebyid"."dayrateid" AND "currencyid" = "currency_updatedayratebyid"."currencyid" AND "value" = "currency_updatedayratebyid"."value" LIMIT 1;
+$$;
+
+CREATE OR REPLACE FUNCTION "dashboarduser_add"("id" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "dashboarduser" ("agencyid") VALUES ("dashboarduser_add"."agencyid") RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "dashboarduser_combinationexists"("id" integer DEFAULT NULL, "reference" text DEFAULT NULL, "username" text DEFAULT NULL, "password" text DEFAULT NULL, "result" boolean DEFAULT NULL) RETURNS TABLE("Result" boolean) LANGUAGE sql AS $$
+SELECT EXISTS (SELECT 1 FROM "dashboarduser" WHERE "reference" = "dashboarduser_combinationexists"."reference" AND "username" = "dashboarduser_combinationexists"."username" AND "password" = "dashboarduser_combinationexists"."password" AND "id" IS DISTINCT FROM "dashboarduser_combinationexists"."id");
+$$;
+
+CREATE OR REPLACE FUNCTION "dashboarduser_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "DashboardUser" LANGUAGE sql AS $$
+SELECT * FROM "DashboardUser" WHERE "ID" = "dashboarduser_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "dashboarduser_list"("agencyid" integer DEFAULT NULL) RETURNS SETOF "DashboardUser" LANGUAGE sql AS $$
+SELECT * FROM "DashboardUser" WHERE ("dashboarduser_list"."agencyid" IS NULL OR "dashboarduser_list"."agencyid" <= 0 OR "AgencyID" = "dashboarduser_list"."agencyid");
+$$;
+
+CREATE OR REPLACE FUNCTION "dashboarduser_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "dashboarduser" WHERE "id" = "dashboarduser_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "dashboarduser_updatebyid"("id" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "reference" text DEFAULT NULL, "username" text DEFAULT NULL, "password" text DEFAULT NULL, "daysback" text DEFAULT NULL, "rangelength" text DEFAULT NULL, "departmentid" integer DEFAULT NULL, "rankid" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "dashboarduser" SET "agencyid" = "dashboarduser_updatebyid"."agencyid", "reference" = "dashboarduser_updatebyid"."reference", "username" = "dashboarduser_updatebyid"."username", "password" = "dashboarduser_updatebyid"."password", "daysback" = "dashboarduser_updatebyid"."daysback", "rangelength" = "dashboarduser_updatebyid"."rangelength", "departmentid" = "dashboarduser_updatebyid"."departmentid", "rankid" = "dashboarduser_updatebyid"."rankid" WHERE "id" = "dashboarduser_updatebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "department_add"("id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "department" DEFAULT VALUES RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "department_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "Department" LANGUAGE sql AS $$
+SELECT * FROM "Department" WHERE "ID" = "department_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "department_gettreediagram"("departmentid" integer DEFAULT NULL) RETURNS SETOF "Department" LANGUAGE sql AS $$
+SELECT * FROM "Department";
+$$;
+
+CREATE OR REPLACE FUNCTION "department_list"() RETURNS SETOF "Department" LANGUAGE sql AS $$
+SELECT * FROM "Department";
+$$;
+
+CREATE OR REPLACE FUNCTION "department_listwithactivecrew"() RETURNS SETOF "Department" LANGUAGE sql AS $$
+SELECT * FROM "Department";
+$$;
+
+CREATE OR REPLACE FUNCTION "department_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "department" WHERE "id" = "department_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "department_updatebyid"("id" integer DEFAULT NULL, "name" text DEFAULT NULL, "agencyid" integer DEFAULT NULL, "colour" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "department" SET "name" = "department_updatebyid"."name", "agencyid" = "department_updatebyid"."agencyid", "colour" = "department_updatebyid"."colour" WHERE "id" = "department_updatebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "directbillingitem_add"("id" integer DEFAULT NULL, "directbillingid" integer DEFAULT NULL, "units" numeric DEFAULT NULL, "cost" numeric DEFAULT NULL, "description" text DEFAULT NULL, "batchcodeid" integer DEFAULT NULL, "vatrate" numeric DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "directbillingitem" ("directbillingid", "units", "cost", "description", "batchcodeid", "vatrate") VALUES ("directbillingitem_add"."directbillingid", "directbillingitem_add"."units", "directbillingitem_add"."cost", "directbillingitem_add"."description", "directbillingitem_add"."batchcodeid", "directbillingitem_add"."vatrate") RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "directbillingitem_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "DirectBillingItem" LANGUAGE sql AS $$
+SELECT * FROM "DirectBillingItem" WHERE "ID" = "directbillingitem_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "directbillingitem_list"("directbillingid" integer DEFAULT NULL) RETURNS SETOF "DirectBillingItem" LANGUAGE sql AS $$
+SELECT * FROM "DirectBillingItem" WHERE ("directbillingitem_list"."directbillingid" IS NULL OR "directbillingitem_list"."directbillingid" <= 0 OR "DirectBillingID" = "directbillingitem_list"."directbillingid");
+$$;
+
+CREATE OR REPLACE FUNCTION "directbillingitem_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "directbillingitem" WHERE "id" = "directbillingitem_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "directbillingitem_updatebyid"("id" integer DEFAULT NULL, "directbillingid" integer DEFAULT NULL, "units" numeric DEFAULT NULL, "cost" numeric DEFAULT NULL, "description" text DEFAULT NULL, "batchcodeid" integer DEFAULT NULL, "vatrate" numeric DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "directbillingitem" SET "directbillingid" = "directbillingitem_updatebyid"."directbillingid", "units" = "directbillingitem_updatebyid"."units", "cost" = "directbillingitem_updatebyid"."cost", "description" = "directbillingitem_updatebyid"."description", "batchcodeid" = "directbillingitem_updatebyid"."batchcodeid", "vatrate" = "directbillingitem_updatebyid"."vatrate" WHERE "id" = "directbillingitem_updatebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "directbilling_add"("id" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "agencyinvoiceid" integer DEFAULT NULL, "agencypaymentid" integer DEFAULT NULL, "accountslinkid" integer DEFAULT NULL, "currencyid" integer DEFAULT NULL, "bankaccountid" integer DEFAULT NULL, "rate" numeric DEFAULT NULL, "reference" text DEFAULT NULL, "description" text DEFAULT NULL, "address" text DEFAULT NULL, "isinvoice" boolean DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "directbilling" ("agencyid", "agencyinvoiceid", "agencypaymentid", "accountslinkid", "currencyid", "bankaccountid", "rate", "reference", "description", "address", "isinvoice") VALUES ("directbilling_add"."agencyid", "directbilling_add"."agencyinvoiceid", "directbilling_add"."agencypaymentid", "directbilling_add"."accountslinkid", "directbilling_add"."currencyid", "directbilling_add"."bankaccountid", "directbilling_add"."rate", "directbilling_add"."reference", "directbilling_add"."description", "directbilling_add"."address", "directbilling_add"."isinvoice") RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "directbilling_getbyagencyinvoiceid"("id" integer DEFAULT NULL) RETURNS SETOF "AgencyInvoice" LANGUAGE sql AS $$
+SELECT * FROM "AgencyInvoice";
+$$;
+
+CREATE OR REPLACE FUNCTION "directbilling_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "DirectBilling" LANGUAGE sql AS $$
+SELECT * FROM "DirectBilling" WHERE "ID" = "directbilling_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "directbilling_getitems"("id" integer DEFAULT NULL) RETURNS SETOF "DirectBilling" LANGUAGE sql AS $$
+SELECT * FROM "DirectBilling" WHERE ("directbilling_getitems"."id" IS NULL OR "directbilling_getitems"."id" <= 0 OR "ID" = "directbilling_getitems"."id");
+$$;
+
+CREATE OR REPLACE FUNCTION "directbilling_list"("agencyid" integer DEFAULT NULL) RETURNS SETOF "DirectBilling" LANGUAGE sql AS $$
+SELECT * FROM "DirectBilling" WHERE ("directbilling_list"."agencyid" IS NULL OR "directbilling_list"."agencyid" <= 0 OR "AgencyID" = "directbilling_list"."agencyid");
+$$;
+
+CREATE OR REPLACE FUNCTION "directbilling_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "directbilling" WHERE "id" = "directbilling_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "directbilling_updatebyid"("id" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "agencyinvoiceid" integer DEFAULT NULL, "agencypaymentid" integer DEFAULT NULL, "accountslinkid" integer DEFAULT NULL, "currencyid" integer DEFAULT NULL, "bankaccountid" integer DEFAULT NULL, "rate" numeric DEFAULT NULL, "reference" text DEFAULT NULL, "description" text DEFAULT NULL, "address" text DEFAULT NULL, "isinvoice" boolean DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "directbilling" SET "agencyid" = "directbilling_updatebyid"."agencyid", "agencyinvoiceid" = "directbilling_updatebyid"."agencyinvoiceid", "agencypaymentid" = "directbilling_updatebyid"."agencypaymentid", "accountslinkid" = "directbilling_updatebyid"."accountslinkid", "currencyid" = "directbilling_updatebyid"."currencyid", "bankaccountid" = "directbilling_updatebyid"."bankaccountid", "rate" = "directbilling_updatebyid"."rate", "reference" = "directbilling_updatebyid"."reference", "description" = "directbilling_updatebyid"."description", "address" = "directbilling_updatebyid"."address", "isinvoice" = "directbilling_updatebyid"."isinvoice" WHERE "id" = "directbilling_updatebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "documentsstatus_add"("contractorid" integer DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "documentsstatus" ("contractorid") VALUES ("documentsstatus_add"."contractorid") RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "documentsstatus_getbyid"("contractorid" integer DEFAULT NULL) RETURNS SETOF "DocumentsStatus" LANGUAGE sql AS $$
+SELECT * FROM "DocumentsStatus" WHERE "ContractorID" = "documentsstatus_getbyid"."contractorid";
+$$;
+
+CREATE OR REPLACE FUNCTION "documentsstatus_iscontractordocsexists"("contractorid" integer DEFAULT NULL, "result" boolean DEFAULT NULL) RETURNS TABLE("Result" boolean) LANGUAGE sql AS $$
+SELECT EXISTS (SELECT 1 FROM "contractor" WHERE "contractorid" = "documentsstatus_iscontractordocsexists"."contractorid");
+$$;
+
+CREATE OR REPLACE FUNCTION "hotfixlist_list"() RETURNS SETOF "HotfixList" LANGUAGE sql AS $$
+SELECT * FROM "HotfixList";
+$$;
+
+CREATE OR REPLACE FUNCTION "hotfixlist_remove"("id" integer DEFAULT NULL, "name" text DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "hotfixlist" WHERE "id" = "hotfixlist_remove"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "invoicetype_getnamebyid"("agencyinvoiceid" integer DEFAULT NULL) RETURNS SETOF "InvoiceType" LANGUAGE sql AS $$
+SELECT * FROM "InvoiceType";
+$$;
+
+CREATE OR REPLACE FUNCTION "invoicetype_list"() RETURNS SETOF "InvoiceType" LANGUAGE sql AS $$
+SELECT * FROM "InvoiceType";
+$$;
+
+CREATE OR REPLACE FUNCTION "lock_add"("type" text DEFAULT NULL, "userid" integer DEFAULT NULL, "objectid" integer DEFAULT NULL, "datestamp" timestamp DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "lock" ("type", "userid", "objectid", "datestamp") VALUES ("lock_add"."type", "lock_add"."userid", "lock_add"."objectid", "lock_add"."datestamp") RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "lock_doesexistforitem"("type" text DEFAULT NULL, "objectid" integer DEFAULT NULL, "result" boolean DEFAULT NULL) RETURNS TABLE("Result" boolean) LANGUAGE sql AS $$
+SELECT EXISTS (SELECT 1 FROM "lock" WHERE "type" = "lock_doesexistforitem"."type" AND "objectid" = "lock_doesexistforitem"."objectid");
+$$;
+
+CREATE OR REPLACE FUNCTION "lock_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "lock" WHERE "id" = "lock_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "mlcdocument_add"("templatepageid" integer DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "mlcdocument" ("templatepageid") VALUES ("mlcdocument_add"."templatepageid") RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "mlcdocument_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "MLCDocument" LANGUAGE sql AS $$
+SELECT * FROM "MLCDocument" WHERE "ID" = "mlcdocument_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "mlcdocument_list"("templatepageid" integer DEFAULT NULL) RETURNS SETOF "MLCDocument" LANGUAGE sql AS $$
+SELECT * FROM "MLCDocument" WHERE ("mlcdocument_list"."templatepageid" IS NULL OR "mlcdocument_list"."templatepageid" <= 0 OR "TemplatePageID" = "mlcdocument_list"."templatepageid");
+$$;
+
+CREATE OR REPLACE FUNCTION "mlcdocument_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "mlcdocument" WHERE "id" = "mlcdocument_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "mlcdocument_updatebyid"("id" integer DEFAULT NULL, "templatepageid" integer DEFAULT NULL, "name" text DEFAULT NULL, "documentblob" bytea DEFAULT NULL, "fileextension" text DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "mlcdocument" SET "templatepageid" = "mlcdocument_updatebyid"."templatepageid", "name" = "mlcdocument_updatebyid"."name", "documentblob" = "mlcdocument_updatebyid"."documentblob", "fileextension" = "mlcdocument_updatebyid"."fileextension" WHERE "id" = "mlcdocument_updatebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "mlctemplateitem_add"("id" integer DEFAULT NULL, "sourceid" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "mlctemplateitem" ("sourceid") VALUES ("mlctemplateitem_add"."sourceid") RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "mlctemplateitem_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "MLCTemplateItem" LANGUAGE sql AS $$
+SELECT * FROM "MLCTemplateItem" WHERE "ID" = "mlctemplateitem_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "mlctemplateitem_list"("templateid" integer DEFAULT NULL) RETURNS SETOF "MLCTemplateItem" LANGUAGE sql AS $$
+SELECT * FROM "MLCTemplateItem" WHERE ("mlctemplateitem_list"."templateid" IS NULL OR "mlctemplateitem_list"."templateid" <= 0 OR "TemplateID" = "mlctemplateitem_list"."templateid");
+$$;
+
+CREATE OR REPLACE FUNCTION "mlctemplateitem_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "mlctemplateitem" WHERE "id" = "mlctemplateitem_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "mlctemplateitem_updatebyid"("id" integer DEFAULT NULL, "templateid" integer DEFAULT NULL, "documentnumber" integer DEFAULT NULL, "description" text DEFAULT NULL, "text" bytea DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "mlctemplateitem" SET "templateid" = "mlctemplateitem_updatebyid"."templateid", "documentnumber" = "mlctemplateitem_updatebyid"."documentnumber", "description" = "mlctemplateitem_updatebyid"."description", "text" = "mlctemplateitem_updatebyid"."text" WHERE "id" = "mlctemplateitem_updatebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "mlctemplatepage_add"("id" integer DEFAULT NULL, "sourceid" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "mlctemplatepage" ("sourceid") VALUES ("mlctemplatepage_add"."sourceid") RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "mlctemplatepage_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "MLCTemplatePage" LANGUAGE sql AS $$
+SELECT * FROM "MLCTemplatePage" WHERE "ID" = "mlctemplatepage_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "mlctemplatepage_list"("templateid" integer DEFAULT NULL) RETURNS SETOF "MLCTemplatePage" LANGUAGE sql AS $$
+SELECT * FROM "MLCTemplatePage" WHERE ("mlctemplatepage_list"."templateid" IS NULL OR "mlctemplatepage_list"."templateid" <= 0 OR "TemplateID" = "mlctemplatepage_list"."templateid");
+$$;
+
+CREATE OR REPLACE FUNCTION "mlctemplatepage_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "mlctemplatepage" WHERE "id" = "mlctemplatepage_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "mlctemplatepage_updatebyid"("id" integer DEFAULT NULL, "templateid" integer DEFAULT NULL, "documentnumber" integer DEFAULT NULL, "name" text DEFAULT NULL, "company" text DEFAULT NULL, "regulation" text DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "mlctemplatepage" SET "templateid" = "mlctemplatepage_updatebyid"."templateid", "documentnumber" = "mlctemplatepage_updatebyid"."documentnumber", "name" = "mlctemplatepage_updatebyid"."name", "company" = "mlctemplatepage_updatebyid"."company", "regulation" = "mlctemplatepage_updatebyid"."regulation" WHERE "id" = "mlctemplatepage_updatebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "mlctemplate_add"("id" integer DEFAULT NULL, "createdby" text DEFAULT NULL, "duplicateid" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "mlctemplate" ("createdby", "duplicateid") VALUES ("mlctemplate_add"."createdby", "mlctemplate_add"."duplicateid") RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "mlctemplate_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "MLCTemplate" LANGUAGE sql AS $$
+SELECT * FROM "MLCTemplate" WHERE "ID" = "mlctemplate_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "mlctemplate_list"() RETURNS SETOF "MLCTemplate" LANGUAGE sql AS $$
+SELECT * FROM "MLCTemplate";
+$$;
+
+CREATE OR REPLACE FUNCTION "mlctemplate_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "mlctemplate" WHERE "id" = "mlctemplate_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "mlctemplate_updatebyid"("id" integer DEFAULT NULL, "name" text DEFAULT NULL, "flag" text DEFAULT NULL, "version" text DEFAULT NULL, "createdby" text DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "mlctemplate" SET "name" = "mlctemplate_updatebyid"."name", "flag" = "mlctemplate_updatebyid"."flag", "version" = "mlctemplate_updatebyid"."version", "createdby" = "mlctemplate_updatebyid"."createdby" WHERE "id" = "mlctemplate_updatebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "nationality_list"() RETURNS SETOF "Nationality" LANGUAGE sql AS $$
+SELECT * FROM "Nationality";
+$$;
+
+CREATE OR REPLACE FUNCTION "newstartercontractorbatch_list"() RETURNS SETOF "NewStarterContractorBatch" LANGUAGE sql AS $$
+SELECT * FROM "NewStarterContractorBatch";
+$$;
+
+CREATE OR REPLACE FUNCTION "newstartercontractorbatch_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "newstartercontractorbatch" WHERE "id" = "newstartercontractorbatch_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "newstartercontractorbatch_updatedocument"("id" integer DEFAULT NULL, "documentblob" bytea DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "newstartercontractorbatch" SET "documentblob" = "newstartercontractorbatch_updatedocument"."documentblob" WHERE "id" = "newstartercontractorbatch_updatedocument"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "payfrequency_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "PayFrequency" LANGUAGE sql AS $$
+SELECT * FROM "PayFrequency" WHERE "ID" = "payfrequency_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "payratescheme_list"() RETURNS SETOF "PayRateScheme" LANGUAGE sql AS $$
+SELECT * FROM "PayRateScheme";
+$$;
+
+CREATE OR REPLACE FUNCTION "payrollpayrate_getbynane"("name" text DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+SELECT "id"::integer FROM "payrollpayrate" WHERE "name" = "payrollpayrate_getbynane"."name" LIMIT 1;
+$$;
+
+CREATE OR REPLACE FUNCTION "payrollpayrate_list"() RETURNS SETOF "PayrollPayRate" LANGUAGE sql AS $$
+SELECT * FROM "PayrollPayRate";
+$$;
+
+CREATE OR REPLACE FUNCTION "prepaidcard_getbybankid"("bankaccountid" integer DEFAULT NULL) RETURNS SETOF "Bank" LANGUAGE sql AS $$
+SELECT * FROM "Bank";
+$$;
+
+CREATE OR REPLACE FUNCTION "qualificationdocument_addcharterguest"("charterguestid" integer DEFAULT NULL, "documentnumber" integer DEFAULT NULL, "fileextension" text DEFAULT NULL, "documentblob" bytea DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+SELECT "id"::integer FROM "charterguest" LIMIT 1;
+$$;
+
+CREATE OR REPLACE FUNCTION "qualificationdocument_getbycharterguestid"("charterguestid" integer DEFAULT NULL, "documentnumber" integer DEFAULT NULL) RETURNS SETOF "CharterGuest" LANGUAGE sql AS $$
+SELECT * FROM "CharterGuest";
+$$;
+
+CREATE OR REPLACE FUNCTION "qualificationdocument_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "qualificationdocument" WHERE "id" = "qualificationdocument_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "qualification_getidbyfilename"("documentname" text DEFAULT NULL, "fileextension" text DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+SELECT "id"::integer FROM "qualification" LIMIT 1;
+$$;
+
+CREATE OR REPLACE FUNCTION "qualification_list"() RETURNS SETOF "Qualification" LANGUAGE sql AS $$
+SELECT * FROM "Qualification";
+$$;
+
+CREATE OR REPLACE FUNCTION "qualification_listdocs"() RETURNS SETOF "Qualification" LANGUAGE sql AS $$
+SELECT * FROM "Qualification";
+$$;
+
+CREATE OR REPLACE FUNCTION "qualification_missinglist"("contractorid" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "contractid" integer DEFAULT NULL, "filtercodeid" integer DEFAULT NULL, "onlyunrestricted" boolean DEFAULT NULL) RETURNS SETOF "Qualification" LANGUAGE sql AS $$
+SELECT * FROM "Qualification";
+$$;
+
+CREATE OR REPLACE FUNCTION "rankqualification_add"("rankid" integer DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "rankqualification" ("rankid") VALUES ("rankqualification_add"."rankid") RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "rankqualification_listavailabletypes"("id" integer DEFAULT NULL, "typeid" integer DEFAULT NULL) RETURNS SETOF "RankQualification" LANGUAGE sql AS $$
+SELECT * FROM "RankQualification" WHERE ("rankqualification_listavailabletypes"."id" IS NULL OR "rankqualification_listavailabletypes"."id" <= 0 OR "ID" = "rankqualification_listavailabletypes"."id") AND ("rankqualification_listavailabletypes"."typeid" IS NULL OR "rankqualification_listavailabletypes"."typeid" <= 0 OR "TypeID" = "rankqualification_listavailabletypes"."typeid");
+$$;
+
+CREATE OR REPLACE FUNCTION "rankqualification_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "rankqualification" WHERE "id" = "rankqualification_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "rankqualification_updatebyid"("id" integer DEFAULT NULL, "name" text DEFAULT NULL, "typeid" integer DEFAULT NULL, "rankid" integer DEFAULT NULL, "requirementtypeid" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "rankqualification" SET "name" = "rankqualification_updatebyid"."name", "typeid" = "rankqualification_updatebyid"."typeid", "rankid" = "rankqualification_updatebyid"."rankid", "requirementtypeid" = "rankqualification_updatebyid"."requirementtypeid" WHERE "id" = "rankqualification_updatebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "rank_checkuse"("id" integer DEFAULT NULL, "count" integer DEFAULT NULL) RETURNS TABLE("Count" integer) LANGUAGE sql AS $$
+SELECT count(*)::integer FROM "rank" WHERE ("rank_checkuse"."id" IS NULL OR "rank_checkuse"."id" <= 0 OR "id" = "rank_checkuse"."id");
+$$;
+
+CREATE OR REPLACE FUNCTION "report_add"("name" text DEFAULT NULL, "file" bytea DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+INSERT INTO "report" ("name", "file") VALUES ("report_add"."name", "report_add"."file");
+$$;
+
+CREATE OR REPLACE FUNCTION "report_getbyname"("name" text DEFAULT NULL) RETURNS SETOF "Report" LANGUAGE sql AS $$
+SELECT * FROM "Report";
+$$;
+
+CREATE OR REPLACE FUNCTION "report_listbyfolder"("folder" text DEFAULT NULL, "overriderfolder" text DEFAULT NULL) RETURNS SETOF "Report" LANGUAGE sql AS $$
+SELECT * FROM "Report";
+$$;
+
+CREATE OR REPLACE FUNCTION "report_listoverridefolder"() RETURNS SETOF "Report" LANGUAGE sql AS $$
+SELECT * FROM "Report";
+$$;
+
+CREATE OR REPLACE FUNCTION "scheduleitem_add"("id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "scheduleitem" DEFAULT VALUES RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "scheduleitem_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "ScheduleItem" LANGUAGE sql AS $$
+SELECT * FROM "ScheduleItem" WHERE "ID" = "scheduleitem_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "scheduleitem_list"("isagency" boolean DEFAULT NULL) RETURNS SETOF "ScheduleItem" LANGUAGE sql AS $$
+SELECT * FROM "ScheduleItem";
+$$;
+
+CREATE OR REPLACE FUNCTION "scheduleitem_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "scheduleitem" WHERE "id" = "scheduleitem_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "scheduleitem_updatebyid"("id" integer DEFAULT NULL, "name" text DEFAULT NULL, "from" boolean DEFAULT NULL, "to" boolean DEFAULT NULL, "operatordetails" boolean DEFAULT NULL, "bookinglocator" boolean DEFAULT NULL, "crewmembernotes" boolean DEFAULT NULL, "location" boolean DEFAULT NULL, "cabin" boolean DEFAULT NULL, "days" boolean DEFAULT NULL, "type" boolean DEFAULT NULL, "contract" boolean DEFAULT NULL, "doesaccrue" boolean DEFAULT NULL, "doestake" boolean DEFAULT NULL, "doesaccrueshore" boolean DEFAULT NULL, "doestakeshore" boolean DEFAULT NULL, "isflight" boolean DEFAULT NULL, "onboard" boolean DEFAULT NULL, "colour" integer DEFAULT NULL, "isagency" boolean DEFAULT NULL, "emailoncreate" boolean DEFAULT NULL, "emailonupdate" boolean DEFAULT NULL, "emailmandatory" boolean DEFAULT NULL, "leaveadjustment" boolean DEFAULT NULL, "shoreadjustment" boolean DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "scheduleitem" SET "name" = "scheduleitem_updatebyid"."name", "from" = "scheduleitem_updatebyid"."from", "to" = "scheduleitem_updatebyid"."to", "operatordetails" = "scheduleitem_updatebyid"."operatordetails", "bookinglocator" = "scheduleitem_updatebyid"."bookinglocator", "crewmembernotes" = "scheduleitem_updatebyid"."crewmembernotes", "location" = "scheduleitem_updatebyid"."location", "cabin" = "scheduleitem_updatebyid"."cabin", "days" = "scheduleitem_updatebyid"."days", "type" = "scheduleitem_updatebyid"."type", "contract" = "scheduleitem_updatebyid"."contract", "doesaccrue" = "scheduleitem_updatebyid"."doesaccrue", "doestake" = "scheduleitem_updatebyid"."doestake", "doesaccrueshore" = "scheduleitem_updatebyid"."doesaccrueshore", "doestakeshore" = "scheduleitem_updatebyid"."doestakeshore", "isflight" = "scheduleitem_updatebyid"."isflight", "onboard" = "scheduleitem_updatebyid"."onboard", "colour" = "scheduleitem_updatebyid"."colour", "isagency" = "scheduleitem_updatebyid"."isagency", "emailoncreate" = "scheduleitem_updatebyid"."emailoncreate", "emailonupdate" = "scheduleitem_updatebyid"."emailonupdate", "emailmandatory" = "scheduleitem_updatebyid"."emailmandatory", "leaveadjustment" = "scheduleitem_updatebyid"."leaveadjustment", "shoreadjustment" = "scheduleitem_updatebyid"."shoreadjustment" WHERE "id" = "scheduleitem_updatebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "schedule_add"("id" integer DEFAULT NULL, "startdate" timestamp DEFAULT NULL, "enddate" timestamp DEFAULT NULL, "contractorid" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "schedule" ("startdate", "enddate", "contractorid") VALUES ("schedule_add"."startdate", "schedule_add"."enddate", "schedule_add"."contractorid") RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "schedule_contractorlist"("contractorid" integer DEFAULT NULL) RETURNS SETOF "Contractor" LANGUAGE sql AS $$
+SELECT * FROM "Contractor" WHERE ("schedule_contractorlist"."contractorid" IS NULL OR "schedule_contractorlist"."contractorid" <= 0 OR "ContractorID" = "schedule_contractorlist"."contractorid");
+$$;
+
+CREATE OR REPLACE FUNCTION "schedule_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "Schedule" LANGUAGE sql AS $$
+SELECT * FROM "Schedule" WHERE "ID" = "schedule_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "schedule_getcrewcount"("past" text DEFAULT NULL, "future" text DEFAULT NULL, "agencyid" integer DEFAULT NULL, "departmentid" integer DEFAULT NULL, "year" integer DEFAULT NULL) RETURNS SETOF "Schedule" LANGUAGE sql AS $$
+SELECT * FROM "Schedule" WHERE ("schedule_getcrewcount"."agencyid" IS NULL OR "schedule_getcrewcount"."agencyid" <= 0 OR "AgencyID" = "schedule_getcrewcount"."agencyid");
+$$;
+
+CREATE OR REPLACE FUNCTION "schedule_getleavebalance"("contractorid" integer DEFAULT NULL, "date" timestamp DEFAULT NULL) RETURNS SETOF "Schedule" LANGUAGE sql AS $$
+SELECT * FROM "Schedule" WHERE ("schedule_getleavebalance"."contractorid" IS NULL OR "schedule_getleavebalance"."contractorid" <= 0 OR "ContractorID" = "schedule_getleavebalance"."contractorid");
+$$;
+
+CREATE OR REPLACE FUNCTION "schedule_getresources"("id" integer DEFAULT NULL, "iscontractor" boolean DEFAULT NULL) RETURNS SETOF "Schedule" LANGUAGE sql AS $$
+SELECT * FROM "Schedule" WHERE ("schedule_getresources"."id" IS NULL OR "schedule_getresources"."id" <= 0 OR "ID" = "schedule_getresources"."id");
+$$;
+
+CREATE OR REPLACE FUNCTION "schedule_gettotals"("contractorid" integer DEFAULT NULL) RETURNS SETOF "Schedule" LANGUAGE sql AS $$
+SELECT * FROM "Schedule" WHERE ("schedule_gettotals"."contractorid" IS NULL OR "schedule_gettotals"."contractorid" <= 0 OR "ContractorID" = "schedule_gettotals"."contractorid");
+$$;
+
+CREATE OR REPLACE FUNCTION "schedule_list"("agencyid" integer DEFAULT NULL, "contractorid" integer DEFAULT NULL, "showcrew" boolean DEFAULT NULL, "showagency" boolean DEFAULT NULL) RETURNS SETOF "Schedule" LANGUAGE sql AS $$
+SELECT * FROM "Schedule" WHERE ("schedule_list"."agencyid" IS NULL OR "schedule_list"."agencyid" <= 0 OR "AgencyID" = "schedule_list"."agencyid") AND ("schedule_list"."contractorid" IS NULL OR "schedule_list"."contractorid" <= 0 OR "ContractorID" = "schedule_list"."contractorid");
+$$;
+
+CREATE OR REPLACE FUNCTION "schedule_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "schedule" WHERE "id" = "schedule_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "schedule_updatebyid"("id" integer DEFAULT NULL, "scheduleitemid" integer DEFAULT NULL, "contractorid" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "contractid" integer DEFAULT NULL, "startdate" timestamp DEFAULT NULL, "enddate" timestamp DEFAULT NULL, "numberofdays" integer DEFAULT NULL, "details" text DEFAULT NULL, "isadjustment" boolean DEFAULT NULL, "isopeningbalance" boolean DEFAULT NULL, "holidayaccrualrate" numeric DEFAULT NULL, "holidayadjustment" numeric DEFAULT NULL, "shoreleaveaccrualrate" numeric DEFAULT NULL, "shoreleaveadjustment" numeric DEFAULT NULL, "flightaccrualrate" numeric DEFAULT NULL, "flightadjustment" numeric DEFAULT NULL, "flightfrom" text DEFAULT NULL, "flightto" text DEFAULT NULL, "operatordetails" text DEFAULT NULL, "bookinglocator" text DEFAULT NULL, "crewmembernotes" text DEFAULT NULL, "location" text DEFAULT NULL, "type" text DEFAULT NULL, "qualificationid" integer DEFAULT NULL, "userfield01" text DEFAULT NULL, "userfield02" text DEFAULT NULL, "userfield03" text DEFAULT NULL, "userfield04" text DEFAULT NULL, "userfield05" text DEFAULT NULL, "userfield06" text DEFAULT NULL, "userfield07" text DEFAULT NULL, "userfield08" text DEFAULT NULL, "userfield09" text DEFAULT NULL, "userfield10" text DEFAULT NULL, "userdate01" timestamp DEFAULT NULL, "userdate02" timestamp DEFAULT NULL, "userdate03" timestamp DEFAULT NULL, "userdate04" timestamp DEFAULT NULL, "userdate05" timestamp DEFAULT NULL, "userdate06" timestamp DEFAULT NULL, "userdate07" timestamp DEFAULT NULL, "userdate08" timestamp DEFAULT NULL, "userdate09" timestamp DEFAULT NULL, "userdate10" timestamp DEFAULT NULL, "uservalue01" text DEFAULT NULL, "uservalue02" text DEFAULT NULL, "uservalue03" text DEFAULT NULL, "uservalue04" text DEFAULT NULL, "uservalue05" text DEFAULT NULL, "uservalue06" text DEFAULT NULL, "uservalue07" text DEFAULT NULL, "uservalue08" text DEFAULT NULL, "uservalue09" text DEFAULT NULL, "uservalue10" text DEFAULT NULL, "userflag01" boolean DEFAULT NULL, "userflag02" boolean DEFAULT NULL, "userflag03" boolean DEFAULT NULL, "userflag04" boolean DEFAULT NULL, "userflag05" boolean DEFAULT NULL, "userflag06" boolean DEFAULT NULL, "userflag07" boolean DEFAULT NULL, "userflag08" boolean DEFAULT NULL, "userflag09" boolean DEFAULT NULL, "userflag10" boolean DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "schedule" SET "scheduleitemid" = "schedule_updatebyid"."scheduleitemid", "contractorid" = "schedule_updatebyid"."contractorid", "agencyid" = "schedule_updatebyid"."agencyid", "contractid" = "schedule_updatebyid"."contractid", "startdate" = "schedule_updatebyid"."startdate", "enddate" = "schedule_updatebyid"."enddate", "numberofdays" = "schedule_updatebyid"."numberofdays", "details" = "schedule_updatebyid"."details", "isadjustment" = "schedule_updatebyid"."isadjustment", "isopeningbalance" = "schedule_updatebyid"."isopeningbalance", "holidayaccrualrate" = "schedule_updatebyid"."holidayaccrualrate", "holidayadjustment" = "schedule_updatebyid"."holidayadjustment", "shoreleaveaccrualrate" = "schedule_updatebyid"."shoreleaveaccrualrate", "shoreleaveadjustment" = "schedule_updatebyid"."shoreleaveadjustment", "flightaccrualrate" = "schedule_updatebyid"."flightaccrualrate", "flightadjustment" = "schedule_updatebyid"."flightadjustment", "flightfrom" = "schedule_updatebyid"."flightfrom", "flightto" = "schedule_updatebyid"."flightto", "operatordetails" = "schedule_updatebyid"."operatordetails", "bookinglocator" = "schedule_updatebyid"."bookinglocator", "crewmembernotes" = "schedule_updatebyid"."crewmembernotes", "location" = "schedule_updatebyid"."location", "type" = "schedule_updatebyid"."type", "qualificationid" = "schedule_updatebyid"."qualificationid", "userfield01" = "schedule_updatebyid"."userfield01", "userfield02" = "schedule_updatebyid"."userfield02", "userfield03" = "schedule_updatebyid"."userfield03", "userfield04" = "schedule_updatebyid"."userfield04", "userfield05" = "schedule_updatebyid"."userfield05", "userfield06" = "schedule_updatebyid"."userfield06", "userfield07" = "schedule_updatebyid"."userfield07", "userfield08" = "schedule_updatebyid"."userfield08", "userfield09" = "schedule_updatebyid"."userfield09", "userfield10" = "schedule_updatebyid"."userfield10", "userdate01" = "schedule_updatebyid"."userdate01", "userdate02" = "schedule_updatebyid"."userdate02", "userdate03" = "schedule_updatebyid"."userdate03", "userdate04" = "schedule_updatebyid"."userdate04", "userdate05" = "schedule_updatebyid"."userdate05", "userdate06" = "schedule_updatebyid"."userdate06", "userdate07" = "schedule_updatebyid"."userdate07", "userdate08" = "schedule_updatebyid"."userdate08", "userdate09" = "schedule_updatebyid"."userdate09", "userdate10" = "schedule_updatebyid"."userdate10", "uservalue01" = "schedule_updatebyid"."uservalue01", "uservalue02" = "schedule_updatebyid"."uservalue02", "uservalue03" = "schedule_updatebyid"."uservalue03", "uservalue04" = "schedule_updatebyid"."uservalue04", "uservalue05" = "schedule_updatebyid"."uservalue05", "uservalue06" = "schedule_updatebyid"."uservalue06", "uservalue07" = "schedule_updatebyid"."uservalue07", "uservalue08" = "schedule_updatebyid"."uservalue08", "uservalue09" = "schedule_updatebyid"."uservalue09", "uservalue10" = "schedule_updatebyid"."uservalue10", "userflag01" = "schedule_updatebyid"."userflag01", "userflag02" = "schedule_updatebyid"."userflag02", "userflag03" = "schedule_updatebyid"."userflag03", "userflag04" = "schedule_updatebyid"."userflag04", "userflag05" = "schedule_updatebyid"."userflag05", "userflag06" = "schedule_updatebyid"."userflag06", "userflag07" = "schedule_updatebyid"."userflag07", "userflag08" = "schedule_updatebyid"."userflag08", "userflag09" = "schedule_updatebyid"."userflag09", "userflag10" = "schedule_updatebyid"."userflag10" WHERE "id" = "schedule_updatebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "sunlog_add"("transactionreference" text DEFAULT NULL, "transactiondate" timestamp DEFAULT NULL, "xmlblob" bytea DEFAULT NULL, "methodname" text DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+INSERT INTO "sunlog" ("transactionreference", "transactiondate", "xmlblob", "methodname") VALUES ("sunlog_add"."transactionreference", "sunlog_add"."transactiondate", "sunlog_add"."xmlblob", "sunlog_add"."methodname");
+$$;
+
+CREATE OR REPLACE FUNCTION "taxaddress_list"() RETURNS SETOF "TaxAddress" LANGUAGE sql AS $$
+SELECT * FROM "TaxAddress";
+$$;
+
+CREATE OR REPLACE FUNCTION "taxentity_add"("id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "taxentity" DEFAULT VALUES RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "taxentity_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "TaxEntity" LANGUAGE sql AS $$
+SELECT * FROM "TaxEntity" WHERE "ID" = "taxentity_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "taxentity_list"("groupid" integer DEFAULT NULL) RETURNS SETOF "TaxEntity" LANGUAGE sql AS $$
+SELECT * FROM "TaxEntity";
+$$;
+
+CREATE OR REPLACE FUNCTION "taxentity_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "taxentity" WHERE "id" = "taxentity_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "taxentity_updatebyid"("id" integer DEFAULT NULL, "issales" boolean DEFAULT NULL, "ispurchase" boolean DEFAULT NULL, "name" text DEFAULT NULL, "address" text DEFAULT NULL, "usersort1" text DEFAULT NULL, "usersort2" text DEFAULT NULL, "usersort3" text DEFAULT NULL, "usersort4" text DEFAULT NULL, "usersort5" text DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "taxentity" SET "issales" = "taxentity_updatebyid"."issales", "ispurchase" = "taxentity_updatebyid"."ispurchase", "name" = "taxentity_updatebyid"."name", "address" = "taxentity_updatebyid"."address", "usersort1" = "taxentity_updatebyid"."usersort1", "usersort2" = "taxentity_updatebyid"."usersort2", "usersort3" = "taxentity_updatebyid"."usersort3", "usersort4" = "taxentity_updatebyid"."usersort4", "usersort5" = "taxentity_updatebyid"."usersort5" WHERE "id" = "taxentity_updatebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "taxgroup_add"("id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "taxgroup" DEFAULT VALUES RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "taxgroup_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "TaxGroup" LANGUAGE sql AS $$
+SELECT * FROM "TaxGroup" WHERE "ID" = "taxgroup_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "taxgroup_list"() RETURNS SETOF "TaxGroup" LANGUAGE sql AS $$
+SELECT * FROM "TaxGroup";
+$$;
+
+CREATE OR REPLACE FUNCTION "taxgroup_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "taxgroup" WHERE "id" = "taxgroup_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "taxgroup_updatebyid"("id" integer DEFAULT NULL, "matchsales" boolean DEFAULT NULL, "matchpurchase" boolean DEFAULT NULL, "code" text DEFAULT NULL, "desceiption" text DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "taxgroup" SET "matchsales" = "taxgroup_updatebyid"."matchsales", "matchpurchase" = "taxgroup_updatebyid"."matchpurchase", "code" = "taxgroup_updatebyid"."code", "desceiption" = "taxgroup_updatebyid"."desceiption" WHERE "id" = "taxgroup_updatebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "taxreturn_add"("id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "taxreturn" DEFAULT VALUES RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "taxreturn_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "TaxReturn" LANGUAGE sql AS $$
+SELECT * FROM "TaxReturn" WHERE "ID" = "taxreturn_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "taxreturn_list"("agencyid" integer DEFAULT NULL) RETURNS SETOF "TaxReturn" LANGUAGE sql AS $$
+SELECT * FROM "TaxReturn" WHERE ("taxreturn_list"."agencyid" IS NULL OR "taxreturn_list"."agencyid" <= 0 OR "AgencyID" = "taxreturn_list"."agencyid");
+$$;
+
+CREATE OR REPLACE FUNCTION "taxreturn_listreference"("agencyid" integer DEFAULT NULL) RETURNS SETOF "TaxReturn" LANGUAGE sql AS $$
+SELECT * FROM "TaxReturn" WHERE ("taxreturn_listreference"."agencyid" IS NULL OR "taxreturn_listreference"."agencyid" <= 0 OR "AgencyID" = "taxreturn_listreference"."agencyid");
+$$;
+
+CREATE OR REPLACE FUNCTION "taxreturn_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "taxreturn" WHERE "id" = "taxreturn_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "taxreturn_updatebyid"("id" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "taxgroupid" integer DEFAULT NULL, "invoiceno" text DEFAULT NULL, "date" timestamp DEFAULT NULL, "nature" text DEFAULT NULL, "entityid" integer DEFAULT NULL, "currencyid" integer DEFAULT NULL, "currencyamount" numeric DEFAULT NULL, "baseamount" numeric DEFAULT NULL, "exchangerate" numeric DEFAULT NULL, "vat" numeric DEFAULT NULL, "total" numeric DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "taxreturn" SET "agencyid" = "taxreturn_updatebyid"."agencyid", "taxgroupid" = "taxreturn_updatebyid"."taxgroupid", "invoiceno" = "taxreturn_updatebyid"."invoiceno", "date" = "taxreturn_updatebyid"."date", "nature" = "taxreturn_updatebyid"."nature", "entityid" = "taxreturn_updatebyid"."entityid", "currencyid" = "taxreturn_updatebyid"."currencyid", "currencyamount" = "taxreturn_updatebyid"."currencyamount", "baseamount" = "taxreturn_updatebyid"."baseamount", "exchangerate" = "taxreturn_updatebyid"."exchangerate", "vat" = "taxreturn_updatebyid"."vat", "total" = "taxreturn_updatebyid"."total" WHERE "id" = "taxreturn_updatebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "timesheetitem_getadminfee"("timesheetid" integer DEFAULT NULL) RETURNS SETOF "Admin" LANGUAGE sql AS $$
+SELECT * FROM "Admin";
+$$;
+
+CREATE OR REPLACE FUNCTION "timesheetitem_gettotalcost"("timesheetid" integer DEFAULT NULL) RETURNS SETOF "TimesheetItem" LANGUAGE sql AS $$
+SELECT * FROM "TimesheetItem";
+$$;
+
+CREATE OR REPLACE FUNCTION "timesheetitem_list"("status" integer DEFAULT NULL, "timesheetid" integer DEFAULT NULL) RETURNS SETOF "TimesheetItem" LANGUAGE sql AS $$
+SELECT * FROM "TimesheetItem";
+$$;
+
+CREATE OR REPLACE FUNCTION "timesheet_existsfordateandagency"("agencyid" integer DEFAULT NULL, "paydate" timestamp DEFAULT NULL, "result" boolean DEFAULT NULL) RETURNS TABLE("Result" boolean) LANGUAGE sql AS $$
+SELECT EXISTS (SELECT 1 FROM "agency" WHERE "agencyid" = "timesheet_existsfordateandagency"."agencyid");
+$$;
+
+CREATE OR REPLACE FUNCTION "timesheet_getagencyfromtimesheetid"("timesheetid" integer DEFAULT NULL) RETURNS SETOF "Agency" LANGUAGE sql AS $$
+SELECT * FROM "Agency";
+$$;
+
+CREATE OR REPLACE FUNCTION "timesheet_getcountforcontract"("contractid" integer DEFAULT NULL, "result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
+SELECT count(*)::integer FROM "contract";
+$$;
+
+CREATE OR REPLACE FUNCTION "timesheet_getcountforcontracttaxyear"("contractid" integer DEFAULT NULL, "taxyear" integer DEFAULT NULL, "result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
+SELECT count(*)::integer FROM "contract";
+$$;
+
+CREATE OR REPLACE FUNCTION "timesheet_getcountofunprocessed"("result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
+SELECT count(*)::integer FROM "timesheet";
+$$;
+
+CREATE OR REPLACE FUNCTION "timesheet_gettotalcountforcontractor"("contractorid" integer DEFAULT NULL, "result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
+SELECT count(*)::integer FROM "contractor" WHERE ("timesheet_gettotalcountforcontractor"."contractorid" IS NULL OR "timesheet_gettotalcountforcontractor"."contractorid" <= 0 OR "contractorid" = "timesheet_gettotalcountforcontractor"."contractorid");
+$$;
+
+CREATE OR REPLACE FUNCTION "timesheet_list"("status" integer DEFAULT NULL) RETURNS SETOF "Timesheet" LANGUAGE sql AS $$
+SELECT * FROM "Timesheet";
+$$;
+
+CREATE OR REPLACE FUNCTION "user_updateagencyinvoicegrid"("id" integer DEFAULT NULL, "agencyinvoicelist" bytea DEFAULT NULL, "newagencyinvoicelist" bytea DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "user" SET "agencyinvoicelist" = "user_updateagencyinvoicegrid"."agencyinvoicelist", "newagencyinvoicelist" = "user_updateagencyinvoicegrid"."newagencyinvoicelist" WHERE "id" = "user_updateagencyinvoicegrid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "user_updateagencypaymentgrid"("id" integer DEFAULT NULL, "agencypaymentlist" bytea DEFAULT NULL, "newagencypaymentlist" bytea DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "user" SET "agencypaymentlist" = "user_updateagencypaymentgrid"."agencypaymentlist", "newagencypaymentlist" = "user_updateagencypaymentgrid"."newagencypaymentlist" WHERE "id" = "user_updateagencypaymentgrid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "user_updatechartergrid"("id" integer DEFAULT NULL, "charterlist" bytea DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "user" SET "charterlist" = "user_updatechartergrid"."charterlist" WHERE "id" = "user_updatechartergrid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "user_updatecontractorgrid"("id" integer DEFAULT NULL, "contractorlist" bytea DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "user" SET "contractorlist" = "user_updatecontractorgrid"."contractorlist" WHERE "id" = "user_updatecontractorgrid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "user_updatecontractorpaymentgrid"("id" integer DEFAULT NULL, "contractorpaymentlist" bytea DEFAULT NULL, "newcontractorpaymentlist" bytea DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "user" SET "contractorpaymentlist" = "user_updatecontractorpaymentgrid"."contractorpaymentlist", "newcontractorpaymentlist" = "user_updatecontractorpaymentgrid"."newcontractorpaymentlist" WHERE "id" = "user_updatecontractorpaymentgrid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "user_updateflightgrid"("id" integer DEFAULT NULL, "flightlist" bytea DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "user" SET "flightlist" = "user_updateflightgrid"."flightlist" WHERE "id" = "user_updateflightgrid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "user_updatetimesheetgrid"("id" integer DEFAULT NULL, "timesheetlist" bytea DEFAULT NULL, "newtimesheetlist" bytea DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "user" SET "timesheetlist" = "user_updatetimesheetgrid"."timesheetlist", "newtimesheetlist" = "user_updatetimesheetgrid"."newtimesheetlist" WHERE "id" = "user_updatetimesheetgrid"."id";
+$$;
+

@@ -1,0 +1,23 @@
+-- What a first start needs: the admin login (also a PostgreSQL role), the global settings row and a role.
+DO $$ BEGIN
+    IF NOT EXISTS (SELECT 1 FROM pg_roles WHERE rolname = 'admin') THEN CREATE ROLE admin LOGIN PASSWORD 'admin'; END IF;
+END $$;
+GRANT ALL ON SCHEMA public TO admin;
+GRANT ALL ON ALL TABLES IN SCHEMA public TO admin;
+GRANT ALL ON ALL SEQUENCES IN SCHEMA public TO admin;
+GRANT EXECUTE ON ALL FUNCTIONS IN SCHEMA public TO admin;
+
+INSERT INTO "userrole" ("name", "permissionvalueforagencies", "permissionvalueforagencyinvoices", "permissionvalueforagencypayments", "permissionvalueforcontractorpayments",
+    "permissionvalueforcontractors", "permissionvalueforintroducers", "permissionvalueforsystem", "permissionvaluefortimesheets")
+VALUES ('Administrator', 3, 3, 3, 3, 3, 3, 3, 3);
+
+INSERT INTO "user" ("login", "name", "userroleid", "isadmin", "loggedin",
+    "permissionvalueforagencies", "permissionvalueforagencyinvoices", "permissionvalueforagencypayments", "permissionvalueforcontractorpayments",
+    "permissionvalueforcontractors", "permissionvalueforintroducers", "permissionvalueforsystem", "permissionvaluefortimesheets",
+    "agencyfilterdefault", "contractorfilterdefault", "timesheetfilterdefault", "agencypaymentfilterdefault", "agencyinvoicefilterdefault", "contractorpaymentfilterdefault")
+SELECT 'admin', 'Administrator', "id", true, false, 3, 3, 3, 3, 3, 3, 3, 3, 0, 0, 0, 0, 0, 0 FROM "userrole" WHERE "name" = 'Administrator';
+
+INSERT INTO "setting" ("company", "agencynamesingular", "agencynameplural", "contractornamesingular", "contractornameplural",
+    "timesheetnamesingular", "timesheetnameplural", "endclientnamesingular", "endclientnameplural", "vatratepercent", "currenttaxyear",
+    "calendarpastmonths", "calendarfuturemonths", "versionnumber")
+VALUES ('Cello', 'Agency', 'Agencies', 'Contractor', 'Contractors', 'Timesheet', 'Timesheets', 'Client', 'Clients', 20, 2024, 3, 3, 0);

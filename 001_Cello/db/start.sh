@@ -1,0 +1,19 @@
+#!/bin/sh
+# Starts a local PostgreSQL 15 cluster (DATA, PGPORT), loads the schema once, and starts the TDS stand-in.
+# Usage: [DATA=dir] [PGPORT=5432] [STANDIN="mono .../SqlServerStandIn.exe 14330 ..."] 001_Cello/db/start.sh
+set -e
+DIR=$(cd "$(dirname "$0")" && pwd)
+BIN=/usr/lib/postgresql/15/bin
+DATA=${DATA:-$HOME/.cello-pg}
+export PGPORT=${PGPORT:-5432} PGHOST=${PGHOST:-/tmp} PGUSER=postgres
+STANDIN=${STANDIN:-"mono $DIR/../../stubs/SqlServer/bin/SqlServerStandIn.exe 14330 Host=127.0.0.1;Port=$PGPORT"}
+AS=""; [ "$(id -u)" = 0 ] && AS="runuser -u postgres --"
+if [ ! -f "$DATA/PG_VERSION" ]; then
+    mkdir -p "$DATA"; [ -n "$AS" ] && chown postgres "$DATA"
+    $AS $BIN/initdb -D "$DATA" -U postgres --auth-local=trust --auth-host=scram-sha-256 >/dev/null
+fi
+$AS $BIN/pg_ctl -D "$DATA" -o "-p $PGPORT -k /tmp -c listen_addresses=127.0.0.1" -l "$DATA/log" -w status >/dev/null 2>&1 ||
+    $AS $BIN/pg_ctl -D "$DATA" -o "-p $PGPORT -k /tmp -c listen_addresses=127.0.0.1" -l "$DATA/log" -w start
+$AS env PGPORT=$PGPORT PGHOST=$PGHOST PGUSER=postgres sh "$DIR/load.sh"
+nohup $STANDIN > "$DATA/standin.log" 2>&1 &
+echo $! > "$DATA/standin.pid"

@@ -1,0 +1,535 @@
+// Stands in for one SQL Server connection: speaks MS-TDS 7.4 to the client and hands every call on to PostgreSQL.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net.Security;
+using System.Net.Sockets;
+using System.Security.Authentication;
+using System.Security.Cryptography.X509Certificates;
+using System.Text;
+using Npgsql;
+
+namespace SqlServerStandIn
+{
+    internal class TdsSession
+    {
+        const byte SqlBatch = 0x01, Rpc = 0x03, Attention = 0x06, Login7 = 0x10, PreLogin = 0x12;
+        const byte Done = 0xFD, DoneProc = 0xFE, DoneInProc = 0xFF;
+        const ushort DoneMore = 0x01, DoneError = 0x02, DoneCount = 0x10, DoneAttn = 0x20;
+        const byte CmdSelect = 0xC1;
+        const string ServerName = "SqlServerStandIn";
+        // Set options that SqlClient itself adds around a command for CommandBehavior.KeyInfo/SchemaOnly.
+        static readonly string[] ClientSetOptions = { " SET FMTONLY OFF;", " SET NO_BROWSETABLE ON;", " SET NO_BROWSETABLE OFF;", " SET FMTONLY ON;" };
+
+        class Param
+        {
+            public string Name;
+            public byte Status;
+            public TdsType Type;
+            public object Value;
+            public bool IsOutput { get { return (Status & 1) != 0; } }
+        }
+
+        class Result
+        {
+            public string[] Names;
+            public TdsType[] Types;
+            public List<object[]> Rows = new List<object[]>();
+            public bool Void, Hidden;
+        }
+
+        readonly TcpClient client;
+        readonly string pgConnectionString;
+        readonly X509Certificate2 certificate;
+        PreLoginStream wire;
+        Stream io;
+        NpgsqlConnection pg;
+        int packetSize = 4096;
+        long lastDone = -1;
+
+        public TdsSession(TcpClient client, string pgConnectionString, X509Certificate2 certificate)
+        {
+            this.client = client;
+            this.pgConnectionString = pgConnectionString;
+            this.certificate = certificate;
+        }
+
+        public void Run()
+        {
+            try
+            {
+                wire = new PreLoginStream(client.GetStream());
+                io = wire;
+                byte type;
+                byte[] msg = ReadMessage(out type);
+                if (msg == null || type != PreLogin) return;
+                byte encryption = PreLoginOption(msg, 1);
+                // ON/REQ: all traffic goes over TLS; OFF: only the login does; NOT_SUP: none does.
+                byte answer = encryption == 2 ? (byte)2 : encryption == 0 ? (byte)0 : (byte)1;
+                SendReply(PreLoginReply(answer));
+                if (answer != 2)
+                {
+                    SslStream ssl = new SslStream(wire, true);
+                    wire.Wrap = true;
+                    ssl.AuthenticateAsServer(certificate, false, SslProtocols.Tls | SslProtocols.Tls11 | SslProtocols.Tls12, false);
+                    wire.Wrap = false;
+                    io = ssl;
+                }
+                msg = ReadMessage(out type);
+                if (answer == 0) io = wire;
+                if (msg == null || type != Login7 || !Login(msg)) return;
+                while ((msg = ReadMessage(out type)) != null)
+                {
+                    MemoryStream reply = new MemoryStream();
+                    BinaryWriter w = new BinaryWriter(reply, Encoding.Unicode);
+                    try
+                    {
+                        if (type == SqlBatch) RunBatch(msg, w);
+                        else if (type == Rpc) RunRpc(msg, w);
+                        else if (type == Attention) WriteDone(w, Done, DoneAttn, 0, 0);
+                        else throw new NotSupportedException("TDS message type 0x" + type.ToString("X2") + " is not supported.");
+                    }
+                    catch (Exception ex) when (!(ex is IOException))
+                    {
+                        reply.SetLength(0);
+                        WriteError(w, 50000, 16, ex is PostgresException pe ? pe.MessageText : ex.Message);
+                        WriteDone(w, type == Rpc ? DoneProc : Done, DoneError, 0, 0);
+                    }
+                    SendReply(reply);
+                }
+            }
+            catch (Exception ex) when (ex is IOException || ex is AuthenticationException || ex is ObjectDisposedException)
+            {
+            }
+            catch (Exception ex)
+            {
+                Console.Error.WriteLine(ex);
+            }
+            finally
+            {
+                if (pg != null) pg.Dispose();
+                client.Close();
+            }
+        }
+
+        byte[] ReadMessage(out byte type)
+        {
+            MemoryStream body = new MemoryStream();
+            byte[] header = new byte[8];
+            type = 0;
+            while (true)
+            {
+                if (!ReadFull(header)) return null;
+                type = header[0];
+                byte[] part = new byte[(header[2] << 8 | header[3]) - 8];
+                if (!ReadFull(part)) return null;
+                body.Write(part, 0, part.Length);
+                if ((header[1] & 1) != 0) return body.ToArray();
+            }
+        }
+
+        bool ReadFull(byte[] buffer)
+        {
+            for (int at = 0, n; at < buffer.Length; at += n)
+            {
+                n = io.Read(buffer, at, buffer.Length - at);
+                if (n <= 0) return false;
+            }
+            return true;
+        }
+
+        // Sends the tokens as one reply message, split into packets; the last DONE written ends the reply.
+        void SendReply(MemoryStream tokens)
+        {
+            byte[] data = tokens.ToArray();
+            if (lastDone >= 0) data[lastDone] &= unchecked((byte)~DoneMore);
+            lastDone = -1;
+            int chunk = packetSize - 8;
+            byte packetId = 1;
+            for (int at = 0; at < data.Length || at == 0; at += chunk)
+            {
+                int n = Math.Min(chunk, data.Length - at);
+                byte[] packet = new byte[n + 8];
+                packet[0] = 0x04;
+                packet[1] = (byte)(at + n >= data.Length ? 1 : 0);
+                packet[2] = (byte)((n + 8) >> 8);
+                packet[3] = (byte)(n + 8);
+                packet[6] = packetId++;
+                Buffer.BlockCopy(data, at, packet, 8, n);
+                io.Write(packet, 0, packet.Length);
+                if (n == 0) break;
+            }
+            io.Flush();
+        }
+
+        static byte PreLoginOption(byte[] msg, byte option)
+        {
+            for (int i = 0; i + 4 < msg.Length && msg[i] != 0xFF; i += 5)
+            {
+                if (msg[i] == option && (msg[i + 3] << 8 | msg[i + 4]) > 0) return msg[msg[i + 1] << 8 | msg[i + 2]];
+            }
+            return 2;
+        }
+
+        static MemoryStream PreLoginReply(byte encryption)
+        {
+            // VERSION (6), ENCRYPTION (1), INSTOPT (1), THREADID (0), MARS (1), terminator, then the data.
+            byte[] reply = {
+                0, 0, 26, 0, 6, 1, 0, 32, 0, 1, 2, 0, 33, 0, 1, 3, 0, 34, 0, 0, 4, 0, 34, 0, 1, 0xFF,
+                12, 0, 0x07, 0xD0, 0, 0, encryption, 0, 0 };
+            return new MemoryStream(reply);
+        }
+
+        bool Login(byte[] msg)
+        {
+            int requestedPacketSize = BitConverter.ToInt32(msg, 8);
+            string user = LoginString(msg, 40), database = LoginString(msg, 68);
+            byte[] password = new byte[BitConverter.ToUInt16(msg, 46) * 2];
+            for (int i = 0; i < password.Length; i++)
+            {
+                int b = msg[BitConverter.ToUInt16(msg, 44) + i] ^ 0xA5;
+                password[i] = (byte)((b & 0x0F) << 4 | b >> 4);
+            }
+            NpgsqlConnectionStringBuilder cs = new NpgsqlConnectionStringBuilder(pgConnectionString);
+            cs.Username = user;
+            cs.Password = Encoding.Unicode.GetString(password);
+            if (database != string.Empty) cs.Database = database;
+            MemoryStream reply = new MemoryStream();
+            BinaryWriter w = new BinaryWriter(reply, Encoding.Unicode);
+            try
+            {
+                pg = new NpgsqlConnection(cs.ConnectionString);
+                pg.Open();
+            }
+            catch (Exception ex)
+            {
+                WriteError(w, 18456, 14, "Login failed for user '" + user + "'. " + (ex is PostgresException pe ? pe.MessageText : ex.Message));
+                WriteDone(w, Done, DoneError, 0, 0);
+                SendReply(reply);
+                return false;
+            }
+            int size = requestedPacketSize < 512 ? 4096 : Math.Min(requestedPacketSize, 32767);
+            WriteEnvChange(w, 1, pg.Database, "master");
+            w.Write((byte)0xE3);
+            w.Write((ushort)8);
+            w.Write((byte)7);
+            w.Write((byte)5);
+            w.Write(TdsType.DefaultCollation);
+            w.Write((byte)0);
+            w.Write((byte)0xAD);
+            w.Write((ushort)(10 + 1 + ServerName.Length * 2));
+            w.Write((byte)1);
+            w.Write(new byte[] { 0x74, 0, 0, 4 });
+            WriteBVarChar(w, ServerName);
+            w.Write(new byte[] { 12, 0, 0x07, 0xD0 });
+            WriteEnvChange(w, 4, size.ToString(), "4096");
+            WriteDone(w, Done, 0, 0, 0);
+            SendReply(reply);
+            packetSize = size;
+            return true;
+        }
+
+        static string LoginString(byte[] msg, int at)
+        {
+            return Encoding.Unicode.GetString(msg, BitConverter.ToUInt16(msg, at), BitConverter.ToUInt16(msg, at + 2) * 2);
+        }
+
+        void RunBatch(byte[] msg, BinaryWriter w)
+        {
+            int start = BitConverter.ToInt32(msg, 0);
+            string sql = Encoding.Unicode.GetString(msg, start, msg.Length - start);
+            foreach (string option in ClientSetOptions)
+            {
+                sql = sql.Replace(option, string.Empty);
+            }
+            int affected = -1;
+            if (sql.Trim().Length > 0)
+            {
+                using (NpgsqlCommand cmd = new NpgsqlCommand(sql, pg))
+                {
+                    foreach (Result result in Execute(cmd, out affected))
+                    {
+                        WriteResult(w, result, Done);
+                    }
+                }
+            }
+            WriteDone(w, Done, affected >= 0 ? DoneCount : (ushort)0, 0, Math.Max(affected, 0));
+        }
+
+        void RunRpc(byte[] msg, BinaryWriter w)
+        {
+            BinaryReader r = new BinaryReader(new MemoryStream(msg), Encoding.Unicode);
+            r.BaseStream.Position = BitConverter.ToInt32(msg, 0);
+            while (r.BaseStream.Position < msg.Length)
+            {
+                RunOneRpc(r, w, msg);
+                // Batched RPCs are separated by a batch flag.
+                if (r.BaseStream.Position < msg.Length) r.ReadByte();
+            }
+        }
+
+        void RunOneRpc(BinaryReader r, BinaryWriter w, byte[] msg)
+        {
+            ushort nameLength = r.ReadUInt16();
+            string proc;
+            if (nameLength == 0xFFFF)
+            {
+                ushort procId = r.ReadUInt16();
+                if (procId != 10) throw new NotSupportedException("Special procedure " + procId + " is not supported.");
+                proc = "sp_executesql";
+            }
+            else
+            {
+                proc = Encoding.Unicode.GetString(r.ReadBytes(nameLength * 2));
+            }
+            r.ReadUInt16();
+            List<Param> ps = new List<Param>();
+            while (r.BaseStream.Position < msg.Length && msg[r.BaseStream.Position] != 0x80 && msg[r.BaseStream.Position] != 0xFF)
+            {
+                Param p = new Param { Name = Encoding.Unicode.GetString(r.ReadBytes(r.ReadByte() * 2)), Status = r.ReadByte() };
+                p.Type = TdsType.Read(r);
+                p.Value = p.Type.ReadValue(r);
+                ps.Add(p);
+            }
+
+            NpgsqlCommand cmd = new NpgsqlCommand { Connection = pg };
+            if (proc == "sp_executesql")
+            {
+                // sp_executesql @stmt, @params, @p1...: the statement runs as given, its @names bound by Npgsql.
+                cmd.CommandText = Convert.ToString(ps[0].Value);
+                foreach (Param p in ps.Skip(2))
+                {
+                    cmd.Parameters.Add(PgParameter(p.Name.TrimStart('@'), p));
+                }
+            }
+            else
+            {
+                string name = proc.Replace("[", string.Empty).Replace("]", string.Empty);
+                name = name.Substring(name.LastIndexOf('.') + 1).ToLowerInvariant();
+                List<string> args = new List<string>();
+                foreach (Param p in ps.Where(p => (p.Status & 2) == 0))
+                {
+                    string placeholder = "p" + args.Count;
+                    args.Add("\"" + p.Name.TrimStart('@').ToLowerInvariant() + "\" => @" + placeholder);
+                    cmd.Parameters.Add(PgParameter(placeholder, p));
+                }
+                cmd.CommandText = "SELECT * FROM \"" + name + "\"(" + string.Join(", ", args) + ")";
+            }
+
+            int affected;
+            List<Result> results;
+            using (cmd)
+            {
+                results = Execute(cmd, out affected);
+            }
+            int returnStatus = 0;
+            Dictionary<Param, object> outputs = new Dictionary<Param, object>();
+            Result first = results.FirstOrDefault(x => !x.Void);
+            if (first != null)
+            {
+                // Output parameters and the return status come from the first row's columns of the same names.
+                int matched = 0;
+                for (int i = 0; i < first.Names.Length; i++)
+                {
+                    string column = first.Names[i];
+                    object value = first.Rows.Count > 0 ? first.Rows[0][i] : DBNull.Value;
+                    Param p = ps.FirstOrDefault(x => x.IsOutput && string.Equals(x.Name.TrimStart('@'), column, StringComparison.OrdinalIgnoreCase));
+                    if (p != null)
+                    {
+                        outputs[p] = value;
+                        matched++;
+                    }
+                    else if (string.Equals(column, "return_value", StringComparison.OrdinalIgnoreCase))
+                    {
+                        if (!(value is DBNull)) returnStatus = Convert.ToInt32(value);
+                        matched++;
+                    }
+                }
+                first.Hidden = matched == first.Names.Length;
+            }
+            foreach (Result result in results.Where(x => !x.Void && !x.Hidden))
+            {
+                WriteResult(w, result, DoneInProc);
+            }
+            w.Write((byte)0x79);
+            w.Write(returnStatus);
+            for (int i = 0; i < ps.Count; i++)
+            {
+                if (!ps[i].IsOutput) continue;
+                TdsType type = ps[i].Type.ForOutput();
+                w.Write((byte)0xAC);
+                w.Write((ushort)i);
+                WriteBVarChar(w, ps[i].Name);
+                w.Write((byte)1);
+                w.Write(0);
+                w.Write((ushort)1);
+                type.Write(w);
+                type.WriteValue(w, outputs.TryGetValue(ps[i], out object value) ? value : ps[i].Value);
+            }
+            WriteDone(w, DoneProc, (ushort)(affected >= 0 ? DoneCount | DoneMore : DoneMore), 0, Math.Max(affected, 0));
+        }
+
+        // A NULL goes as unknown, so PostgreSQL takes the function's own parameter type (SqlClient types an untyped DBNull as nvarchar).
+        static NpgsqlParameter PgParameter(string name, Param p)
+        {
+            NpgsqlTypes.NpgsqlDbType type = p.Value is DBNull ? NpgsqlTypes.NpgsqlDbType.Unknown : p.Type.PgType;
+            return new NpgsqlParameter(name, type) { Value = p.Value };
+        }
+
+        static List<Result> Execute(NpgsqlCommand cmd, out int affected)
+        {
+            List<Result> results = new List<Result>();
+            using (NpgsqlDataReader reader = cmd.ExecuteReader())
+            {
+                do
+                {
+                    if (reader.FieldCount == 0) continue;
+                    Result result = new Result { Names = new string[reader.FieldCount], Types = new TdsType[reader.FieldCount] };
+                    for (int i = 0; i < reader.FieldCount; i++)
+                    {
+                        result.Names[i] = reader.GetName(i);
+                        result.Types[i] = TdsType.ForColumn(reader.GetFieldType(i));
+                        result.Void |= reader.GetDataTypeName(i) == "void";
+                    }
+                    while (reader.Read())
+                    {
+                        object[] row = new object[reader.FieldCount];
+                        reader.GetValues(row);
+                        result.Rows.Add(row);
+                    }
+                    for (int i = 0; i < result.Types.Length; i++)
+                    {
+                        if (result.Types[i].Type == TdsType.NumericN) result.Types[i].FitScale(result.Rows, i);
+                    }
+                    results.Add(result);
+                }
+                while (reader.NextResult());
+                affected = reader.RecordsAffected;
+            }
+            return results;
+        }
+
+        void WriteResult(BinaryWriter w, Result result, byte doneToken)
+        {
+            w.Write((byte)0x81);
+            w.Write((ushort)result.Names.Length);
+            for (int i = 0; i < result.Names.Length; i++)
+            {
+                w.Write(0);
+                w.Write((ushort)0x0009);
+                result.Types[i].Write(w);
+                WriteBVarChar(w, result.Names[i]);
+            }
+            foreach (object[] row in result.Rows)
+            {
+                w.Write((byte)0xD1);
+                for (int i = 0; i < row.Length; i++)
+                {
+                    result.Types[i].WriteValue(w, row[i]);
+                }
+            }
+            WriteDone(w, doneToken, DoneMore | DoneCount, CmdSelect, result.Rows.Count);
+        }
+
+        void WriteDone(BinaryWriter w, byte token, ushort status, ushort command, long count)
+        {
+            w.Write(token);
+            lastDone = w.BaseStream.Position;
+            w.Write(status);
+            w.Write(command);
+            w.Write(count);
+        }
+
+        static void WriteError(BinaryWriter w, int number, byte severity, string message)
+        {
+            if (message.Length > 30000) message = message.Substring(0, 30000);
+            w.Write((byte)0xAA);
+            w.Write((ushort)(4 + 1 + 1 + 2 + message.Length * 2 + 1 + ServerName.Length * 2 + 1 + 4));
+            w.Write(number);
+            w.Write((byte)1);
+            w.Write(severity);
+            w.Write((ushort)message.Length);
+            w.Write(Encoding.Unicode.GetBytes(message));
+            WriteBVarChar(w, ServerName);
+            w.Write((byte)0);
+            w.Write(0);
+        }
+
+        static void WriteEnvChange(BinaryWriter w, byte type, string newValue, string oldValue)
+        {
+            w.Write((byte)0xE3);
+            w.Write((ushort)(3 + (newValue.Length + oldValue.Length) * 2));
+            w.Write(type);
+            WriteBVarChar(w, newValue);
+            WriteBVarChar(w, oldValue);
+        }
+
+        static void WriteBVarChar(BinaryWriter w, string s)
+        {
+            if (s.Length > 255) s = s.Substring(0, 255);
+            w.Write((byte)s.Length);
+            w.Write(Encoding.Unicode.GetBytes(s));
+        }
+    }
+
+    // Carries the TLS handshake inside TDS PRELOGIN packets, as SQL Server does; after it, bytes pass straight through.
+    internal class PreLoginStream : Stream
+    {
+        readonly Stream inner;
+        int left;
+        public bool Wrap;
+
+        public PreLoginStream(Stream inner)
+        {
+            this.inner = inner;
+        }
+
+        public override int Read(byte[] buffer, int offset, int count)
+        {
+            if (!Wrap) return inner.Read(buffer, offset, count);
+            if (left == 0)
+            {
+                byte[] header = new byte[8];
+                for (int at = 0, n; at < 8; at += n)
+                {
+                    n = inner.Read(header, at, 8 - at);
+                    if (n <= 0) return 0;
+                }
+                left = (header[2] << 8 | header[3]) - 8;
+            }
+            int read = inner.Read(buffer, offset, Math.Min(count, left));
+            left -= Math.Max(read, 0);
+            return read;
+        }
+
+        public override void Write(byte[] buffer, int offset, int count)
+        {
+            if (!Wrap)
+            {
+                inner.Write(buffer, offset, count);
+                return;
+            }
+            for (int at = 0; at < count; at += 4088)
+            {
+                int n = Math.Min(4088, count - at);
+                byte[] packet = new byte[n + 8];
+                packet[0] = 0x12;
+                packet[1] = 1;
+                packet[2] = (byte)((n + 8) >> 8);
+                packet[3] = (byte)(n + 8);
+                Buffer.BlockCopy(buffer, offset + at, packet, 8, n);
+                inner.Write(packet, 0, packet.Length);
+            }
+        }
+
+        public override void Flush() { inner.Flush(); }
+        public override bool CanRead { get { return true; } }
+        public override bool CanWrite { get { return true; } }
+        public override bool CanSeek { get { return false; } }
+        public override long Length { get { throw new NotSupportedException(); } }
+        public override long Position { get { throw new NotSupportedException(); } set { throw new NotSupportedException(); } }
+        public override long Seek(long offset, SeekOrigin origin) { throw new NotSupportedException(); }
+        public override void SetLength(long value) { throw new NotSupportedException(); }
+    }
+}

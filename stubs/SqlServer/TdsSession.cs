@@ -1,6 +1,7 @@
 // Stands in for one SQL Server connection: speaks MS-TDS 7.4 to the client and hands every call on to PostgreSQL.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net.Security;
@@ -8,6 +9,7 @@ using System.Net.Sockets;
 using System.Security.Authentication;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
+using System.Web;
 using Npgsql;
 
 namespace SqlServerStandIn
@@ -21,6 +23,7 @@ namespace SqlServerStandIn
         const string ServerName = "SqlServerStandIn";
         // Set options that SqlClient itself adds around a command for CommandBehavior.KeyInfo/SchemaOnly.
         static readonly string[] ClientSetOptions = { " SET FMTONLY OFF;", " SET NO_BROWSETABLE ON;", " SET NO_BROWSETABLE OFF;", " SET FMTONLY ON;" };
+        static readonly Dictionary<string, bool> JsonFunctions = new Dictionary<string, bool>();
 
         class Param
         {
@@ -246,7 +249,7 @@ namespace SqlServerStandIn
             int affected = -1;
             if (sql.Trim().Length > 0)
             {
-                using (NpgsqlCommand cmd = new NpgsqlCommand(sql, pg))
+                using (NpgsqlCommand cmd = new NpgsqlCommand(Brackets(sql), pg))
                 {
                     foreach (Result result in Execute(cmd, out affected))
                     {
@@ -296,8 +299,8 @@ namespace SqlServerStandIn
             NpgsqlCommand cmd = new NpgsqlCommand { Connection = pg };
             if (proc == "sp_executesql")
             {
-                // sp_executesql @stmt, @params, @p1...: the statement runs as given, its @names bound by Npgsql.
-                cmd.CommandText = Convert.ToString(ps[0].Value);
+                // sp_executesql @stmt, @params, @p1...: the statement runs as given (brackets aside), its @names bound by Npgsql.
+                cmd.CommandText = Brackets(Convert.ToString(ps[0].Value));
                 foreach (Param p in ps.Skip(2))
                 {
                     cmd.Parameters.Add(PgParameter(p.Name.TrimStart('@'), p));
@@ -308,11 +311,21 @@ namespace SqlServerStandIn
                 string name = proc.Replace("[", string.Empty).Replace("]", string.Empty);
                 name = name.Substring(name.LastIndexOf('.') + 1).ToLowerInvariant();
                 List<string> args = new List<string>();
-                foreach (Param p in ps.Where(p => (p.Status & 2) == 0))
+                if (TakesJson(name))
                 {
-                    string placeholder = "p" + args.Count;
-                    args.Add("\"" + p.Name.TrimStart('@').ToLowerInvariant() + "\" => @" + placeholder);
-                    cmd.Parameters.Add(PgParameter(placeholder, p));
+                    // Over 100 parameters: the function takes them all as one jsonb object of lower-cased names (byte[] as bytea text, \x hex).
+                    args.Add("\"params\" => @p0");
+                    string json = "{" + string.Join(",", ps.Where(p => (p.Status & 2) == 0).Select(p => JsonString(p.Name.TrimStart('@').ToLowerInvariant()) + ":" + JsonValue(p.Value))) + "}";
+                    cmd.Parameters.Add(new NpgsqlParameter("p0", NpgsqlTypes.NpgsqlDbType.Jsonb) { Value = json });
+                }
+                else
+                {
+                    foreach (Param p in ps.Where(p => (p.Status & 2) == 0))
+                    {
+                        string placeholder = "p" + args.Count;
+                        args.Add("\"" + p.Name.TrimStart('@').ToLowerInvariant() + "\" => @" + placeholder);
+                        cmd.Parameters.Add(PgParameter(placeholder, p));
+                    }
                 }
                 cmd.CommandText = "SELECT * FROM \"" + name + "\"(" + string.Join(", ", args) + ")";
             }
@@ -370,11 +383,77 @@ namespace SqlServerStandIn
             WriteDone(w, DoneProc, (ushort)(affected >= 0 ? DoneCount | DoneMore : DoneMore), 0, Math.Max(affected, 0));
         }
 
-        // A NULL goes as unknown, so PostgreSQL takes the function's own parameter type (SqlClient types an untyped DBNull as nvarchar).
+        // Every value but bytea goes untyped, as text, so PostgreSQL converts it to the function's own parameter type.
         static NpgsqlParameter PgParameter(string name, Param p)
         {
-            NpgsqlTypes.NpgsqlDbType type = p.Value is DBNull ? NpgsqlTypes.NpgsqlDbType.Unknown : p.Type.PgType;
-            return new NpgsqlParameter(name, type) { Value = p.Value };
+            if (p.Value is byte[]) return new NpgsqlParameter(name, NpgsqlTypes.NpgsqlDbType.Bytea) { Value = p.Value };
+            return new NpgsqlParameter(name, NpgsqlTypes.NpgsqlDbType.Unknown) { Value = p.Value is DBNull ? p.Value : Text(p.Value) };
+        }
+
+        static string Text(object v)
+        {
+            if (v is bool b) return b ? "true" : "false";
+            if (v is DateTime d) return d.ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture);
+            if (v is double || v is float) return ((IFormattable)v).ToString("R", CultureInfo.InvariantCulture);
+            return Convert.ToString(v, CultureInfo.InvariantCulture);
+        }
+
+        static string JsonValue(object v)
+        {
+            if (v is DBNull) return "null";
+            if (v is bool) return Text(v);
+            if (v is byte[] bytes) return JsonString("\\x" + BitConverter.ToString(bytes).Replace("-", string.Empty));
+            if (v is short || v is int || v is long || v is decimal || v is double || v is float) return Text(v);
+            return JsonString(Text(v));
+        }
+
+        static string JsonString(string s)
+        {
+            return HttpUtility.JavaScriptStringEncode(s, true);
+        }
+
+        // Whether the function takes its parameters as one jsonb argument named params (looked up once per name).
+        bool TakesJson(string function)
+        {
+            lock (JsonFunctions)
+            {
+                if (JsonFunctions.TryGetValue(function, out bool json)) return json;
+            }
+            using (NpgsqlCommand cmd = new NpgsqlCommand("SELECT EXISTS (SELECT 1 FROM pg_proc WHERE proname = @name AND pronargs = 1 AND proargnames[1] = 'params' AND proargtypes[0] = 'jsonb'::regtype)", pg))
+            {
+                cmd.Parameters.AddWithValue("name", function);
+                bool json = (bool)cmd.ExecuteScalar();
+                lock (JsonFunctions) JsonFunctions[function] = json;
+                return json;
+            }
+        }
+
+        // T-SQL bracket quoting [name] becomes PostgreSQL's "name", lower-cased; string literals stay as they are.
+        static string Brackets(string sql)
+        {
+            StringBuilder s = new StringBuilder(sql.Length);
+            for (int i = 0; i < sql.Length; i++)
+            {
+                int end;
+                if (sql[i] == '\'')
+                {
+                    end = sql.IndexOf('\'', i + 1);
+                    while (end >= 0 && end + 1 < sql.Length && sql[end + 1] == '\'') end = sql.IndexOf('\'', end + 2);
+                    if (end < 0) end = sql.Length - 1;
+                    s.Append(sql, i, end - i + 1);
+                }
+                else if (sql[i] == '[' && (end = sql.IndexOf(']', i + 1)) > 0)
+                {
+                    s.Append('"').Append(sql.Substring(i + 1, end - i - 1).ToLowerInvariant()).Append('"');
+                }
+                else
+                {
+                    s.Append(sql[i]);
+                    end = i;
+                }
+                i = end;
+            }
+            return s.ToString();
         }
 
         static List<Result> Execute(NpgsqlCommand cmd, out int affected)

@@ -1,7 +1,6 @@
 #region References
 using System.Windows.Forms;
 using Cello.StandardControls;
-using Cello.Documents;
 #endregion
 
 namespace Cello

@@ -151,7 +151,7 @@ namespace Cello
         private DirectBillingListControl directBillingListControl;
         private TabPage QuickTimesheetTabPage;
         private ButtonControl CreateQuickTimesheetButton;
-        private quickTimesheetListControl quickTimesheetListControl;
+        private QuickTimesheetListControl quickTimesheetListControl;
         private TabPage CalenderTabPage;
         private CheckBox useMultiCurrCheckbox;
         private CheckBox forceFullyAllocatedCheckBox;

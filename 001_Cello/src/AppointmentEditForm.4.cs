@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using DevExpress.XtraScheduler;
 using DevExpress.XtraScheduler.Localization;
 using Cello.Data;
-using Cello.DatabaseObjects;
 using Cello.StandardControls;
 using Janus.Windows.EditControls;
 

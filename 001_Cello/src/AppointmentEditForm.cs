@@ -1,7 +1,3 @@
-using Cello.Components;
-using Cello.Integrations.DocumentSign;
-using Cello.Integrations.EventManager;
-using Cello.Printing;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using DevExpress.XtraBars;

@@ -2,8 +2,6 @@ namespace Cello
 {
     using System;
     using Cello.Data;
-    using Cello.Data.Repository;
-    using Cello.Logging;
     using Cello.StandardControls;
     using DevExpress.XtraEditors;
     using DocuSign.eSign.Api;

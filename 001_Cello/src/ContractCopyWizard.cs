@@ -3,12 +3,9 @@ using System.ComponentModel;
 using System.Data.SqlTypes;
 using System.Net.Http;
 using System.Windows.Forms;
-using Cello.Search;
 using Janus.Windows.UI.Dock;
 using Janus.Windows.UI.StatusBar;
 using Newtonsoft.Json;
-using Cello.Services;
-using Cello.SharedObjectModel;
 using Cello.StandardControls;
 
 namespace Cello

@@ -4,11 +4,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using Cello.StandardControls;
-using Cello.Services;
 
-using Cello.Objects;
 using DevExpress.XtraCharts;
-using Cello.Services.Security;
 
 
 namespace Cello

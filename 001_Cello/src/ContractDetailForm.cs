@@ -3,15 +3,8 @@ using System.Windows.Forms;
 using DocuSign.eSign.Api;
 using DocuSign.eSign.Client;
 using DocuSign.eSign.Model;
-using Cello.Contracts.Domain;
-using Cello.ContractsDataSetTableAdapters;
 using Cello.Reports;
 using Cello.StandardControls;
-using Cello.Shared.Utility;
-using Cello.Shared.Data;
-using Cello.Shared.Domain;
-using Cello.Shared.Domain.Properties;
-using Cello.Shared.Data.Properties;
 using Janus.Data;
 
 namespace Cello

@@ -13,7 +13,6 @@ using Janus.Windows.GridEX.Export;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 
-using Cello.DiaryAPI;
 
 
 namespace Cello

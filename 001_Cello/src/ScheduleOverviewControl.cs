@@ -1,6 +1,5 @@
 namespace Cello
 {
-    using CelloEnums;
     using System;
     using System.Collections.Generic;
     using System.Drawing;

@@ -1,6 +1,5 @@
 namespace Cello
 {
-    using CelloEnums;
     using System;
     using System.IO;
     using System.Windows.Forms;

@@ -5,7 +5,6 @@ namespace Cello.DigitalSignature
     using System.Web.Script.Serialization;
     using System.Net.Http;
     using System.Linq;
-    using ISNet;
     using System;
     using Newtonsoft.Json;
     using System.Net;

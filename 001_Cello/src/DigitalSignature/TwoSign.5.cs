@@ -9,7 +9,6 @@ using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Newtonsoft.Json;
-using Cello.BrimeTro;
 using System.Web.Script.Serialization;
 
 namespace Cello.DigitalSignature

@@ -1,0 +1,317 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+
+namespace Cello
+{
+	public partial class ContractDetailForm
+	{
+		private WordTemplate wordTemplate = new WordTemplate(WordTemplate.Profiles.Contract);
+
+		/// <summary>
+		/// An ID of -1 makes a new contract for the contractor; otherwise the contract is loaded.
+		/// </summary>
+		public ContractDetailForm(int ID, int contractorID)
+		{
+			InitializeComponent();
+			contract = (ID == -1) ? new Contract(contractorID, false) : new Contract(ID);
+			IDOfContract = contract.ID;
+			Initialize();
+		}
+
+		public int ID
+		{
+			get { return IDOfContract; }
+		}
+
+		private void Initialize()
+		{
+			try
+			{
+				UI.ShowBusy(true);
+				UI.BindObjectToControl(contract, "ContractStartDate", startDateHeaderControl);
+				UI.BindObjectToControl(contract, "ContractEndDate", endDateHeaderControl);
+				UI.BindObjectToControl(contract.ListOfCurrencies, "Symbol", "ID", contract, "CurrencyID", currencyHeaderCustomComboBox);
+				UI.BindObjectToControl(contract.ListOfPaymentSchemes, "Name", "ID", contract, "PaySchemeID", StructureSelect);
+				UI.BindObjectToControl(contract.ListOfPayFrequencies, "Description", "ID", contract, "PayFrequencyID", PayFrequencySelect);
+				UI.BindObjectToControl(contract.ListOfTypes, "Description", "ID", contract, "ContractTypeID", ContractTypeSelect);
+				UI.BindObjectToControl(contract.ListOfPayroll, "Description", "ID", contract, "PayrollID", PayrollSelect);
+				UI.BindObjectToControl(contract, "StartDate", StartDate);
+				UI.BindObjectToControl(contract, "EndDate", EndDate);
+				UI.BindObjectToControl(contract, "FirstPayDate", YearStartDate);
+				UI.BindObjectToControl(contract, "Role", RoleText);
+				UI.BindObjectToControl(contract, "AdminFee", AdminFeeNumber);
+				UI.BindObjectToControl(contract, "IsAdminFeeFixedValue", adminFeeFixedValueCheckBox);
+				UI.BindObjectToControl(contract, "IsStudent", IsStudentCheckBox);
+				UI.BindObjectToControl(contract, "Benefits", notesControl);
+				UI.BindObjectToControl(contract, "HolidayAccrual", HolidayAccrualNumber);
+				UI.BindObjectToControl(contract, "HolidayFlightDays", HolidayFlightDaysNumber);
+				UI.BindObjectToControl(contract, "ShoreLeaveAccrual", ShoreLeaveNumber);
+				UI.BindObjectToControl(contract, "UseShoreLeave", ShoreLeaveCheckBox);
+				UI.BindObjectToControl(contract, "Repatriation", RepatriationText);
+				UI.BindObjectToControl(contract, "Notes", NotesText);
+				UI.BindObjectToControl(contract, "Comments", CommentsText);
+				NIAdmin = contract.GetFieldAsDecimal("NIAdmin");
+				NIAdminNumber.Value = NIAdmin;
+				ShowAgencyAndClient();
+				contractPayRateListUserControl.Initialize(contract);
+				CalendarItemsGrid.Initialize(contract);
+				LoadReportLists();
+				Setting.Global.ChangeColours(this);
+			}
+			finally
+			{
+				UI.ShowBusy(false);
+			}
+		}
+
+		private void ShowAgencyAndClient()
+		{
+			agencyHeaderControl.Text = new Agency(contract.GetFieldAsInt("AgencyID")).GetFieldAsString("Name");
+			endClientHeaderControl.Text = new Client(contract.GetFieldAsInt("ClientID")).GetFieldAsString("Name");
+		}
+
+		private void LoadReportLists()
+		{
+			wordReportListBox.Items.Clear();
+			string folder = Helper.GetReportsFolder();
+			if (!Directory.Exists(folder)) return;
+			foreach (string file in Directory.GetFiles(folder, "*.docx"))
+			{
+				wordReportListBox.Items.Add(Path.GetFileName(file));
+			}
+			reportListBox.Items.Clear();
+			foreach (string file in Directory.GetFiles(folder, "*.rpt"))
+			{
+				reportListBox.Items.Add(Path.GetFileNameWithoutExtension(file));
+			}
+			if (wordReportListBox.Items.Count > 0) wordReportListBox.SelectedIndex = 0;
+			if (reportListBox.Items.Count > 0) reportListBox.SelectedIndex = 0;
+		}
+
+		private bool Save()
+		{
+			StringList errorList = new StringList();
+			contract.SetFieldValue("NIAdmin", NIAdminNumber.Value);
+			if (!contract.Validate(ref errorList) || !contract.Save(ref errorList))
+			{
+				UI.ShowErrorDialog("Changes cannot be saved due to errors on this form.\r\r" + errorList.Text);
+				return false;
+			}
+			IDOfContract = contract.ID;
+			return true;
+		}
+
+		private void ShowErrors(StringList errorList)
+		{
+			if (errorList.Count > 0)
+			{
+				UI.ShowErrorDialog(errorList.Text);
+			}
+		}
+
+		private void OKButton_Click(object sender, EventArgs e)
+		{
+			if (!Save())
+			{
+				DialogResult = DialogResult.None;
+			}
+		}
+
+		private void applyButton_Click(object sender, EventArgs e)
+		{
+			Save();
+		}
+
+		private void CopyButton_Click(object sender, EventArgs e)
+		{
+			if (UI.ShowQueryDialog("Would you like to copy this contract?") != DialogResult.Yes) return;
+			int newID = contract.CopyContract(false);
+			if (newID == 0)
+			{
+				UI.ShowErrorDialog("The contract could not be copied.");
+				return;
+			}
+			IDOfContract = newID;
+			DialogResult = DialogResult.OK;
+		}
+
+		private void ContractWizardButton_Click(object sender, EventArgs e)
+		{
+			using (ContractCopyWizard wizard = new ContractCopyWizard(IDOfContract))
+			{
+				if (wizard.ShowDialog() == DialogResult.OK)
+				{
+					DialogResult = DialogResult.OK;
+				}
+			}
+		}
+
+		private void AgencyTextControl_ButtonClicked(object sender, EventArgs e)
+		{
+			using (AgencyDetailForm form = new AgencyDetailForm(contract.GetFieldAsInt("AgencyID"), false))
+			{
+				form.ShowDialog();
+			}
+			ShowAgencyAndClient();
+		}
+
+		private void ClientTextControl_ButtonClicked(object sender, EventArgs e)
+		{
+			using (ClientDetailForm form = new ClientDetailForm(contract.GetFieldAsInt("ClientID")))
+			{
+				form.ShowDialog();
+			}
+			ShowAgencyAndClient();
+		}
+
+		private void CurrencySelect_SelectedItemChanged(object sender, EventArgs e)
+		{
+			NIAdminCurrencyLabel.Text = currencyHeaderCustomComboBox.Text;
+		}
+
+		private void AddHolidayButton_Click(object sender, EventArgs e)
+		{
+			CalendarItemsGrid.New();
+		}
+
+		private void EditHolidayButton_Click(object sender, EventArgs e)
+		{
+			CalendarItemsGrid.Edit();
+		}
+
+		private void RemoveButton_Click(object sender, EventArgs e)
+		{
+			CalendarItemsGrid.Remove();
+		}
+
+		private void exportToExcelButton_Click(object sender, EventArgs e)
+		{
+			CalendarItemsGrid.ExportToExcel();
+		}
+
+		private void contractQualificationButton_Click(object sender, EventArgs e)
+		{
+			using (QualificationListForm form = new QualificationListForm(contract.GetFieldAsInt("ContractorID"), 0, "", true))
+			{
+				form.ShowDialog();
+			}
+		}
+
+		private void addEditDocButton_Click(object sender, EventArgs e)
+		{
+			using (OpenFileDialog dialog = new OpenFileDialog())
+			{
+				dialog.Filter = "PDF files (*.pdf)|*.pdf";
+				if (dialog.ShowDialog() != DialogResult.OK) return;
+				contract.SetFieldValue("DocumentBlob", File.ReadAllBytes(dialog.FileName));
+				documentTextBox.Text = Path.GetFileName(dialog.FileName);
+			}
+		}
+
+		private void viewDocButton_Click(object sender, EventArgs e)
+		{
+			contract.ViewDocument();
+		}
+
+		private void ActiveContractTextBox_TextChanged(object sender, EventArgs e)
+		{
+			ViewActiveButton.Enabled = File.Exists(ActiveContractText.Text);
+		}
+
+		private void BrowseButton_Click(object sender, EventArgs e)
+		{
+			using (OpenFileDialog dialog = new OpenFileDialog())
+			{
+				dialog.Filter = "Word documents (*.docx)|*.docx|PDF files (*.pdf)|*.pdf";
+				if (dialog.ShowDialog() == DialogResult.OK)
+				{
+					ActiveContractText.Text = dialog.FileName;
+				}
+			}
+		}
+
+		private void ViewActiveButton_Click(object sender, EventArgs e)
+		{
+			StringList errorList = new StringList();
+			wordTemplate.ViewContract(ActiveContractText.Text, ref errorList);
+			ShowErrors(errorList);
+		}
+
+		// The digital signature buttons have nothing in the form's files to act on yet.
+		private void uploadDocumentButton_Click(object sender, EventArgs e)
+		{
+		}
+
+		private void editButton_Click(object sender, EventArgs e)
+		{
+		}
+
+		private void removButton_Click(object sender, EventArgs e)
+		{
+		}
+
+		private void PrintWordButton_Click(object sender, EventArgs e)
+		{
+			if (wordReportListBox.SelectedItem == null) return;
+			StringList errorList = new StringList();
+			wordTemplate.ViewWordReport(Helper.GetReportsFolder(), wordReportListBox.SelectedItem.ToString(), IDOfContract, ref errorList);
+			ShowErrors(errorList);
+		}
+
+		private void wordReportListBox_DoubleClick(object sender, EventArgs e)
+		{
+			PrintWordButton_Click(sender, e);
+		}
+
+		private void CreateTemplateButton_Click(object sender, EventArgs e)
+		{
+			wordTemplate.CreateTemplate(IDOfContract);
+			LoadReportLists();
+		}
+
+		private void EditTemplateButton_Click(object sender, EventArgs e)
+		{
+			if (wordReportListBox.SelectedItem == null) return;
+			StringList errorList = new StringList();
+			wordTemplate.EditTemplate(Helper.GetReportsFolder(), wordReportListBox.SelectedItem.ToString(), IDOfContract, ref errorList);
+			ShowErrors(errorList);
+			LoadReportLists();
+		}
+
+		private void DuplicateTemplateButton_Click(object sender, EventArgs e)
+		{
+			if (wordReportListBox.SelectedItem == null) return;
+			string newName = UI.ShowQueryDialogText("Duplicate Template", "Please enter a name for the new template");
+			if (string.IsNullOrWhiteSpace(newName)) return;
+			StringList errorList = new StringList();
+			wordTemplate.DuplicateTemplate(Helper.GetReportsFolder(), wordReportListBox.SelectedItem.ToString(), newName, ref errorList);
+			ShowErrors(errorList);
+			LoadReportLists();
+		}
+
+		private void printReportButton_Click(object sender, EventArgs e)
+		{
+			if (reportListBox.SelectedItem == null) return;
+			using (ReportPreviewForm form = new ReportPreviewForm())
+			{
+				form.FileName = Path.Combine(Helper.GetReportsFolder(), reportListBox.SelectedItem + ".rpt");
+				form.ID = IDOfContract;
+				form.ShowDialog();
+			}
+		}
+
+		private void reportListBox_DoubleClick(object sender, EventArgs e)
+		{
+			printReportButton_Click(sender, e);
+		}
+
+		private void tabPage_Resize(object sender, EventArgs e)
+		{
+			foreach (Control control in ((Control)sender).Controls)
+			{
+				if (control is Panel) control.Width = ((Control)sender).ClientSize.Width - control.Left * 2;
+			}
+		}
+	}
+}

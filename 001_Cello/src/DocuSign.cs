@@ -144,16 +144,16 @@ namespace Cello
             var privateTemplateApi = new TemplatesApi();
             var myTemplates = privateTemplateApi.ListTemplates(accountId, listOptions);
 
-            foreach (EnvelopeTemplateResult template in myTemplates.EnvelopeTemplates)
+            foreach (EnvelopeTemplate template in myTemplates.EnvelopeTemplates)
             {
                 TemplateDocumentsResult myDocuments = privateTemplateApi.ListDocuments(accountId, template.TemplateId);
                 // Dictionary.Add throws on a repeated key, so each TemplateId must appear only
                 // once in the listing.
                 templateNames.Add(template.TemplateId, template.Name);
-                if (template.PageCount.HasValue)
+                if (int.TryParse(template.PageCount, out int pageCount))
                 {
                     // A template without a page count is recorded as 0.
-                    templatePageCount.Add(template.TemplateId, template.PageCount.Value);
+                    templatePageCount.Add(template.TemplateId, pageCount);
                 }
                 else
                 {

@@ -2675,6 +2675,11 @@ namespace Cello
             return true;
         }
 
+        public bool SetFieldValue(string fieldName, byte[] fieldValue)
+        {
+            return SetFieldInQueryAsMemoryStream(0, fieldName, new MemoryStream(fieldValue));
+        }
+
         public bool SetFieldValueAsMemoryStream(string fieldName, string fieldValue)
         {
             return SetFieldValueAsMemoryStream(0, fieldName, fieldValue);
@@ -2919,6 +2924,72 @@ namespace Cello
             }
 
             return false;
+        }
+
+        /// <summary>
+        /// Key of the row that the last Save wrote.
+        /// </summary>
+        public int ReturnValue
+        {
+            get { return hg; }
+        }
+
+        /// <summary>
+        /// Runs a stored procedure with the given parameters ("@" may be left off the names).
+        /// </summary>
+        public static bool ExecuteSP(string ProcedureName, Dictionary<string, object> Parameters = null)
+        {
+            using (DataObject data = new DataObject())
+            {
+                data.AddParameters(Parameters);
+                return data.Execute(ProcedureName);
+            }
+        }
+
+        public static bool ExecuteSP(string ProcedureName, string ParameterName, object Value)
+        {
+            return ExecuteSP(ProcedureName, new Dictionary<string, object> { { ParameterName, Value } });
+        }
+
+        /// <summary>
+        /// Runs an insert procedure and returns the new key from its @ID output.
+        /// </summary>
+        public int AddAndGetID(string ProcedureName, Dictionary<string, object> Parameters = null)
+        {
+            int newID = -1;
+            using (DataObject data = new DataObject())
+            {
+                data.AddParameters(Parameters);
+                data.AddParameter("@ID", -1, ParameterDirection.Output);
+                data.Open(ProcedureName, ref newID);
+            }
+            return newID;
+        }
+
+        /// <summary>
+        /// Records in the audit log that a row is being removed.
+        /// </summary>
+        public void AuditDelete(string ClassName, string ProcedureName, int ID)
+        {
+            Execute("AuditLog_Add", new List<SqlParameter>
+            {
+                new SqlParameter("@UserID", Security.User.ID),
+                new SqlParameter("@Class", ClassName),
+                new SqlParameter("@ItemID", ID),
+                new SqlParameter("@ChangeList", "Deleted by " + ProcedureName)
+            });
+        }
+
+        private void AddParameters(Dictionary<string, object> Parameters)
+        {
+            if (Parameters == null)
+                return;
+
+            foreach (KeyValuePair<string, object> item in Parameters)
+            {
+                object value = item.Value is MemoryStream ? ((MemoryStream)item.Value).ToArray() : (item.Value ?? System.Convert.DBNull);
+                AddParameter(item.Key.StartsWith("@") ? item.Key : "@" + item.Key, value);
+            }
         }
     }
 }

@@ -1,6 +1,5 @@
 using System.Data;
 using System.IO;
-using Cello.Security;
 
 namespace Cello
 {
@@ -30,7 +29,7 @@ namespace Cello
 				data.AddParameter( "@GridName", GridName );
 				// The layout is sent as a binary parameter; ToArrayIfNotNull handles a null
 				// stream.
-				data.AddParameter( "@Layout", User.ToArrayIfNotNull( NewLayout ), ParameterDirection.Input, DbType.Binary );
+				data.AddParameter( "@Layout", Security.User.ToArrayIfNotNull( NewLayout ), ParameterDirection.Input, DbType.Binary );
 				data.Execute( "GridLayout_Update" );
 			}
 		}

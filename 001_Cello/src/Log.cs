@@ -268,6 +268,18 @@ namespace Cello
         }
 
         /// <summary>
+        /// Add an exceptions to the log, and to the errors of this session when asked.
+        /// </summary>
+        public static void AddException( string logMessage, Exception e, bool ShowDialog, bool AddToSession )
+        {
+            if ( AddToSession )
+            {
+                ErrorsThisSession.Add( e );
+            }
+            AddException( logMessage, e, ShowDialog );
+        }
+
+        /// <summary>
         /// Add an exceptions to the log.
         /// </summary>
         /// <param name="e">The exception to add.</param>

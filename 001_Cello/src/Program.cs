@@ -44,9 +44,7 @@ namespace Cello
 
             if (!Setting.StartUp(ref Errors))
             {
-                // A dialog is shown only when the error count is not exactly one. With exactly one
-                // error the app exits without logging or showing anything.
-                if (Errors.Count != 1)
+                if (Errors.Count > 0)
                 {
                     Log.AddMessage(Errors.Text);
                     BusyForm.HideForm();
@@ -67,7 +65,7 @@ namespace Cello
 
             try
             {
-                Application.Run(new HomeForm());
+                Application.Run(new MainForm());
             }
             catch (Exception ex)
             {
@@ -75,7 +73,7 @@ namespace Cello
             }
             finally
             {
-                // This runs even when HomeForm throws, so the busy form never outlives the app.
+                // This runs even when MainForm throws, so the busy form never outlives the app.
                 BusyForm.HideForm();
             }
         }

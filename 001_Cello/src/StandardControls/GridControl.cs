@@ -351,6 +351,15 @@ namespace Cello.StandardControls
             GridMainView.BestFitColumns();
         }
 
+        /// <summary>
+        /// A comma separated list of the fields to show.
+        /// </summary>
+        public void BuildLayoutFromList(string visibleFields) {
+            BuildLayoutFromList(visibleFields.Split(','));
+        }
+
+        public bool LayoutChanged { get; set; }
+
         public void ExportToExcel() {
             StringList l = new StringList();
             Helper.ExportDevExGridToExcel(GridMainView, ref l);

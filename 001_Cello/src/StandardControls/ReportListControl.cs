@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
-using Cello.ReportPreview;
 
 namespace Cello.StandardControls
 {

@@ -32,7 +32,7 @@ namespace Cello.StandardControls
                 // RegEx survives toggling MultiLine.
                 if (this.RegEx == DefaultRegexOneLine || this.RegEx == DefaultRegexMultiLine)
                 {
-                    this.RegEx = (value == true) ? this.DefaultRegexMultiLine : this.DefaultRegexOneLine;
+                    this.RegEx = (value == true) ? DefaultRegexMultiLine : DefaultRegexOneLine;
                 }
 
                 base.MultiLine = value;

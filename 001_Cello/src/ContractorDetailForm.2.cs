@@ -887,7 +887,7 @@ namespace Cello
             // If several rows match the selected currency, the last one wins. No match or a null
             // rate gives a rate of 0, so the converted amount shows as 0.00. For example, 100.00
             // retained at a rate of 1.2 shows 120.00.
-            foreach (DataRow row in DayRates.DataSet.Tables[0].Rows)
+            foreach (DataRow row in ((DataSet)DayRates.DataSet).Tables[0].Rows)
             {
                 if (row["CurrencyID"].ToString() == currencyComboBox.SelectedValue.ToString())
                 {

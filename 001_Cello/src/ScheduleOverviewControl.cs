@@ -68,8 +68,8 @@ namespace Cello
 
                 for (int i = 0; i < selectData.Count; i++)
                 {
-                    StartDate = selectData.GetFieldAsDateTime(i, "StartDate");
-                    FinishDate = selectData.GetFieldAsDateTime(i, "EndDate");
+                    StartDate = selectData.GetFieldAsDateTime(i, "StartDate").Value;
+                    FinishDate = selectData.GetFieldAsDateTime(i, "EndDate").Value;
 
                     // Only bookings that overlap the displayed year are kept; the ones kept are
                     // then clipped to its first and last day.

@@ -244,6 +244,14 @@ namespace Cello
             }
         }
 
+        /// <summary>
+        /// A report is its template opened with the mail merge linked to the given record.
+        /// </summary>
+        public void ViewWordReport(string folderPath, string fileName, int id, ref StringList errorList)
+        {
+            EditTemplate(folderPath, fileName, id, ref errorList);
+        }
+
         private void UpdateTheConnection(int id)
         {
             UpdateTheViewID(id);
@@ -257,7 +265,7 @@ namespace Cello
         {
             var batches = SQLServer.BrakeUpScript(string.Format(UpdateSQL, id));
 
-            foreach (var batch in batches)
+            foreach (string batch in batches)
             {
                 DataObject idata = new DataObject();
                 idata.ExecuteSQL(batch);

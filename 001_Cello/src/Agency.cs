@@ -44,7 +44,12 @@ namespace Cello
             /// <summary>
             /// Each timesheet is consolidated onto a combined invoice that is joint to a specific batch.
             /// </summary>
-            BatchInvoice
+            BatchInvoice,
+
+            /// <summary>
+            /// Timesheets are consolidated onto one invoice per currency.
+            /// </summary>
+            CurrencyInvoice
         }
 
         /// <summary>

@@ -7,7 +7,6 @@ using System.Data.SqlTypes;
 using System.Windows.Forms;
 using System.Reflection;
 using System.Transactions;
-using Cello.CelloSearchService;
 
 namespace Cello
 {

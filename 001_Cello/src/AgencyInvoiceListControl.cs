@@ -55,7 +55,8 @@ namespace Cello
             Equal,
             NotEqual,
             Range,
-            Exclude
+            Exclude,
+            Starts
         }
         #endregion
         #region Properties
@@ -213,7 +214,7 @@ namespace Cello
             // This raises FilterChanged before the grid has any data.
             this.SelectedFilter = Security.GetAgencyInvoiceFilterDefault.ToString();
 
-            this.agencyInvoiceFinancialListControl.Initialize(Schemas.AgencyInvoice.StatusViewTypes.Unprocessed);
+            this.agencyInvoiceFinancialListControl.Initialize(Cello.AgencyInvoice.StatusViewTypes.Unprocessed);
             this.agencyInvoiceFinancialListControl.OnSelectionChanged += new EventHandler(AgencyInvoiceFinancialListControl_OnSelectionChanged);
 
             // An empty stream means the user has no saved layout yet, so a default one is built
@@ -249,7 +250,7 @@ namespace Cello
             {
                 UI.ShowBusy(true);
 
-                this.agencyInvoiceFinancialListControl.Initialize(Schemas.AgencyInvoice.GetStatusTypeFromString(this.SelectedFilter.Replace(" ", "")));
+                this.agencyInvoiceFinancialListControl.Initialize(Cello.AgencyInvoice.GetStatusTypeFromString(this.SelectedFilter.Replace(" ", "")));
 
                 this.ToggleControls();
             }
@@ -312,16 +313,16 @@ namespace Cello
             this.agencyInvoiceGridContextMenu.MenuItems[5].Enabled = false;
 
             // Here the filter is converted without removing spaces, unlike in Refresh.
-            if (Schemas.AgencyInvoice.GetStatusTypeFromString(this.SelectedFilter) == Schemas.AgencyInvoice.StatusViewTypes.Unprocessed)
+            if (Cello.AgencyInvoice.GetStatusTypeFromString(this.SelectedFilter) == Cello.AgencyInvoice.StatusViewTypes.Unprocessed)
             {
                 
             }
             else
             {
-                Schemas.AgencyInvoice.StatusViewTypes viewTypes = Schemas.AgencyInvoice.GetStatusTypeFromString(this.SelectedFilter);
+                Cello.AgencyInvoice.StatusViewTypes viewTypes = Cello.AgencyInvoice.GetStatusTypeFromString(this.SelectedFilter);
             }
 
-           Schemas.AgencyInvoice.StatusViewTypes viewType = Schemas.AgencyInvoice.GetStatusTypeFromString(this.SelectedFilter);
+           Cello.AgencyInvoice.StatusViewTypes viewType = Cello.AgencyInvoice.GetStatusTypeFromString(this.SelectedFilter);
 
 
 
@@ -498,16 +499,16 @@ namespace Cello
                 // For an unprocessed invoice, the user must agree to post it. The invoice is then
                 // marked posted and fully allocated before the matching payment is added.
                 // Answering No adds no payment.
-                if(Schemas.AgencyInvoice.GetStatusTypeFromString(this.SelectedFilter.Replace(" ", "")) == Schemas.AgencyInvoice.StatusViewTypes.Unprocessed)
+                if(Cello.AgencyInvoice.GetStatusTypeFromString(this.SelectedFilter.Replace(" ", "")) == Cello.AgencyInvoice.StatusViewTypes.Unprocessed)
                 {
                     if(MessageBox.Show("Would you like to post this invoice?","",MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
-                        Schemas.AgencyInvoice.SetAsPosted(true, this.IDOfSelectedRow);
-                        Schemas.AgencyInvoice.SetAsFullyAllocated(true, this.IDOfSelectedRow);
+                        Cello.AgencyInvoice.SetAsPosted(true, this.IDOfSelectedRow);
+                        Cello.AgencyInvoice.SetAsFullyAllocated(true, this.IDOfSelectedRow);
 
                         // The ID of the new payment is passed to the allocation detail form, which
                         // saves the allocation without being shown.
-                        int paymentID = Schemas.AgencyInvoice.AddMatchingPayment(this.IDOfSelectedRow);
+                        int paymentID = Cello.AgencyInvoice.AddMatchingPayment(this.IDOfSelectedRow);
 
                         using (AgencyPaymentAllocationDetailForm form = new AgencyPaymentAllocationDetailForm(this.IDOfSelectedRow, paymentID))
                         {
@@ -520,7 +521,7 @@ namespace Cello
                 {
                     // For invoices in any other view, the matching payment is added without asking
                     // the user.
-                    int paymentID = Schemas.AgencyInvoice.AddMatchingPayment(this.IDOfSelectedRow);
+                    int paymentID = Cello.AgencyInvoice.AddMatchingPayment(this.IDOfSelectedRow);
                     using (AgencyPaymentAllocationDetailForm form = new AgencyPaymentAllocationDetailForm(this.IDOfSelectedRow, paymentID))
                     {
                         form.Save();
@@ -573,7 +574,7 @@ namespace Cello
             {
                 // The posting prompt appears only when a row is selected, printing succeeded, and
                 // the invoice can still be posted.
-                if (this.IDOfSelectedRow != -1 && Schemas.AgencyInvoice.PrintInvoice(this.IDOfSelectedRow, ref documents, false))
+                if (this.IDOfSelectedRow != -1 && Cello.AgencyInvoice.PrintInvoice(this.IDOfSelectedRow, ref documents, false))
                 {
                     if(AgencyInvoice.CanBePosted(this.IDOfSelectedRow))
                     {
@@ -581,7 +582,7 @@ namespace Cello
                         {
                             // The same document list produced by printing is passed to the posting
                             // step.
-                            Schemas.AgencyInvoice.PostInvoiceToAccess(this.IDOfSelectedRow, ref documents);
+                            Cello.AgencyInvoice.PostInvoiceToAccess(this.IDOfSelectedRow, ref documents);
 
                             this.Refresh();
                         }
@@ -598,7 +599,7 @@ namespace Cello
         {
             // The ID is passed even when it is -1. The list is reloaded only when the preview
             // reports true.
-            if (Schemas.AgencyInvoice.PreviewInvoice(this.IDOfSelectedRow, this.agencyInvoiceFinancialListControl.SelectedTypeID))
+            if (Cello.AgencyInvoice.PreviewInvoice(this.IDOfSelectedRow, this.agencyInvoiceFinancialListControl.SelectedTypeID))
             {
                 this.Refresh();
             }

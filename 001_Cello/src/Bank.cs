@@ -121,8 +121,8 @@ namespace Cello{
 			bool result = Save();
 
 			if(result){
-				// After a save, id holds the row's ID, which matters for newly created banks.
-				IDOfBank = id;
+				// After a save, dataID holds the row's ID, which matters for newly created banks.
+				IDOfBank = dataID;
 				UpdateAudit();
 			}
 			return result;

@@ -31,6 +31,7 @@ namespace Cello
             GlobalReachPartners = 0,
             Ebury = 1,
             CambridgeFX = 2,
+            EWealth = 3,
 
         }
 

@@ -207,7 +207,9 @@ namespace Cello
             Banks = 3,
             MaltaSSer = 4,
             MaltaSSee = 5,
-            AdminFee = 6
+            AdminFee = 6,
+            SchemeEE = 7,
+            SchemeER = 8
         }
 
         public enum ContractorPaymentValueTypes

@@ -82,6 +82,11 @@ namespace Cello
 			get { return IDOfCode; }
 		}
 
+		public string Description
+		{
+			get { return GetFieldAsString("Description"); }
+		}
+
 		public int ModifierID
 		{
 			get { return modifierID; }

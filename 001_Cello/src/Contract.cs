@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlTypes;
 using System.IO;
-using volume2;
 
 namespace Cello
 {
@@ -144,7 +143,7 @@ namespace Cello
             // -1 means no contract row exists. It can come from a failed Contract_Add.
             if (IDOfContract == -1)
             {
-                throw Log.InvalidOperationException(this.GetType(), System.Reflection.MethodInfo.GetCurrentMethod(), "IDOfContract", DataObject.nameOfQuery);
+                throw Log.InvalidOperationException(this.GetType(), System.Reflection.MethodInfo.GetCurrentMethod(), "IDOfContract", nameOfQuery);
             }
 
             // The lookup lists are rebuilt on every Open, so calling Open again replaces the

@@ -1974,7 +1974,8 @@ namespace Cello
             Processed = 1,
             Unprocessed = -1,
             Retained = 2,
-            Unbatched = 3
+            Unbatched = 3,
+            Calculated = 4
         };
 
         public static void BatchWithDefaults(int[] CPIDs)

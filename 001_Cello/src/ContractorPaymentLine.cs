@@ -115,6 +115,15 @@ namespace Cello
             return Remove(ID);
         }
 
+        public static bool Remove(int ID)
+        {
+            using (DataObject dataObject = new DataObject())
+            {
+                dataObject.AddParameter("@ID", ID);
+                return dataObject.Execute("ContractorPaymentLine_RemoveByID");
+            }
+        }
+
         private void LoadContractorName(int ContractorPaymentID)
         {
             using (DataObject dataObject = new DataObject())

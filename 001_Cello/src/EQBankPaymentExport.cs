@@ -214,7 +214,7 @@ namespace Cello
                 string accNo = "".SWIFT(13);
                 // The payer account goes in this field only when the global charge-payer setting
                 // is not the enum default; otherwise it stays 13 blanks.
-                if (Setting.Global.ChargePayerAsEnum != default(chargePayer))
+                if (Setting.Global.ChargePayerAsEnum != default(BankFileFormat.ChargePayerType))
                     accNo = payerAC;
                 string chargePayerCode = ExportValue.ChargePayer;
                 // Falls back to the global charge payer unless the payment holds a
@@ -316,7 +316,7 @@ namespace Cello
                     PayerSC = "0000";
                 string payerAC = PayerSC + "-" + ExportValue.PayerAccountNumber.SWIFT();
                 string accNo = "".SWIFT(13);
-                if (Setting.Global.ChargePayerAsEnum != default(chargePayer))
+                if (Setting.Global.ChargePayerAsEnum != default(BankFileFormat.ChargePayerType))
                     accNo = payerAC;
                 string agencyRef = ExportValue.AgencyReference + ExportValue.BeneficiaryName;
                 agencyRef = agencyRef.SWIFT(20);

@@ -117,7 +117,7 @@ namespace Cello
                     try
                     {
                         // Lets the UI process messages between records during long exports.
-                        Helpers.Helper.DoEvents();
+                        Helper.DoEvents();
                         //CHAPS is not used.
                         bool isBig = record.Nett > Setting.Global.GetFieldAsDecimal("CHAPSRate");
 

@@ -103,7 +103,7 @@ namespace Cello {
 		/// <returns>True if it is opened successfully. Otherwise false.</returns>
 		public override bool Open() {
 			if (_ID == -1) {
-				throw Log.InvalidOperationException(GetType(), MethodBase.GetCurrentMethod(), "ID", DataObject.nameOfQuery);
+				throw Log.InvalidOperationException(GetType(), MethodBase.GetCurrentMethod(), "ID", nameOfQuery);
 			}
 
 			// Loads this batch's row by primary key; the result tells the caller whether the row

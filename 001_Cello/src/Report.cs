@@ -612,6 +612,63 @@ namespace Cello
     }
 
     /// <summary>
+    /// Payslip of the offshore and social security schemes. Like the Malta layout it reads its own
+    /// data through the "ID" parameter and a database logon.
+    /// </summary>
+    public class OffshorePayslip : Report
+    {
+        int _ContractorPaymentID;
+        public OffshorePayslip(int contractorPaymentID)
+        {
+            _ContractorPaymentID = contractorPaymentID;
+        }
+
+        public void Dispose()
+        {
+            disposed = true;
+            GC.SuppressFinalize(this);
+        }
+
+        public override bool Load(StringList errorList)
+        {
+            ContractorPayment pymt = new ContractorPayment(_ContractorPaymentID);
+
+            ParameterField pfInstanceId = new ParameterField();
+            pfInstanceId.Name = "ID";
+            ParameterDiscreteValue dvID = new ParameterDiscreteValue();
+            dvID.Value = _ContractorPaymentID;
+            pfInstanceId.CurrentValues.Add(dvID);
+
+            if (LoadReport(pymt.GetPayslipFolder() + "\\" + Report.REPORT_OFFSHORERPAYSLIP, pfInstanceId, ref errorList))
+            {
+                crystalReport.SetDatabaseLogon(Setting.Application.GetFieldAsString("Username"), Helper.DecryptString(Setting.Application.GetFieldAsString("Password")));
+                return true;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Writes the payment's data to strFile.xml and its schema to strFile.xsd.
+        /// </summary>
+        public bool SaveAsXML(string strFile, ref StringList errorList)
+        {
+            using (DataObject data = new DataObject())
+            {
+                data.AddParameter("@ID", _ContractorPaymentID);
+                if (!data.Open("ContractorPayment_GetByID"))
+                {
+                    errorList.Add("The payment could not be read.");
+                    return false;
+                }
+                System.Data.DataSet ds = (System.Data.DataSet)data.DataSet;
+                ds.WriteXml(strFile + ".xml");
+                ds.WriteXmlSchema(strFile + ".xsd");
+            }
+            return true;
+        }
+    }
+
+    /// <summary>
     /// Trust payslip filled from schema data. The data can also be saved as XML together with its
     /// schema.
     /// </summary>

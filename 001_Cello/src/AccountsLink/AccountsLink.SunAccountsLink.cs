@@ -3,9 +3,6 @@ using System.Net.Mail;
 using System.Data.SqlClient;
 using System.Xml.Serialization;
 using System.Windows.Forms;
-using CLO2EDI.AccountsLink;
-using BrimeTro.Model;
-using measurement = BrimeTro.Model.measurement;
 
 namespace Cello.AccountsLink
 {

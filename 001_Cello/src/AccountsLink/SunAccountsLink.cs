@@ -1,7 +1,6 @@
 using System;
 using System.ServiceModel.Syndication;
 using System.Web;
-using Cello.BrimeTro;
 using System.Web.UI.WebControls;
 using System.Web.Configuration;
 using System.Net.Mail;

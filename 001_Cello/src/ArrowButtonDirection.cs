@@ -1,0 +1,10 @@
+namespace Cello
+{
+	public enum ArrowButtonDirection
+	{
+		Up,
+		Down,
+		Left,
+		Right
+	}
+}

@@ -1,0 +1,107 @@
+using System.Data;
+using System.Reflection;
+using System.Runtime.Serialization;
+using Xunit;
+
+namespace Cello.Tests
+{
+	/// <summary>
+	/// The payment schemes' calculations on a payment and global settings held in memory.
+	/// </summary>
+	public class SchemeTests
+	{
+		static SchemeTests()
+		{
+			if (Setting.Global.Count == 0)
+				Fill(Setting.Global, "Setting", "EmployerNI", 13.8m, "NIThreshold", 8632m, "MinimumWageAmount", 8.91m, "HolidayRatePercent", 12.07m);
+		}
+
+		private static void Fill(DataObject data, string table, params object[] fields)
+		{
+			data.AddTable(table);
+			for (int i = 0; i < fields.Length; i += 2)
+				data.AddColumn((string)fields[i], fields[i + 1].GetType());
+			DataRow row = data.NewRow();
+			for (int i = 0; i < fields.Length; i += 2)
+				row[(string)fields[i]] = fields[i + 1];
+			data.AddNewRow(row);
+		}
+
+		/// <summary>
+		/// A payment as it stands after CalculateGross: the stored figures, no database behind it.
+		/// </summary>
+		private static ContractorPayment Payment(decimal invoiceCost, decimal gross, decimal employeeNI, decimal tax, decimal expenses)
+		{
+			ContractorPayment payment = (ContractorPayment)FormatterServices.GetUninitializedObject(typeof(ContractorPayment));
+			BindingFlags inner = BindingFlags.NonPublic | BindingFlags.Instance;
+			typeof(DataObject).GetField("dataSet", inner).SetValue(payment, new DataSet());
+			typeof(DataObject).GetField("listOfParameters", inner).SetValue(payment, new ParameterList());
+			typeof(DataObject).GetField("sortedByField", inner).SetValue(payment, string.Empty);
+			typeof(ContractorPayment).GetField("_Expenses", inner).SetValue(payment, expenses);
+			Fill(payment, "ContractorPayment", "InvoiceCost", invoiceCost, "Gross", gross, "EmployeeNI", employeeNI, "Tax", tax,
+				"VAT", 0m, "TotalSalary", 0m, "TotalDividend", 0m, "TaxCreditPercent", 0m, "TaxCredit", 0m, "Net", 0m, "TotalDeductionPercent", 0m, "Status", 0);
+			payment.AllowableExpenses = expenses;
+			payment.BankCharge = 0m;
+			return payment;
+		}
+
+		[Fact]
+		public void UmbrellaPaysGrossLessTaxAndNIPlusExpenses()
+		{
+			ContractorPayment payment = Payment(1000m, 800m, 60m, 90m, 50m);
+			StringList errors = new StringList();
+
+			Assert.True(ContractorPaymentSchemeFactory.GetClass(ContractorPaymentScheme.SchemeTypes.Umbrella).Calculate(payment, ref errors));
+			Assert.Equal(650m, payment.GetFieldAsDecimal("TotalSalary"));
+			Assert.Equal(700m, payment.GetFieldAsDecimal("Net"));
+			Assert.Equal(30m, payment.GetFieldAsDecimal("TotalDeductionPercent"));
+		}
+
+		[Fact]
+		public void CISRefusesAPaymentWithoutGrossAndListsEveryFault()
+		{
+			ContractorPayment payment = Payment(0m, 0m, 0m, 0m, 0m);
+			StringList errors = new StringList();
+
+			Assert.False(ContractorPaymentSchemeFactory.GetClass(ContractorPaymentScheme.SchemeTypes.CIS).Calculate(payment, ref errors));
+			Assert.Equal(2, errors.Count);
+			Assert.Equal(0m, payment.GetFieldAsDecimal("Net"));
+		}
+
+		[Fact]
+		public void OffshoreSchemesPayTheWholeGrossAndMarkThePaymentCalculated()
+		{
+			ContractorPayment payment = Payment(1000m, 900m, 60m, 90m, 40m);
+			StringList errors = new StringList();
+
+			Assert.True(ContractorPaymentSchemeFactory.GetClass(ContractorPaymentScheme.SchemeTypes.OffshoreNI).Calculate(payment, ref errors));
+			Assert.Equal(900m, payment.GetFieldAsDecimal("TotalSalary"));
+			Assert.Equal(940m, payment.GetFieldAsDecimal("Net"));
+			Assert.Equal((int)ContractorPayment.StatusViewTypes.Calculated, payment.GetFieldAsInt("Status"));
+		}
+
+		[Fact]
+		public void AdminFeeIsAShareOfTheNetInvoiceButNeverBelowTheMinimum()
+		{
+			Assert.Equal(50m, ContractorPaymentScheme.AdminFeeValue(1000m, 5m, true, 20m));
+			Assert.Equal(20m, ContractorPaymentScheme.AdminFeeValue(100m, 5m, true, 20m));
+			Assert.Equal(35m, ContractorPaymentScheme.AdminFeeValue(1000m, 35m, false, 20m));
+		}
+
+		[Fact]
+		public void NIThresholdIsSplitOverThePayPeriodsOfTheYear()
+		{
+			Assert.Equal(719.33m, ContractorPaymentScheme.NIThresholdForPeriod(8632m, 12));
+			Assert.Equal(8632m, ContractorPaymentScheme.NIThresholdForPeriod(8632m, -1));
+		}
+
+		[Fact]
+		public void SchemeIDsAndNamesMapToTheirTypes()
+		{
+			Assert.Equal(ContractorPaymentScheme.SchemeTypes.MaltaSS, ContractorPaymentScheme.GetSchemeTypeFromSchemeID((int)ContractorPaymentScheme.SchemeTypes.MaltaSS));
+			Assert.Equal(ContractorPaymentScheme.SchemeTypes.None, ContractorPaymentScheme.GetSchemeTypeFromSchemeID(99));
+			Assert.Equal(ContractorPaymentScheme.SchemeTypes.OffshoreNI, ContractorPaymentScheme.GetSchemeTypeFromName("Offshore NI"));
+			Assert.Equal("OffshorePayslip.rpt", ContractorPaymentSchemeFactory.GetClass(ContractorPaymentScheme.SchemeTypes.MaltaSS).GetReportName());
+		}
+	}
+}

@@ -177,7 +177,7 @@ namespace Cello
                 bool validEmail = false;
                 // UsingAddressEmail comes back true when the active email is taken from an address
                 // record rather than from the agency's own email field.
-                ActiveEmail = agency.GetActiveEmail(out UsingAddressEmail);
+                ActiveEmail = agency.GetActiveEmail(ref UsingAddressEmail);
 
                 // The control differs from the stored email only when the user has typed a new
                 // address without reloading, so the typed text is checked rather than the saved
@@ -868,7 +868,7 @@ namespace Cello
                 var newStarterBatch = new NewStarterContractorBatch(fileDialog.FileName, agency.ID);
                 var errorString = new StringList();
                 // Any save errors are returned in errorString but not shown to the user.
-                newStarterBatch.Save(out errorString);
+                newStarterBatch.Save(ref errorString);
                 UI.ShowBusy(false);
             }
             // Runs even when the dialog is cancelled, so the list is refreshed either way.

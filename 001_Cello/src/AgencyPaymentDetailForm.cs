@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Cello.StandardControls;
-using Cello.Setting;
+using static Cello.Setting;
 
 namespace Cello
 {

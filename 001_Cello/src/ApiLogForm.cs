@@ -21,7 +21,7 @@ namespace Cello
             {
                 string temp = string.Empty;
                 var first = true;
-                foreach (DataColumn dc in ResultList.DataSet.Tables[0].Columns)
+                foreach (DataColumn dc in ((DataSet)ResultList.DataSet).Tables[0].Columns)
                 {
                     if (first != true) temp += ",";
                     temp += dc.Caption;
@@ -60,7 +60,7 @@ namespace Cello
                 listGrid.SetDataBinding(ResultList.DataSet, ResultList.QueryName);
             }
 
-            var vDV = ResultList.DataSet.Tables[0].DefaultView;
+            var vDV = ((DataSet)ResultList.DataSet).Tables[0].DefaultView;
 
             layout.LayoutString = Helper.BuildGridLayoutString(vDV, Visible_columns, Hidden_Colums, string.Empty);
 

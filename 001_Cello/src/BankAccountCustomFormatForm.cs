@@ -9,7 +9,6 @@ namespace Cello
      using System.Drawing;
      using System.Windows.Forms;
      using Cello.StandardControls;
-     using Cello.BrimeTro.BrimeTroBusinessRules;
 
 /// <summary>
      /// Represents the form for editing a custom bank payment format

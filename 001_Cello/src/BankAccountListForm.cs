@@ -681,7 +681,7 @@ namespace Cello
 			// This only disables the bank account buttons. The card buttons, the context menu and
 			// double click stay live, which is why Edit and editcardButton_Click repeat this
 			// check.
-			if (Cello.StaticData.Security.CanEditContractors == false) 
+			if (Security.CanEditContractors == false) 
 			{
 				this.addButton.Enabled		= false;
 				this.editButton.Enabled		= false;
@@ -754,7 +754,7 @@ namespace Cello
 		{
 			// The edit buttons are already disabled without permission, but double click and the
 			// context menu reach this method directly.
-			if (Cello.StaticData.Security.CanEditContractors == false) return;
+			if (Security.CanEditContractors == false) return;
 			// Each guard stops the detail form from opening with no row or a stale row. A returned
 			// ID of -1 means the bound row has no ID.
 			if (listOfBankAccounts.Count < 1) return;
@@ -1039,7 +1039,7 @@ namespace Cello
 
 		private void editcardButton_Click(object sender, EventArgs e)
 		{
-			if (Cello.StaticData.Security.CanEditContractors == false) return;
+			if (Security.CanEditContractors == false) return;
 			if (listofPrepaidCards.Count < 1) return;
 			if (PrepaidCardsListBox.SelectedIndex == -1) return;
 

@@ -6,8 +6,6 @@ using System.ComponentModel;
 using System.Data.SqlClient;
 using Cello.StandardControls;
 
-using Cello.Mercury;
-using Cello.Mars;
 
 
 namespace Cello

@@ -66,8 +66,8 @@ namespace Cello
                 countryOfIssueTextBox.Text = cGuest.GetFieldAsString("PassportCountryOfIssue");
                 // Dates are shown as e.g. "05 March 2021"; Save sends this text back as the date
                 // parameters.
-                issueFastDate.Text = cGuest.GetFieldAsDateTime("PassportIssueDate").ToString("dd MMMM yyyy");
-                expiryFastDate.Text = cGuest.GetFieldAsDateTime("PassportExpiryDate").ToString("dd MMMM yyyy");
+                issueFastDate.Text = cGuest.GetFieldAsDateTime("PassportIssueDate").Value.ToString("dd MMMM yyyy");
+                expiryFastDate.Text = cGuest.GetFieldAsDateTime("PassportExpiryDate").Value.ToString("dd MMMM yyyy");
                 document1TextBox.Text = cGuest.GetFieldAsString("DocumentName1");
                 document2TextBox.Text = cGuest.GetFieldAsString("DocumentName2");
                 document3TextBox.Text = cGuest.GetFieldAsString("DocumentName3");

@@ -719,7 +719,7 @@ namespace Cello
         {
             if (contractorTimesheetsListControl.NoOfTimesheets > 0)
             {
-                timesheetsSummaryLabel.Text = contractorTimesheetsListControl.NoOfTimesheets + " " + this.TEXT_NOOFTIMESHEETS;
+                timesheetsSummaryLabel.Text = contractorTimesheetsListControl.NoOfTimesheets + " " + TEXT_NOOFTIMESHEETS;
             }
             else
             {
@@ -745,7 +745,7 @@ namespace Cello
             {
                 // The first-save message is written after the unprocessed-payments message, so for
                 // a new contractor it replaces that message.
-                infoDetailsLabel.Text = string.Format(this.TEXT_PAYMENTS, contractorsPaymentsListControl.NoOfUnprocessedPayments);
+                infoDetailsLabel.Text = string.Format(TEXT_PAYMENTS, contractorsPaymentsListControl.NoOfUnprocessedPayments);
                 showLabel = true;
             }
 

@@ -3,10 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using Cello.StandardControls;
-using Cello.Database.Tasks;
-using Cello.Database.Tasks.PayContractor.AnalysisCodes;
-using Cello.Database.Tasks.PayContractor.AnalysisCategories;
-using Cello.DataSets.Tasks;
 
 namespace Cello
 {

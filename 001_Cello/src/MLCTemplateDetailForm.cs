@@ -1,5 +1,4 @@
 using Cello;
-using Cello.Classes;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

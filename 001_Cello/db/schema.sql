@@ -214,9 +214,17 @@ CREATE TABLE "agency" (
     "digitalsignaturebrandname" text,
     "digitalsignatureemailsubject" text,
     "digitalsignatureemailmessage" text,
-    "agencyinvoicerefseed" integer
+    "agencyinvoicerefseed" integer,
+    "agencypaymentrefseed" integer
 );
-CREATE VIEW "Agency" AS SELECT "id" AS "ID", "name" AS "Name", "contractorid" AS "ContractorID", "multicurr" AS "MultiCurr", "invoicebyemail" AS "InvoiceByEmail", "cezanneusername" AS "CezanneUserName", "cezannepassword" AS "CezannePassword", "reference" AS "Reference", "dateofreceipt" AS "DateOfReceipt", "dateofaccept" AS "DateOfAccept", "email" AS "Email", "agencyid" AS "AgencyID", "remitterid" AS "RemitterID", "address" AS "Address", "town" AS "Town", "county" AS "County", "postcode" AS "Postcode", "country" AS "Country", "detailed" AS "Detailed", "splitadmin" AS "SplitAdmin", "invoicetypeid" AS "InvoiceTypeID", "username" AS "UserName", "password" AS "Password", "isfunded" AS "IsFunded", "selfbilling" AS "SelfBilling", "forcefullyallocatedinvoice" AS "ForceFullyAllocatedInvoice", "marinetab" AS "MarineTab", "aviationtab" AS "AviationTab", "paymentnotes" AS "PaymentNotes", "jurisdiction" AS "Jurisdiction", "calcbatchinvreportname" AS "CalcBatchInvReportName", "servicesusersort01" AS "ServicesUserSort01", "servicesusersort02" AS "ServicesUserSort02", "servicesusersort03" AS "ServicesUserSort03", "servicesusersort04" AS "ServicesUserSort04", "servicesusersort05" AS "ServicesUserSort05", "servicesusersort06" AS "ServicesUserSort06", "servicesusersort07" AS "ServicesUserSort07", "servicesusersort08" AS "ServicesUserSort08", "servicesusersort09" AS "ServicesUserSort09", "servicesusersort10" AS "ServicesUserSort10", "servicesusersort11" AS "ServicesUserSort11", "servicesusersort12" AS "ServicesUserSort12", "servicesusersort13" AS "ServicesUserSort13", "servicesusersort14" AS "ServicesUserSort14", "servicesusersort15" AS "ServicesUserSort15", "servicesusersort16" AS "ServicesUserSort16", "servicesusersort17" AS "ServicesUserSort17", "servicesusersort18" AS "ServicesUserSort18", "servicesusersort19" AS "ServicesUserSort19", "servicesusersort20" AS "ServicesUserSort20", "maltasserbatchcodeid" AS "MaltaSSerBatchCodeID", "maltasseebatchcodeid" AS "MaltaSSeeBatchCodeID", "employerss100" AS "EmployerSS100", "yachtname" AS "YachtName", "captainname" AS "CaptainName", "yachtphone" AS "YachtPhone", "yachtemail" AS "YachtEmail", "yachtmobile" AS "yachtMobile", "grosstonage" AS "GrossTonage", "countryofmanufacture" AS "CountryOfManufacture", "imonumber" AS "IMONumber", "ismortgaged" AS "IsMortgaged", "mortgagelender" AS "MortgageLender", "insuranceprovider" AS "InsuranceProvider", "builder" AS "Builder", "yearofbuild" AS "YearOfBuild", "countryofman" AS "CountryOfMan", "yardofmanufacture" AS "YardOfManufacture", "dateofregistration" AS "DateOfRegistration", "portofmanufacture" AS "PortOfManufacture", "homeport" AS "HomePort", "vatrateid" AS "VatRateID", "regnumber" AS "RegNumber", "callsign" AS "CallSign", "mmsinumber" AS "MMSINumber", "rediolicence" AS "RedioLicence", "length" AS "Length", "waterlength" AS "WaterLength", "breadth" AS "Breadth", "depth" AS "Depth", "nettonage" AS "NetTonage", "yachttype" AS "YachtType", "imageblob" AS "ImageBlob", "flagblob" AS "FlagBlob", "flagname" AS "FlagName", "mesurementunitid" AS "MesurementUnitID", "registrationtype" AS "RegistrationType", "vatstatus" AS "VATStatus", "vatnumber" AS "VATNumber", "yachtfax" AS "YachtFax", "owner" AS "Owner", "accountno" AS "AccountNo", "accountsdatabaselinkid" AS "AccountsDatabaseLinkID", "senderemail" AS "SenderEmail", "invoicefolder" AS "InvoiceFolder", "payslipfolder" AS "PayslipFolder", "contractfolder" AS "ContractFolder", "agencyinvoicefolder" AS "AgencyInvoiceFolder", "agencypayslipfolder" AS "AgencyPayslipFolder", "suppressadminfeecheck" AS "SuppressAdminFeeCheck", "charterratecurrency" AS "CharterRateCurrency", "highseasonrate" AS "HighSeasonRate", "lowseasonrate" AS "LowSeasonRate", "statusid" AS "StatusID", "pandiinsured" AS "PandIInsured", "power" AS "Power", "crewcapacity" AS "CrewCapacity", "aircountryofman" AS "AirCountryOfMan", "airdesignation" AS "AirDesignation", "airserialno" AS "AirSerialNo", "airyear" AS "AirYear", "airclassification" AS "AirClassification", "airnoofengines" AS "AirNoOfEngines", "airengineclass" AS "AirEngineClass", "airmaxtakeoff" AS "AirMaxTakeOff", "airpassengerno" AS "AirPassengerNo", "aircountryofregistration" AS "AirCountryofRegistration", "airregistration" AS "AirRegistration", "airpreviousreg" AS "AirPreviousReg", "airismortgaged" AS "AirIsMortgaged", "airmortgage" AS "AirMortgage", "aircomcallsign" AS "AirComCallSign", "aircomregno" AS "AirComRegNo", "aircomradiolicence" AS "AirComRadioLicence", "airspecrange" AS "AirSpecRange", "airspeccruise" AS "AirSpecCruise", "airspeccabinheight" AS "AirSpecCabinHeight", "airspeccabinwidth" AS "AirSpecCabinWidth", "airspeccabinlength" AS "AirSpecCabinLength", "airspecbagcap" AS "AirSpecBagCap", "airinsureanceprovider" AS "AirInsureanceProvider", "airvatstatus" AS "AirVatStatus", "airvatnumber" AS "AirVatNumber", "aircraftimageblob" AS "AircraftImageBlob", "aircraftflagblob" AS "AircraftFlagBlob", "airowner" AS "AirOwner", "airname" AS "AirName", "airaccountname" AS "AirAccountName", "aircaptainname" AS "AirCaptainName", "airphone" AS "AirPhone", "airfax" AS "AirFax", "airemail" AS "AirEmail", "airmobile" AS "AirMobile", "dashboardadminemail" AS "DashboardAdminEmail", "dashboardcc1email" AS "DashboardCC1Email", "dashboardcc2email" AS "DashboardCC2Email", "dashboardbccemail" AS "DashboardBCCEmail", "miniismcreation" AS "MiniISMCreation", "miniismdocument" AS "MiniISMDocument", "isadminfeefixedvalue" AS "IsAdminFeeFixedValue", "adminfee" AS "AdminFee", "notes" AS "Notes", "formatnumber" AS "FormatNumber", "mlctemplateid" AS "MLCTemplateID", "notificationemail" AS "NotificationEmail", "notificationemaillimit" AS "NotificationEmailLimit", "notificationemaillimitamount" AS "NotificationEmailLimitAmount", "digitalsignaturebrandid" AS "DigitalSignatureBrandID", "digitalsignaturebrandname" AS "DigitalSignatureBrandName", "digitalsignatureemailsubject" AS "DigitalSignatureEmailSubject", "digitalsignatureemailmessage" AS "DigitalSignatureEmailMessage", "agencyinvoicerefseed" AS "AgencyInvoiceRefSeed" FROM "agency";
+CREATE VIEW "Agency" AS SELECT "id" AS "ID", "name" AS "Name", "contractorid" AS "ContractorID", "multicurr" AS "MultiCurr", "invoicebyemail" AS "InvoiceByEmail", "cezanneusername" AS "CezanneUserName", "cezannepassword" AS "CezannePassword", "reference" AS "Reference", "dateofreceipt" AS "DateOfReceipt", "dateofaccept" AS "DateOfAccept", "email" AS "Email", "agencyid" AS "AgencyID", "remitterid" AS "RemitterID", "address" AS "Address", "town" AS "Town", "county" AS "County", "postcode" AS "Postcode", "country" AS "Country", "detailed" AS "Detailed", "splitadmin" AS "SplitAdmin", "invoicetypeid" AS "InvoiceTypeID", "username" AS "UserName", "password" AS "Password", "isfunded" AS "IsFunded", "selfbilling" AS "SelfBilling", "forcefullyallocatedinvoice" AS "ForceFullyAllocatedInvoice", "marinetab" AS "MarineTab", "aviationtab" AS "AviationTab", "paymentnotes" AS "PaymentNotes", "jurisdiction" AS "Jurisdiction", "calcbatchinvreportname" AS "CalcBatchInvReportName", "servicesusersort01" AS "ServicesUserSort01", "servicesusersort02" AS "ServicesUserSort02", "servicesusersort03" AS "ServicesUserSort03", "servicesusersort04" AS "ServicesUserSort04", "servicesusersort05" AS "ServicesUserSort05", "servicesusersort06" AS "ServicesUserSort06", "servicesusersort07" AS "ServicesUserSort07", "servicesusersort08" AS "ServicesUserSort08", "servicesusersort09" AS "ServicesUserSort09", "servicesusersort10" AS "ServicesUserSort10", "servicesusersort11" AS "ServicesUserSort11", "servicesusersort12" AS "ServicesUserSort12", "servicesusersort13" AS "ServicesUserSort13", "servicesusersort14" AS "ServicesUserSort14", "servicesusersort15" AS "ServicesUserSort15", "servicesusersort16" AS "ServicesUserSort16", "servicesusersort17" AS "ServicesUserSort17", "servicesusersort18" AS "ServicesUserSort18", "servicesusersort19" AS "ServicesUserSort19", "servicesusersort20" AS "ServicesUserSort20", "maltasserbatchcodeid" AS "MaltaSSerBatchCodeID", "maltasseebatchcodeid" AS "MaltaSSeeBatchCodeID", "employerss100" AS "EmployerSS100", "yachtname" AS "YachtName", "captainname" AS "CaptainName", "yachtphone" AS "YachtPhone", "yachtemail" AS "YachtEmail", "yachtmobile" AS "yachtMobile", "grosstonage" AS "GrossTonage", "countryofmanufacture" AS "CountryOfManufacture", "imonumber" AS "IMONumber", "ismortgaged" AS "IsMortgaged", "mortgagelender" AS "MortgageLender", "insuranceprovider" AS "InsuranceProvider", "builder" AS "Builder", "yearofbuild" AS "YearOfBuild", "countryofman" AS "CountryOfMan", "yardofmanufacture" AS "YardOfManufacture", "dateofregistration" AS "DateOfRegistration", "portofmanufacture" AS "PortOfManufacture", "homeport" AS "HomePort", "vatrateid" AS "VatRateID", "regnumber" AS "RegNumber", "callsign" AS "CallSign", "mmsinumber" AS "MMSINumber", "rediolicence" AS "RedioLicence", "length" AS "Length", "waterlength" AS "WaterLength", "breadth" AS "Breadth", "depth" AS "Depth", "nettonage" AS "NetTonage", "yachttype" AS "YachtType", "imageblob" AS "ImageBlob", "flagblob" AS "FlagBlob", "flagname" AS "FlagName", "mesurementunitid" AS "MesurementUnitID", "registrationtype" AS "RegistrationType", "vatstatus" AS "VATStatus", "vatnumber" AS "VATNumber", "yachtfax" AS "YachtFax", "owner" AS "Owner", "accountno" AS "AccountNo", "accountsdatabaselinkid" AS "AccountsDatabaseLinkID", "senderemail" AS "SenderEmail", "invoicefolder" AS "InvoiceFolder", "payslipfolder" AS "PayslipFolder", "contractfolder" AS "ContractFolder", "agencyinvoicefolder" AS "AgencyInvoiceFolder", "agencypayslipfolder" AS "AgencyPayslipFolder", "suppressadminfeecheck" AS "SuppressAdminFeeCheck", "charterratecurrency" AS "CharterRateCurrency", "highseasonrate" AS "HighSeasonRate", "lowseasonrate" AS "LowSeasonRate", "statusid" AS "StatusID", "pandiinsured" AS "PandIInsured", "power" AS "Power", "crewcapacity" AS "CrewCapacity", "aircountryofman" AS "AirCountryOfMan", "airdesignation" AS "AirDesignation", "airserialno" AS "AirSerialNo", "airyear" AS "AirYear", "airclassification" AS "AirClassification", "airnoofengines" AS "AirNoOfEngines", "airengineclass" AS "AirEngineClass", "airmaxtakeoff" AS "AirMaxTakeOff", "airpassengerno" AS "AirPassengerNo", "aircountryofregistration" AS "AirCountryofRegistration", "airregistration" AS "AirRegistration", "airpreviousreg" AS "AirPreviousReg", "airismortgaged" AS "AirIsMortgaged", "airmortgage" AS "AirMortgage", "aircomcallsign" AS "AirComCallSign", "aircomregno" AS "AirComRegNo", "aircomradiolicence" AS "AirComRadioLicence", "airspecrange" AS "AirSpecRange", "airspeccruise" AS "AirSpecCruise", "airspeccabinheight" AS "AirSpecCabinHeight", "airspeccabinwidth" AS "AirSpecCabinWidth", "airspeccabinlength" AS "AirSpecCabinLength", "airspecbagcap" AS "AirSpecBagCap", "airinsureanceprovider" AS "AirInsureanceProvider", "airvatstatus" AS "AirVatStatus", "airvatnumber" AS "AirVatNumber", "aircraftimageblob" AS "AircraftImageBlob", "aircraftflagblob" AS "AircraftFlagBlob", "airowner" AS "AirOwner", "airname" AS "AirName", "airaccountname" AS "AirAccountName", "aircaptainname" AS "AirCaptainName", "airphone" AS "AirPhone", "airfax" AS "AirFax", "airemail" AS "AirEmail", "airmobile" AS "AirMobile", "dashboardadminemail" AS "DashboardAdminEmail", "dashboardcc1email" AS "DashboardCC1Email", "dashboardcc2email" AS "DashboardCC2Email", "dashboardbccemail" AS "DashboardBCCEmail", "miniismcreation" AS "MiniISMCreation", "miniismdocument" AS "MiniISMDocument", "isadminfeefixedvalue" AS "IsAdminFeeFixedValue", "adminfee" AS "AdminFee", "notes" AS "Notes", "formatnumber" AS "FormatNumber", "mlctemplateid" AS "MLCTemplateID", "notificationemail" AS "NotificationEmail", "notificationemaillimit" AS "NotificationEmailLimit", "notificationemaillimitamount" AS "NotificationEmailLimitAmount", "digitalsignaturebrandid" AS "DigitalSignatureBrandID", "digitalsignaturebrandname" AS "DigitalSignatureBrandName", "digitalsignatureemailsubject" AS "DigitalSignatureEmailSubject", "digitalsignatureemailmessage" AS "DigitalSignatureEmailMessage", "agencyinvoicerefseed" AS "AgencyInvoiceRefSeed", "agencypaymentrefseed" AS "AgencyPaymentRefSeed" FROM "agency";
+
+CREATE TABLE "agencyaddresslink" (
+    "id" serial PRIMARY KEY,
+    "agencyid" integer,
+    "addressid" integer
+);
+CREATE VIEW "AgencyAddressLink" AS SELECT "id" AS "ID", "agencyid" AS "AgencyID", "addressid" AS "AddressID" FROM "agencyaddresslink";
 
 CREATE TABLE "agencycontactlink" (
     "id" serial PRIMARY KEY,
@@ -268,16 +276,20 @@ CREATE TABLE "agencyinvoice" (
     "payschemeid" integer,
     "invoicetype" text,
     "contractorpaymentscreated" boolean,
-    "adminfee" numeric
+    "adminfee" numeric,
+    "vat" numeric,
+    "iscreditnoted" boolean,
+    "contractorname" text
 );
-CREATE VIEW "AgencyInvoice" AS SELECT "id" AS "ID", "reference" AS "Reference", "agencyid" AS "AgencyID", "invoicetypeid" AS "InvoiceTypeID", "issueddate" AS "IssuedDate", "detailed" AS "Detailed", "invoiceaddress" AS "InvoiceAddress", "currencyid" AS "CurrencyID", "debtordays" AS "DebtorDays", "cost" AS "Cost", "contractorpaymentid" AS "ContractorPaymentID", "isfullyallocated" AS "IsFullyAllocated", "ispaymentscreated" AS "IsPaymentsCreated", "isposted" AS "IsPosted", "agencyinvoiceid" AS "AgencyInvoiceID", "name" AS "Name", "contractorid" AS "ContractorID", "splitadmin" AS "SplitAdmin", "accountsdatabaselinkid" AS "AccountsDatabaseLinkID", "payschemeid" AS "PaySchemeID", "invoicetype" AS "InvoiceType", "contractorpaymentscreated" AS "ContractorPaymentsCreated", "adminfee" AS "AdminFee" FROM "agencyinvoice";
+CREATE VIEW "AgencyInvoice" AS SELECT "id" AS "ID", "reference" AS "Reference", "agencyid" AS "AgencyID", "invoicetypeid" AS "InvoiceTypeID", "issueddate" AS "IssuedDate", "detailed" AS "Detailed", "invoiceaddress" AS "InvoiceAddress", "currencyid" AS "CurrencyID", "debtordays" AS "DebtorDays", "cost" AS "Cost", "contractorpaymentid" AS "ContractorPaymentID", "isfullyallocated" AS "IsFullyAllocated", "ispaymentscreated" AS "IsPaymentsCreated", "isposted" AS "IsPosted", "agencyinvoiceid" AS "AgencyInvoiceID", "name" AS "Name", "contractorid" AS "ContractorID", "splitadmin" AS "SplitAdmin", "accountsdatabaselinkid" AS "AccountsDatabaseLinkID", "payschemeid" AS "PaySchemeID", "invoicetype" AS "InvoiceType", "contractorpaymentscreated" AS "ContractorPaymentsCreated", "adminfee" AS "AdminFee", "vat" AS "VAT", "iscreditnoted" AS "IsCreditNoted", "contractorname" AS "ContractorName" FROM "agencyinvoice";
 
 CREATE TABLE "agencyinvoiceitem" (
     "id" serial PRIMARY KEY,
     "agencyinvoiceid" integer,
-    "contractorid" integer
+    "contractorid" integer,
+    "contractorpaymentid" integer
 );
-CREATE VIEW "AgencyInvoiceItem" AS SELECT "id" AS "ID", "agencyinvoiceid" AS "AgencyInvoiceID", "contractorid" AS "ContractorID" FROM "agencyinvoiceitem";
+CREATE VIEW "AgencyInvoiceItem" AS SELECT "id" AS "ID", "agencyinvoiceid" AS "AgencyInvoiceID", "contractorid" AS "ContractorID", "contractorpaymentid" AS "ContractorPaymentID" FROM "agencyinvoiceitem";
 
 CREATE TABLE "agencyinvoicereference" (
     "id" serial PRIMARY KEY
@@ -288,6 +300,13 @@ CREATE TABLE "agencylink" (
     "id" serial PRIMARY KEY
 );
 CREATE VIEW "AgencyLink" AS SELECT "id" AS "ID" FROM "agencylink";
+
+CREATE TABLE "agencymlc" (
+    "id" serial PRIMARY KEY,
+    "mlctemplateid" integer,
+    "agencyid" integer
+);
+CREATE VIEW "AgencyMLC" AS SELECT "id" AS "ID", "mlctemplateid" AS "MLCTemplateID", "agencyid" AS "AgencyID" FROM "agencymlc";
 
 CREATE TABLE "agencypayment" (
     "id" serial PRIMARY KEY,
@@ -308,10 +327,19 @@ CREATE TABLE "agencypaymentallocation" (
 );
 CREATE VIEW "AgencyPaymentAllocation" AS SELECT "id" AS "ID", "agencypaymentid" AS "AgencyPaymentID", "agencyinvoiceid" AS "AgencyInvoiceID", "amount" AS "Amount" FROM "agencypaymentallocation";
 
-CREATE TABLE "apilog" (
-    "id" serial PRIMARY KEY
+CREATE TABLE "agencyrank" (
+    "id" serial PRIMARY KEY,
+    "agencyid" integer,
+    "rankid" integer
 );
-CREATE VIEW "ApiLog" AS SELECT "id" AS "ID" FROM "apilog";
+CREATE VIEW "AgencyRank" AS SELECT "id" AS "ID", "agencyid" AS "AgencyID", "rankid" AS "RankID" FROM "agencyrank";
+
+CREATE TABLE "apilog" (
+    "id" serial PRIMARY KEY,
+    "datestamp" timestamp,
+    "message" text
+);
+CREATE VIEW "ApiLog" AS SELECT "id" AS "ID", "datestamp" AS "DateStamp", "message" AS "Message" FROM "apilog";
 
 CREATE TABLE "auditlog" (
     "id" serial PRIMARY KEY,
@@ -351,7 +379,7 @@ CREATE TABLE "bankaccount" (
     "sort" text,
     "contractorname" text,
     "bankaccountid" integer,
-    "beneficiaryid" integer,
+    "beneficiaryid" text,
     "accountid" integer,
     "chapspayment" boolean,
     "chapsnextpayment" boolean,
@@ -415,9 +443,11 @@ CREATE TABLE "bankval" (
 CREATE VIEW "BankVal" AS SELECT "id" AS "ID" FROM "bankval";
 
 CREATE TABLE "batch" (
-    "id" serial PRIMARY KEY
+    "id" serial PRIMARY KEY,
+    "agencyid" integer,
+    "status" integer
 );
-CREATE VIEW "Batch" AS SELECT "id" AS "ID" FROM "batch";
+CREATE VIEW "Batch" AS SELECT "id" AS "ID", "agencyid" AS "AgencyID", "status" AS "Status" FROM "batch";
 
 CREATE TABLE "batchcode" (
     "id" serial PRIMARY KEY,
@@ -431,9 +461,15 @@ CREATE VIEW "BatchCode" AS SELECT "id" AS "ID", "description" AS "Description", 
 
 CREATE TABLE "batchitems" (
     "id" serial PRIMARY KEY,
-    "batchid" integer
+    "batchid" integer,
+    "contractorid" integer,
+    "contractid" integer,
+    "contractpayrateid" integer,
+    "date" timestamp,
+    "units" numeric,
+    "cost" numeric
 );
-CREATE VIEW "BatchItems" AS SELECT "id" AS "ID", "batchid" AS "BatchID" FROM "batchitems";
+CREATE VIEW "BatchItems" AS SELECT "id" AS "ID", "batchid" AS "BatchID", "contractorid" AS "ContractorID", "contractid" AS "ContractID", "contractpayrateid" AS "ContractPayRateID", "date" AS "Date", "units" AS "Units", "cost" AS "Cost" FROM "batchitems";
 
 CREATE TABLE "cisstatustype" (
     "id" serial PRIMARY KEY
@@ -465,9 +501,15 @@ CREATE VIEW "Calendar" AS SELECT "id" AS "ID", "contractid" AS "ContractID", "st
 
 CREATE TABLE "chartcust" (
     "id" serial PRIMARY KEY,
-    "diff" text
+    "diff" text,
+    "name" text,
+    "title" text,
+    "charttype" integer,
+    "yaxis" text,
+    "isagency" boolean,
+    "displayed" boolean
 );
-CREATE VIEW "ChartCust" AS SELECT "id" AS "ID", "diff" AS "Diff" FROM "chartcust";
+CREATE VIEW "ChartCust" AS SELECT "id" AS "ID", "diff" AS "Diff", "name" AS "Name", "title" AS "Title", "charttype" AS "ChartType", "yaxis" AS "YAxis", "isagency" AS "IsAgency", "displayed" AS "Displayed" FROM "chartcust";
 
 CREATE TABLE "charter" (
     "id" serial PRIMARY KEY,
@@ -885,14 +927,41 @@ CREATE TABLE "contractcustomname" (
 );
 CREATE VIEW "ContractCustomName" AS SELECT "id" AS "ID", "customtab" AS "CustomTab", "custom01tab" AS "Custom01Tab", "custom02tab" AS "Custom02Tab", "custom03tab" AS "Custom03Tab", "userfield01" AS "UserField01", "userfield02" AS "UserField02", "userfield03" AS "UserField03", "userfield04" AS "UserField04", "userfield05" AS "UserField05", "userfield06" AS "UserField06", "userfield07" AS "UserField07", "userfield08" AS "UserField08", "userfield09" AS "UserField09", "userfield10" AS "UserField10", "userfield11" AS "UserField11", "userfield12" AS "UserField12", "userfield13" AS "UserField13", "userfield14" AS "UserField14", "userfield15" AS "UserField15", "userfield16" AS "UserField16", "userfield17" AS "UserField17", "userfield18" AS "UserField18", "userfield19" AS "UserField19", "userfield20" AS "UserField20", "userfield21" AS "UserField21", "userfield22" AS "UserField22", "userfield23" AS "UserField23", "userfield24" AS "UserField24", "userfield25" AS "UserField25", "userfield26" AS "UserField26", "userfield27" AS "UserField27", "userfield28" AS "UserField28", "userfield29" AS "UserField29", "userfield30" AS "UserField30", "uservalue01" AS "UserValue01", "uservalue02" AS "UserValue02", "uservalue03" AS "UserValue03", "uservalue04" AS "UserValue04", "uservalue05" AS "UserValue05", "uservalue06" AS "UserValue06", "uservalue07" AS "UserValue07", "uservalue08" AS "UserValue08", "uservalue09" AS "UserValue09", "uservalue10" AS "UserValue10", "uservalue11" AS "UserValue11", "uservalue12" AS "UserValue12", "uservalue13" AS "UserValue13", "uservalue14" AS "UserValue14", "uservalue15" AS "UserValue15", "uservalue16" AS "UserValue16", "uservalue17" AS "UserValue17", "uservalue18" AS "UserValue18", "uservalue19" AS "UserValue19", "uservalue20" AS "UserValue20", "uservalue21" AS "UserValue21", "uservalue22" AS "UserValue22", "uservalue23" AS "UserValue23", "uservalue24" AS "UserValue24", "uservalue25" AS "UserValue25", "uservalue26" AS "UserValue26", "uservalue27" AS "UserValue27", "uservalue28" AS "UserValue28", "uservalue29" AS "UserValue29", "uservalue30" AS "UserValue30", "userdate01" AS "UserDate01", "userdate02" AS "UserDate02", "userdate03" AS "UserDate03", "userdate04" AS "UserDate04", "userdate05" AS "UserDate05", "userdate06" AS "UserDate06", "userdate07" AS "UserDate07", "userdate08" AS "UserDate08", "userdate09" AS "UserDate09", "userdate10" AS "UserDate10", "userdate11" AS "UserDate11", "userdate12" AS "UserDate12", "userdate13" AS "UserDate13", "userdate14" AS "UserDate14", "userdate15" AS "UserDate15", "userdate16" AS "UserDate16", "userdate17" AS "UserDate17", "userdate18" AS "UserDate18", "userdate19" AS "UserDate19", "userdate20" AS "UserDate20", "userdate21" AS "UserDate21", "userdate22" AS "UserDate22", "userdate23" AS "UserDate23", "userdate24" AS "UserDate24", "userdate25" AS "UserDate25", "userdate26" AS "UserDate26", "userdate27" AS "UserDate27", "userdate28" AS "UserDate28", "userdate29" AS "UserDate29", "userdate30" AS "UserDate30", "userflag01" AS "UserFlag01", "userflag02" AS "UserFlag02", "userflag03" AS "UserFlag03", "userflag04" AS "UserFlag04", "userflag05" AS "UserFlag05", "userflag06" AS "UserFlag06", "userflag07" AS "UserFlag07", "userflag08" AS "UserFlag08", "userflag09" AS "UserFlag09", "userflag10" AS "UserFlag10", "userflag11" AS "UserFlag11", "userflag12" AS "UserFlag12", "userflag13" AS "UserFlag13", "userflag14" AS "UserFlag14", "userflag15" AS "UserFlag15", "userflag16" AS "UserFlag16", "userflag17" AS "UserFlag17", "userflag18" AS "UserFlag18", "userflag19" AS "UserFlag19", "userflag20" AS "UserFlag20", "userflag21" AS "UserFlag21", "userflag22" AS "UserFlag22", "userflag23" AS "UserFlag23", "userflag24" AS "UserFlag24", "userflag25" AS "UserFlag25", "userflag26" AS "UserFlag26", "userflag27" AS "UserFlag27", "userflag28" AS "UserFlag28", "userflag29" AS "UserFlag29", "userflag30" AS "UserFlag30" FROM "contractcustomname";
 
+CREATE TABLE "contractordocument" (
+    "id" serial PRIMARY KEY,
+    "contractorid" integer,
+    "documentid" integer,
+    "documentname" text
+);
+CREATE VIEW "ContractorDocument" AS SELECT "id" AS "ID", "contractorid" AS "ContractorID", "documentid" AS "DocumentID", "documentname" AS "DocumentName" FROM "contractordocument";
+
+CREATE TABLE "contractortaxrate" (
+    "id" serial PRIMARY KEY,
+    "year" text,
+    "taxcode" text,
+    "contractorid" integer,
+    "nitable" text
+);
+CREATE VIEW "ContractorTaxRate" AS SELECT "id" AS "ID", "year" AS "Year", "taxcode" AS "TaxCode", "contractorid" AS "ContractorID", "nitable" AS "NITable" FROM "contractortaxrate";
+
 CREATE TABLE "contractpayrate" (
     "id" serial PRIMARY KEY,
     "name" text,
     "amount" numeric,
     "issalary" boolean,
-    "payscaleid" integer
+    "payscaleid" integer,
+    "contractid" integer,
+    "startdate" timestamp,
+    "contractorid" integer,
+    "payrateid" integer,
+    "enddate" timestamp,
+    "isactive" boolean,
+    "isdeduction" boolean,
+    "isexpense" boolean,
+    "isexpensebillable" boolean,
+    "isvatable" boolean
 );
-CREATE VIEW "ContractPayRate" AS SELECT "id" AS "ID", "name" AS "Name", "amount" AS "Amount", "issalary" AS "IsSalary", "payscaleid" AS "PayScaleID" FROM "contractpayrate";
+CREATE VIEW "ContractPayRate" AS SELECT "id" AS "ID", "name" AS "Name", "amount" AS "Amount", "issalary" AS "IsSalary", "payscaleid" AS "PayScaleID", "contractid" AS "ContractID", "startdate" AS "StartDate", "contractorid" AS "ContractorID", "payrateid" AS "PayRateID", "enddate" AS "EndDate", "isactive" AS "IsActive", "isdeduction" AS "IsDeduction", "isexpense" AS "IsExpense", "isexpensebillable" AS "IsExpenseBillable", "isvatable" AS "IsVATable" FROM "contractpayrate";
 
 CREATE TABLE "contractscheme" (
     "id" serial PRIMARY KEY,
@@ -1104,9 +1173,13 @@ CREATE TABLE "contractor" (
     "isadminfeefixedvalue" boolean,
     "prismhremployeeid" integer,
     "stateid" integer,
-    "commencementdate" timestamp
+    "commencementdate" timestamp,
+    "timesheetrefseed" integer,
+    "sharepurchased" boolean,
+    "synchedwithaccounts" boolean,
+    "departmentid" integer
 );
-CREATE VIEW "Contractor" AS SELECT "id" AS "ID", "surname" AS "Surname", "startdate" AS "StartDate", "contractorid" AS "ContractorID", "messagestauts" AS "MessageStauts", "addcc" AS "AddCc", "password" AS "Password", "notes" AS "Notes", "statusid" AS "StatusID", "forenames" AS "Forenames", "accountsdatabaselinkid" AS "AccountsDatabaseLinkID", "shareclass" AS "ShareClass", "cisstatustypeid" AS "CISStatusTypeID", "cisutr" AS "CISUTR", "cispartnerutr" AS "CISPartnerUTR", "cispartnerpostcode" AS "CISPartnerPostCode", "ninumber" AS "NINumber", "cisverificationcode" AS "CISVerificationCode", "ciscontractagreed" AS "CISContractAgreed", "cis333checked" AS "CIS333Checked", "reference" AS "Reference", "usersort1" AS "UserSort1", "agencyid" AS "AgencyID", "middlenames" AS "MiddleNames", "onboard" AS "OnBoard", "titleid" AS "TitleID", "dateofbirth" AS "DateOfBirth", "genderid" AS "GenderID", "maritalstatusid" AS "MaritalStatusID", "occupationid" AS "OccupationID", "industryid" AS "IndustryID", "nationalityid" AS "NationalityID", "nationalitycodeid" AS "NationalityCodeID", "contractorcategoryid" AS "ContractorCategoryID", "partnershipid" AS "PartnershipID", "vatregnumber" AS "VATRegNumber", "taxrefnumber" AS "TaxRefNumber", "registeredname" AS "RegisteredName", "entitledukworker" AS "EntitledUKWorker", "selfemployedregistered" AS "SelfEmployedRegistered", "dateofleaving" AS "DateOfLeaving", "dateofp45" AS "DateOfP45", "usersort2" AS "UserSort2", "usersort3" AS "UserSort3", "usersort4" AS "UserSort4", "usersort5" AS "UserSort5", "usersort6" AS "UserSort6", "usersort7" AS "UserSort7", "usersort8" AS "UserSort8", "usersort9" AS "UserSort9", "usersort10" AS "UserSort10", "airport" AS "Airport", "port" AS "Port", "countryofwork" AS "CountryOfWork", "multicurr" AS "MultiCurr", "paybycheque" AS "PayByCheque", "paybyother" AS "PayByOther", "placeofbirth" AS "PlaceOfBirth", "invoicenotes" AS "InvoiceNotes", "userfield01" AS "UserField01", "userfield02" AS "UserField02", "userfield03" AS "UserField03", "userfield04" AS "UserField04", "userfield05" AS "UserField05", "userfield06" AS "UserField06", "userfield07" AS "UserField07", "userfield08" AS "UserField08", "userfield09" AS "UserField09", "userfield10" AS "UserField10", "userdate01" AS "UserDate01", "userdate02" AS "UserDate02", "userdate03" AS "UserDate03", "userdate04" AS "UserDate04", "userdate05" AS "UserDate05", "userdate06" AS "UserDate06", "userdate07" AS "UserDate07", "userdate08" AS "UserDate08", "userdate09" AS "UserDate09", "userdate10" AS "UserDate10", "uservalue01" AS "UserValue01", "uservalue02" AS "UserValue02", "uservalue03" AS "UserValue03", "uservalue04" AS "UserValue04", "uservalue05" AS "UserValue05", "uservalue06" AS "UserValue06", "uservalue07" AS "UserValue07", "uservalue08" AS "UserValue08", "uservalue09" AS "UserValue09", "uservalue10" AS "UserValue10", "userflag01" AS "UserFlag01", "userflag02" AS "UserFlag02", "userflag03" AS "UserFlag03", "userflag04" AS "UserFlag04", "userflag05" AS "UserFlag05", "userflag06" AS "UserFlag06", "userflag07" AS "UserFlag07", "userflag08" AS "UserFlag08", "userflag09" AS "UserFlag09", "userflag10" AS "UserFlag10", "p46infoid" AS "P46InfoID", "p45date" AS "p45Date", "taxdistrict" AS "TaxDistrict", "taxcode" AS "TaxCode", "leavingdate" AS "LeavingDate", "payeperiod" AS "PAYEPeriod", "totalpay" AS "TotalPay", "totaltax" AS "TotalTax", "dateofreceipt" AS "DateOfReceipt", "dateofaccept" AS "DateOfAccept", "cissuppliercode" AS "CISSupplierCode", "ciscompanyregno" AS "CISCompanyRegNo", "cis300name" AS "CIS300Name", "cisdatemached" AS "CISDateMached", "cispartnername" AS "CISPartnerName", "cispartneraddress" AS "CISPartnerAddress", "cistaxstatusid" AS "CISTaxStatusID", "cisreadyforreturn" AS "CISReadyForReturn", "cismessagestatusid" AS "CISMessageStatusID", "telephone" AS "Telephone", "telephone2" AS "Telephone2", "mobile" AS "Mobile", "dontsendtext" AS "DontSendText", "fax" AS "Fax", "email" AS "Email", "workemail" AS "WorkEmail", "address" AS "Address", "town" AS "Town", "county" AS "County", "postcode" AS "Postcode", "country" AS "Country", "addtelephone" AS "AddTelephone", "addmobile" AS "AddMobile", "addemail" AS "AddEmail", "nokname" AS "NOKName", "nokaddress" AS "NOKAddress", "noktown" AS "NOKTown", "nokcounty" AS "NOKCounty", "nokpostcode" AS "NOKPostcode", "nokcountry" AS "NOKCountry", "nokaddresstel" AS "NOKAddressTel", "nokaddressmobile" AS "NOKAddressMobile", "nokaddressemail" AS "NOKAddressEmail", "nokrelation" AS "NOKRelation", "emname" AS "EMName", "emaddress" AS "EMAddress", "emtown" AS "EMTown", "emcounty" AS "EMCounty", "empostcode" AS "EMPostcode", "emcountry" AS "EMCountry", "emaddresstel" AS "EMAddressTel", "emaddressmobile" AS "EMAddressMobile", "emaddressemail" AS "EMAddressEmail", "emrelation" AS "EMRelation", "workemailpayslip" AS "WorkEmailPayslip", "emailpayslip" AS "EmailPayslip", "paymentsnotes" AS "PaymentsNotes", "payslippassword" AS "PayslipPassword", "introducer" AS "Introducer", "notepad" AS "NotePad", "documentnotes" AS "DocumentNotes", "bccemail" AS "BccEmail", "addbcc" AS "AddBcc", "schedulernotes" AS "SchedulerNotes", "rankid" AS "RankID", "qualificationid" AS "QualificationID", "passportnumber" AS "PassPortNumber", "passportexpirydate" AS "PassPortExpiryDate", "passportissuingoffice" AS "PassPortIssuingOffice", "passportcountryofissue" AS "PassPortCountryOfIssue", "secondpassportnumber" AS "SecondPassPortNumber", "secondpassportexpirydate" AS "SecondPassPortExpiryDate", "secondpassportissuingoffice" AS "SecondPassPortIssuingOffice", "secondpassportcountryofissue" AS "SecondPassPortCountryOfIssue", "experiencerank" AS "ExperienceRank", "experiencelastvessel" AS "ExperienceLastVessel", "experiencecontractexpired" AS "ExperienceContractExpired", "photo" AS "Photo", "issharepurchased" AS "IsSharePurchased", "annualcontractedpayment" AS "AnnualContractedPayment", "ccemail" AS "CcEmail", "passportissuedate" AS "PassPortIssueDate", "secondpassportissuedate" AS "SecondPassPortIssueDate", "taxaddressid" AS "TaxAddressID", "contractid" AS "ContractID", "batchreference" AS "BatchReference", "bankid" AS "BankID", "adminfee" AS "AdminFee", "isadminfeefixedvalue" AS "IsAdminFeeFixedValue", "prismhremployeeid" AS "PrismHREmployeeID", "stateid" AS "StateID", "commencementdate" AS "CommencementDate" FROM "contractor";
+CREATE VIEW "Contractor" AS SELECT "id" AS "ID", "surname" AS "Surname", "startdate" AS "StartDate", "contractorid" AS "ContractorID", "messagestauts" AS "MessageStauts", "addcc" AS "AddCc", "password" AS "Password", "notes" AS "Notes", "statusid" AS "StatusID", "forenames" AS "Forenames", "accountsdatabaselinkid" AS "AccountsDatabaseLinkID", "shareclass" AS "ShareClass", "cisstatustypeid" AS "CISStatusTypeID", "cisutr" AS "CISUTR", "cispartnerutr" AS "CISPartnerUTR", "cispartnerpostcode" AS "CISPartnerPostCode", "ninumber" AS "NINumber", "cisverificationcode" AS "CISVerificationCode", "ciscontractagreed" AS "CISContractAgreed", "cis333checked" AS "CIS333Checked", "reference" AS "Reference", "usersort1" AS "UserSort1", "agencyid" AS "AgencyID", "middlenames" AS "MiddleNames", "onboard" AS "OnBoard", "titleid" AS "TitleID", "dateofbirth" AS "DateOfBirth", "genderid" AS "GenderID", "maritalstatusid" AS "MaritalStatusID", "occupationid" AS "OccupationID", "industryid" AS "IndustryID", "nationalityid" AS "NationalityID", "nationalitycodeid" AS "NationalityCodeID", "contractorcategoryid" AS "ContractorCategoryID", "partnershipid" AS "PartnershipID", "vatregnumber" AS "VATRegNumber", "taxrefnumber" AS "TaxRefNumber", "registeredname" AS "RegisteredName", "entitledukworker" AS "EntitledUKWorker", "selfemployedregistered" AS "SelfEmployedRegistered", "dateofleaving" AS "DateOfLeaving", "dateofp45" AS "DateOfP45", "usersort2" AS "UserSort2", "usersort3" AS "UserSort3", "usersort4" AS "UserSort4", "usersort5" AS "UserSort5", "usersort6" AS "UserSort6", "usersort7" AS "UserSort7", "usersort8" AS "UserSort8", "usersort9" AS "UserSort9", "usersort10" AS "UserSort10", "airport" AS "Airport", "port" AS "Port", "countryofwork" AS "CountryOfWork", "multicurr" AS "MultiCurr", "paybycheque" AS "PayByCheque", "paybyother" AS "PayByOther", "placeofbirth" AS "PlaceOfBirth", "invoicenotes" AS "InvoiceNotes", "userfield01" AS "UserField01", "userfield02" AS "UserField02", "userfield03" AS "UserField03", "userfield04" AS "UserField04", "userfield05" AS "UserField05", "userfield06" AS "UserField06", "userfield07" AS "UserField07", "userfield08" AS "UserField08", "userfield09" AS "UserField09", "userfield10" AS "UserField10", "userdate01" AS "UserDate01", "userdate02" AS "UserDate02", "userdate03" AS "UserDate03", "userdate04" AS "UserDate04", "userdate05" AS "UserDate05", "userdate06" AS "UserDate06", "userdate07" AS "UserDate07", "userdate08" AS "UserDate08", "userdate09" AS "UserDate09", "userdate10" AS "UserDate10", "uservalue01" AS "UserValue01", "uservalue02" AS "UserValue02", "uservalue03" AS "UserValue03", "uservalue04" AS "UserValue04", "uservalue05" AS "UserValue05", "uservalue06" AS "UserValue06", "uservalue07" AS "UserValue07", "uservalue08" AS "UserValue08", "uservalue09" AS "UserValue09", "uservalue10" AS "UserValue10", "userflag01" AS "UserFlag01", "userflag02" AS "UserFlag02", "userflag03" AS "UserFlag03", "userflag04" AS "UserFlag04", "userflag05" AS "UserFlag05", "userflag06" AS "UserFlag06", "userflag07" AS "UserFlag07", "userflag08" AS "UserFlag08", "userflag09" AS "UserFlag09", "userflag10" AS "UserFlag10", "p46infoid" AS "P46InfoID", "p45date" AS "p45Date", "taxdistrict" AS "TaxDistrict", "taxcode" AS "TaxCode", "leavingdate" AS "LeavingDate", "payeperiod" AS "PAYEPeriod", "totalpay" AS "TotalPay", "totaltax" AS "TotalTax", "dateofreceipt" AS "DateOfReceipt", "dateofaccept" AS "DateOfAccept", "cissuppliercode" AS "CISSupplierCode", "ciscompanyregno" AS "CISCompanyRegNo", "cis300name" AS "CIS300Name", "cisdatemached" AS "CISDateMached", "cispartnername" AS "CISPartnerName", "cispartneraddress" AS "CISPartnerAddress", "cistaxstatusid" AS "CISTaxStatusID", "cisreadyforreturn" AS "CISReadyForReturn", "cismessagestatusid" AS "CISMessageStatusID", "telephone" AS "Telephone", "telephone2" AS "Telephone2", "mobile" AS "Mobile", "dontsendtext" AS "DontSendText", "fax" AS "Fax", "email" AS "Email", "workemail" AS "WorkEmail", "address" AS "Address", "town" AS "Town", "county" AS "County", "postcode" AS "Postcode", "country" AS "Country", "addtelephone" AS "AddTelephone", "addmobile" AS "AddMobile", "addemail" AS "AddEmail", "nokname" AS "NOKName", "nokaddress" AS "NOKAddress", "noktown" AS "NOKTown", "nokcounty" AS "NOKCounty", "nokpostcode" AS "NOKPostcode", "nokcountry" AS "NOKCountry", "nokaddresstel" AS "NOKAddressTel", "nokaddressmobile" AS "NOKAddressMobile", "nokaddressemail" AS "NOKAddressEmail", "nokrelation" AS "NOKRelation", "emname" AS "EMName", "emaddress" AS "EMAddress", "emtown" AS "EMTown", "emcounty" AS "EMCounty", "empostcode" AS "EMPostcode", "emcountry" AS "EMCountry", "emaddresstel" AS "EMAddressTel", "emaddressmobile" AS "EMAddressMobile", "emaddressemail" AS "EMAddressEmail", "emrelation" AS "EMRelation", "workemailpayslip" AS "WorkEmailPayslip", "emailpayslip" AS "EmailPayslip", "paymentsnotes" AS "PaymentsNotes", "payslippassword" AS "PayslipPassword", "introducer" AS "Introducer", "notepad" AS "NotePad", "documentnotes" AS "DocumentNotes", "bccemail" AS "BccEmail", "addbcc" AS "AddBcc", "schedulernotes" AS "SchedulerNotes", "rankid" AS "RankID", "qualificationid" AS "QualificationID", "passportnumber" AS "PassPortNumber", "passportexpirydate" AS "PassPortExpiryDate", "passportissuingoffice" AS "PassPortIssuingOffice", "passportcountryofissue" AS "PassPortCountryOfIssue", "secondpassportnumber" AS "SecondPassPortNumber", "secondpassportexpirydate" AS "SecondPassPortExpiryDate", "secondpassportissuingoffice" AS "SecondPassPortIssuingOffice", "secondpassportcountryofissue" AS "SecondPassPortCountryOfIssue", "experiencerank" AS "ExperienceRank", "experiencelastvessel" AS "ExperienceLastVessel", "experiencecontractexpired" AS "ExperienceContractExpired", "photo" AS "Photo", "issharepurchased" AS "IsSharePurchased", "annualcontractedpayment" AS "AnnualContractedPayment", "ccemail" AS "CcEmail", "passportissuedate" AS "PassPortIssueDate", "secondpassportissuedate" AS "SecondPassPortIssueDate", "taxaddressid" AS "TaxAddressID", "contractid" AS "ContractID", "batchreference" AS "BatchReference", "bankid" AS "BankID", "adminfee" AS "AdminFee", "isadminfeefixedvalue" AS "IsAdminFeeFixedValue", "prismhremployeeid" AS "PrismHREmployeeID", "stateid" AS "StateID", "commencementdate" AS "CommencementDate", "timesheetrefseed" AS "TimesheetRefSeed", "sharepurchased" AS "SharePurchased", "synchedwithaccounts" AS "SynchedWithAccounts", "departmentid" AS "DepartmentID" FROM "contractor";
 
 CREATE TABLE "contractoraudit" (
     "id" serial PRIMARY KEY
@@ -1209,7 +1282,7 @@ CREATE VIEW "ContractorPaymentChangesAudit" AS SELECT "id" AS "ID" FROM "contrac
 CREATE TABLE "contractorpaymentline" (
     "id" serial PRIMARY KEY,
     "contractorpaymentid" integer,
-    "retainedvalue" integer,
+    "retainedvalue" numeric,
     "bankaccountid" integer,
     "value" numeric,
     "chapsline" boolean,
@@ -1217,9 +1290,13 @@ CREATE TABLE "contractorpaymentline" (
     "line" text,
     "senttoapi" text,
     "apierror" text,
-    "apireference" text
+    "apireference" text,
+    "amount" numeric,
+    "exchangerate" numeric,
+    "multipaymentid" text,
+    "paymentreference" text
 );
-CREATE VIEW "ContractorPaymentLine" AS SELECT "id" AS "ID", "contractorpaymentid" AS "ContractorPaymentID", "retainedvalue" AS "RetainedValue", "bankaccountid" AS "BankAccountID", "value" AS "Value", "chapsline" AS "CHAPSLine", "fasterline" AS "FasterLine", "line" AS "Line", "senttoapi" AS "SentToAPI", "apierror" AS "APIError", "apireference" AS "APIReference" FROM "contractorpaymentline";
+CREATE VIEW "ContractorPaymentLine" AS SELECT "id" AS "ID", "contractorpaymentid" AS "ContractorPaymentID", "retainedvalue" AS "RetainedValue", "bankaccountid" AS "BankAccountID", "value" AS "Value", "chapsline" AS "CHAPSLine", "fasterline" AS "FasterLine", "line" AS "Line", "senttoapi" AS "SentToAPI", "apierror" AS "APIError", "apireference" AS "APIReference", "amount" AS "Amount", "exchangerate" AS "ExchangeRate", "multipaymentid" AS "MultipaymentID", "paymentreference" AS "PaymentReference" FROM "contractorpaymentline";
 
 CREATE TABLE "contractorpaymentscheme" (
     "id" serial PRIMARY KEY,
@@ -1253,9 +1330,26 @@ CREATE TABLE "currency" (
     "value" numeric,
     "isocode" text,
     "accountsdatabaselinkid" integer,
-    "payschemeid" integer
+    "payschemeid" integer,
+    "ratedate" timestamp,
+    "prepaidcardcharge" numeric,
+    "transactioncharge" numeric
 );
-CREATE VIEW "Currency" AS SELECT "id" AS "ID", "symbol" AS "Symbol", "description" AS "Description", "isdefault" AS "IsDefault", "code" AS "Code", "bymonth" AS "ByMonth", "currencycode" AS "CurrencyCode", "default" AS "Default", "currencydayratevalue" AS "CurrencyDayRateValue", "dayrateid" AS "DayRateID", "currencyid" AS "CurrencyID", "value" AS "Value", "isocode" AS "ISOCode", "accountsdatabaselinkid" AS "AccountsDatabaseLinkID", "payschemeid" AS "PaySchemeID" FROM "currency";
+CREATE VIEW "Currency" AS SELECT "id" AS "ID", "symbol" AS "Symbol", "description" AS "Description", "isdefault" AS "IsDefault", "code" AS "Code", "bymonth" AS "ByMonth", "currencycode" AS "CurrencyCode", "default" AS "Default", "currencydayratevalue" AS "CurrencyDayRateValue", "dayrateid" AS "DayRateID", "currencyid" AS "CurrencyID", "value" AS "Value", "isocode" AS "ISOCode", "accountsdatabaselinkid" AS "AccountsDatabaseLinkID", "payschemeid" AS "PaySchemeID", "ratedate" AS "RateDate", "prepaidcardcharge" AS "PrepaidCardCharge", "transactioncharge" AS "TransactionCharge" FROM "currency";
+
+CREATE TABLE "bankaccountsystem" (
+    "id" serial PRIMARY KEY,
+    "name" text,
+    "number" text,
+    "reference" text,
+    "iban" text,
+    "swift" text,
+    "salesanalysis" text,
+    "purchaseanalysis" text,
+    "bankid" integer,
+    "currencyid" integer
+);
+CREATE VIEW "BankAccountSystem" AS SELECT "id" AS "ID", "name" AS "Name", "number" AS "Number", "reference" AS "Reference", "iban" AS "IBAN", "swift" AS "SWIFT", "salesanalysis" AS "SalesAnalysis", "purchaseanalysis" AS "PurchaseAnalysis", "bankid" AS "BankID", "currencyid" AS "CurrencyID", (SELECT c."symbol" FROM "currency" c WHERE c."id" = "currencyid") AS "Symbol" FROM "bankaccountsystem";
 
 CREATE TABLE "dashboarduser" (
     "id" serial PRIMARY KEY,
@@ -1301,9 +1395,10 @@ CREATE TABLE "directbillingitem" (
     "cost" numeric,
     "description" text,
     "batchcodeid" integer,
-    "vatrate" numeric
+    "vatrate" numeric,
+    "sortorder" integer
 );
-CREATE VIEW "DirectBillingItem" AS SELECT "id" AS "ID", "directbillingid" AS "DirectBillingID", "units" AS "Units", "cost" AS "Cost", "description" AS "Description", "batchcodeid" AS "BatchCodeID", "vatrate" AS "VatRate" FROM "directbillingitem";
+CREATE VIEW "DirectBillingItem" AS SELECT "id" AS "ID", "directbillingid" AS "DirectBillingID", "units" AS "Units", "cost" AS "Cost", "description" AS "Description", "batchcodeid" AS "BatchCodeID", "vatrate" AS "VatRate", "sortorder" AS "SortOrder" FROM "directbillingitem";
 
 CREATE TABLE "documentsstatus" (
     "id" serial PRIMARY KEY,
@@ -1412,15 +1507,18 @@ CREATE TABLE "gridlayout" (
 CREATE VIEW "GridLayout" AS SELECT "id" AS "ID", "userid" AS "UserID", "gridname" AS "GridName", "layout" AS "Layout" FROM "gridlayout";
 
 CREATE TABLE "hotfixlist" (
-    "id" serial PRIMARY KEY
+    "id" serial PRIMARY KEY,
+    "name" text,
+    "script" text
 );
-CREATE VIEW "HotfixList" AS SELECT "id" AS "ID" FROM "hotfixlist";
+CREATE VIEW "HotfixList" AS SELECT "id" AS "ID", "name" AS "Name", "script" AS "Script" FROM "hotfixlist";
 
 CREATE TABLE "invoicetype" (
     "id" serial PRIMARY KEY,
-    "type" boolean
+    "type" boolean,
+    "name" text
 );
-CREATE VIEW "InvoiceType" AS SELECT "id" AS "ID", "type" AS "Type" FROM "invoicetype";
+CREATE VIEW "InvoiceType" AS SELECT "id" AS "ID", "type" AS "Type", "name" AS "Name" FROM "invoicetype";
 
 CREATE TABLE "lock" (
     "id" serial PRIMARY KEY,
@@ -1431,6 +1529,18 @@ CREATE TABLE "lock" (
     "name" text
 );
 CREATE VIEW "Lock" AS SELECT "id" AS "ID", "type" AS "Type", "userid" AS "UserID", "objectid" AS "ObjectID", "datestamp" AS "DateStamp", "name" AS "Name" FROM "lock";
+
+CREATE TABLE "maltass" (
+    "id" serial PRIMARY KEY,
+    "year" integer,
+    "category" text,
+    "bornbefore" boolean,
+    "wagefrom" numeric,
+    "wageto" numeric,
+    "rate" numeric,
+    "maxcontribution" numeric
+);
+CREATE VIEW "MaltaSS" AS SELECT "id" AS "ID", "year" AS "Year", "category" AS "Category", "bornbefore" AS "BornBefore", "wagefrom" AS "WageFrom", "wageto" AS "WageTo", "rate" AS "Rate", "maxcontribution" AS "MaxContribution" FROM "maltass";
 
 CREATE TABLE "mlcdocument" (
     "id" serial PRIMARY KEY,
@@ -1529,11 +1639,34 @@ CREATE TABLE "payfrequency" (
 );
 CREATE VIEW "PayFrequency" AS SELECT "id" AS "ID" FROM "payfrequency";
 
+CREATE TABLE "paymentbatch" (
+    "id" serial PRIMARY KEY,
+    "datestamp" timestamp
+);
+CREATE VIEW "PaymentBatch" AS SELECT "id" AS "ID", "datestamp" AS "DateStamp" FROM "paymentbatch";
+
+CREATE TABLE "paymentbatchitem" (
+    "id" serial PRIMARY KEY,
+    "paymentbatchid" integer,
+    "contractorpaymentid" integer
+);
+CREATE VIEW "PaymentBatchItem" AS SELECT "id" AS "ID", "paymentbatchid" AS "PaymentBatchID", "contractorpaymentid" AS "ContractorPaymentID" FROM "paymentbatchitem";
+
 CREATE TABLE "payratescheme" (
     "id" serial PRIMARY KEY,
     "name" text
 );
 CREATE VIEW "PayRateScheme" AS SELECT "id" AS "ID", "name" AS "Name" FROM "payratescheme";
+
+CREATE TABLE "payratetemplate" (
+    "id" serial PRIMARY KEY,
+    "agencyid" integer,
+    "name" text,
+    "amount" numeric,
+    "issalary" boolean,
+    "payscaleid" integer
+);
+CREATE VIEW "PayRateTemplate" AS SELECT "id" AS "ID", "agencyid" AS "AgencyID", "name" AS "Name", "amount" AS "Amount", "issalary" AS "IsSalary", "payscaleid" AS "PayScaleID" FROM "payratetemplate";
 
 CREATE TABLE "payrollpayrate" (
     "id" serial PRIMARY KEY,
@@ -1541,16 +1674,46 @@ CREATE TABLE "payrollpayrate" (
 );
 CREATE VIEW "PayrollPayRate" AS SELECT "id" AS "ID", "name" AS "Name" FROM "payrollpayrate";
 
-CREATE TABLE "prepaidcard" (
-    "id" serial PRIMARY KEY
+CREATE TABLE "payrollpayratepaymententry" (
+    "id" serial PRIMARY KEY,
+    "contractorpaymentid" integer,
+    "payrollpayrateid" integer,
+    "amount" numeric,
+    "units" numeric
 );
-CREATE VIEW "PrepaidCard" AS SELECT "id" AS "ID" FROM "prepaidcard";
+CREATE VIEW "PayrollPayRatePaymentEntry" AS SELECT "id" AS "ID", "contractorpaymentid" AS "ContractorPaymentID", "payrollpayrateid" AS "PayrollPayRateID", "amount" AS "Amount", "units" AS "Units" FROM "payrollpayratepaymententry";
+
+CREATE TABLE "prepaidcard" (
+    "id" serial PRIMARY KEY,
+    "name" text,
+    "number" text,
+    "expirydate" timestamp,
+    "currencyid" integer,
+    "contractorid" integer
+);
+CREATE VIEW "PrepaidCard" AS SELECT "id" AS "ID", "name" AS "Name", "number" AS "Number", "expirydate" AS "ExpiryDate", "currencyid" AS "CurrencyID", "contractorid" AS "ContractorID" FROM "prepaidcard";
+
+CREATE TABLE "presettext" (
+    "id" serial PRIMARY KEY,
+    "description" text
+);
+CREATE VIEW "PresetText" AS SELECT "id" AS "ID", "description" AS "Description" FROM "presettext";
 
 CREATE TABLE "qualification" (
     "id" serial PRIMARY KEY,
+    "contractorid" integer,
+    "agencyid" integer,
+    "typeid" integer,
+    "reference" text,
+    "provider" text,
+    "detail" text,
+    "startdate" timestamp,
+    "enddate" timestamp,
+    "warningdate" timestamp,
+    "document1id" integer,
     "documentname1" text
 );
-CREATE VIEW "Qualification" AS SELECT "id" AS "ID", "documentname1" AS "DocumentName1" FROM "qualification";
+CREATE VIEW "Qualification" AS SELECT "id" AS "ID", "contractorid" AS "ContractorID", "agencyid" AS "AgencyID", "typeid" AS "TypeID", "reference" AS "Reference", "provider" AS "Provider", "detail" AS "Detail", "startdate" AS "StartDate", "enddate" AS "EndDate", "warningdate" AS "WarningDate", "document1id" AS "Document1ID", "documentname1" AS "DocumentName1" FROM "qualification";
 
 CREATE TABLE "qualificationdocument" (
     "id" serial PRIMARY KEY,
@@ -1563,9 +1726,13 @@ CREATE TABLE "qualificationdocument" (
 CREATE VIEW "QualificationDocument" AS SELECT "id" AS "ID", "charterguestid" AS "CharterGuestID", "documentnumber" AS "DocumentNumber", "fileextension" AS "FileExtension", "documentblob" AS "DocumentBlob", "documentname" AS "DocumentName" FROM "qualificationdocument";
 
 CREATE TABLE "rank" (
-    "id" serial PRIMARY KEY
+    "id" serial PRIMARY KEY,
+    "name" text,
+    "departmentid" integer,
+    "agencyid" integer,
+    "priority" integer
 );
-CREATE VIEW "Rank" AS SELECT "id" AS "ID" FROM "rank";
+CREATE VIEW "Rank" AS SELECT "id" AS "ID", "name" AS "Name", "departmentid" AS "DepartmentID", "agencyid" AS "AgencyID", "priority" AS "Priority" FROM "rank";
 
 CREATE TABLE "rankqualification" (
     "id" serial PRIMARY KEY,
@@ -1582,6 +1749,14 @@ CREATE TABLE "report" (
     "file" bytea
 );
 CREATE VIEW "Report" AS SELECT "id" AS "ID", "name" AS "Name", "file" AS "File" FROM "report";
+
+CREATE TABLE "reportarchive" (
+    "id" serial PRIMARY KEY,
+    "name" text,
+    "file" bytea,
+    "archiveddate" timestamp
+);
+CREATE VIEW "ReportArchive" AS SELECT "id" AS "ID", "name" AS "Name", "file" AS "File", "archiveddate" AS "ArchivedDate" FROM "reportarchive";
 
 CREATE TABLE "schedule" (
     "id" serial PRIMARY KEY,
@@ -1682,6 +1857,18 @@ CREATE TABLE "scheduleitem" (
     "isagency" boolean
 );
 CREATE VIEW "ScheduleItem" AS SELECT "id" AS "ID", "doesaccrue" AS "DoesAccrue", "doesaccrueshore" AS "DoesAccrueShore", "leaveadjustment" AS "LeaveAdjustment", "shoreadjustment" AS "ShoreAdjustment", "doestake" AS "DoesTake", "doestakeshore" AS "DoesTakeShore", "name" AS "Name", "from" AS "From", "to" AS "To", "operatordetails" AS "OperatorDetails", "bookinglocator" AS "BookingLocator", "crewmembernotes" AS "CrewMemberNotes", "location" AS "Location", "cabin" AS "Cabin", "days" AS "Days", "type" AS "Type", "contract" AS "Contract", "isflight" AS "IsFlight", "onboard" AS "Onboard", "colour" AS "Colour", "emailoncreate" AS "EmailOnCreate", "emailonupdate" AS "EmailOnUpdate", "emailmandatory" AS "EmailMandatory", "issystem" AS "IsSystem", "isused" AS "IsUsed", "isagency" AS "IsAgency" FROM "scheduleitem";
+
+CREATE TABLE "schemetemplate" (
+    "id" serial PRIMARY KEY,
+    "name" text,
+    "provider" text,
+    "employeecontribution" numeric,
+    "employeecontributionispercentage" boolean,
+    "employercontribution" numeric,
+    "employercontributionispercentage" boolean,
+    "active" boolean
+);
+CREATE VIEW "SchemeTemplate" AS SELECT "id" AS "ID", "name" AS "Name", "provider" AS "Provider", "employeecontribution" AS "EmployeeContribution", "employeecontributionispercentage" AS "EmployeeContributionIsPercentage", "employercontribution" AS "EmployerContribution", "employercontributionispercentage" AS "EmployerContributionIsPercentage", "active" AS "Active" FROM "schemetemplate";
 
 CREATE TABLE "setting" (
     "id" serial PRIMARY KEY,
@@ -1890,9 +2077,93 @@ CREATE TABLE "setting" (
     "adminmode" boolean,
     "paymentprocessingapitype" integer,
     "warningdelay" integer,
-    "contractorlimit" integer
+    "contractorlimit" integer,
+    "contractorpaymentrefseed" integer,
+    "agencyusersort1" text,
+    "agencyusersort2" text,
+    "agencyusersort3" text,
+    "agencyusersort4" text,
+    "agencyusersort5" text,
+    "agencyusersort6" text,
+    "agencyusersort7" text,
+    "agencyusersort8" text,
+    "agencyusersort9" text,
+    "agencyusersort10" text,
+    "agencyusersort11" text,
+    "agencyusersort12" text,
+    "agencyusersort13" text,
+    "agencyusersort14" text,
+    "agencyusersort15" text,
+    "agencyusersort16" text,
+    "agencyusersort17" text,
+    "agencyusersort18" text,
+    "agencyusersort19" text,
+    "agencyusersort20" text,
+    "cvnameplural" text,
+    "cvnamesingular" text,
+    "charteringnamesingular" text,
+    "companynameplural" text,
+    "contractoruserdate01" text,
+    "contractoruserdate02" text,
+    "contractoruserdate03" text,
+    "contractoruserdate04" text,
+    "contractoruserdate05" text,
+    "contractoruserdate06" text,
+    "contractoruserdate07" text,
+    "contractoruserdate08" text,
+    "contractoruserdate09" text,
+    "contractoruserdate10" text,
+    "contractoruserfield01" text,
+    "contractoruserfield02" text,
+    "contractoruserfield03" text,
+    "contractoruserfield04" text,
+    "contractoruserfield05" text,
+    "contractoruserfield06" text,
+    "contractoruserfield07" text,
+    "contractoruserfield08" text,
+    "contractoruserfield09" text,
+    "contractoruserfield10" text,
+    "contractoruserflag01" text,
+    "contractoruserflag02" text,
+    "contractoruserflag03" text,
+    "contractoruserflag04" text,
+    "contractoruserflag05" text,
+    "contractoruserflag06" text,
+    "contractoruserflag07" text,
+    "contractoruserflag08" text,
+    "contractoruserflag09" text,
+    "contractoruserflag10" text,
+    "contractoruservalue01" text,
+    "contractoruservalue02" text,
+    "contractoruservalue03" text,
+    "contractoruservalue04" text,
+    "contractoruservalue05" text,
+    "contractoruservalue06" text,
+    "contractoruservalue07" text,
+    "contractoruservalue08" text,
+    "contractoruservalue09" text,
+    "contractoruservalue10" text,
+    "emergencyname" text,
+    "holidaynameplural" text,
+    "holidaynamesingular" text,
+    "nextofkinname" text,
+    "payslipnameplural" text,
+    "qualificationnamesingular" text,
+    "yachtqualificationnamesingular" text,
+    "cisgatewayurl" text,
+    "blockcrewwithoutbanks" boolean,
+    "splashimage" bytea,
+    "wordviewcontractid" integer,
+    "wordviewcontractorid" integer
 );
-CREATE VIEW "Setting" AS SELECT "id" AS "ID", "enddate" AS "EndDate", "majornumber" AS "MajorNumber", "minornumber" AS "MinorNumber", "buildnumber" AS "BuildNumber", "defaultcolour" AS "DefaultColour", "calendarpastmonths" AS "CalendarPastMonths", "calendarfuturemonths" AS "CalendarFutureMonths", "enableminimumsafemanning" AS "EnableMinimumSafeManning", "disableearliestvaluedate" AS "DisableEarliestValueDate", "niadmin" AS "NIAdmin", "userfield1" AS "UserField1", "userfield2" AS "UserField2", "userfield3" AS "UserField3", "userfield4" AS "UserField4", "userfield5" AS "UserField5", "userfield6" AS "UserField6", "userfield7" AS "UserField7", "userfield8" AS "UserField8", "userfield9" AS "UserField9", "userfield10" AS "UserField10", "userdate01" AS "UserDate01", "userdate02" AS "UserDate02", "userdate03" AS "UserDate03", "userdate04" AS "UserDate04", "userdate05" AS "UserDate05", "userdate06" AS "UserDate06", "userdate07" AS "UserDate07", "userdate08" AS "UserDate08", "userdate09" AS "UserDate09", "userdate10" AS "UserDate10", "uservalue01" AS "UserValue01", "uservalue02" AS "UserValue02", "uservalue03" AS "UserValue03", "uservalue04" AS "UserValue04", "uservalue05" AS "UserValue05", "uservalue06" AS "UserValue06", "uservalue07" AS "UserValue07", "uservalue08" AS "UserValue08", "uservalue09" AS "UserValue09", "uservalue10" AS "UserValue10", "userflag01" AS "UserFlag01", "userflag02" AS "UserFlag02", "userflag03" AS "UserFlag03", "userflag04" AS "UserFlag04", "userflag05" AS "UserFlag05", "userflag06" AS "UserFlag06", "userflag07" AS "UserFlag07", "userflag08" AS "UserFlag08", "userflag09" AS "UserFlag09", "userflag10" AS "UserFlag10", "enableshoreleave" AS "EnableShoreLeave", "reportsupdateurl" AS "ReportsUpdateUrl", "reportsupdatepath" AS "ReportsUpdatePath", "reportsupdateusername" AS "ReportsUpdateUsername", "reportsupdatepassword" AS "ReportsUpdatePassword", "integratedreports" AS "IntegratedReports", "employerni" AS "EmployerNI", "minimumwageamount" AS "MinimumWageAmount", "holidayratepercent" AS "HolidayRatePercent", "nithreshold" AS "NIThreshold", "tpcode" AS "TPCode", "aviationcode" AS "AviationCode", "chargepayertype" AS "ChargePayerType", "payrollappcode" AS "PayrollAppCode", "nameofcustomer" AS "NameOfCustomer", "defaultadminfeepercent" AS "DefaultAdminFeePercent", "minadminfeeamount" AS "MinAdminFeeAmount", "savepaymentdocuments" AS "SavePaymentDocuments", "bankpaymentimportcode" AS "BankPaymentImportCode", "vatratepercent" AS "VATRatePercent", "corporationtaxperent" AS "CorporationTaxPerent", "accessvatcode" AS "AccessVATCode", "accesszerovatcode" AS "AccessZeroVATCode", "batchpaymentsoncreation" AS "BatchPaymentsOnCreation", "customsubject" AS "CustomSubject", "emailsubject" AS "EmailSubject", "customname" AS "CustomName", "payslipname" AS "PayslipName", "chapsrate" AS "CHAPSRate", "usetwofactorbankauthentication" AS "UseTwoFactorBankAuthentication", "debtorname" AS "DebtorName", "originatorid" AS "OriginatorID", "accountsappcode" AS "AccountsAppCode", "hrtest" AS "HRTest", "fileformattype" AS "FileFormatType", "smsprovidercode" AS "SMSProviderCode", "hmrcaccountnumber" AS "HMRCAccountNumber", "hmrcaccountname" AS "HMRCAccountName", "hmrcsortcode" AS "HMRCSortCode", "forceexchangerates" AS "ForceExchangeRates", "scheduleuserfield1" AS "ScheduleUserField1", "scheduleuserfield2" AS "ScheduleUserField2", "scheduleuserfield3" AS "ScheduleUserField3", "scheduleuserfield4" AS "ScheduleUserField4", "scheduleuserfield5" AS "ScheduleUserField5", "scheduleuserfield6" AS "ScheduleUserField6", "scheduleuserfield7" AS "ScheduleUserField7", "scheduleuserfield8" AS "ScheduleUserField8", "scheduleuserfield9" AS "ScheduleUserField9", "scheduleuserfield10" AS "ScheduleUserField10", "scheduleuserdate1" AS "ScheduleUserDate1", "scheduleuserdate2" AS "ScheduleUserDate2", "scheduleuserdate3" AS "ScheduleUserDate3", "scheduleuserdate4" AS "ScheduleUserDate4", "scheduleuserdate5" AS "ScheduleUserDate5", "scheduleuserdate6" AS "ScheduleUserDate6", "scheduleuserdate7" AS "ScheduleUserDate7", "scheduleuserdate8" AS "ScheduleUserDate8", "scheduleuserdate9" AS "ScheduleUserDate9", "scheduleuserdate10" AS "ScheduleUserDate10", "scheduleuservalue1" AS "ScheduleUserValue1", "scheduleuservalue2" AS "ScheduleUserValue2", "scheduleuservalue3" AS "ScheduleUserValue3", "scheduleuservalue4" AS "ScheduleUserValue4", "scheduleuservalue5" AS "ScheduleUserValue5", "scheduleuservalue6" AS "ScheduleUserValue6", "scheduleuservalue7" AS "ScheduleUserValue7", "scheduleuservalue8" AS "ScheduleUserValue8", "scheduleuservalue9" AS "ScheduleUserValue9", "scheduleuservalue10" AS "ScheduleUserValue10", "scheduleuserflag1" AS "ScheduleUserFlag1", "scheduleuserflag2" AS "ScheduleUserFlag2", "scheduleuserflag3" AS "ScheduleUserFlag3", "scheduleuserflag4" AS "ScheduleUserFlag4", "scheduleuserflag5" AS "ScheduleUserFlag5", "scheduleuserflag6" AS "ScheduleUserFlag6", "scheduleuserflag7" AS "ScheduleUserFlag7", "scheduleuserflag8" AS "ScheduleUserFlag8", "scheduleuserflag9" AS "ScheduleUserFlag9", "scheduleuserflag10" AS "ScheduleUserFlag10", "usersort1" AS "UserSort1", "usersort2" AS "UserSort2", "usersort3" AS "UserSort3", "accessnominalcode" AS "AccessNominalCode", "bankchargeamount" AS "BankChargeAmount", "sharepurchaseamount" AS "SharePurchaseAmount", "smsusername" AS "SMSUsername", "smspassword" AS "SMSPassword", "smsoriginator" AS "SMSOriginator", "smsgateway" AS "SMSGateway", "smsport" AS "SMSPort", "sharedapplicationfolder" AS "SharedApplicationFolder", "sideimage" AS "SideImage", "digitalsignaturelive" AS "DigitalSignatureLive", "digitalsignatureintegratorkey" AS "DigitalSignatureIntegratorKey", "currenttaxyear" AS "CurrentTaxYear", "usersort4" AS "UserSort4", "usersort5" AS "UserSort5", "usersort6" AS "UserSort6", "usersort7" AS "UserSort7", "usersort8" AS "UserSort8", "usersort9" AS "UserSort9", "usersort10" AS "UserSort10", "laserfichewatchfolder" AS "LaserficheWatchFolder", "company" AS "Company", "smspaymenttext" AS "SMSPaymentText", "bankvalukvalidcount" AS "BankValUKValidCount", "bankvalukinvalidcount" AS "BankValUKInvalidCount", "bankvalintvalidcount" AS "BankValIntValidCount", "bankvalintinvalidcount" AS "BankValIntInvalidCount", "miniismcolour" AS "MiniISMColour", "hmrcaddress" AS "HMRCAddress", "disabletaxyear" AS "DisableTaxYear", "paymentprocessingauthurl" AS "PaymentProcessingAuthURL", "paymentprocessingurl" AS "PaymentProcessingURL", "paymentprocessingclientsecret" AS "PaymentProcessingClientSecret", "paymentprocessingclientcode" AS "PaymentProcessingClientCode", "paymentprocessingusername" AS "PaymentProcessingUserName", "paymentprocessingclientid" AS "PaymentProcessingClientID", "digitalsignaturecode" AS "DigitalSignatureCode", "versionnumber" AS "VersionNumber", "agencynameplural" AS "AgencyNamePlural", "agencynamesingular" AS "AgencyNameSingular", "contractornameplural" AS "ContractorNamePlural", "contractornamesingular" AS "ContractorNameSingular", "charteringnameplural" AS "CharteringNamePlural", "companynamesingular" AS "CompanyNameSingular", "endclientnameplural" AS "EndClientNamePlural", "endclientnamesingular" AS "EndClientNameSingular", "payslipnamesingular" AS "PayslipNameSingular", "qualificationnameplural" AS "QualificationNamePlural", "timesheetnameplural" AS "TimesheetNamePlural", "timesheetnamesingular" AS "TimesheetNameSingular", "yachtqualificationnameplural" AS "YachtQualificationNamePlural", "bankvalintpin" AS "BankValIntPin", "bankvalintuid" AS "BankValIntUID", "bankvalukpin" AS "BankValUKPin", "bankvalukuid" AS "BankValUKUID", "chargepayer" AS "ChargePayer", "paymentapiclientcode" AS "PaymentAPIClientCode", "paymentapiclientsecret" AS "PaymentAPIClientSecret", "mailmessagenote" AS "MailMessageNote", "payslipmailmessage" AS "PayslipMailMessage", "contractoroverlimitmessage" AS "ContractorOverLimitMessage", "disablewarningdelay" AS "DisableWarningDelay", "disableretainedfunction" AS "DisableRetainedFunction", "enableagencyrank" AS "EnableAgencyRank", "resourcenominalledger" AS "ResourceNominalLedger", "savepayslipstodb" AS "SavePayslipsToDB", "outputinternal" AS "OutputInternal", "blockcrew" AS "BlockCrew", "extendexchangetimeout" AS "ExtendExchangeTimeout", "adminmode" AS "AdminMode", "paymentprocessingapitype" AS "PaymentProcessingAPIType", "warningdelay" AS "WarningDelay", "contractorlimit" AS "ContractorLimit" FROM "setting";
+CREATE VIEW "Setting" AS SELECT "id" AS "ID", "enddate" AS "EndDate", "majornumber" AS "MajorNumber", "minornumber" AS "MinorNumber", "buildnumber" AS "BuildNumber", "defaultcolour" AS "DefaultColour", "calendarpastmonths" AS "CalendarPastMonths", "calendarfuturemonths" AS "CalendarFutureMonths", "enableminimumsafemanning" AS "EnableMinimumSafeManning", "disableearliestvaluedate" AS "DisableEarliestValueDate", "niadmin" AS "NIAdmin", "userfield1" AS "UserField1", "userfield2" AS "UserField2", "userfield3" AS "UserField3", "userfield4" AS "UserField4", "userfield5" AS "UserField5", "userfield6" AS "UserField6", "userfield7" AS "UserField7", "userfield8" AS "UserField8", "userfield9" AS "UserField9", "userfield10" AS "UserField10", "userdate01" AS "UserDate01", "userdate02" AS "UserDate02", "userdate03" AS "UserDate03", "userdate04" AS "UserDate04", "userdate05" AS "UserDate05", "userdate06" AS "UserDate06", "userdate07" AS "UserDate07", "userdate08" AS "UserDate08", "userdate09" AS "UserDate09", "userdate10" AS "UserDate10", "uservalue01" AS "UserValue01", "uservalue02" AS "UserValue02", "uservalue03" AS "UserValue03", "uservalue04" AS "UserValue04", "uservalue05" AS "UserValue05", "uservalue06" AS "UserValue06", "uservalue07" AS "UserValue07", "uservalue08" AS "UserValue08", "uservalue09" AS "UserValue09", "uservalue10" AS "UserValue10", "userflag01" AS "UserFlag01", "userflag02" AS "UserFlag02", "userflag03" AS "UserFlag03", "userflag04" AS "UserFlag04", "userflag05" AS "UserFlag05", "userflag06" AS "UserFlag06", "userflag07" AS "UserFlag07", "userflag08" AS "UserFlag08", "userflag09" AS "UserFlag09", "userflag10" AS "UserFlag10", "enableshoreleave" AS "EnableShoreLeave", "reportsupdateurl" AS "ReportsUpdateUrl", "reportsupdatepath" AS "ReportsUpdatePath", "reportsupdateusername" AS "ReportsUpdateUsername", "reportsupdatepassword" AS "ReportsUpdatePassword", "integratedreports" AS "IntegratedReports", "employerni" AS "EmployerNI", "minimumwageamount" AS "MinimumWageAmount", "holidayratepercent" AS "HolidayRatePercent", "nithreshold" AS "NIThreshold", "tpcode" AS "TPCode", "aviationcode" AS "AviationCode", "chargepayertype" AS "ChargePayerType", "payrollappcode" AS "PayrollAppCode", "nameofcustomer" AS "NameOfCustomer", "defaultadminfeepercent" AS "DefaultAdminFeePercent", "minadminfeeamount" AS "MinAdminFeeAmount", "savepaymentdocuments" AS "SavePaymentDocuments", "bankpaymentimportcode" AS "BankPaymentImportCode", "vatratepercent" AS "VATRatePercent", "corporationtaxperent" AS "CorporationTaxPerent", "accessvatcode" AS "AccessVATCode", "accesszerovatcode" AS "AccessZeroVATCode", "batchpaymentsoncreation" AS "BatchPaymentsOnCreation", "customsubject" AS "CustomSubject", "emailsubject" AS "EmailSubject", "customname" AS "CustomName", "payslipname" AS "PayslipName", "chapsrate" AS "CHAPSRate", "usetwofactorbankauthentication" AS "UseTwoFactorBankAuthentication", "debtorname" AS "DebtorName", "originatorid" AS "OriginatorID", "accountsappcode" AS "AccountsAppCode", "hrtest" AS "HRTest", "fileformattype" AS "FileFormatType", "smsprovidercode" AS "SMSProviderCode", "hmrcaccountnumber" AS "HMRCAccountNumber", "hmrcaccountname" AS "HMRCAccountName", "hmrcsortcode" AS "HMRCSortCode", "forceexchangerates" AS "ForceExchangeRates", "scheduleuserfield1" AS "ScheduleUserField1", "scheduleuserfield2" AS "ScheduleUserField2", "scheduleuserfield3" AS "ScheduleUserField3", "scheduleuserfield4" AS "ScheduleUserField4", "scheduleuserfield5" AS "ScheduleUserField5", "scheduleuserfield6" AS "ScheduleUserField6", "scheduleuserfield7" AS "ScheduleUserField7", "scheduleuserfield8" AS "ScheduleUserField8", "scheduleuserfield9" AS "ScheduleUserField9", "scheduleuserfield10" AS "ScheduleUserField10", "scheduleuserdate1" AS "ScheduleUserDate1", "scheduleuserdate2" AS "ScheduleUserDate2", "scheduleuserdate3" AS "ScheduleUserDate3", "scheduleuserdate4" AS "ScheduleUserDate4", "scheduleuserdate5" AS "ScheduleUserDate5", "scheduleuserdate6" AS "ScheduleUserDate6", "scheduleuserdate7" AS "ScheduleUserDate7", "scheduleuserdate8" AS "ScheduleUserDate8", "scheduleuserdate9" AS "ScheduleUserDate9", "scheduleuserdate10" AS "ScheduleUserDate10", "scheduleuservalue1" AS "ScheduleUserValue1", "scheduleuservalue2" AS "ScheduleUserValue2", "scheduleuservalue3" AS "ScheduleUserValue3", "scheduleuservalue4" AS "ScheduleUserValue4", "scheduleuservalue5" AS "ScheduleUserValue5", "scheduleuservalue6" AS "ScheduleUserValue6", "scheduleuservalue7" AS "ScheduleUserValue7", "scheduleuservalue8" AS "ScheduleUserValue8", "scheduleuservalue9" AS "ScheduleUserValue9", "scheduleuservalue10" AS "ScheduleUserValue10", "scheduleuserflag1" AS "ScheduleUserFlag1", "scheduleuserflag2" AS "ScheduleUserFlag2", "scheduleuserflag3" AS "ScheduleUserFlag3", "scheduleuserflag4" AS "ScheduleUserFlag4", "scheduleuserflag5" AS "ScheduleUserFlag5", "scheduleuserflag6" AS "ScheduleUserFlag6", "scheduleuserflag7" AS "ScheduleUserFlag7", "scheduleuserflag8" AS "ScheduleUserFlag8", "scheduleuserflag9" AS "ScheduleUserFlag9", "scheduleuserflag10" AS "ScheduleUserFlag10", "usersort1" AS "UserSort1", "usersort2" AS "UserSort2", "usersort3" AS "UserSort3", "accessnominalcode" AS "AccessNominalCode", "bankchargeamount" AS "BankChargeAmount", "sharepurchaseamount" AS "SharePurchaseAmount", "smsusername" AS "SMSUsername", "smspassword" AS "SMSPassword", "smsoriginator" AS "SMSOriginator", "smsgateway" AS "SMSGateway", "smsport" AS "SMSPort", "sharedapplicationfolder" AS "SharedApplicationFolder", "sideimage" AS "SideImage", "digitalsignaturelive" AS "DigitalSignatureLive", "digitalsignatureintegratorkey" AS "DigitalSignatureIntegratorKey", "currenttaxyear" AS "CurrentTaxYear", "usersort4" AS "UserSort4", "usersort5" AS "UserSort5", "usersort6" AS "UserSort6", "usersort7" AS "UserSort7", "usersort8" AS "UserSort8", "usersort9" AS "UserSort9", "usersort10" AS "UserSort10", "laserfichewatchfolder" AS "LaserficheWatchFolder", "company" AS "Company", "smspaymenttext" AS "SMSPaymentText", "bankvalukvalidcount" AS "BankValUKValidCount", "bankvalukinvalidcount" AS "BankValUKInvalidCount", "bankvalintvalidcount" AS "BankValIntValidCount", "bankvalintinvalidcount" AS "BankValIntInvalidCount", "miniismcolour" AS "MiniISMColour", "hmrcaddress" AS "HMRCAddress", "disabletaxyear" AS "DisableTaxYear", "paymentprocessingauthurl" AS "PaymentProcessingAuthURL", "paymentprocessingurl" AS "PaymentProcessingURL", "paymentprocessingclientsecret" AS "PaymentProcessingClientSecret", "paymentprocessingclientcode" AS "PaymentProcessingClientCode", "paymentprocessingusername" AS "PaymentProcessingUserName", "paymentprocessingclientid" AS "PaymentProcessingClientID", "digitalsignaturecode" AS "DigitalSignatureCode", "versionnumber" AS "VersionNumber", "agencynameplural" AS "AgencyNamePlural", "agencynamesingular" AS "AgencyNameSingular", "contractornameplural" AS "ContractorNamePlural", "contractornamesingular" AS "ContractorNameSingular", "charteringnameplural" AS "CharteringNamePlural", "companynamesingular" AS "CompanyNameSingular", "endclientnameplural" AS "EndClientNamePlural", "endclientnamesingular" AS "EndClientNameSingular", "payslipnamesingular" AS "PayslipNameSingular", "qualificationnameplural" AS "QualificationNamePlural", "timesheetnameplural" AS "TimesheetNamePlural", "timesheetnamesingular" AS "TimesheetNameSingular", "yachtqualificationnameplural" AS "YachtQualificationNamePlural", "bankvalintpin" AS "BankValIntPin", "bankvalintuid" AS "BankValIntUID", "bankvalukpin" AS "BankValUKPin", "bankvalukuid" AS "BankValUKUID", "chargepayer" AS "ChargePayer", "paymentapiclientcode" AS "PaymentAPIClientCode", "paymentapiclientsecret" AS "PaymentAPIClientSecret", "mailmessagenote" AS "MailMessageNote", "payslipmailmessage" AS "PayslipMailMessage", "contractoroverlimitmessage" AS "ContractorOverLimitMessage", "disablewarningdelay" AS "DisableWarningDelay", "disableretainedfunction" AS "DisableRetainedFunction", "enableagencyrank" AS "EnableAgencyRank", "resourcenominalledger" AS "ResourceNominalLedger", "savepayslipstodb" AS "SavePayslipsToDB", "outputinternal" AS "OutputInternal", "blockcrew" AS "BlockCrew", "extendexchangetimeout" AS "ExtendExchangeTimeout", "adminmode" AS "AdminMode", "paymentprocessingapitype" AS "PaymentProcessingAPIType", "warningdelay" AS "WarningDelay", "contractorlimit" AS "ContractorLimit", "contractorpaymentrefseed" AS "ContractorPaymentRefSeed", "agencyusersort1" AS "AgencyUserSort1", "agencyusersort2" AS "AgencyUserSort2", "agencyusersort3" AS "AgencyUserSort3", "agencyusersort4" AS "AgencyUserSort4", "agencyusersort5" AS "AgencyUserSort5", "agencyusersort6" AS "AgencyUserSort6", "agencyusersort7" AS "AgencyUserSort7", "agencyusersort8" AS "AgencyUserSort8", "agencyusersort9" AS "AgencyUserSort9", "agencyusersort10" AS "AgencyUserSort10", "agencyusersort11" AS "AgencyUserSort11", "agencyusersort12" AS "AgencyUserSort12", "agencyusersort13" AS "AgencyUserSort13", "agencyusersort14" AS "AgencyUserSort14", "agencyusersort15" AS "AgencyUserSort15", "agencyusersort16" AS "AgencyUserSort16", "agencyusersort17" AS "AgencyUserSort17", "agencyusersort18" AS "AgencyUserSort18", "agencyusersort19" AS "AgencyUserSort19", "agencyusersort20" AS "AgencyUserSort20", "cvnameplural" AS "CVNamePlural", "cvnamesingular" AS "CVNameSingular", "charteringnamesingular" AS "CharteringNameSingular", "companynameplural" AS "CompanyNamePlural", "contractoruserdate01" AS "ContractorUserDate01", "contractoruserdate02" AS "ContractorUserDate02", "contractoruserdate03" AS "ContractorUserDate03", "contractoruserdate04" AS "ContractorUserDate04", "contractoruserdate05" AS "ContractorUserDate05", "contractoruserdate06" AS "ContractorUserDate06", "contractoruserdate07" AS "ContractorUserDate07", "contractoruserdate08" AS "ContractorUserDate08", "contractoruserdate09" AS "ContractorUserDate09", "contractoruserdate10" AS "ContractorUserDate10", "contractoruserfield01" AS "ContractorUserField01", "contractoruserfield02" AS "ContractorUserField02", "contractoruserfield03" AS "ContractorUserField03", "contractoruserfield04" AS "ContractorUserField04", "contractoruserfield05" AS "ContractorUserField05", "contractoruserfield06" AS "ContractorUserField06", "contractoruserfield07" AS "ContractorUserField07", "contractoruserfield08" AS "ContractorUserField08", "contractoruserfield09" AS "ContractorUserField09", "contractoruserfield10" AS "ContractorUserField10", "contractoruserflag01" AS "ContractorUserFlag01", "contractoruserflag02" AS "ContractorUserFlag02", "contractoruserflag03" AS "ContractorUserFlag03", "contractoruserflag04" AS "ContractorUserFlag04", "contractoruserflag05" AS "ContractorUserFlag05", "contractoruserflag06" AS "ContractorUserFlag06", "contractoruserflag07" AS "ContractorUserFlag07", "contractoruserflag08" AS "ContractorUserFlag08", "contractoruserflag09" AS "ContractorUserFlag09", "contractoruserflag10" AS "ContractorUserFlag10", "contractoruservalue01" AS "ContractorUserValue01", "contractoruservalue02" AS "ContractorUserValue02", "contractoruservalue03" AS "ContractorUserValue03", "contractoruservalue04" AS "ContractorUserValue04", "contractoruservalue05" AS "ContractorUserValue05", "contractoruservalue06" AS "ContractorUserValue06", "contractoruservalue07" AS "ContractorUserValue07", "contractoruservalue08" AS "ContractorUserValue08", "contractoruservalue09" AS "ContractorUserValue09", "contractoruservalue10" AS "ContractorUserValue10", "emergencyname" AS "EmergencyName", "holidaynameplural" AS "HolidayNamePlural", "holidaynamesingular" AS "HolidayNameSingular", "nextofkinname" AS "NextOfKinName", "payslipnameplural" AS "PayslipNamePlural", "qualificationnamesingular" AS "QualificationNameSingular", "yachtqualificationnamesingular" AS "YachtQualificationNameSingular", "cisgatewayurl" AS "CISGatewayURL", "blockcrewwithoutbanks" AS "BlockCrewWithoutBanks", "splashimage" AS "SplashImage", "wordviewcontractid" AS "WordViewContractID", "wordviewcontractorid" AS "WordViewContractorID" FROM "setting";
+
+CREATE TABLE "state" (
+    "id" serial PRIMARY KEY,
+    "code" text,
+    "name" text
+);
+CREATE VIEW "State" AS SELECT "id" AS "ID", "code" AS "Code", "name" AS "Name" FROM "state";
 
 CREATE TABLE "summary" (
     "id" serial PRIMARY KEY
@@ -1971,18 +2242,22 @@ CREATE TABLE "timesheet" (
     "currencyid" integer,
     "batchid" integer,
     "agencyid" integer,
-    "agencyname" text
+    "agencyname" text,
+    "exrate" numeric,
+    "vatrate" numeric
 );
-CREATE VIEW "Timesheet" AS SELECT "id" AS "ID", "agencyinvoiceitemid" AS "AgencyInvoiceItemID", "period" AS "Period", "employeess" AS "EmployeeSS", "employerss" AS "EmployerSS", "contractid" AS "ContractID", "reference" AS "Reference", "status" AS "Status", "contractorid" AS "ContractorID", "taxyear" AS "TaxYear", "paydate" AS "PayDate", "currencyid" AS "CurrencyID", "batchid" AS "BatchID", "agencyid" AS "AgencyID", "agencyname" AS "AgencyName" FROM "timesheet";
+CREATE VIEW "Timesheet" AS SELECT "id" AS "ID", "agencyinvoiceitemid" AS "AgencyInvoiceItemID", "period" AS "Period", "employeess" AS "EmployeeSS", "employerss" AS "EmployerSS", "contractid" AS "ContractID", "reference" AS "Reference", "status" AS "Status", "contractorid" AS "ContractorID", "taxyear" AS "TaxYear", "paydate" AS "PayDate", "currencyid" AS "CurrencyID", "batchid" AS "BatchID", "agencyid" AS "AgencyID", "agencyname" AS "AgencyName", "exrate" AS "ExRate", "vatrate" AS "VATRate" FROM "timesheet";
 
 CREATE TABLE "timesheetitem" (
     "id" serial PRIMARY KEY,
     "name" text,
     "cost" numeric,
     "vat" numeric,
-    "contractpayrateid" integer
+    "contractpayrateid" integer,
+    "timesheetid" integer,
+    "units" numeric
 );
-CREATE VIEW "TimesheetItem" AS SELECT "id" AS "ID", "name" AS "Name", "cost" AS "Cost", "vat" AS "VAT", "contractpayrateid" AS "ContractPayRateID" FROM "timesheetitem";
+CREATE VIEW "TimesheetItem" AS SELECT "id" AS "ID", "name" AS "Name", "cost" AS "Cost", "vat" AS "VAT", "contractpayrateid" AS "ContractPayRateID", "timesheetid" AS "TimesheetID", "units" AS "Units" FROM "timesheetitem";
 
 CREATE TABLE "user" (
     "id" serial PRIMARY KEY,
@@ -2062,9 +2337,10 @@ CREATE TABLE "user" (
     "newcontractorlist" bytea,
     "newcontractorpaymentlist" bytea,
     "newtimesheetlist" bytea,
-    "contractorrestrictedlist" bytea
+    "contractorrestrictedlist" bytea,
+    "windowsuser" boolean
 );
-CREATE VIEW "User" AS SELECT "id" AS "ID", "agencyinvoicelist" AS "AgencyInvoiceList", "agencypaymentlist" AS "AgencyPaymentList", "charterlist" AS "CharterList", "contractorlist" AS "ContractorList", "contractorpaymentlist" AS "ContractorPaymentList", "flightlist" AS "FlightList", "timesheetlist" AS "TimesheetList", "departmentid" AS "DepartmentID", "contractoronlycrew" AS "ContractorOnlyCrew", "payslipmailaddress" AS "PayslipMailAddress", "emailsubjecttextbox" AS "emailSubjectTextBox", "contractormain" AS "ContractorMain", "contractordetails" AS "ContractorDetails", "contractorcustom" AS "ContractorCustom", "contractorcontracts" AS "ContractorContracts", "contractortimesheets" AS "ContractorTimesheets", "contractorpayments" AS "ContractorPayments", "contractornotes" AS "ContractorNotes", "contractornotepad" AS "ContractorNotePad", "contractoraudit" AS "ContractorAudit", "contractorqualification" AS "ContractorQualification", "contractorschedule" AS "ContractorSchedule", "contractorschedulenotes" AS "ContractorScheduleNotes", "contractortemporarydocuments" AS "ContractorTemporaryDocuments", "contractorreports" AS "ContractorReports", "agencydetails" AS "AgencyDetails", "agencymarine" AS "AgencyMarine", "agencycontact" AS "AgencyContact", "agencyservices" AS "AgencyServices", "agencyfinancial" AS "AgencyFinancial", "agencydashboard" AS "AgencyDashboard", "agencydocumentation" AS "AgencyDocumentation", "agencynotes" AS "AgencyNotes", "agencydirectbilling" AS "AgencyDirectBilling", "agencyquicktimesheets" AS "AgencyQuickTimesheets", "agencymlc" AS "AgencyMLC", "agencycalender" AS "AgencyCalender", "agencypayratetemplate" AS "AgencyPayRateTemplate", "agencyreports" AS "AgencyReports", "agencyfilterdefault" AS "AgencyFilterDefault", "contractorfilterdefault" AS "ContractorFilterDefault", "timesheetfilterdefault" AS "TimesheetFilterDefault", "agencypaymentfilterdefault" AS "AgencyPaymentFilterDefault", "agencyinvoicefilterdefault" AS "AgencyInvoiceFilterDefault", "contractorpaymentfilterdefault" AS "ContractorPaymentFilterDefault", "login" AS "Login", "loggedin" AS "LoggedIn", "name" AS "Name", "digitalsignatureusername" AS "DigitalSignatureUsername", "digitalsignaturepromptpassword" AS "DigitalSignaturePromptPassword", "digitalsignaturepassword" AS "DigitalSignaturePassword", "smtptlsversion" AS "SMTPTLSVersion", "reportsfolder" AS "ReportsFolder", "password" AS "Password", "userroleid" AS "UserRoleID", "usesmtpserver" AS "UseSMTPServer", "smtpserver" AS "SMTPServer", "smtpusername" AS "SMTPUserName", "smtppassword" AS "SMTPPassword", "smtpfromaddress" AS "SMTPFromAddress", "smtpport" AS "SMTPPort", "smtpssl" AS "SMTPSSL", "isadmin" AS "IsAdmin", "permissionvalueforagencies" AS "PermissionValueForAgencies", "permissionvalueforagencyinvoices" AS "PermissionValueForAgencyInvoices", "permissionvalueforagencypayments" AS "PermissionValueForAgencyPayments", "permissionvalueforcontractorpayments" AS "PermissionValueForContractorPayments", "permissionvalueforcontractors" AS "PermissionValueForContractors", "permissionvalueforintroducers" AS "PermissionValueForIntroducers", "permissionvalueforsystem" AS "PermissionValueForSystem", "permissionvaluefortimesheets" AS "PermissionValueForTimesheets", "newagencyinvoicelist" AS "NewAgencyInvoiceList", "newagencypaymentlist" AS "NewAgencyPaymentList", "newcontractorlist" AS "NewContractorList", "newcontractorpaymentlist" AS "NewContractorPaymentList", "newtimesheetlist" AS "NewTimesheetList", "contractorrestrictedlist" AS "ContractorRestrictedList" FROM "user";
+CREATE VIEW "User" AS SELECT "id" AS "ID", "agencyinvoicelist" AS "AgencyInvoiceList", "agencypaymentlist" AS "AgencyPaymentList", "charterlist" AS "CharterList", "contractorlist" AS "ContractorList", "contractorpaymentlist" AS "ContractorPaymentList", "flightlist" AS "FlightList", "timesheetlist" AS "TimesheetList", "departmentid" AS "DepartmentID", "contractoronlycrew" AS "ContractorOnlyCrew", "payslipmailaddress" AS "PayslipMailAddress", "emailsubjecttextbox" AS "emailSubjectTextBox", "contractormain" AS "ContractorMain", "contractordetails" AS "ContractorDetails", "contractorcustom" AS "ContractorCustom", "contractorcontracts" AS "ContractorContracts", "contractortimesheets" AS "ContractorTimesheets", "contractorpayments" AS "ContractorPayments", "contractornotes" AS "ContractorNotes", "contractornotepad" AS "ContractorNotePad", "contractoraudit" AS "ContractorAudit", "contractorqualification" AS "ContractorQualification", "contractorschedule" AS "ContractorSchedule", "contractorschedulenotes" AS "ContractorScheduleNotes", "contractortemporarydocuments" AS "ContractorTemporaryDocuments", "contractorreports" AS "ContractorReports", "agencydetails" AS "AgencyDetails", "agencymarine" AS "AgencyMarine", "agencycontact" AS "AgencyContact", "agencyservices" AS "AgencyServices", "agencyfinancial" AS "AgencyFinancial", "agencydashboard" AS "AgencyDashboard", "agencydocumentation" AS "AgencyDocumentation", "agencynotes" AS "AgencyNotes", "agencydirectbilling" AS "AgencyDirectBilling", "agencyquicktimesheets" AS "AgencyQuickTimesheets", "agencymlc" AS "AgencyMLC", "agencycalender" AS "AgencyCalender", "agencypayratetemplate" AS "AgencyPayRateTemplate", "agencyreports" AS "AgencyReports", "agencyfilterdefault" AS "AgencyFilterDefault", "contractorfilterdefault" AS "ContractorFilterDefault", "timesheetfilterdefault" AS "TimesheetFilterDefault", "agencypaymentfilterdefault" AS "AgencyPaymentFilterDefault", "agencyinvoicefilterdefault" AS "AgencyInvoiceFilterDefault", "contractorpaymentfilterdefault" AS "ContractorPaymentFilterDefault", "login" AS "Login", "loggedin" AS "LoggedIn", "name" AS "Name", "digitalsignatureusername" AS "DigitalSignatureUsername", "digitalsignaturepromptpassword" AS "DigitalSignaturePromptPassword", "digitalsignaturepassword" AS "DigitalSignaturePassword", "smtptlsversion" AS "SMTPTLSVersion", "reportsfolder" AS "ReportsFolder", "password" AS "Password", "userroleid" AS "UserRoleID", "usesmtpserver" AS "UseSMTPServer", "smtpserver" AS "SMTPServer", "smtpusername" AS "SMTPUserName", "smtppassword" AS "SMTPPassword", "smtpfromaddress" AS "SMTPFromAddress", "smtpport" AS "SMTPPort", "smtpssl" AS "SMTPSSL", "isadmin" AS "IsAdmin", "permissionvalueforagencies" AS "PermissionValueForAgencies", "permissionvalueforagencyinvoices" AS "PermissionValueForAgencyInvoices", "permissionvalueforagencypayments" AS "PermissionValueForAgencyPayments", "permissionvalueforcontractorpayments" AS "PermissionValueForContractorPayments", "permissionvalueforcontractors" AS "PermissionValueForContractors", "permissionvalueforintroducers" AS "PermissionValueForIntroducers", "permissionvalueforsystem" AS "PermissionValueForSystem", "permissionvaluefortimesheets" AS "PermissionValueForTimesheets", "newagencyinvoicelist" AS "NewAgencyInvoiceList", "newagencypaymentlist" AS "NewAgencyPaymentList", "newcontractorlist" AS "NewContractorList", "newcontractorpaymentlist" AS "NewContractorPaymentList", "newtimesheetlist" AS "NewTimesheetList", "contractorrestrictedlist" AS "ContractorRestrictedList", "windowsuser" AS "WindowsUser" FROM "user";
 
 CREATE TABLE "userrole" (
     "id" serial PRIMARY KEY,
@@ -2080,3 +2356,13 @@ CREATE TABLE "userrole" (
 );
 CREATE VIEW "UserRole" AS SELECT "id" AS "ID", "name" AS "Name", "permissionvalueforagencies" AS "PermissionValueForAgencies", "permissionvalueforagencyinvoices" AS "PermissionValueForAgencyInvoices", "permissionvalueforagencypayments" AS "PermissionValueForAgencyPayments", "permissionvalueforcontractorpayments" AS "PermissionValueForContractorPayments", "permissionvalueforcontractors" AS "PermissionValueForContractors", "permissionvalueforintroducers" AS "PermissionValueForIntroducers", "permissionvalueforsystem" AS "PermissionValueForSystem", "permissionvaluefortimesheets" AS "PermissionValueForTimesheets" FROM "userrole";
 
+
+-- Views that the program reads by name with its own SQL (MLC pages; Word merges of the contract or contractor last chosen).
+CREATE VIEW "mlcpage_viewcontractorages" AS SELECT c."id", c."agencyid", trim(concat(c."forenames", ' ', c."surname")) AS "name", c."dateofbirth", date_part('year', age(c."dateofbirth"))::integer AS "age" FROM "contractor" c;
+CREATE VIEW "mlcpage_viewcontractorqualification" AS SELECT q."id", c."agencyid", trim(concat(c."forenames", ' ', c."surname")) AS "name", t."description" AS "qualification", q."startdate", q."enddate"
+    FROM "qualification" q JOIN "contractor" c ON c."id" = q."contractorid" LEFT JOIN "code" t ON t."id" = q."typeid";
+CREATE VIEW "mlcpage_viewcontractormedicalcert" AS SELECT * FROM "mlcpage_viewcontractorqualification" WHERE "qualification" ILIKE '%medical%';
+CREATE VIEW "mlcpage_viewcontractorcontract" AS SELECT k."id", k."agencyid", trim(concat(c."forenames", ' ', c."surname")) AS "name", k."reference", k."startdate", k."enddate" FROM "contract" k JOIN "contractor" c ON c."id" = k."contractorid";
+CREATE VIEW "mlcpage_viewcontractorwithpayslips" AS SELECT p."id", p."agencyid", trim(concat(c."forenames", ' ', c."surname")) AS "name", p."paydate", p."net" FROM "contractorpayment" p JOIN "contractor" c ON c."id" = p."contractorid";
+CREATE VIEW "contract_viewwordwithid" AS SELECT k.* FROM "Contract" k WHERE k."ID" = (SELECT "wordviewcontractid" FROM "setting" ORDER BY "id" LIMIT 1);
+CREATE VIEW "contractor_viewwordwithid" AS SELECT c.* FROM "Contractor" c WHERE c."ID" = (SELECT "wordviewcontractorid" FROM "setting" ORDER BY "id" LIMIT 1);

@@ -21,3 +21,5 @@ INSERT INTO "setting" ("company", "agencynamesingular", "agencynameplural", "con
     "timesheetnamesingular", "timesheetnameplural", "endclientnamesingular", "endclientnameplural", "vatratepercent", "currenttaxyear",
     "calendarpastmonths", "calendarfuturemonths", "versionnumber")
 VALUES ('Cello', 'Agency', 'Agencies', 'Contractor', 'Contractors', 'Timesheet', 'Timesheets', 'Client', 'Clients', 20, 2024, 3, 3, 0);
+
+INSERT INTO "currency" ("symbol", "description", "code", "isocode", "default", "isdefault") VALUES ('£', 'Pound Sterling', 'GBP', 'GBP', true, true);

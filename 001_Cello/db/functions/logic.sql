@@ -1,30 +1,5 @@
 -- Stored procedures with logic of their own, written by hand from their callers.
 
-ALTER TABLE "agency" ADD COLUMN IF NOT EXISTS "agencypaymentrefseed" integer;
-ALTER TABLE "agencyinvoice" ADD COLUMN IF NOT EXISTS "vat" numeric;
-ALTER TABLE "agencyinvoice" ADD COLUMN IF NOT EXISTS "iscreditnoted" boolean;
-ALTER TABLE "agencyinvoice" ADD COLUMN IF NOT EXISTS "contractorname" text;
-ALTER TABLE "timesheetitem" ADD COLUMN IF NOT EXISTS "timesheetid" integer;
-ALTER TABLE "timesheet" ADD COLUMN IF NOT EXISTS "exrate" numeric;
-ALTER TABLE "timesheet" ADD COLUMN IF NOT EXISTS "vatrate" numeric;
-ALTER TABLE "contractor" ADD COLUMN IF NOT EXISTS "timesheetrefseed" integer;
-ALTER TABLE "contractor" ADD COLUMN IF NOT EXISTS "sharepurchased" boolean;
-ALTER TABLE "contractor" ADD COLUMN IF NOT EXISTS "synchedwithaccounts" boolean;
-ALTER TABLE "contractor" ADD COLUMN IF NOT EXISTS "departmentid" integer;
-ALTER TABLE "setting" ADD COLUMN IF NOT EXISTS "contractorpaymentrefseed" integer;
-ALTER TABLE "chartcust" ADD COLUMN IF NOT EXISTS "name" text;
-ALTER TABLE "chartcust" ADD COLUMN IF NOT EXISTS "title" text;
-ALTER TABLE "chartcust" ADD COLUMN IF NOT EXISTS "charttype" integer;
-ALTER TABLE "chartcust" ADD COLUMN IF NOT EXISTS "yaxis" text;
-ALTER TABLE "chartcust" ADD COLUMN IF NOT EXISTS "isagency" boolean;
-ALTER TABLE "chartcust" ADD COLUMN IF NOT EXISTS "displayed" boolean;
-ALTER TABLE "contractpayrate" ADD COLUMN IF NOT EXISTS "contractid" integer;
-ALTER TABLE "contractpayrate" ADD COLUMN IF NOT EXISTS "startdate" timestamp;
-ALTER TABLE "directbillingitem" ADD COLUMN IF NOT EXISTS "sortorder" integer;
-ALTER TABLE "currency" ADD COLUMN IF NOT EXISTS "ratedate" timestamp;
-CREATE TABLE IF NOT EXISTS "payratetemplate" ("id" serial PRIMARY KEY, "agencyid" integer, "name" text, "amount" numeric, "issalary" boolean, "payscaleid" integer);
-CREATE TABLE IF NOT EXISTS "reportarchive" ("id" serial PRIMARY KEY, "name" text, "file" bytea, "archiveddate" timestamp);
-
 CREATE OR REPLACE FUNCTION "accountsdatabaselink_deleteblanks"() RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
 DELETE FROM "accountsdatabaselink" WHERE coalesce(trim("description"), '') = '' AND coalesce(trim("databasename"), '') = '' RETURNING "id";
 $$;
@@ -221,7 +196,7 @@ SELECT "id" FROM "bankaccount" WHERE "contractorid" = "bankaccount_gettrustforco
 $$;
 
 CREATE OR REPLACE FUNCTION "bankaccount_setbeneficiaryid"("bankaccountid" integer DEFAULT NULL, "beneficiaryid" text DEFAULT NULL, "accountid" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
-UPDATE "bankaccount" SET "beneficiaryid" = CASE WHEN "bankaccount_setbeneficiaryid"."beneficiaryid" ~ '^-?[0-9]{1,9}$' THEN "bankaccount_setbeneficiaryid"."beneficiaryid"::integer END,
+UPDATE "bankaccount" SET "beneficiaryid" = "bankaccount_setbeneficiaryid"."beneficiaryid",
     "accountid" = "bankaccount_setbeneficiaryid"."accountid" WHERE "id" = "bankaccount_setbeneficiaryid"."bankaccountid";
 $$;
 
@@ -558,4 +533,46 @@ $$;
 
 CREATE OR REPLACE FUNCTION "timesheet_updateperiodbyagencyinvoiceid"("agencyinvoiceitemid" integer DEFAULT NULL, "period" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
 UPDATE "timesheet" SET "period" = "timesheet_updateperiodbyagencyinvoiceid"."period" WHERE "agencyinvoiceitemid" = "timesheet_updateperiodbyagencyinvoiceid"."agencyinvoiceitemid";
+$$;
+
+-- IDs the program gives new timesheets itself start above every ID used so far.
+CREATE OR REPLACE FUNCTION "timesheet_getmaxassignedid"("result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
+SELECT greatest((SELECT coalesce(max("id"), 0) FROM "timesheet"), (SELECT CASE WHEN is_called THEN last_value ELSE 0 END FROM "timesheet_id_seq"))::integer;
+$$;
+
+-- No linked accounts databases here, so there are no currencies to import.
+CREATE OR REPLACE FUNCTION "currency_importfromlinkeddatabases"() RETURNS void LANGUAGE sql AS $$
+$$;
+
+CREATE OR REPLACE FUNCTION "contractleaveitem_list"("contractid" integer DEFAULT NULL) RETURNS SETOF "Schedule" LANGUAGE sql AS $$
+SELECT s.* FROM "Schedule" s JOIN "contract" c ON c."id" = "contractleaveitem_list"."contractid"
+WHERE s."ContractID" = c."id" OR (s."ContractID" IS NULL AND s."ContractorID" = c."contractorid") ORDER BY s."StartDate";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractleaveitem_remove"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "schedule" WHERE "id" = "contractleaveitem_remove"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "payratetemplate_list"("agencyid" integer DEFAULT NULL) RETURNS SETOF "PayRateTemplate" LANGUAGE sql AS $$
+SELECT * FROM "PayRateTemplate" WHERE "AgencyID" = "payratetemplate_list"."agencyid" ORDER BY "Name";
+$$;
+
+CREATE OR REPLACE FUNCTION "payrate_listbyclient"("clientid" integer DEFAULT NULL, "contractid" integer DEFAULT NULL) RETURNS SETOF "ContractPayRate" LANGUAGE sql AS $$
+SELECT r.* FROM "ContractPayRate" r JOIN "contract" c ON c."id" = r."ContractID"
+WHERE c."clientid" = "payrate_listbyclient"."clientid" AND (coalesce("payrate_listbyclient"."contractid", 0) <= 0 OR c."id" = "payrate_listbyclient"."contractid") ORDER BY r."Name";
+$$;
+
+CREATE OR REPLACE FUNCTION "quicktimesheet_list"("agencyid" integer DEFAULT NULL) RETURNS SETOF "Timesheet" LANGUAGE sql AS $$
+SELECT * FROM "Timesheet" WHERE "AgencyID" = "quicktimesheet_list"."agencyid" AND "AgencyInvoiceItemID" IS NULL ORDER BY "ID";
+$$;
+
+-- A band not yet set for the year is added blank, so that it can be filled in.
+CREATE OR REPLACE FUNCTION "maltass_get"("year" integer DEFAULT NULL, "category" text DEFAULT NULL, "bornbefore" boolean DEFAULT NULL) RETURNS SETOF "MaltaSS" LANGUAGE sql AS $$
+INSERT INTO "maltass" ("year", "category", "bornbefore") SELECT "maltass_get"."year", "maltass_get"."category", "maltass_get"."bornbefore"
+WHERE NOT EXISTS (SELECT 1 FROM "maltass" WHERE "year" = "maltass_get"."year" AND "category" = "maltass_get"."category" AND "bornbefore" = "maltass_get"."bornbefore");
+SELECT * FROM "MaltaSS" WHERE "Year" = "maltass_get"."year" AND "Category" = "maltass_get"."category" AND "BornBefore" = "maltass_get"."bornbefore";
+$$;
+
+CREATE OR REPLACE FUNCTION "maltass_update"("id" integer DEFAULT NULL, "wagefrom" numeric DEFAULT NULL, "wageto" numeric DEFAULT NULL, "rate" numeric DEFAULT NULL, "maxcontribution" numeric DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "maltass" SET "wagefrom" = "maltass_update"."wagefrom", "wageto" = "maltass_update"."wageto", "rate" = "maltass_update"."rate", "maxcontribution" = "maltass_update"."maxcontribution" WHERE "id" = "maltass_update"."id";
 $$;

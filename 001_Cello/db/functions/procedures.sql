@@ -5,7 +5,7 @@ INSERT INTO "accountsdatabaselink" ("description") VALUES ("accountsdatabaselink
 $$;
 
 CREATE OR REPLACE FUNCTION "accountsdatabaselink_doesnamealreadyexit"("id" integer DEFAULT NULL, "name" text DEFAULT NULL, "result" boolean DEFAULT NULL) RETURNS TABLE("Result" boolean) LANGUAGE sql AS $$
-SELECT EXISTS (SELECT 1 FROM "accountsdatabaselink" WHERE "id" = "accountsdatabaselink_doesnamealreadyexit"."id");
+SELECT EXISTS (SELECT 1 FROM "accountsdatabaselink" WHERE lower("description") = lower("accountsdatabaselink_doesnamealreadyexit"."name") AND "id" IS DISTINCT FROM "accountsdatabaselink_doesnamealreadyexit"."id");
 $$;
 
 CREATE OR REPLACE FUNCTION "accountsdatabaselink_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "AccountsDatabaseLink" LANGUAGE sql AS $$
@@ -33,7 +33,8 @@ SELECT * FROM "Address" WHERE "ID" = "address_getbyid"."id";
 $$;
 
 CREATE OR REPLACE FUNCTION "address_list"("agencyid" integer DEFAULT NULL) RETURNS SETOF "Address" LANGUAGE sql AS $$
-SELECT * FROM "Address";
+SELECT * FROM "Address" WHERE "address_list"."agencyid" IS NULL OR "address_list"."agencyid" <= 0
+    OR "ID" IN (SELECT c."addressid" FROM "contact" c JOIN "agencycontactlink" l ON l."contactid" = c."id" WHERE l."agencyid" = "address_list"."agencyid");
 $$;
 
 CREATE OR REPLACE FUNCTION "address_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
@@ -73,7 +74,7 @@ SELECT * FROM "AgencyContactLink" WHERE "ID" = "agencycontactlink_getbyid"."id";
 $$;
 
 CREATE OR REPLACE FUNCTION "agencycontactlink_iscontactinagency"("contactid" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "result" boolean DEFAULT NULL) RETURNS TABLE("Result" boolean) LANGUAGE sql AS $$
-SELECT EXISTS (SELECT 1 FROM "contact");
+SELECT EXISTS (SELECT 1 FROM "agencycontactlink" WHERE "contactid" = "agencycontactlink_iscontactinagency"."contactid" AND "agencyid" = "agencycontactlink_iscontactinagency"."agencyid");
 $$;
 
 CREATE OR REPLACE FUNCTION "agencycontactlink_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
@@ -101,7 +102,7 @@ INSERT INTO "agencyinvoiceitem" ("agencyinvoiceid", "contractorid") VALUES ("age
 $$;
 
 CREATE OR REPLACE FUNCTION "agencyinvoiceitem_getidbycontractorpayment"("id" integer DEFAULT NULL, "contractorpaymentid" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
-SELECT "id"::integer FROM "contractorpayment" LIMIT 1;
+SELECT coalesce((SELECT t."agencyinvoiceitemid" FROM "contractorpayment" p JOIN "timesheet" t ON t."id" = p."timesheetid" WHERE p."id" = "agencyinvoiceitem_getidbycontractorpayment"."contractorpaymentid"), -1);
 $$;
 
 CREATE OR REPLACE FUNCTION "agencyinvoice_add"("reference" text DEFAULT NULL, "agencyid" integer DEFAULT NULL, "invoicetypeid" integer DEFAULT NULL, "issueddate" timestamp DEFAULT NULL, "detailed" text DEFAULT NULL, "invoiceaddress" text DEFAULT NULL, "currencyid" integer DEFAULT NULL, "debtordays" text DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
@@ -113,7 +114,7 @@ SELECT * FROM "AgencyInvoice" WHERE "ID" = "agencyinvoice_getbyid"."id";
 $$;
 
 CREATE OR REPLACE FUNCTION "agencyinvoice_getcontractbyid"("agencyinvoiceid" integer DEFAULT NULL) RETURNS SETOF "Contract" LANGUAGE sql AS $$
-SELECT * FROM "Contract";
+SELECT * FROM "Contract" WHERE "ID" = (SELECT t."contractid" FROM "timesheet" t JOIN "agencyinvoiceitem" i ON i."id" = t."agencyinvoiceitemid" WHERE i."agencyinvoiceid" = "agencyinvoice_getcontractbyid"."agencyinvoiceid" ORDER BY t."id" LIMIT 1);
 $$;
 
 CREATE OR REPLACE FUNCTION "agencyinvoice_getcostbyid"("id" integer DEFAULT NULL, "cost" numeric DEFAULT NULL) RETURNS TABLE("Cost" numeric) LANGUAGE sql AS $$
@@ -137,7 +138,7 @@ SELECT * FROM "AgencyInvoice" WHERE ("agencyinvoice_listallocation"."agencyinvoi
 $$;
 
 CREATE OR REPLACE FUNCTION "agencyinvoice_listtimesheetsbyid"("agencyinvoiceid" integer DEFAULT NULL, "isproforma" boolean DEFAULT NULL) RETURNS SETOF "Timesheet" LANGUAGE sql AS $$
-SELECT * FROM "Timesheet";
+SELECT t.* FROM "Timesheet" t JOIN "agencyinvoiceitem" i ON i."id" = t."AgencyInvoiceItemID" WHERE i."agencyinvoiceid" = "agencyinvoice_listtimesheetsbyid"."agencyinvoiceid" ORDER BY t."ID";
 $$;
 
 CREATE OR REPLACE FUNCTION "agencyinvoice_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
@@ -205,11 +206,11 @@ SELECT * FROM "AgencyPayment" WHERE "ID" = "agencypayment_getbyid"."id";
 $$;
 
 CREATE OR REPLACE FUNCTION "agencypayment_getcountofunallocated"("result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
-SELECT count(*)::integer FROM "agencypayment";
+SELECT count(*)::integer FROM "agencypayment" WHERE NOT coalesce("isfullyallocated", false);
 $$;
 
 CREATE OR REPLACE FUNCTION "agencypayment_list"("onlyshowunallocated" boolean DEFAULT NULL) RETURNS SETOF "AgencyPayment" LANGUAGE sql AS $$
-SELECT * FROM "AgencyPayment";
+SELECT * FROM "AgencyPayment" WHERE NOT coalesce("agencypayment_list"."onlyshowunallocated", false) OR NOT coalesce("IsFullyAllocated", false);
 $$;
 
 CREATE OR REPLACE FUNCTION "agencypayment_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
@@ -241,7 +242,7 @@ SELECT count(*)::integer FROM "agency";
 $$;
 
 CREATE OR REPLACE FUNCTION "agency_getcurrencybyid"("id" integer DEFAULT NULL) RETURNS SETOF "Currency" LANGUAGE sql AS $$
-SELECT * FROM "Currency";
+SELECT * FROM "Currency" WHERE "ID" = coalesce((SELECT "currencyid" FROM "agencyinvoice" WHERE "agencyid" = "agency_getcurrencybyid"."id" ORDER BY "id" DESC LIMIT 1), (SELECT "id" FROM "currency" WHERE "default" ORDER BY "id" LIMIT 1));
 $$;
 
 CREATE OR REPLACE FUNCTION "agency_getexpiredcount"("result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
@@ -285,7 +286,7 @@ SELECT * FROM "BankAccount" WHERE ("bankaccount_getbeneficiary"."id" IS NULL OR 
 $$;
 
 CREATE OR REPLACE FUNCTION "bankaccount_getcountbybankid"("bankid" integer DEFAULT NULL, "result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
-SELECT count(*)::integer FROM "bank";
+SELECT count(*)::integer FROM "bankaccount" WHERE "bankid" = "bankaccount_getcountbybankid"."bankid";
 $$;
 
 CREATE OR REPLACE FUNCTION "bankaccount_getcountforcontractor"("contractorid" integer DEFAULT NULL, "result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
@@ -337,7 +338,7 @@ SELECT "id"::integer FROM "bank" WHERE "swift" = "bank_getidswift"."swift" LIMIT
 $$;
 
 CREATE OR REPLACE FUNCTION "bank_getidsortcode"("sortcode" text DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
-SELECT "id"::integer FROM "code" LIMIT 1;
+SELECT coalesce((SELECT "id" FROM "bank" WHERE replace("sortcode", '-', '') = replace("bank_getidsortcode"."sortcode", '-', '') ORDER BY "id" LIMIT 1), -1);
 $$;
 
 CREATE OR REPLACE FUNCTION "bank_list"() RETURNS SETOF "Bank" LANGUAGE sql AS $$
@@ -380,8 +381,8 @@ CREATE OR REPLACE FUNCTION "batch_getbyid"("id" integer DEFAULT NULL) RETURNS SE
 SELECT * FROM "Batch" WHERE "ID" = "batch_getbyid"."id";
 $$;
 
-CREATE OR REPLACE FUNCTION "batch_listbyagency"("agencyid" integer DEFAULT NULL) RETURNS SETOF "Agency" LANGUAGE sql AS $$
-SELECT * FROM "Agency";
+CREATE OR REPLACE FUNCTION "batch_listbyagency"("agencyid" integer DEFAULT NULL) RETURNS SETOF "Batch" LANGUAGE sql AS $$
+SELECT * FROM "Batch" WHERE "AgencyID" = "batch_listbyagency"."agencyid" ORDER BY "ID";
 $$;
 
 CREATE OR REPLACE FUNCTION "cabin_getbyagencyid"("agencyid" integer DEFAULT NULL) RETURNS SETOF "Agency" LANGUAGE sql AS $$
@@ -416,28 +417,28 @@ CREATE OR REPLACE FUNCTION "calendar_updatebyid"("id" integer DEFAULT NULL, "con
 UPDATE "calendar" SET "contractid" = "calendar_updatebyid"."contractid", "startdatetime" = "calendar_updatebyid"."startdatetime", "enddatetime" = "calendar_updatebyid"."enddatetime", "leaveid" = "calendar_updatebyid"."leaveid", "description" = "calendar_updatebyid"."description", "units" = "calendar_updatebyid"."units" WHERE "id" = "calendar_updatebyid"."id";
 $$;
 
-CREATE OR REPLACE FUNCTION "chartcust_agency_availlist"() RETURNS SETOF "ChartCust" LANGUAGE sql AS $$
-SELECT * FROM "ChartCust";
+CREATE OR REPLACE FUNCTION "chartcust_agency_availlist"() RETURNS TABLE("ID" integer, "Name" text) LANGUAGE sql AS $$
+SELECT "id", "name" FROM "chartcust" WHERE coalesce("isagency", false) AND NOT coalesce("displayed", false) ORDER BY "id";
 $$;
 
-CREATE OR REPLACE FUNCTION "chartcust_agency_displist"() RETURNS SETOF "ChartCust" LANGUAGE sql AS $$
-SELECT * FROM "ChartCust";
+CREATE OR REPLACE FUNCTION "chartcust_agency_displist"() RETURNS TABLE("ID" integer, "Name" text) LANGUAGE sql AS $$
+SELECT "id", "name" FROM "chartcust" WHERE coalesce("isagency", false) AND coalesce("displayed", false) ORDER BY "id";
 $$;
 
-CREATE OR REPLACE FUNCTION "chartcust_contractor_availlist"() RETURNS SETOF "ChartCust" LANGUAGE sql AS $$
-SELECT * FROM "ChartCust";
+CREATE OR REPLACE FUNCTION "chartcust_contractor_availlist"() RETURNS TABLE("ID" integer, "Name" text) LANGUAGE sql AS $$
+SELECT "id", "name" FROM "chartcust" WHERE NOT coalesce("isagency", false) AND NOT coalesce("displayed", false) ORDER BY "id";
 $$;
 
-CREATE OR REPLACE FUNCTION "chartcust_contractor_displist"() RETURNS SETOF "ChartCust" LANGUAGE sql AS $$
-SELECT * FROM "ChartCust";
+CREATE OR REPLACE FUNCTION "chartcust_contractor_displist"() RETURNS TABLE("ID" integer, "Name" text) LANGUAGE sql AS $$
+SELECT "id", "name" FROM "chartcust" WHERE NOT coalesce("isagency", false) AND coalesce("displayed", false) ORDER BY "id";
 $$;
 
 CREATE OR REPLACE FUNCTION "charterguest_add"("charterid" integer DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
 INSERT INTO "charterguest" ("charterid") VALUES ("charterguest_add"."charterid") RETURNING "id";
 $$;
 
-CREATE OR REPLACE FUNCTION "charterguest_getbycharterid"("charterid" integer DEFAULT NULL) RETURNS SETOF "Charter" LANGUAGE sql AS $$
-SELECT * FROM "Charter";
+CREATE OR REPLACE FUNCTION "charterguest_getbycharterid"("charterid" integer DEFAULT NULL) RETURNS SETOF "CharterGuest" LANGUAGE sql AS $$
+SELECT * FROM "CharterGuest" WHERE "CharterID" = "charterguest_getbycharterid"."charterid";
 $$;
 
 CREATE OR REPLACE FUNCTION "charterguest_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "CharterGuest" LANGUAGE sql AS $$
@@ -465,7 +466,7 @@ SELECT * FROM "Charter" WHERE "ID" = "charter_getbyid"."id";
 $$;
 
 CREATE OR REPLACE FUNCTION "charter_getcountbyname"("surname" text DEFAULT NULL, "result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
-SELECT count(*)::integer FROM "charter";
+SELECT count(*)::integer FROM "charter" WHERE "surname" ILIKE "charter_getcountbyname"."surname" || '%';
 $$;
 
 CREATE OR REPLACE FUNCTION "charter_list"() RETURNS SETOF "Charter" LANGUAGE sql AS $$
@@ -489,7 +490,7 @@ SELECT * FROM "ClientContactLink" WHERE "ID" = "clientcontactlink_getbyid"."id";
 $$;
 
 CREATE OR REPLACE FUNCTION "clientcontactlink_iscontactinclient"("contactid" integer DEFAULT NULL, "clientid" integer DEFAULT NULL, "result" boolean DEFAULT NULL) RETURNS TABLE("Result" boolean) LANGUAGE sql AS $$
-SELECT EXISTS (SELECT 1 FROM "contact");
+SELECT EXISTS (SELECT 1 FROM "clientcontactlink" WHERE "contactid" = "clientcontactlink_iscontactinclient"."contactid" AND "clientid" = "clientcontactlink_iscontactinclient"."clientid");
 $$;
 
 CREATE OR REPLACE FUNCTION "clientcontactlink_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
@@ -517,7 +518,7 @@ UPDATE "client" SET "reference" = "client_updatebyid"."reference", "name" = "cli
 $$;
 
 CREATE OR REPLACE FUNCTION "code_getbankcount"("id" integer DEFAULT NULL, "totalcount" integer DEFAULT NULL) RETURNS TABLE("TotalCount" integer) LANGUAGE sql AS $$
-SELECT count(*)::integer FROM "bank";
+SELECT count(*)::integer FROM "contractor" WHERE "bankid" = "code_getbankcount"."id";
 $$;
 
 CREATE OR REPLACE FUNCTION "code_getbydescription"("type" boolean DEFAULT NULL, "description" text DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
@@ -541,7 +542,8 @@ SELECT * FROM "Contact" WHERE "ID" = "contact_getbyid"."id";
 $$;
 
 CREATE OR REPLACE FUNCTION "contact_getidbyname"("lastname" text DEFAULT NULL, "agencyid" integer DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
-SELECT "id"::integer FROM "contact" WHERE "lastname" = "contact_getidbyname"."lastname" LIMIT 1;
+SELECT c."id" FROM "contact" c WHERE c."lastname" = "contact_getidbyname"."lastname"
+  AND (coalesce("contact_getidbyname"."agencyid", 0) <= 0 OR EXISTS (SELECT 1 FROM "agencycontactlink" l WHERE l."contactid" = c."id" AND l."agencyid" = "contact_getidbyname"."agencyid")) ORDER BY c."id" LIMIT 1;
 $$;
 
 CREATE OR REPLACE FUNCTION "contact_list"() RETURNS SETOF "Contact" LANGUAGE sql AS $$
@@ -552,8 +554,8 @@ CREATE OR REPLACE FUNCTION "contact_listbyagency"("agencyid" integer DEFAULT NUL
 SELECT * FROM "Agency" WHERE ("contact_listbyagency"."agencyid" IS NULL OR "contact_listbyagency"."agencyid" <= 0 OR "AgencyID" = "contact_listbyagency"."agencyid");
 $$;
 
-CREATE OR REPLACE FUNCTION "contact_listbyclient"("clientid" integer DEFAULT NULL) RETURNS SETOF "Client" LANGUAGE sql AS $$
-SELECT * FROM "Client";
+CREATE OR REPLACE FUNCTION "contact_listbyclient"("clientid" integer DEFAULT NULL) RETURNS SETOF "Contact" LANGUAGE sql AS $$
+SELECT c.* FROM "Contact" c JOIN "clientcontactlink" l ON l."contactid" = c."ID" WHERE l."clientid" = "contact_listbyclient"."clientid";
 $$;
 
 CREATE OR REPLACE FUNCTION "contact_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
@@ -572,8 +574,9 @@ CREATE OR REPLACE FUNCTION "contractcustomname_update"("params" jsonb DEFAULT NU
 UPDATE "contractcustomname" SET ("customtab", "custom01tab", "custom02tab", "custom03tab", "userfield01", "userfield02", "userfield03", "userfield04", "userfield05", "userfield06", "userfield07", "userfield08", "userfield09", "userfield10", "userfield11", "userfield12", "userfield13", "userfield14", "userfield15", "userfield16", "userfield17", "userfield18", "userfield19", "userfield20", "userfield21", "userfield22", "userfield23", "userfield24", "userfield25", "userfield26", "userfield27", "userfield28", "userfield29", "userfield30", "uservalue01", "uservalue02", "uservalue03", "uservalue04", "uservalue05", "uservalue06", "uservalue07", "uservalue08", "uservalue09", "uservalue10", "uservalue11", "uservalue12", "uservalue13", "uservalue14", "uservalue15", "uservalue16", "uservalue17", "uservalue18", "uservalue19", "uservalue20", "uservalue21", "uservalue22", "uservalue23", "uservalue24", "uservalue25", "uservalue26", "uservalue27", "uservalue28", "uservalue29", "uservalue30", "userdate01", "userdate02", "userdate03", "userdate04", "userdate05", "userdate06", "userdate07", "userdate08", "userdate09", "userdate10", "userdate11", "userdate12", "userdate13", "userdate14", "userdate15", "userdate16", "userdate17", "userdate18", "userdate19", "userdate20", "userdate21", "userdate22", "userdate23", "userdate24", "userdate25", "userdate26", "userdate27", "userdate28", "userdate29", "userdate30", "userflag01", "userflag02", "userflag03", "userflag04", "userflag05", "userflag06", "userflag07", "userflag08", "userflag09", "userflag10", "userflag11", "userflag12", "userflag13", "userflag14", "userflag15", "userflag16", "userflag17", "userflag18", "userflag19", "userflag20", "userflag21", "userflag22", "userflag23", "userflag24", "userflag25", "userflag26", "userflag27", "userflag28", "userflag29", "userflag30") = (SELECT r."customtab", r."custom01tab", r."custom02tab", r."custom03tab", r."userfield01", r."userfield02", r."userfield03", r."userfield04", r."userfield05", r."userfield06", r."userfield07", r."userfield08", r."userfield09", r."userfield10", r."userfield11", r."userfield12", r."userfield13", r."userfield14", r."userfield15", r."userfield16", r."userfield17", r."userfield18", r."userfield19", r."userfield20", r."userfield21", r."userfield22", r."userfield23", r."userfield24", r."userfield25", r."userfield26", r."userfield27", r."userfield28", r."userfield29", r."userfield30", r."uservalue01", r."uservalue02", r."uservalue03", r."uservalue04", r."uservalue05", r."uservalue06", r."uservalue07", r."uservalue08", r."uservalue09", r."uservalue10", r."uservalue11", r."uservalue12", r."uservalue13", r."uservalue14", r."uservalue15", r."uservalue16", r."uservalue17", r."uservalue18", r."uservalue19", r."uservalue20", r."uservalue21", r."uservalue22", r."uservalue23", r."uservalue24", r."uservalue25", r."uservalue26", r."uservalue27", r."uservalue28", r."uservalue29", r."uservalue30", r."userdate01", r."userdate02", r."userdate03", r."userdate04", r."userdate05", r."userdate06", r."userdate07", r."userdate08", r."userdate09", r."userdate10", r."userdate11", r."userdate12", r."userdate13", r."userdate14", r."userdate15", r."userdate16", r."userdate17", r."userdate18", r."userdate19", r."userdate20", r."userdate21", r."userdate22", r."userdate23", r."userdate24", r."userdate25", r."userdate26", r."userdate27", r."userdate28", r."userdate29", r."userdate30", r."userflag01", r."userflag02", r."userflag03", r."userflag04", r."userflag05", r."userflag06", r."userflag07", r."userflag08", r."userflag09", r."userflag10", r."userflag11", r."userflag12", r."userflag13", r."userflag14", r."userflag15", r."userflag16", r."userflag17", r."userflag18", r."userflag19", r."userflag20", r."userflag21", r."userflag22", r."userflag23", r."userflag24", r."userflag25", r."userflag26", r."userflag27", r."userflag28", r."userflag29", r."userflag30" FROM jsonb_populate_record(NULL::"contractcustomname", "contractcustomname_update"."params") r);
 $$;
 
-CREATE OR REPLACE FUNCTION "contractpayrate_listcurrentbycontractid"("contractid" integer DEFAULT NULL, "contractorid" integer DEFAULT NULL, "date" timestamp DEFAULT NULL) RETURNS SETOF "Contract" LANGUAGE sql AS $$
-SELECT * FROM "Contract" WHERE ("contractpayrate_listcurrentbycontractid"."contractorid" IS NULL OR "contractpayrate_listcurrentbycontractid"."contractorid" <= 0 OR "ContractorID" = "contractpayrate_listcurrentbycontractid"."contractorid");
+CREATE OR REPLACE FUNCTION "contractpayrate_listcurrentbycontractid"("contractid" integer DEFAULT NULL, "contractorid" integer DEFAULT NULL, "date" timestamp DEFAULT NULL) RETURNS SETOF "ContractPayRate" LANGUAGE sql AS $$
+SELECT * FROM "ContractPayRate" WHERE "ContractID" = "contractpayrate_listcurrentbycontractid"."contractid"
+    AND ("StartDate" IS NULL OR "contractpayrate_listcurrentbycontractid"."date" IS NULL OR "StartDate" <= "contractpayrate_listcurrentbycontractid"."date");
 $$;
 
 CREATE OR REPLACE FUNCTION "contractscheme_add"("id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
@@ -617,11 +620,12 @@ SELECT count(*)::integer FROM "agency" WHERE ("contract_getcountbyagencyid"."age
 $$;
 
 CREATE OR REPLACE FUNCTION "contract_getcountbyclientid"("clientid" integer DEFAULT NULL, "result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
-SELECT count(*)::integer FROM "client";
+SELECT count(*)::integer FROM "contract" WHERE "clientid" = "contract_getcountbyclientid"."clientid";
 $$;
 
-CREATE OR REPLACE FUNCTION "contract_listbycontractor"("contractorid" integer DEFAULT NULL, "hideexpired" text DEFAULT NULL) RETURNS SETOF "Contractor" LANGUAGE sql AS $$
-SELECT * FROM "Contractor" WHERE ("contract_listbycontractor"."contractorid" IS NULL OR "contract_listbycontractor"."contractorid" <= 0 OR "ContractorID" = "contract_listbycontractor"."contractorid");
+CREATE OR REPLACE FUNCTION "contract_listbycontractor"("contractorid" integer DEFAULT NULL, "hideexpired" boolean DEFAULT NULL) RETURNS SETOF "Contract" LANGUAGE sql AS $$
+SELECT * FROM "Contract" WHERE "ContractorID" = "contract_listbycontractor"."contractorid"
+  AND (NOT coalesce("contract_listbycontractor"."hideexpired", false) OR "EndDate" IS NULL OR "EndDate" >= now()::date) ORDER BY "StartDate";
 $$;
 
 CREATE OR REPLACE FUNCTION "contract_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
@@ -708,7 +712,7 @@ CREATE OR REPLACE FUNCTION "contractorpaymentchangesaudit_add"() RETURNS void LA
 INSERT INTO "contractorpaymentchangesaudit" DEFAULT VALUES;
 $$;
 
-CREATE OR REPLACE FUNCTION "contractorpaymentline_add"("contractorpaymentid" integer DEFAULT NULL, "retainedvalue" integer DEFAULT NULL, "bankaccountid" integer DEFAULT NULL, "value" numeric DEFAULT NULL, "chapsline" boolean DEFAULT NULL, "fasterline" boolean DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+CREATE OR REPLACE FUNCTION "contractorpaymentline_add"("contractorpaymentid" integer DEFAULT NULL, "retainedvalue" numeric DEFAULT NULL, "bankaccountid" integer DEFAULT NULL, "value" numeric DEFAULT NULL, "chapsline" boolean DEFAULT NULL, "fasterline" boolean DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
 INSERT INTO "contractorpaymentline" ("contractorpaymentid", "retainedvalue", "bankaccountid", "value", "chapsline", "fasterline") VALUES ("contractorpaymentline_add"."contractorpaymentid", "contractorpaymentline_add"."retainedvalue", "contractorpaymentline_add"."bankaccountid", "contractorpaymentline_add"."value", "contractorpaymentline_add"."chapsline", "contractorpaymentline_add"."fasterline") RETURNING "id";
 $$;
 
@@ -717,11 +721,11 @@ SELECT * FROM "ContractorPaymentLine" WHERE "ContractorPaymentID" = "contractorp
 $$;
 
 CREATE OR REPLACE FUNCTION "contractorpaymentline_getfromapireference"("apireference" text DEFAULT NULL) RETURNS SETOF "ContractorPaymentLine" LANGUAGE sql AS $$
-SELECT * FROM "ContractorPaymentLine";
+SELECT * FROM "ContractorPaymentLine" WHERE "APIReference" = "contractorpaymentline_getfromapireference"."apireference";
 $$;
 
 CREATE OR REPLACE FUNCTION "contractorpaymentline_getfromapireferencelist"("listofids" text DEFAULT NULL) RETURNS SETOF "ContractorPaymentLine" LANGUAGE sql AS $$
-SELECT * FROM "ContractorPaymentLine";
+SELECT * FROM "ContractorPaymentLine" WHERE "APIReference" = ANY (string_to_array("contractorpaymentline_getfromapireferencelist"."listofids", ','));
 $$;
 
 CREATE OR REPLACE FUNCTION "contractorpaymentline_list"() RETURNS SETOF "ContractorPaymentLine" LANGUAGE sql AS $$
@@ -761,7 +765,7 @@ SELECT * FROM "Admin";
 $$;
 
 CREATE OR REPLACE FUNCTION "contractorpayment_getcurrencyfromid"("contractorpaymentid" integer DEFAULT NULL) RETURNS SETOF "Currency" LANGUAGE sql AS $$
-SELECT * FROM "Currency";
+SELECT * FROM "Currency" WHERE "ID" = (SELECT "currencyid" FROM "contractorpayment" WHERE "id" = "contractorpayment_getcurrencyfromid"."contractorpaymentid");
 $$;
 
 CREATE OR REPLACE FUNCTION "contractorpayment_getexpenses"("contractorpaymentid" integer DEFAULT NULL) RETURNS SETOF "ContractorPayment" LANGUAGE sql AS $$
@@ -781,11 +785,11 @@ SELECT * FROM "Bank" WHERE ("contractorpayment_getoffshorebank"."currencyid" IS 
 $$;
 
 CREATE OR REPLACE FUNCTION "contractorpayment_getrelatedcontractbyid"("contractorpaymentid" integer DEFAULT NULL) RETURNS SETOF "Contract" LANGUAGE sql AS $$
-SELECT * FROM "Contract";
+SELECT * FROM "Contract" WHERE "ID" = (SELECT "contractid" FROM "contractorpayment" WHERE "id" = "contractorpayment_getrelatedcontractbyid"."contractorpaymentid");
 $$;
 
 CREATE OR REPLACE FUNCTION "contractorpayment_getrelatedcontractorbyid"("contractorpaymentid" integer DEFAULT NULL) RETURNS SETOF "Contractor" LANGUAGE sql AS $$
-SELECT * FROM "Contractor";
+SELECT * FROM "Contractor" WHERE "ID" = (SELECT "contractorid" FROM "contractorpayment" WHERE "id" = "contractorpayment_getrelatedcontractorbyid"."contractorpaymentid");
 $$;
 
 CREATE OR REPLACE FUNCTION "contractorpayment_getsalarybatchcode"("contractorpaymentid" integer DEFAULT NULL) RETURNS SETOF "BatchCode" LANGUAGE sql AS $$
@@ -793,7 +797,7 @@ SELECT * FROM "BatchCode";
 $$;
 
 CREATE OR REPLACE FUNCTION "contractorpayment_gettimesheetitemandpayrate"("contractorpaymentid" integer DEFAULT NULL) RETURNS SETOF "TimesheetItem" LANGUAGE sql AS $$
-SELECT * FROM "TimesheetItem";
+SELECT i.* FROM "TimesheetItem" i JOIN "contractorpayment" p ON p."timesheetid" = i."TimesheetID" WHERE p."id" = "contractorpayment_gettimesheetitemandpayrate"."contractorpaymentid" ORDER BY i."ID";
 $$;
 
 CREATE OR REPLACE FUNCTION "contractorpayment_list"("status" integer DEFAULT NULL) RETURNS SETOF "ContractorPayment" LANGUAGE sql AS $$
@@ -833,7 +837,8 @@ INSERT INTO "contractor" ("surname") VALUES ("contractor_add"."surname") RETURNI
 $$;
 
 CREATE OR REPLACE FUNCTION "contractor_getactivecontractfordate"("contractorid" integer DEFAULT NULL, "date" timestamp DEFAULT NULL) RETURNS SETOF "Contract" LANGUAGE sql AS $$
-SELECT * FROM "Contract" WHERE ("contractor_getactivecontractfordate"."contractorid" IS NULL OR "contractor_getactivecontractfordate"."contractorid" <= 0 OR "ContractorID" = "contractor_getactivecontractfordate"."contractorid");
+SELECT * FROM "Contract" WHERE "ContractorID" = "contractor_getactivecontractfordate"."contractorid"
+  AND ("StartDate" IS NULL OR "StartDate" <= "contractor_getactivecontractfordate"."date") AND ("EndDate" IS NULL OR "EndDate" >= "contractor_getactivecontractfordate"."date") ORDER BY "StartDate" DESC;
 $$;
 
 CREATE OR REPLACE FUNCTION "contractor_getactivecount"("result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
@@ -849,11 +854,11 @@ SELECT * FROM "Agency" WHERE ("contractor_getagencyid"."contractorid" IS NULL OR
 $$;
 
 CREATE OR REPLACE FUNCTION "contractor_getagencynamebyid"("id" integer DEFAULT NULL) RETURNS SETOF "Agency" LANGUAGE sql AS $$
-SELECT * FROM "Agency";
+SELECT * FROM "Agency" WHERE "ID" = (SELECT "agencyid" FROM "contractor" WHERE "id" = "contractor_getagencynamebyid"."id");
 $$;
 
 CREATE OR REPLACE FUNCTION "contractor_getcalendarbyid"("contractorid" integer DEFAULT NULL) RETURNS SETOF "Calendar" LANGUAGE sql AS $$
-SELECT * FROM "Calendar";
+SELECT c.* FROM "Calendar" c JOIN "contract" k ON k."id" = c."ContractID" WHERE k."contractorid" = "contractor_getcalendarbyid"."contractorid";
 $$;
 
 CREATE OR REPLACE FUNCTION "contractor_getcount"("result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
@@ -1024,8 +1029,8 @@ CREATE OR REPLACE FUNCTION "directbilling_add"("id" integer DEFAULT NULL, "agenc
 INSERT INTO "directbilling" ("agencyid", "agencyinvoiceid", "agencypaymentid", "accountslinkid", "currencyid", "bankaccountid", "rate", "reference", "description", "address", "isinvoice") VALUES ("directbilling_add"."agencyid", "directbilling_add"."agencyinvoiceid", "directbilling_add"."agencypaymentid", "directbilling_add"."accountslinkid", "directbilling_add"."currencyid", "directbilling_add"."bankaccountid", "directbilling_add"."rate", "directbilling_add"."reference", "directbilling_add"."description", "directbilling_add"."address", "directbilling_add"."isinvoice") RETURNING "id";
 $$;
 
-CREATE OR REPLACE FUNCTION "directbilling_getbyagencyinvoiceid"("id" integer DEFAULT NULL) RETURNS SETOF "AgencyInvoice" LANGUAGE sql AS $$
-SELECT * FROM "AgencyInvoice";
+CREATE OR REPLACE FUNCTION "directbilling_getbyagencyinvoiceid"("id" integer DEFAULT NULL) RETURNS SETOF "DirectBilling" LANGUAGE sql AS $$
+SELECT * FROM "DirectBilling" WHERE "AgencyInvoiceID" = "directbilling_getbyagencyinvoiceid"."id";
 $$;
 
 CREATE OR REPLACE FUNCTION "directbilling_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "DirectBilling" LANGUAGE sql AS $$
@@ -1060,16 +1065,19 @@ CREATE OR REPLACE FUNCTION "documentsstatus_iscontractordocsexists"("contractori
 SELECT EXISTS (SELECT 1 FROM "contractor" WHERE "contractorid" = "documentsstatus_iscontractordocsexists"."contractorid");
 $$;
 
-CREATE OR REPLACE FUNCTION "hotfixlist_list"() RETURNS SETOF "HotfixList" LANGUAGE sql AS $$
-SELECT * FROM "HotfixList";
+CREATE OR REPLACE FUNCTION "hotfixlist_list"() RETURNS TABLE("object_id" integer, "name" text, "DisplayName" text, "Script" text) LANGUAGE sql AS $$
+SELECT "id", "name", "name", "script" FROM "hotfixlist" ORDER BY "name";
 $$;
 
-CREATE OR REPLACE FUNCTION "hotfixlist_remove"("id" integer DEFAULT NULL, "name" text DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
-DELETE FROM "hotfixlist" WHERE "id" = "hotfixlist_remove"."id";
-$$;
+CREATE OR REPLACE FUNCTION "hotfixlist_remove"("id" integer DEFAULT NULL, "name" text DEFAULT NULL) RETURNS void LANGUAGE plpgsql AS $$
+#variable_conflict use_column
+BEGIN
+DELETE FROM "hotfixlist" WHERE "hotfixlist"."id" = "hotfixlist_remove"."id";
+EXECUTE format('DROP FUNCTION IF EXISTS %I()', lower("hotfixlist_remove"."name"));
+END $$;
 
-CREATE OR REPLACE FUNCTION "invoicetype_getnamebyid"("agencyinvoiceid" integer DEFAULT NULL) RETURNS SETOF "InvoiceType" LANGUAGE sql AS $$
-SELECT * FROM "InvoiceType";
+CREATE OR REPLACE FUNCTION "invoicetype_getnamebyid"("agencyinvoiceid" integer DEFAULT NULL) RETURNS TABLE("NameValue" text) LANGUAGE sql AS $$
+SELECT coalesce(i."invoicetype", t."name") FROM "agencyinvoice" i LEFT JOIN "invoicetype" t ON t."id" = i."invoicetypeid" WHERE i."id" = "invoicetype_getnamebyid"."agencyinvoiceid";
 $$;
 
 CREATE OR REPLACE FUNCTION "invoicetype_list"() RETURNS SETOF "InvoiceType" LANGUAGE sql AS $$
@@ -1205,11 +1213,11 @@ SELECT * FROM "Bank";
 $$;
 
 CREATE OR REPLACE FUNCTION "qualificationdocument_addcharterguest"("charterguestid" integer DEFAULT NULL, "documentnumber" integer DEFAULT NULL, "fileextension" text DEFAULT NULL, "documentblob" bytea DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
-SELECT "id"::integer FROM "charterguest" LIMIT 1;
+INSERT INTO "qualificationdocument" ("charterguestid", "documentnumber", "fileextension", "documentblob") VALUES ("qualificationdocument_addcharterguest"."charterguestid", "qualificationdocument_addcharterguest"."documentnumber", "qualificationdocument_addcharterguest"."fileextension", "qualificationdocument_addcharterguest"."documentblob") RETURNING "id";
 $$;
 
-CREATE OR REPLACE FUNCTION "qualificationdocument_getbycharterguestid"("charterguestid" integer DEFAULT NULL, "documentnumber" integer DEFAULT NULL) RETURNS SETOF "CharterGuest" LANGUAGE sql AS $$
-SELECT * FROM "CharterGuest";
+CREATE OR REPLACE FUNCTION "qualificationdocument_getbycharterguestid"("charterguestid" integer DEFAULT NULL, "documentnumber" integer DEFAULT NULL) RETURNS SETOF "QualificationDocument" LANGUAGE sql AS $$
+SELECT * FROM "QualificationDocument" WHERE "CharterGuestID" = "qualificationdocument_getbycharterguestid"."charterguestid" AND "DocumentNumber" = "qualificationdocument_getbycharterguestid"."documentnumber" ORDER BY "ID" DESC;
 $$;
 
 CREATE OR REPLACE FUNCTION "qualificationdocument_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
@@ -1257,7 +1265,7 @@ INSERT INTO "report" ("name", "file") VALUES ("report_add"."name", "report_add".
 $$;
 
 CREATE OR REPLACE FUNCTION "report_getbyname"("name" text DEFAULT NULL) RETURNS SETOF "Report" LANGUAGE sql AS $$
-SELECT * FROM "Report";
+SELECT * FROM "Report" WHERE "Name" = "report_getbyname"."name";
 $$;
 
 CREATE OR REPLACE FUNCTION "report_listbyfolder"("folder" text DEFAULT NULL, "overriderfolder" text DEFAULT NULL) RETURNS SETOF "Report" LANGUAGE sql AS $$
@@ -1277,7 +1285,7 @@ SELECT * FROM "ScheduleItem" WHERE "ID" = "scheduleitem_getbyid"."id";
 $$;
 
 CREATE OR REPLACE FUNCTION "scheduleitem_list"("isagency" boolean DEFAULT NULL) RETURNS SETOF "ScheduleItem" LANGUAGE sql AS $$
-SELECT * FROM "ScheduleItem";
+SELECT * FROM "ScheduleItem" WHERE "scheduleitem_list"."isagency" IS NULL OR coalesce("IsAgency", false) = "scheduleitem_list"."isagency";
 $$;
 
 CREATE OR REPLACE FUNCTION "scheduleitem_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
@@ -1404,32 +1412,33 @@ CREATE OR REPLACE FUNCTION "timesheetitem_getadminfee"("timesheetid" integer DEF
 SELECT * FROM "Admin";
 $$;
 
-CREATE OR REPLACE FUNCTION "timesheetitem_gettotalcost"("timesheetid" integer DEFAULT NULL) RETURNS SETOF "TimesheetItem" LANGUAGE sql AS $$
-SELECT * FROM "TimesheetItem";
+CREATE OR REPLACE FUNCTION "timesheetitem_gettotalcost"("timesheetid" integer DEFAULT NULL) RETURNS TABLE("Cost" numeric, "CostInBase" numeric, "NoOfUnits" numeric) LANGUAGE sql AS $$
+SELECT coalesce(sum(i."cost"), 0), coalesce(sum(i."cost" * coalesce(nullif(t."exrate", 0), 1)), 0), coalesce(sum(i."units"), 0)
+FROM "timesheetitem" i JOIN "timesheet" t ON t."id" = i."timesheetid" WHERE i."timesheetid" = "timesheetitem_gettotalcost"."timesheetid";
 $$;
 
 CREATE OR REPLACE FUNCTION "timesheetitem_list"("status" integer DEFAULT NULL, "timesheetid" integer DEFAULT NULL) RETURNS SETOF "TimesheetItem" LANGUAGE sql AS $$
-SELECT * FROM "TimesheetItem";
+SELECT * FROM "TimesheetItem" WHERE "TimesheetID" = "timesheetitem_list"."timesheetid";
 $$;
 
 CREATE OR REPLACE FUNCTION "timesheet_existsfordateandagency"("agencyid" integer DEFAULT NULL, "paydate" timestamp DEFAULT NULL, "result" boolean DEFAULT NULL) RETURNS TABLE("Result" boolean) LANGUAGE sql AS $$
-SELECT EXISTS (SELECT 1 FROM "agency" WHERE "agencyid" = "timesheet_existsfordateandagency"."agencyid");
+SELECT EXISTS (SELECT 1 FROM "timesheet" WHERE "agencyid" = "timesheet_existsfordateandagency"."agencyid" AND "paydate"::date = "timesheet_existsfordateandagency"."paydate"::date);
 $$;
 
 CREATE OR REPLACE FUNCTION "timesheet_getagencyfromtimesheetid"("timesheetid" integer DEFAULT NULL) RETURNS SETOF "Agency" LANGUAGE sql AS $$
-SELECT * FROM "Agency";
+SELECT * FROM "Agency" WHERE "ID" = (SELECT "agencyid" FROM "timesheet" WHERE "id" = "timesheet_getagencyfromtimesheetid"."timesheetid");
 $$;
 
 CREATE OR REPLACE FUNCTION "timesheet_getcountforcontract"("contractid" integer DEFAULT NULL, "result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
-SELECT count(*)::integer FROM "contract";
+SELECT count(*)::integer FROM "timesheet" WHERE "contractid" = "timesheet_getcountforcontract"."contractid";
 $$;
 
 CREATE OR REPLACE FUNCTION "timesheet_getcountforcontracttaxyear"("contractid" integer DEFAULT NULL, "taxyear" integer DEFAULT NULL, "result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
-SELECT count(*)::integer FROM "contract";
+SELECT count(*)::integer FROM "timesheet" WHERE "contractid" = "timesheet_getcountforcontracttaxyear"."contractid" AND "taxyear" = "timesheet_getcountforcontracttaxyear"."taxyear";
 $$;
 
 CREATE OR REPLACE FUNCTION "timesheet_getcountofunprocessed"("result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
-SELECT count(*)::integer FROM "timesheet";
+SELECT count(*)::integer FROM "timesheet" WHERE "agencyinvoiceitemid" IS NULL;
 $$;
 
 CREATE OR REPLACE FUNCTION "timesheet_gettotalcountforcontractor"("contractorid" integer DEFAULT NULL, "result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
@@ -1437,7 +1446,7 @@ SELECT count(*)::integer FROM "contractor" WHERE ("timesheet_gettotalcountforcon
 $$;
 
 CREATE OR REPLACE FUNCTION "timesheet_list"("status" integer DEFAULT NULL) RETURNS SETOF "Timesheet" LANGUAGE sql AS $$
-SELECT * FROM "Timesheet";
+SELECT * FROM "Timesheet" WHERE coalesce("timesheet_list"."status", 1) NOT IN (2, 3) OR ("AgencyInvoiceItemID" IS NOT NULL) = ("timesheet_list"."status" = 2);
 $$;
 
 CREATE OR REPLACE FUNCTION "user_updateagencyinvoicegrid"("id" integer DEFAULT NULL, "agencyinvoicelist" bytea DEFAULT NULL, "newagencyinvoicelist" bytea DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
@@ -1468,3 +1477,484 @@ CREATE OR REPLACE FUNCTION "user_updatetimesheetgrid"("id" integer DEFAULT NULL,
 UPDATE "user" SET "timesheetlist" = "user_updatetimesheetgrid"."timesheetlist", "newtimesheetlist" = "user_updatetimesheetgrid"."newtimesheetlist" WHERE "id" = "user_updatetimesheetgrid"."id";
 $$;
 
+CREATE OR REPLACE FUNCTION "contractortaxrate_add"("id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "contractortaxrate" DEFAULT VALUES RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractortaxrate_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "ContractorTaxRate" LANGUAGE sql AS $$
+SELECT * FROM "ContractorTaxRate" WHERE "ID" = "contractortaxrate_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractortaxrate_list"("contractorid" integer DEFAULT NULL) RETURNS SETOF "ContractorTaxRate" LANGUAGE sql AS $$
+SELECT * FROM "ContractorTaxRate" WHERE "ContractorID" = "contractortaxrate_list"."contractorid";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractortaxrate_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "contractortaxrate" WHERE "id" = "contractortaxrate_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractortaxrate_updatebyid"("id" integer DEFAULT NULL, "contractorid" integer DEFAULT NULL, "year" text DEFAULT NULL, "taxcode" text DEFAULT NULL, "nitable" text DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "contractortaxrate" SET "contractorid" = "contractortaxrate_updatebyid"."contractorid", "year" = "contractortaxrate_updatebyid"."year", "taxcode" = "contractortaxrate_updatebyid"."taxcode", "nitable" = "contractortaxrate_updatebyid"."nitable" WHERE "id" = "contractortaxrate_updatebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "agencyaddresslink_add"("agencyid" integer DEFAULT NULL, "addressid" integer DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "agencyaddresslink" ("agencyid", "addressid") VALUES ("agencyaddresslink_add"."agencyid", "agencyaddresslink_add"."addressid") RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "agencyaddresslink_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "AgencyAddressLink" LANGUAGE sql AS $$
+SELECT * FROM "AgencyAddressLink" WHERE "ID" = "agencyaddresslink_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "agencymlc_getbyagencyid"("agencyid" integer DEFAULT NULL) RETURNS SETOF "AgencyMLC" LANGUAGE sql AS $$
+SELECT * FROM "AgencyMLC" WHERE "AgencyID" = "agencymlc_getbyagencyid"."agencyid";
+$$;
+
+CREATE OR REPLACE FUNCTION "bankaccountsystem_add"("id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "bankaccountsystem" DEFAULT VALUES RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "bankaccountsystem_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "BankAccountSystem" LANGUAGE sql AS $$
+SELECT * FROM "BankAccountSystem" WHERE "ID" = "bankaccountsystem_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "bankaccountsystem_list"() RETURNS SETOF "BankAccountSystem" LANGUAGE sql AS $$
+SELECT * FROM "BankAccountSystem";
+$$;
+
+CREATE OR REPLACE FUNCTION "bankaccountsystem_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "bankaccountsystem" WHERE "id" = "bankaccountsystem_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "bankaccountsystem_updatebyid"("id" integer DEFAULT NULL, "name" text DEFAULT NULL, "number" text DEFAULT NULL, "reference" text DEFAULT NULL, "iban" text DEFAULT NULL, "swift" text DEFAULT NULL, "salesanalysis" text DEFAULT NULL, "purchaseanalysis" text DEFAULT NULL, "bankid" integer DEFAULT NULL, "currencyid" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "bankaccountsystem" SET "name" = "bankaccountsystem_updatebyid"."name", "number" = "bankaccountsystem_updatebyid"."number", "reference" = "bankaccountsystem_updatebyid"."reference", "iban" = "bankaccountsystem_updatebyid"."iban", "swift" = "bankaccountsystem_updatebyid"."swift", "salesanalysis" = "bankaccountsystem_updatebyid"."salesanalysis", "purchaseanalysis" = "bankaccountsystem_updatebyid"."purchaseanalysis", "bankid" = "bankaccountsystem_updatebyid"."bankid", "currencyid" = "bankaccountsystem_updatebyid"."currencyid" WHERE "id" = "bankaccountsystem_updatebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "payrollpayratepaymententry_add"("contractorpaymentid" integer DEFAULT NULL, "payrollpayrateid" integer DEFAULT NULL, "amount" numeric DEFAULT NULL, "units" numeric DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "payrollpayratepaymententry" ("contractorpaymentid", "payrollpayrateid", "amount", "units") VALUES ("payrollpayratepaymententry_add"."contractorpaymentid", "payrollpayratepaymententry_add"."payrollpayrateid", "payrollpayratepaymententry_add"."amount", "payrollpayratepaymententry_add"."units") RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "payrollpayratepaymententry_listbycontractorpayment"("contractorpaymentid" integer DEFAULT NULL) RETURNS SETOF "PayrollPayRatePaymentEntry" LANGUAGE sql AS $$
+SELECT * FROM "PayrollPayRatePaymentEntry" WHERE "ContractorPaymentID" = "payrollpayratepaymententry_listbycontractorpayment"."contractorpaymentid";
+$$;
+
+CREATE OR REPLACE FUNCTION "payrollpayratepaymententry_removebycontractorpayment"("contractorpaymentid" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "payrollpayratepaymententry" WHERE "contractorpaymentid" = "payrollpayratepaymententry_removebycontractorpayment"."contractorpaymentid";
+$$;
+
+CREATE OR REPLACE FUNCTION "schemetemplate_add"("id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "schemetemplate" DEFAULT VALUES RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "schemetemplate_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "SchemeTemplate" LANGUAGE sql AS $$
+SELECT * FROM "SchemeTemplate" WHERE "ID" = "schemetemplate_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "schemetemplate_list"() RETURNS SETOF "SchemeTemplate" LANGUAGE sql AS $$
+SELECT * FROM "SchemeTemplate";
+$$;
+
+CREATE OR REPLACE FUNCTION "schemetemplate_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "schemetemplate" WHERE "id" = "schemetemplate_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "schemetemplate_updatebyid"("id" integer DEFAULT NULL, "name" text DEFAULT NULL, "provider" text DEFAULT NULL, "employeecontribution" numeric DEFAULT NULL, "employeecontributionispercentage" boolean DEFAULT NULL, "employercontribution" numeric DEFAULT NULL, "employercontributionispercentage" boolean DEFAULT NULL, "active" boolean DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "schemetemplate" SET "name" = "schemetemplate_updatebyid"."name", "provider" = "schemetemplate_updatebyid"."provider", "employeecontribution" = "schemetemplate_updatebyid"."employeecontribution", "employeecontributionispercentage" = "schemetemplate_updatebyid"."employeecontributionispercentage", "employercontribution" = "schemetemplate_updatebyid"."employercontribution", "employercontributionispercentage" = "schemetemplate_updatebyid"."employercontributionispercentage", "active" = "schemetemplate_updatebyid"."active" WHERE "id" = "schemetemplate_updatebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "nationality_add"("id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "nationality" DEFAULT VALUES RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "nationality_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "Nationality" LANGUAGE sql AS $$
+SELECT * FROM "Nationality" WHERE "ID" = "nationality_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "nationality_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "nationality" WHERE "id" = "nationality_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "payratescheme_add"("id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "payratescheme" DEFAULT VALUES RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "payratescheme_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "PayRateScheme" LANGUAGE sql AS $$
+SELECT * FROM "PayRateScheme" WHERE "ID" = "payratescheme_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "payratescheme_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "payratescheme" WHERE "id" = "payratescheme_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "payrollpayrate_add"("id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "payrollpayrate" DEFAULT VALUES RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "payrollpayrate_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "PayrollPayRate" LANGUAGE sql AS $$
+SELECT * FROM "PayrollPayRate" WHERE "ID" = "payrollpayrate_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "payrollpayrate_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "payrollpayrate" WHERE "id" = "payrollpayrate_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "prepaidcard_add"("contractorid" integer DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "prepaidcard" ("contractorid") VALUES ("prepaidcard_add"."contractorid") RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "prepaidcard_getbyid"("contractorid" integer DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS SETOF "PrepaidCard" LANGUAGE sql AS $$
+SELECT * FROM "PrepaidCard" WHERE "ID" = "prepaidcard_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "prepaidcard_list"("contractorid" integer DEFAULT NULL) RETURNS SETOF "PrepaidCard" LANGUAGE sql AS $$
+SELECT * FROM "PrepaidCard" WHERE "ContractorID" = "prepaidcard_list"."contractorid";
+$$;
+
+CREATE OR REPLACE FUNCTION "prepaidcard_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "prepaidcard" WHERE "id" = "prepaidcard_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "prepaidcard_updatebyid"("id" integer DEFAULT NULL, "name" text DEFAULT NULL, "number" text DEFAULT NULL, "expirydate" timestamp DEFAULT NULL, "currencyid" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "prepaidcard" SET "name" = "prepaidcard_updatebyid"."name", "number" = "prepaidcard_updatebyid"."number", "expirydate" = "prepaidcard_updatebyid"."expirydate", "currencyid" = "prepaidcard_updatebyid"."currencyid" WHERE "id" = "prepaidcard_updatebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "qualification_add"("contractorid" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "qualification" ("contractorid", "agencyid") VALUES ("qualification_add"."contractorid", "qualification_add"."agencyid") RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "qualification_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "Qualification" LANGUAGE sql AS $$
+SELECT * FROM "Qualification" WHERE "ID" = "qualification_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "qualification_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "qualification" WHERE "id" = "qualification_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "qualificationdocument_add"("documentname" text DEFAULT NULL, "fileextension" text DEFAULT NULL, "documentblob" bytea DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "qualificationdocument" ("documentname", "fileextension", "documentblob") VALUES ("qualificationdocument_add"."documentname", "qualificationdocument_add"."fileextension", "qualificationdocument_add"."documentblob") RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "qualificationdocument_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "QualificationDocument" LANGUAGE sql AS $$
+SELECT * FROM "QualificationDocument" WHERE "ID" = "qualificationdocument_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "qualificationdocument_updatebyid"("id" integer DEFAULT NULL, "documentname" text DEFAULT NULL, "fileextension" text DEFAULT NULL, "documentblob" bytea DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "qualificationdocument" SET "documentname" = "qualificationdocument_updatebyid"."documentname", "fileextension" = "qualificationdocument_updatebyid"."fileextension", "documentblob" = "qualificationdocument_updatebyid"."documentblob" WHERE "id" = "qualificationdocument_updatebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "rank_add"("agencyid" integer DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "rank" ("agencyid") VALUES ("rank_add"."agencyid") RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "rank_getbyid"("agencyid" integer DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS SETOF "Rank" LANGUAGE sql AS $$
+SELECT * FROM "Rank" WHERE "ID" = "rank_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "rank_list"("agencyid" integer DEFAULT NULL, "departmentid" integer DEFAULT NULL) RETURNS SETOF "Rank" LANGUAGE sql AS $$
+SELECT * FROM "Rank" WHERE ("rank_list"."agencyid" IS NULL OR "rank_list"."agencyid" <= 0 OR "AgencyID" = "rank_list"."agencyid") AND ("rank_list"."departmentid" IS NULL OR "rank_list"."departmentid" <= 0 OR "DepartmentID" = "rank_list"."departmentid");
+$$;
+
+CREATE OR REPLACE FUNCTION "rank_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "rank" WHERE "id" = "rank_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "rank_updatebyid"("id" integer DEFAULT NULL, "name" text DEFAULT NULL, "departmentid" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "rank" SET "name" = "rank_updatebyid"."name", "departmentid" = "rank_updatebyid"."departmentid" WHERE "id" = "rank_updatebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "taxaddress_add"("id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "taxaddress" DEFAULT VALUES RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "taxaddress_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "TaxAddress" LANGUAGE sql AS $$
+SELECT * FROM "TaxAddress" WHERE "ID" = "taxaddress_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "taxaddress_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "taxaddress" WHERE "id" = "taxaddress_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "userrole_add"("id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "userrole" DEFAULT VALUES RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "userrole_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "UserRole" LANGUAGE sql AS $$
+SELECT * FROM "UserRole" WHERE "ID" = "userrole_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "userrole_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "userrole" WHERE "id" = "userrole_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "timesheetitem_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "TimesheetItem" LANGUAGE sql AS $$
+SELECT * FROM "TimesheetItem" WHERE "ID" = "timesheetitem_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "timesheetitem_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "timesheetitem" WHERE "id" = "timesheetitem_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "timesheet_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "Timesheet" LANGUAGE sql AS $$
+SELECT * FROM "Timesheet" WHERE "ID" = "timesheet_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "timesheet_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "timesheet" WHERE "id" = "timesheet_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "timesheet_listbycontractor"("contractorid" integer DEFAULT NULL, "taxyear" integer DEFAULT NULL) RETURNS SETOF "Timesheet" LANGUAGE sql AS $$
+SELECT * FROM "Timesheet" WHERE "ContractorID" = "timesheet_listbycontractor"."contractorid" AND ("timesheet_listbycontractor"."taxyear" IS NULL OR "timesheet_listbycontractor"."taxyear" <= 0 OR "TaxYear" = "timesheet_listbycontractor"."taxyear");
+$$;
+
+CREATE OR REPLACE FUNCTION "timesheet_listall"() RETURNS SETOF "Timesheet" LANGUAGE sql AS $$
+SELECT * FROM "Timesheet";
+$$;
+
+CREATE OR REPLACE FUNCTION "timesheet_listbycontract"("contractid" integer DEFAULT NULL, "taxyear" integer DEFAULT NULL) RETURNS SETOF "Timesheet" LANGUAGE sql AS $$
+SELECT * FROM "Timesheet" WHERE "ContractID" = "timesheet_listbycontract"."contractid" AND ("timesheet_listbycontract"."taxyear" IS NULL OR "timesheet_listbycontract"."taxyear" <= 0 OR "TaxYear" = "timesheet_listbycontract"."taxyear");
+$$;
+
+CREATE OR REPLACE FUNCTION "contractpayrate_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "ContractPayRate" LANGUAGE sql AS $$
+SELECT * FROM "ContractPayRate" WHERE "ID" = "contractpayrate_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractpayrate_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "contractpayrate" WHERE "id" = "contractpayrate_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractpayrate_listall"() RETURNS SETOF "ContractPayRate" LANGUAGE sql AS $$
+SELECT * FROM "ContractPayRate";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractpayrate_listbycontract"("contractorid" integer DEFAULT NULL, "contractid" integer DEFAULT NULL) RETURNS SETOF "ContractPayRate" LANGUAGE sql AS $$
+SELECT * FROM "ContractPayRate" WHERE "ContractID" = "contractpayrate_listbycontract"."contractid";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractpayrate_listbycontractid"("contractid" integer DEFAULT NULL, "contractorid" integer DEFAULT NULL) RETURNS SETOF "ContractPayRate" LANGUAGE sql AS $$
+SELECT * FROM "ContractPayRate" WHERE "ContractID" = "contractpayrate_listbycontractid"."contractid";
+$$;
+
+CREATE OR REPLACE FUNCTION "agencyinvoiceitem_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "AgencyInvoiceItem" LANGUAGE sql AS $$
+SELECT * FROM "AgencyInvoiceItem" WHERE "ID" = "agencyinvoiceitem_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorpaymentline_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "contractorpaymentline" WHERE "id" = "contractorpaymentline_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractor_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "Contractor" LANGUAGE sql AS $$
+SELECT * FROM "Contractor" WHERE "ID" = "contractor_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "batchitem_listbybatchid"("batchid" integer DEFAULT NULL) RETURNS SETOF "BatchItems" LANGUAGE sql AS $$
+SELECT * FROM "BatchItems" WHERE "BatchID" = "batchitem_listbybatchid"."batchid";
+$$;
+
+CREATE OR REPLACE FUNCTION "user_list"() RETURNS SETOF "User" LANGUAGE sql AS $$
+SELECT * FROM "User";
+$$;
+
+CREATE OR REPLACE FUNCTION "qualification_updatebyid"("id" integer DEFAULT NULL, "contractorid" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "typeid" integer DEFAULT NULL, "reference" text DEFAULT NULL, "provider" text DEFAULT NULL, "detail" text DEFAULT NULL, "startdate" timestamp DEFAULT NULL, "enddate" timestamp DEFAULT NULL, "warningdate" timestamp DEFAULT NULL, "document1id" integer DEFAULT NULL, "documentname1" text DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "qualification" SET "contractorid" = "qualification_updatebyid"."contractorid", "agencyid" = "qualification_updatebyid"."agencyid", "typeid" = "qualification_updatebyid"."typeid", "reference" = "qualification_updatebyid"."reference", "provider" = "qualification_updatebyid"."provider", "detail" = "qualification_updatebyid"."detail", "startdate" = "qualification_updatebyid"."startdate", "enddate" = "qualification_updatebyid"."enddate", "warningdate" = "qualification_updatebyid"."warningdate", "document1id" = "qualification_updatebyid"."document1id", "documentname1" = "qualification_updatebyid"."documentname1" WHERE "id" = "qualification_updatebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "batch_insert"("agencyid" integer DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "batch" ("agencyid", "status") VALUES ("batch_insert"."agencyid", 0) RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "batch_update"("id" integer DEFAULT NULL, "status" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "batch" SET "status" = "batch_update"."status" WHERE "id" = "batch_update"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "batchitem_deletebybatchid"("batchid" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "batchitems" WHERE "batchid" = "batchitem_deletebybatchid"."batchid";
+$$;
+
+CREATE OR REPLACE FUNCTION "batchitem_listbyagencyid"("agencyid" integer DEFAULT NULL) RETURNS SETOF "BatchItems" LANGUAGE sql AS $$
+SELECT i.* FROM "BatchItems" i JOIN "batch" b ON b."id" = i."BatchID" WHERE b."agencyid" = "batchitem_listbyagencyid"."agencyid" ORDER BY i."ID";
+$$;
+
+-- Invoice-only lists keep the addresses whose type is an invoice address.
+CREATE OR REPLACE FUNCTION "agencyaddresslink_listbyagency"("agencyid" integer DEFAULT NULL, "invoiceonly" boolean DEFAULT NULL)
+RETURNS TABLE("ID" integer, "AgencyID" integer, "AddressID" integer, "Details" text, "Email" text, "TypeID" integer, "Reference" text, "Town" text, "County" text, "Postcode" text, "Country" text, "Telephone" text, "Fax" text) LANGUAGE sql AS $$
+SELECT l."id", l."agencyid", l."addressid", a."details", a."email", a."typeid", a."reference", a."town", a."county", a."postcode", a."country", a."telephone", a."fax"
+FROM "agencyaddresslink" l JOIN "address" a ON a."id" = l."addressid" LEFT JOIN "code" c ON c."id" = a."typeid"
+WHERE l."agencyid" = "agencyaddresslink_listbyagency"."agencyid" AND (NOT coalesce("agencyaddresslink_listbyagency"."invoiceonly", false) OR c."description" ILIKE '%invoice%') ORDER BY l."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "agencymlc_settemplate"("agencyid" integer DEFAULT NULL, "mlctemplateid" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "agencymlc" SET "mlctemplateid" = "agencymlc_settemplate"."mlctemplateid" WHERE "agencyid" = "agencymlc_settemplate"."agencyid";
+INSERT INTO "agencymlc" ("agencyid", "mlctemplateid") SELECT "agencymlc_settemplate"."agencyid", "agencymlc_settemplate"."mlctemplateid"
+WHERE NOT EXISTS (SELECT 1 FROM "agencymlc" WHERE "agencyid" = "agencymlc_settemplate"."agencyid");
+$$;
+
+CREATE OR REPLACE FUNCTION "agencyrank_add"("agencyid" integer DEFAULT NULL, "rankid" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+INSERT INTO "agencyrank" ("agencyid", "rankid") VALUES ("agencyrank_add"."agencyid", "agencyrank_add"."rankid");
+$$;
+
+-- The agency's balance per currency: its invoices (cost plus VAT) less its payments.
+CREATE OR REPLACE FUNCTION "agency_getdebtorinfo"("reference" text DEFAULT NULL) RETURNS TABLE("Account" text, "Currency" text, "CreditDays" integer, "CreditLimit" numeric, "Balance" numeric) LANGUAGE sql AS $$
+SELECT a."reference", c."isocode", 0, 0::numeric,
+    coalesce((SELECT sum(coalesce(i."cost", 0) + coalesce(i."vat", 0)) FROM "agencyinvoice" i WHERE i."agencyid" = a."id" AND i."currencyid" = c."id"), 0)
+    - coalesce((SELECT sum(coalesce(p."amount", 0)) FROM "agencypayment" p WHERE p."agencyid" = a."id" AND p."currencyid" = c."id"), 0)
+FROM "agency" a CROSS JOIN "currency" c
+WHERE a."reference" = "agency_getdebtorinfo"."reference"
+  AND (EXISTS (SELECT 1 FROM "agencyinvoice" i WHERE i."agencyid" = a."id" AND i."currencyid" = c."id") OR EXISTS (SELECT 1 FROM "agencypayment" p WHERE p."agencyid" = a."id" AND p."currencyid" = c."id"));
+$$;
+
+CREATE OR REPLACE FUNCTION "agency_getdepartmentchartdata"("agencyid" integer DEFAULT NULL) RETURNS TABLE("Description" text, "Count" integer) LANGUAGE sql AS $$
+SELECT coalesce(d."name", ''), count(*)::integer FROM "contractor" c LEFT JOIN "department" d ON d."id" = c."departmentid"
+WHERE c."agencyid" = "agency_getdepartmentchartdata"."agencyid" GROUP BY d."name" ORDER BY d."name";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractordocument_add"("contractorid" integer DEFAULT NULL, "documentid" integer DEFAULT NULL, "documentname" text DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+INSERT INTO "contractordocument" ("contractorid", "documentid", "documentname") VALUES ("contractordocument_add"."contractorid", "contractordocument_add"."documentid", "contractordocument_add"."documentname");
+$$;
+
+CREATE OR REPLACE FUNCTION "contractordocument_listbycontractorid"("contractorid" integer DEFAULT NULL) RETURNS SETOF "ContractorDocument" LANGUAGE sql AS $$
+SELECT * FROM "ContractorDocument" WHERE "ContractorID" = "contractordocument_listbycontractorid"."contractorid" ORDER BY "ID";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractordocument_removebydocumentid"("documentid" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "contractordocument" WHERE "documentid" = "contractordocument_removebydocumentid"."documentid";
+$$;
+
+CREATE OR REPLACE FUNCTION "presettext_add"("description" text DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+INSERT INTO "presettext" ("description") VALUES ("presettext_add"."description");
+$$;
+
+CREATE OR REPLACE FUNCTION "presettext_list"() RETURNS TABLE("ID" integer, "Name" text, "Description" text) LANGUAGE sql AS $$
+SELECT "id", "description", "description" FROM "presettext";
+$$;
+
+CREATE OR REPLACE FUNCTION "presettext_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "presettext" WHERE "id" = "presettext_removebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "presettext_updatebyid"("description" text DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "presettext" SET "description" = "presettext_updatebyid"."description" WHERE "id" = "presettext_updatebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "state_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "State" LANGUAGE sql AS $$
+SELECT * FROM "State" WHERE "ID" = "state_getbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "apilog_listsince"("starttime" timestamp DEFAULT NULL) RETURNS SETOF "ApiLog" LANGUAGE sql AS $$
+SELECT * FROM "ApiLog" WHERE "DateStamp" >= "apilog_listsince"."starttime" ORDER BY "ID";
+$$;
+
+-- A hot fix is a saved script that the program runs by its name, so saving one also makes the function of that name.
+CREATE OR REPLACE FUNCTION "hotfixlist_add"("name" text DEFAULT NULL, "script" text DEFAULT NULL) RETURNS void LANGUAGE plpgsql AS $$
+#variable_conflict use_column
+BEGIN
+EXECUTE format('CREATE OR REPLACE FUNCTION %I() RETURNS void LANGUAGE sql AS %L', lower("hotfixlist_add"."name"), "hotfixlist_add"."script");
+DELETE FROM "hotfixlist" WHERE lower("name") = lower("hotfixlist_add"."name");
+INSERT INTO "hotfixlist" ("name", "script") VALUES ("hotfixlist_add"."name", "hotfixlist_add"."script");
+END $$;
+
+-- The rate copied with new values, from its start date.
+CREATE OR REPLACE FUNCTION "contractpayrate_copy"("id" integer DEFAULT NULL, "contractid" integer DEFAULT NULL, "amount" numeric DEFAULT NULL, "startdate" timestamp DEFAULT NULL, "enddate" timestamp DEFAULT NULL, "payscaleid" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+INSERT INTO "contractpayrate" ("name", "amount", "issalary", "payscaleid", "contractid", "startdate", "contractorid", "payrateid", "enddate", "isactive", "isdeduction", "isexpense", "isexpensebillable", "isvatable")
+SELECT "name", "contractpayrate_copy"."amount", "issalary", "contractpayrate_copy"."payscaleid", "contractpayrate_copy"."contractid", "contractpayrate_copy"."startdate", "contractorid", "payrateid", "contractpayrate_copy"."enddate", "isactive", "isdeduction", "isexpense", "isexpensebillable", "isvatable"
+FROM "contractpayrate" WHERE "id" = "contractpayrate_copy"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractpayrate_listallcurrent"("date" timestamp DEFAULT NULL) RETURNS SETOF "ContractPayRate" LANGUAGE sql AS $$
+SELECT * FROM "ContractPayRate" WHERE ("StartDate" IS NULL OR "StartDate" <= "contractpayrate_listallcurrent"."date") AND ("EndDate" IS NULL OR "EndDate" >= "contractpayrate_listallcurrent"."date");
+$$;
+
+CREATE OR REPLACE FUNCTION "contract_listlivebyagencyid"("agencyid" integer DEFAULT NULL, "islive" boolean DEFAULT NULL) RETURNS SETOF "Contract" LANGUAGE sql AS $$
+SELECT * FROM "Contract" WHERE "AgencyID" = "contract_listlivebyagencyid"."agencyid"
+  AND ("contract_listlivebyagencyid"."islive" IS NULL OR ("EndDate" IS NULL OR "EndDate" >= now()::date) = "contract_listlivebyagencyid"."islive");
+$$;
+
+CREATE OR REPLACE FUNCTION "contractor_listlive"() RETURNS SETOF "Contractor" LANGUAGE sql AS $$
+SELECT * FROM "Contractor" c WHERE EXISTS (SELECT 1 FROM "contract" k WHERE k."contractorid" = c."ID" AND (k."enddate" IS NULL OR k."enddate" >= now()::date));
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorpaymentline_updateapivalues"("contractorpaymentid" integer DEFAULT NULL, "linenumber" integer DEFAULT NULL, "amount" numeric DEFAULT NULL, "exchangerate" numeric DEFAULT NULL, "multipaymentid" text DEFAULT NULL, "paymentreference" text DEFAULT NULL, "apierror" text DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "contractorpaymentline" SET "amount" = "contractorpaymentline_updateapivalues"."amount", "exchangerate" = "contractorpaymentline_updateapivalues"."exchangerate", "multipaymentid" = "contractorpaymentline_updateapivalues"."multipaymentid",
+    "paymentreference" = "contractorpaymentline_updateapivalues"."paymentreference", "apierror" = "contractorpaymentline_updateapivalues"."apierror"
+WHERE "id" = (SELECT "id" FROM "contractorpaymentline" WHERE "contractorpaymentid" = "contractorpaymentline_updateapivalues"."contractorpaymentid" ORDER BY "id" OFFSET greatest(coalesce("contractorpaymentline_updateapivalues"."linenumber", 1) - 1, 0) LIMIT 1);
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorpayment_listbycontractor"("contractorid" integer DEFAULT NULL, "startdate" timestamp DEFAULT NULL, "enddate" timestamp DEFAULT NULL, "taxyear" integer DEFAULT NULL) RETURNS SETOF "ContractorPayment" LANGUAGE sql AS $$
+SELECT * FROM "ContractorPayment" WHERE "ContractorID" = "contractorpayment_listbycontractor"."contractorid"
+  AND (coalesce("contractorpayment_listbycontractor"."taxyear", 0) <= 0 OR "TaxYear" = "contractorpayment_listbycontractor"."taxyear")
+  AND ("contractorpayment_listbycontractor"."startdate" IS NULL OR "PayDate" >= "contractorpayment_listbycontractor"."startdate")
+  AND ("contractorpayment_listbycontractor"."enddate" IS NULL OR "PayDate" < "contractorpayment_listbycontractor"."enddate" + interval '1 day') ORDER BY "PayDate", "ID";
+$$;
+
+CREATE OR REPLACE FUNCTION "contractorpayment_listbycontractoranddates"("contractorid" integer DEFAULT NULL, "startdate" timestamp DEFAULT NULL, "enddate" timestamp DEFAULT NULL) RETURNS SETOF "ContractorPayment" LANGUAGE sql AS $$
+SELECT * FROM "contractorpayment_listbycontractor"("contractorid" => "contractorpayment_listbycontractoranddates"."contractorid", "startdate" => "contractorpayment_listbycontractoranddates"."startdate", "enddate" => "contractorpayment_listbycontractoranddates"."enddate");
+$$;
+
+CREATE OR REPLACE FUNCTION "timesheet_listunprocessedbyagencyid"("agencyid" integer DEFAULT NULL) RETURNS SETOF "Timesheet" LANGUAGE sql AS $$
+SELECT * FROM "Timesheet" WHERE "AgencyID" = "timesheet_listunprocessedbyagencyid"."agencyid" AND "AgencyInvoiceItemID" IS NULL ORDER BY "ID";
+$$;
+
+CREATE OR REPLACE FUNCTION "timesheet_setinvoicestatus"("id" integer DEFAULT NULL, "agencyinvoiceitemid" integer DEFAULT NULL, "status" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "timesheet" SET "agencyinvoiceitemid" = nullif("timesheet_setinvoicestatus"."agencyinvoiceitemid", -1), "status" = "timesheet_setinvoicestatus"."status" WHERE "id" = "timesheet_setinvoicestatus"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "timesheet_getidbyagencyinvoiceitemid"("agencyinvoiceitemid" integer DEFAULT NULL, "result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
+SELECT coalesce((SELECT min("id") FROM "timesheet" WHERE "agencyinvoiceitemid" = "timesheet_getidbyagencyinvoiceitemid"."agencyinvoiceitemid"), -1);
+$$;
+
+CREATE OR REPLACE FUNCTION "timesheetitem_getcountbytimesheetid"("timesheetid" integer DEFAULT NULL, "result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
+SELECT count(*)::integer FROM "timesheetitem" WHERE "timesheetid" = "timesheetitem_getcountbytimesheetid"."timesheetid";
+$$;
+
+CREATE OR REPLACE FUNCTION "agencyinvoiceitem_gettotalsbyid"("id" integer DEFAULT NULL) RETURNS TABLE("Cost" numeric, "VAT" numeric, "Units" numeric) LANGUAGE sql AS $$
+SELECT coalesce(sum(i."cost"), 0), coalesce(sum(i."vat"), 0), coalesce(sum(i."units"), 0) FROM "timesheetitem" i JOIN "timesheet" t ON t."id" = i."timesheetid" WHERE t."agencyinvoiceitemid" = "agencyinvoiceitem_gettotalsbyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "agencyinvoiceitem_setcontractorpayment"("id" integer DEFAULT NULL, "contractorpaymentid" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "agencyinvoiceitem" SET "contractorpaymentid" = "agencyinvoiceitem_setcontractorpayment"."contractorpaymentid" WHERE "id" = "agencyinvoiceitem_setcontractorpayment"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "paymentbatch_listcontractorpayments"("paymentbatchid" integer DEFAULT NULL) RETURNS TABLE("ID" integer, "Amount" numeric, "ShouldProcess" boolean) LANGUAGE sql AS $$
+SELECT p."id", coalesce(p."net", 0), NOT coalesce(p."hasexportedbankpayment", false) FROM "contractorpayment" p JOIN "paymentbatchitem" b ON b."contractorpaymentid" = p."id"
+WHERE b."paymentbatchid" = "paymentbatch_listcontractorpayments"."paymentbatchid" ORDER BY p."id";
+$$;
+
+-- Report data: the payment itself, and the rates or items behind it.
+CREATE OR REPLACE FUNCTION "report_contractorpayslip"("contractorpaymentid" integer DEFAULT NULL) RETURNS SETOF "ContractorPayment" LANGUAGE sql AS $$
+SELECT * FROM "ContractorPayment" WHERE "ID" = "report_contractorpayslip"."contractorpaymentid";
+$$;
+
+CREATE OR REPLACE FUNCTION "report_trustpayslip"("contractorpaymentid" integer DEFAULT NULL) RETURNS SETOF "ContractorPayment" LANGUAGE sql AS $$
+SELECT * FROM "ContractorPayment" WHERE "ID" = "report_trustpayslip"."contractorpaymentid";
+$$;
+
+CREATE OR REPLACE FUNCTION "report_contractorremittancesummary"("contractorpaymentid" integer DEFAULT NULL) RETURNS SETOF "ContractorPayment" LANGUAGE sql AS $$
+SELECT * FROM "ContractorPayment" WHERE "ID" = "report_contractorremittancesummary"."contractorpaymentid";
+$$;
+
+CREATE OR REPLACE FUNCTION "report_contractortaxvoucher"("contractorpaymentid" integer DEFAULT NULL) RETURNS SETOF "ContractorPayment" LANGUAGE sql AS $$
+SELECT * FROM "ContractorPayment" WHERE "ID" = "report_contractortaxvoucher"."contractorpaymentid";
+$$;
+
+CREATE OR REPLACE FUNCTION "report_umbrellapayslip"("contractorpaymentid" integer DEFAULT NULL) RETURNS SETOF "ContractorPayment" LANGUAGE sql AS $$
+SELECT * FROM "ContractorPayment" WHERE "ID" = "report_umbrellapayslip"."contractorpaymentid";
+$$;
+
+CREATE OR REPLACE FUNCTION "report_contractorpayslippayrates"("contractorpaymentid" integer DEFAULT NULL) RETURNS TABLE("ID" integer, "Name" text, "Amount" numeric, "Units" numeric) LANGUAGE sql AS $$
+SELECT e."id", r."name", e."amount", e."units" FROM "payrollpayratepaymententry" e LEFT JOIN "payrollpayrate" r ON r."id" = e."payrollpayrateid"
+WHERE e."contractorpaymentid" = "report_contractorpayslippayrates"."contractorpaymentid" ORDER BY e."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "report_contractorremittanceitemrates"("contractorpaymentid" integer DEFAULT NULL) RETURNS SETOF "TimesheetItem" LANGUAGE sql AS $$
+SELECT i.* FROM "TimesheetItem" i JOIN "contractorpayment" p ON p."timesheetid" = i."TimesheetID" WHERE p."id" = "report_contractorremittanceitemrates"."contractorpaymentid" ORDER BY i."ID";
+$$;
+
+CREATE OR REPLACE FUNCTION "report_umbrellapaysliprates"("contractorpaymentid" integer DEFAULT NULL) RETURNS SETOF "TimesheetItem" LANGUAGE sql AS $$
+SELECT i.* FROM "TimesheetItem" i JOIN "contractorpayment" p ON p."timesheetid" = i."TimesheetID" WHERE p."id" = "report_umbrellapaysliprates"."contractorpaymentid" ORDER BY i."ID";
+$$;
+
+CREATE OR REPLACE FUNCTION "paymentbatch_add"("id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "paymentbatch" ("datestamp") VALUES (now()) RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "paymentbatch_addcontractorpayment"("paymentbatchid" integer DEFAULT NULL, "contractorpaymentid" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+INSERT INTO "paymentbatchitem" ("paymentbatchid", "contractorpaymentid") VALUES ("paymentbatch_addcontractorpayment"."paymentbatchid", "paymentbatch_addcontractorpayment"."contractorpaymentid");
+$$;

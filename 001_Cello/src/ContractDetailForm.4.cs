@@ -192,7 +192,7 @@ namespace Cello
 
 		private void contractQualificationButton_Click(object sender, EventArgs e)
 		{
-			using (QualificationListForm form = new QualificationListForm(contract.GetFieldAsInt("ContractorID"), 0, "", true))
+			using (QualificationListForm form = new QualificationListForm(contract.GetFieldAsInt("ContractorID"), "Qualifications", null, true))
 			{
 				form.ShowDialog();
 			}

@@ -1069,7 +1069,7 @@ namespace Cello
 
         private void ChartCustomiseButton_Click(object sender, EventArgs e)
         {
-            using (ChartCustomDetailForm detail = new ChartCustomDetailForm())
+            using (ChartCustomEditList detail = new ChartCustomEditList())
             {
                 detail.ShowDialog();
             }

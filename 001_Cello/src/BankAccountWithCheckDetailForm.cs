@@ -1,0 +1,70 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace Cello
+{
+    /// <summary>
+    /// Edits a contractor's or agency's bank account, with a check of the account number, sort
+    /// code or IBAN through the bank validation service when it is turned on.
+    /// </summary>
+    public partial class BankAccountWithCheckDetailForm : StandardControls.FormControl
+    {
+        BankAccount bankAccount;
+
+        public int ID { get { return bankAccount.ID; } }
+
+        public BankAccountWithCheckDetailForm(int contractorID, int agencyID, int ID)
+        {
+            InitializeComponent();
+            bankAccount = ID == -1 ? new BankAccount(contractorID, agencyID, true, false) : new BankAccount(ID);
+            UI.BindObjectToControl(new BankList(), "Name", "ID", bankAccount, "BankID", BankCombo);
+            UI.BindObjectToControl(bankAccount, "Name", NameText);
+            UI.BindObjectToControl(bankAccount, "Number", NumberText);
+            UI.BindObjectToControl(bankAccount, "Reference", ReferenceText);
+            UI.BindObjectToControl(bankAccount, "IBAN", IBANText);
+            UI.BindObjectToControl(bankAccount, "SWIFT", SWIFTText);
+            UI.BindObjectToControl(new CurrencyList(), "Description", "ID", bankAccount, "CurrencyID", CurrencyCombo);
+            UI.BindObjectToControl(bankAccount, "UseAsDefaultAccount", DefaultCheckBox);
+            CheckButton.Enabled = Setting.Global.GetFieldAsBool("UseBankValidation");
+        }
+
+        private void CheckButton_Click(object sender, EventArgs e)
+        {
+            Dictionary<string, string> result = new Dictionary<string, string>();
+            BankValidation validation = new BankValidationBrimeTro();
+            bool valid = IBANText.Text.Trim() != string.Empty
+                ? validation.ValidateIBAN(IBANText.Text, ref result)
+                : validation.ValidateUK(NumberText.Text, bankAccount.GetBank().GetFieldAsString("SortCode"), ref result);
+            if (valid)
+                UI.ShowMessageDialog("The bank details are valid.");
+            else
+                UI.ShowWarningDialog("The bank details could not be validated.");
+        }
+
+        private void CustomFormatButton_Click(object sender, EventArgs e)
+        {
+            using (BankAccountCustomFormatForm form = new BankAccountCustomFormatForm(ID, bankAccount.GetFieldAsString("CustomFormat"), ref bankAccount))
+            {
+                if (form.ShowDialog() != DialogResult.OK) return;
+                bankAccount.SetFieldValue("CustomFormat", form.CustomString);
+                bankAccount.SetFieldValue("UseCustomFormatString", form.HasCustomString);
+            }
+        }
+
+        private void OKButton_Click(object sender, EventArgs e)
+        {
+            StringList errors = new StringList();
+            if (HasErrors || !bankAccount.Validate(ref errors) || !bankAccount.Save(ref errors))
+            {
+                UI.ShowErrorDialog("Changes cannot be saved due to errors on this form.\r\r" + errors.Text);
+                DialogResult = DialogResult.None;
+            }
+        }
+
+        private void cancelButton_Click(object sender, EventArgs e)
+        {
+            if (bankAccount.NewlyCreated && bankAccount.ID > 0) bankAccount.Remove();
+        }
+    }
+}

@@ -14,7 +14,7 @@ namespace Cello.Tests
     {
         static int Insert(string sql, params object[] values)
         {
-            Setting.Application.SetFieldValue("ServerName", "127.0.0.1,14330");
+            Database.SignIn();
             using (SqlConnection connection = new SqlConnection(Helper.GetDatabaseConnectionString()))
             using (SqlCommand command = new SqlCommand(sql, connection))
             {

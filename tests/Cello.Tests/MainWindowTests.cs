@@ -29,18 +29,17 @@ namespace Cello.Tests
 
         static void LogIn(int agencyRights, int contractorRights)
         {
-            object[] startArgs = { new StringList() };
-            Call(Cello.GetType("Cello.Setting"), null, "StartUp", startArgs);
-            Type userType = Cello.GetType("Cello.User");
-            object user = Activator.CreateInstance(userType);
-            Call(userType, user, "SetFieldValue", "Name", "MainWindowTests");
-            Call(userType, user, "SetFieldValue", "LoggedIn", true);
-            Call(userType, user, "SetFieldValue", "PermissionValueForAgencies", agencyRights);
-            Call(userType, user, "SetFieldValue", "PermissionValueForContractors", contractorRights);
-            Call(userType, user, "SetFieldValue", "PermissionValueForTimesheets", VIEW);
-            object[] saveArgs = { new StringList() };
-            Assert.True((bool)Call(userType, user, "Save", saveArgs), ((StringList)saveArgs[0]).Text);
-            Call(Cello.GetType("Cello.Security"), null, "Initialize", user);
+            Database.SignIn();
+            User user = new User(-1);
+            user.SetFieldValue("Name", "MainWindowTests");
+            user.SetFieldValue("Login", "mainwindowtests" + Guid.NewGuid().ToString("N").Substring(0, 6));
+            user.SetFieldValue("LoggedIn", true);
+            user.SetFieldValue("PermissionValueForAgencies", agencyRights);
+            user.SetFieldValue("PermissionValueForContractors", contractorRights);
+            user.SetFieldValue("PermissionValueForTimesheets", VIEW);
+            StringList errors = new StringList();
+            Assert.True(user.Save(ref errors), errors.Text);
+            Security.Initialize(user);
         }
 
         static Control View(MainForm form, string field)

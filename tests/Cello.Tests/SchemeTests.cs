@@ -12,8 +12,11 @@ namespace Cello.Tests
 	{
 		static SchemeTests()
 		{
-			if (Setting.Global.Count == 0)
-				Fill(Setting.Global, "Setting", "EmployerNI", 13.8m, "NIThreshold", 8632m, "MinimumWageAmount", 8.91m, "HolidayRatePercent", 12.07m);
+			Database.SignIn();
+			Setting.Global.SetFieldValue("EmployerNI", 13.8m);
+			Setting.Global.SetFieldValue("NIThreshold", 8632m);
+			Setting.Global.SetFieldValue("MinimumWageAmount", 8.91m);
+			Setting.Global.SetFieldValue("HolidayRatePercent", 12.07m);
 		}
 
 		private static void Fill(DataObject data, string table, params object[] fields)

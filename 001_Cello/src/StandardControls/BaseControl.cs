@@ -23,7 +23,6 @@ namespace Cello.StandardControls
             AutoPopDelay = 5000,
             InitialDelay = 100,
             ReshowDelay = 50,
-            BackColor = Color.Transparent,
             IsBalloon = true,
             ShowAlways = true
         };

@@ -1,0 +1,35 @@
+using System.Reflection;
+using Xunit;
+
+// The program keeps its settings and user in static state, so the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Cello.Tests
+{
+	/// <summary>
+	/// Signs the tests in to the database stand-in started by 001_Cello/db/start.sh, as admin.
+	/// Tests begin behind the licence: the settings are opened as Setting.StartUp opens them, and
+	/// the licence is not asked for.
+	/// </summary>
+	static class Database
+	{
+		static bool signedIn;
+
+		public static void SignIn()
+		{
+			if (signedIn)
+				return;
+			// The program's error dialogs go to the console, so that a test never waits on one.
+			Log.SuppressMessages = true;
+			Setting.Application.SetFieldValue("ServerName", "127.0.0.1,14330");
+			Setting.Application.SetFieldValue("DatabaseName", "Cello");
+			AppConfig.UserName = "admin";
+			AppConfig.Password = "admin";
+			Setting global = new Setting();
+			Assert.True(global.Open());
+			typeof(Setting).GetField("global", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, global);
+			Security.Initialize(new User("admin"));
+			signedIn = true;
+		}
+	}
+}

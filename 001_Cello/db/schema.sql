@@ -564,7 +564,7 @@ CREATE VIEW "ClientContactLink" AS SELECT "id" AS "ID", "contactid" AS "ContactI
 
 CREATE TABLE "code" (
     "id" serial PRIMARY KEY,
-    "type" boolean,
+    "type" text,
     "description" text,
     "nestedcodeid" integer
 );
@@ -2255,9 +2255,10 @@ CREATE TABLE "timesheetitem" (
     "vat" numeric,
     "contractpayrateid" integer,
     "timesheetid" integer,
-    "units" numeric
+    "units" numeric,
+    "payratevalue" numeric
 );
-CREATE VIEW "TimesheetItem" AS SELECT "id" AS "ID", "name" AS "Name", "cost" AS "Cost", "vat" AS "VAT", "contractpayrateid" AS "ContractPayRateID", "timesheetid" AS "TimesheetID", "units" AS "Units" FROM "timesheetitem";
+CREATE VIEW "TimesheetItem" AS SELECT "id" AS "ID", "name" AS "Name", "cost" AS "Cost", "vat" AS "VAT", "contractpayrateid" AS "ContractPayRateID", "timesheetid" AS "TimesheetID", "units" AS "Units", "payratevalue" AS "PayRateValue" FROM "timesheetitem";
 
 CREATE TABLE "user" (
     "id" serial PRIMARY KEY,

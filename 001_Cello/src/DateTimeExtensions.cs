@@ -6,7 +6,7 @@ namespace Cello
     {
         public static string ToISOString(this DateTime Value)
         {
-            return Value.ToString("yyyy-MM-dd HH:mm:ss");
+            return Value.ToString("yyyyMMdd");
         }
     }
 }

@@ -44,23 +44,45 @@ namespace Cello
 				BankPaymentExportValues value = new BankPaymentExportValues();
 				value.Gross = listOfContractorPayments.GetFieldAsDecimal(i, "Amount");
 				value.Nett = value.Gross;
-				using (ContractorPayment payment = new ContractorPayment(listOfContractorPayments.GetFieldAsInt(i, "ID")))
+				value.ContractorPaymentID = listOfContractorPayments.GetFieldAsInt(i, "ID");
+				using (ContractorPayment payment = new ContractorPayment(value.ContractorPaymentID))
 				{
 					value.CurrencyID = payment.GetFieldAsInt("CurrencyID");
-					value.Reference = payment.GetFieldAsString("Reference");
 					value.PayDate = DateTimeOf(payment);
+					if (payment.GetFieldAsInt("AgencyBankAccountID") > 0)
+					{
+						using (BankAccount payer = new BankAccount(payment.GetFieldAsInt("AgencyBankAccountID")))
+						{
+							value.PayerAccountID = payer.GetFieldAsInt("ID");
+							value.PayerAccountName = payer.GetFieldAsString("Name");
+							value.PayerAccountNumber = payer.GetFieldAsString("Number");
+							Bank payerBank = payer.GetBank();
+							if (payerBank != null)
+								value.PayerSortCode = payerBank.GetFieldAsString("SortCode");
+						}
+					}
 					using (Contractor contractor = payment.GetContractor())
 					{
+						value.BeneficiaryForename = contractor.GetFieldAsString("Forenames");
+						value.BeneficiarySurname = contractor.GetFieldAsString("Surname");
 						BankAccount account = BankAccountList.GetDefaultBankAccountForContractor(contractor.GetFieldAsInt("ID"));
 						if (account != null)
 						{
+							value.AccountID = account.GetFieldAsInt("ID");
+							value.AccountCurrencyID = account.GetFieldAsInt("CurrencyID");
+							value.IsForeign = account.IsForeign;
 							value.AccountName = account.GetFieldAsString("Name");
 							value.AccountNumber = account.GetFieldAsString("Number");
+							value.AccountIBAN = account.GetFieldAsString("IBAN");
+							value.Reference = account.GetFieldAsString("Reference");
+							value.ChargePayer = account.GetFieldAsString("ChargePayer");
 							Bank bank = account.GetBank();
 							if (bank != null)
 							{
 								value.BankName = bank.GetFieldAsString("Name");
 								value.AccountSortCode = bank.GetFieldAsString("SortCode");
+								value.AccountSwiftBIC = bank.GetFieldAsString("SWIFT");
+								value.BankCountry = bank.GetFieldAsString("Country");
 							}
 						}
 					}

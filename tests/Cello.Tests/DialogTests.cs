@@ -33,7 +33,7 @@ namespace Cello.Tests
             for (int i = 0; i < 2; i++)
             {
                 int contractor = Insert("INSERT INTO contractor (surname, reference) VALUES (@p0, @p1) RETURNING id", "Crew" + i, "CREW0" + i);
-                Insert("INSERT INTO bankaccount (name, number, bankid, contractorid, useasdefaultaccount) VALUES (@p0, @p1, @p2, @p3, true) RETURNING id", "CREW " + i, "1234567" + i, bank, contractor);
+                Insert("INSERT INTO bankaccount (name, number, bankid, contractorid, useasdefaultaccount, currencyid) VALUES (@p0, @p1, @p2, @p3, true, (SELECT min(id) FROM currency WHERE code = 'GBP')) RETURNING id", "CREW " + i, "1234567" + i, bank, contractor);
                 payments[i] = Insert("INSERT INTO contractorpayment (contractorid, net, status) VALUES (@p0, @p1, -1) RETURNING id", contractor, 100m * (i + 1));
             }
             string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());

@@ -401,8 +401,12 @@ CREATE OR REPLACE FUNCTION "calendar_getbyid"("id" integer DEFAULT NULL) RETURNS
 SELECT * FROM "Calendar" WHERE "ID" = "calendar_getbyid"."id";
 $$;
 
-CREATE OR REPLACE FUNCTION "calendar_getpaymentvalues"("contractorpaymentid" integer DEFAULT NULL) RETURNS SETOF "Calendar" LANGUAGE sql AS $$
-SELECT * FROM "Calendar";
+CREATE OR REPLACE FUNCTION "calendar_getpaymentvalues"("contractorpaymentid" integer DEFAULT NULL) RETURNS TABLE("HolidayAccrued" numeric, "HolidayTaken" numeric) LANGUAGE sql AS $$
+SELECT coalesce(p."noofunits", 0) * coalesce(c."holidayaccrual", 0),
+    coalesce((SELECT sum(l."units") FROM "calendar" l WHERE l."contractid" = p."contractid" AND l."leaveid" IS NOT NULL
+        AND l."startdatetime" <= coalesce(p."valuedate", p."paydate", now())), 0)
+    - coalesce((SELECT sum(o."holidaytaken") FROM "contractorpayment" o WHERE o."contractid" = p."contractid" AND o."id" < p."id"), 0)
+FROM "contractorpayment" p LEFT JOIN "contract" c ON c."id" = p."contractid" WHERE p."id" = "calendar_getpaymentvalues"."contractorpaymentid";
 $$;
 
 CREATE OR REPLACE FUNCTION "calendar_gettotals"("contractid" integer DEFAULT NULL) RETURNS SETOF "Calendar" LANGUAGE sql AS $$
@@ -521,11 +525,11 @@ CREATE OR REPLACE FUNCTION "code_getbankcount"("id" integer DEFAULT NULL, "total
 SELECT count(*)::integer FROM "contractor" WHERE "bankid" = "code_getbankcount"."id";
 $$;
 
-CREATE OR REPLACE FUNCTION "code_getbydescription"("type" boolean DEFAULT NULL, "description" text DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+CREATE OR REPLACE FUNCTION "code_getbydescription"("type" text DEFAULT NULL, "description" text DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
 SELECT "id"::integer FROM "code" WHERE "type" = "code_getbydescription"."type" AND "description" = "code_getbydescription"."description" LIMIT 1;
 $$;
 
-CREATE OR REPLACE FUNCTION "code_getbysystem"("type" boolean DEFAULT NULL, "issystem" text DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+CREATE OR REPLACE FUNCTION "code_getbysystem"("type" text DEFAULT NULL, "issystem" text DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
 SELECT "id"::integer FROM "code" WHERE "type" = "code_getbysystem"."type" LIMIT 1;
 $$;
 
@@ -1698,6 +1702,7 @@ SELECT * FROM "Timesheet" WHERE "ID" = "timesheet_getbyid"."id";
 $$;
 
 CREATE OR REPLACE FUNCTION "timesheet_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "timesheetitem" WHERE "timesheetid" = "timesheet_removebyid"."id";
 DELETE FROM "timesheet" WHERE "id" = "timesheet_removebyid"."id";
 $$;
 
@@ -1711,6 +1716,38 @@ $$;
 
 CREATE OR REPLACE FUNCTION "timesheet_listbycontract"("contractid" integer DEFAULT NULL, "taxyear" integer DEFAULT NULL) RETURNS SETOF "Timesheet" LANGUAGE sql AS $$
 SELECT * FROM "Timesheet" WHERE "ContractID" = "timesheet_listbycontract"."contractid" AND ("timesheet_listbycontract"."taxyear" IS NULL OR "timesheet_listbycontract"."taxyear" <= 0 OR "TaxYear" = "timesheet_listbycontract"."taxyear");
+$$;
+
+CREATE OR REPLACE FUNCTION "timesheet_add"("id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "timesheet" DEFAULT VALUES RETURNING "id";
+$$;
+
+-- The agency and currency are those of the timesheet's contract.
+CREATE OR REPLACE FUNCTION "timesheet_updatebyid"("id" integer DEFAULT NULL, "contractorid" integer DEFAULT NULL, "contractid" integer DEFAULT NULL, "reference" text DEFAULT NULL, "paydate" timestamp DEFAULT NULL, "taxyear" integer DEFAULT NULL, "status" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "timesheet" t SET "contractorid" = "timesheet_updatebyid"."contractorid", "contractid" = "timesheet_updatebyid"."contractid", "reference" = "timesheet_updatebyid"."reference", "paydate" = "timesheet_updatebyid"."paydate", "taxyear" = "timesheet_updatebyid"."taxyear", "status" = "timesheet_updatebyid"."status",
+    "agencyid" = coalesce(k."agencyid", t."agencyid"), "agencyname" = coalesce(a."name", t."agencyname"), "currencyid" = coalesce(k."currencyid", t."currencyid")
+FROM (SELECT 1) x LEFT JOIN "contract" k ON k."id" = "timesheet_updatebyid"."contractid" LEFT JOIN "agency" a ON a."id" = k."agencyid"
+WHERE t."id" = "timesheet_updatebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "timesheetitem_add"("id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+INSERT INTO "timesheetitem" DEFAULT VALUES RETURNING "id";
+$$;
+
+CREATE OR REPLACE FUNCTION "timesheetitem_updatebyid"("id" integer DEFAULT NULL, "timesheetid" integer DEFAULT NULL, "contractpayrateid" integer DEFAULT NULL, "name" text DEFAULT NULL, "units" numeric DEFAULT NULL, "payratevalue" numeric DEFAULT NULL, "cost" numeric DEFAULT NULL, "vat" numeric DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "timesheetitem" SET "timesheetid" = "timesheetitem_updatebyid"."timesheetid", "contractpayrateid" = "timesheetitem_updatebyid"."contractpayrateid", "name" = "timesheetitem_updatebyid"."name", "units" = "timesheetitem_updatebyid"."units", "payratevalue" = "timesheetitem_updatebyid"."payratevalue", "cost" = "timesheetitem_updatebyid"."cost", "vat" = "timesheetitem_updatebyid"."vat" WHERE "id" = "timesheetitem_updatebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "userrole_updatebyid"("id" integer DEFAULT NULL, "name" text DEFAULT NULL, "permissionvalueforagencies" integer DEFAULT NULL, "permissionvalueforcontractors" integer DEFAULT NULL, "permissionvaluefortimesheets" integer DEFAULT NULL, "permissionvalueforagencyinvoices" integer DEFAULT NULL, "permissionvalueforagencypayments" integer DEFAULT NULL, "permissionvalueforcontractorpayments" integer DEFAULT NULL, "permissionvalueforintroducers" integer DEFAULT NULL, "permissionvalueforsystem" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "userrole" SET "name" = "userrole_updatebyid"."name", "permissionvalueforagencies" = "userrole_updatebyid"."permissionvalueforagencies", "permissionvalueforcontractors" = "userrole_updatebyid"."permissionvalueforcontractors", "permissionvaluefortimesheets" = "userrole_updatebyid"."permissionvaluefortimesheets", "permissionvalueforagencyinvoices" = "userrole_updatebyid"."permissionvalueforagencyinvoices", "permissionvalueforagencypayments" = "userrole_updatebyid"."permissionvalueforagencypayments", "permissionvalueforcontractorpayments" = "userrole_updatebyid"."permissionvalueforcontractorpayments", "permissionvalueforintroducers" = "userrole_updatebyid"."permissionvalueforintroducers", "permissionvalueforsystem" = "userrole_updatebyid"."permissionvalueforsystem" WHERE "id" = "userrole_updatebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "payrollpayrate_updatebyid"("id" integer DEFAULT NULL, "name" text DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "payrollpayrate" SET "name" = "payrollpayrate_updatebyid"."name" WHERE "id" = "payrollpayrate_updatebyid"."id";
+$$;
+
+CREATE OR REPLACE FUNCTION "nationality_updatebyid"("id" integer DEFAULT NULL, "name" text DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "nationality" SET "name" = "nationality_updatebyid"."name" WHERE "id" = "nationality_updatebyid"."id";
 $$;
 
 CREATE OR REPLACE FUNCTION "contractpayrate_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "ContractPayRate" LANGUAGE sql AS $$

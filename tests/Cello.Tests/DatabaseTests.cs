@@ -1,0 +1,104 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Cello.Tests
+{
+	/// <summary>
+	/// The program's data layer against the SQL Server stand-in and the schema of 001_Cello/db.
+	/// </summary>
+	public class DatabaseTests
+	{
+		static int Insert(string name)
+		{
+			using (SqlConnection connection = new SqlConnection(Helper.GetDatabaseConnectionString()))
+			using (SqlCommand command = new SqlCommand("INSERT INTO bank (name, sortcode) VALUES (@name, '11-22-33') RETURNING id", connection))
+			{
+				command.Parameters.AddWithValue("@name", name);
+				connection.Open();
+				return Convert.ToInt32(command.ExecuteScalar());
+			}
+		}
+
+		[Fact]
+		public void AListReturnsTheInsertedRowsKeyedByID()
+		{
+			Database.SignIn();
+			string name = "Bank " + Guid.NewGuid().ToString("N");
+			int first = Insert(name + " A"), second = Insert(name + " B");
+
+			using (BankList banks = new BankList())
+			{
+				Assert.True(banks.Open());
+				Assert.Equal("ID", banks.DataTable.PrimaryKey[0].ColumnName);
+				Assert.Equal(name + " A", banks.DataTable.Rows.Find(first)["Name"]);
+				Assert.Equal(name + " B", banks.DataTable.Rows.Find(second)["Name"]);
+			}
+		}
+
+		[Fact]
+		public void AnOutputParameterComesBack()
+		{
+			Database.SignIn();
+			int count = -1, before;
+			using (DataObject data = new DataObject())
+			{
+				data.AddParameter("@Result", -1, ParameterDirection.Output);
+				Assert.True(data.Open("Agency_GetCount", ref count));
+			}
+			before = count;
+			using (DataObject data = new DataObject())
+			{
+				data.AddParameter("@ID", -1, ParameterDirection.Output);
+				Assert.True(data.Open("Agency_Add", ref count));
+			}
+			using (DataObject data = new DataObject())
+			{
+				data.AddParameter("@Result", -1, ParameterDirection.Output);
+				Assert.True(data.Open("Agency_GetCount", ref count));
+			}
+			Assert.Equal(before + 1, count);
+		}
+
+		[Fact]
+		public void AFailingProcedureReachesTheLog()
+		{
+			Database.SignIn();
+			string message = null;
+			Log.OnNewMessageDelegate handler = text => message = text;
+			Log.OnNewMessage += handler;
+			try
+			{
+				using (DataObject data = new DataObject())
+				{
+					data.AddParameter("@ID", "not a number");
+					Assert.False(data.Open("Agency_GetByID"));
+				}
+			}
+			finally { Log.OnNewMessage -= handler; }
+			Assert.Contains("invalid input syntax", message);
+		}
+
+		[Fact]
+		public void TheLoginRefusesAWrongPassword()
+		{
+			Database.SignIn();
+			using (UserLoginForm login = new UserLoginForm())
+			{
+				BindingFlags inner = BindingFlags.NonPublic | BindingFlags.Instance;
+				((StandardControls.TextControl)typeof(UserLoginForm).GetField("userNameControl", inner).GetValue(login)).Text = "admin";
+				((StandardControls.TextControl)typeof(UserLoginForm).GetField("passwordControl", inner).GetValue(login)).Text = "wrong";
+				try
+				{
+					typeof(UserLoginForm).GetMethod("OkButton_Click", inner).Invoke(login, new object[] { null, EventArgs.Empty });
+					Assert.Null(login.User);
+					Assert.NotEqual(DialogResult.OK, login.DialogResult);
+				}
+				finally { AppConfig.Password = "admin"; }
+			}
+		}
+	}
+}

@@ -169,6 +169,7 @@ namespace Cello
             if (ID == -1)
                 throw Log.InvalidOperationException(GetType(), MethodInfo.GetCurrentMethod(), "IDOfUser", nameOfQuery);
 
+            ClearParameters();
             AddParameter("@ID", ID);
             return Open("User_GetByID");
         }

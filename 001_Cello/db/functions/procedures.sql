@@ -893,7 +893,7 @@ CREATE OR REPLACE FUNCTION "contractor_isshareclasstaken"("contractorid" integer
 SELECT EXISTS (SELECT 1 FROM "contractor" WHERE "contractorid" = "contractor_isshareclasstaken"."contractorid" AND "shareclass" = "contractor_isshareclasstaken"."shareclass" AND "accountsdatabaselinkid" = "contractor_isshareclasstaken"."accountsdatabaselinkid");
 $$;
 
-CREATE OR REPLACE FUNCTION "contractor_list"("status" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "allcontracts" text DEFAULT NULL, "onlycrew" boolean DEFAULT NULL) RETURNS SETOF "Contractor" LANGUAGE sql AS $$
+CREATE OR REPLACE FUNCTION "contractor_list"("status" text DEFAULT NULL, "agencyid" integer DEFAULT NULL, "allcontracts" text DEFAULT NULL, "onlycrew" boolean DEFAULT NULL) RETURNS SETOF "Contractor" LANGUAGE sql AS $$
 SELECT * FROM "Contractor" WHERE ("contractor_list"."agencyid" IS NULL OR "contractor_list"."agencyid" <= 0 OR "AgencyID" = "contractor_list"."agencyid");
 $$;
 
@@ -905,8 +905,8 @@ CREATE OR REPLACE FUNCTION "contractor_removebyid"("id" integer DEFAULT NULL) RE
 DELETE FROM "contractor" WHERE "id" = "contractor_removebyid"."id";
 $$;
 
-CREATE OR REPLACE FUNCTION "contractor_restrictedlist"("departmentid" integer DEFAULT NULL) RETURNS SETOF "Contractor" LANGUAGE sql AS $$
-SELECT * FROM "Contractor";
+CREATE OR REPLACE FUNCTION "contractor_restrictedlist"("status" text DEFAULT NULL, "agencyid" integer DEFAULT NULL, "allcontracts" text DEFAULT NULL, "onlycrew" boolean DEFAULT NULL, "departmentid" integer DEFAULT NULL) RETURNS SETOF "Contractor" LANGUAGE sql AS $$
+SELECT * FROM "contractor_list"("status", "agencyid", "allcontracts", "onlycrew") WHERE coalesce("contractor_restrictedlist"."departmentid", 0) <= 0 OR "DepartmentID" = "contractor_restrictedlist"."departmentid";
 $$;
 
 CREATE OR REPLACE FUNCTION "country_list"() RETURNS SETOF "Country" LANGUAGE sql AS $$
@@ -1449,8 +1449,15 @@ CREATE OR REPLACE FUNCTION "timesheet_gettotalcountforcontractor"("contractorid"
 SELECT count(*)::integer FROM "contractor" WHERE ("timesheet_gettotalcountforcontractor"."contractorid" IS NULL OR "timesheet_gettotalcountforcontractor"."contractorid" <= 0 OR "contractorid" = "timesheet_gettotalcountforcontractor"."contractorid");
 $$;
 
-CREATE OR REPLACE FUNCTION "timesheet_list"("status" integer DEFAULT NULL) RETURNS SETOF "Timesheet" LANGUAGE sql AS $$
-SELECT * FROM "Timesheet" WHERE coalesce("timesheet_list"."status", 1) NOT IN (2, 3) OR ("AgencyInvoiceItemID" IS NOT NULL) = ("timesheet_list"."status" = 2);
+-- The list adds the names, scheme and amounts that the timesheet list shows; the control fills the empty text columns.
+CREATE OR REPLACE FUNCTION "timesheet_list"("status" integer DEFAULT NULL) RETURNS TABLE("ID" integer, "AgencyInvoiceItemID" integer, "Period" integer, "EmployeeSS" numeric, "EmployerSS" numeric, "ContractID" integer, "Reference" text, "Status" integer, "ContractorID" integer, "TaxYear" integer, "PayDate" timestamp, "CurrencyID" integer, "BatchID" integer, "AgencyID" integer, "AgencyName" text, "ExRate" numeric, "VATRate" numeric,
+    "Agency" text, "Surname" text, "Forenames" text, "ContractorName" text, "TimesheetTaxYear" text, "TimesheetStatus" text, "Structure" text, "Charge" numeric, "AdminFee" numeric, "Total" numeric) LANGUAGE sql AS $$
+SELECT t.*, coalesce(a."name", t."AgencyName"), c."surname", c."forenames", '', '', '', s."name", f."charge", f."adminfee", f."charge" + f."adminfee"
+FROM "Timesheet" t LEFT JOIN "agency" a ON a."id" = t."AgencyID" LEFT JOIN "contractor" c ON c."id" = t."ContractorID"
+LEFT JOIN "contract" k ON k."id" = t."ContractID" LEFT JOIN "contractorpaymentscheme" s ON s."id" = k."payschemeid"
+CROSS JOIN LATERAL (SELECT coalesce(sum(i."cost"), 0) AS "charge", round(CASE WHEN k."isadminfeefixedvalue" THEN coalesce(k."adminfee", 0) ELSE coalesce(sum(i."cost"), 0) * coalesce(k."adminfee", 0) / 100 END, 2) AS "adminfee"
+    FROM "timesheetitem" i WHERE i."timesheetid" = t."ID") f
+WHERE coalesce("timesheet_list"."status", 1) NOT IN (2, 3) OR (t."AgencyInvoiceItemID" IS NOT NULL) = ("timesheet_list"."status" = 2);
 $$;
 
 CREATE OR REPLACE FUNCTION "user_updateagencyinvoicegrid"("id" integer DEFAULT NULL, "agencyinvoicelist" bytea DEFAULT NULL, "newagencyinvoicelist" bytea DEFAULT NULL) RETURNS void LANGUAGE sql AS $$

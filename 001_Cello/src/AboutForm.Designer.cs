@@ -54,6 +54,7 @@ namespace Cello
             // AboutForm
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
+            this.Text = "About";
             this.ClientSize = new System.Drawing.Size(324, 155);
             this.ControlBox = false;
             this.versionLabel.Location = new System.Drawing.Point(12, 12);
@@ -71,7 +72,6 @@ namespace Cello
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "About";
             this.ResumeLayout(false);
         }
     }

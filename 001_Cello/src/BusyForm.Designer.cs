@@ -43,6 +43,7 @@ namespace Cello
             // 
             // BusyForm
             // 
+            this.Text = "Cello";
             this.ClientSize = new System.Drawing.Size(320, 75);
             this.ControlBox = false;
             this.Controls.Add(this.progressBar);
@@ -52,7 +53,6 @@ namespace Cello
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "Cello";
             this.ResumeLayout(false);
         }
     }

@@ -63,6 +63,7 @@ namespace Cello
             // EndDateDetailForm
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
+            this.Text = "Licence Key";
             this.ClientSize = new System.Drawing.Size(324, 152);
             this.ControlBox = false;
             this.messageLabel.Location = new System.Drawing.Point(12, 63);
@@ -77,7 +78,6 @@ namespace Cello
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "Licence Key";
             this.ResumeLayout(false);
         }
     }

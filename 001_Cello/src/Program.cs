@@ -46,7 +46,7 @@ namespace Cello
             {
                 if (Errors.Count > 0)
                 {
-                    Log.AddMessage(Errors.Text);
+                    Log.AddMessage(Errors.Text, false);
                     BusyForm.HideForm();
                     UI.ShowErrorDialog(Errors.Text);
                 }

@@ -17,7 +17,9 @@ namespace Cello.Theme
         public static Color HighlightInActiveColour { get; private set; } = Color.FromArgb(232, 242, 252);
         public static Color WarningColour { get; private set; } = Color.FromArgb(255, 221, 221);
         public static Color ReadOnlyColour { get; private set; } = Color.FromArgb(240, 240, 240);
-        public static Font MainFont { get; private set; } = new Font("Segoe UI", 9.75F);
+        // Mono draws a button caption only when the line fits 8 pixels inside the button, so the
+        // 23 pixel buttons take 9 point there.
+        public static Font MainFont { get; private set; } = new Font("Segoe UI", System.Type.GetType("Mono.Runtime") == null ? 9.75F : 9F);
         public static Font MainFontSmall { get; private set; } = new Font("Segoe UI", 8.25F);
 
         /// <summary>

@@ -73,6 +73,7 @@ namespace Cello
             // UserLoginForm
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
+            this.Text = "Login";
             this.ClientSize = new System.Drawing.Size(324, 157);
             this.ControlBox = false;
             this.Controls.Add(this.userNameControl);
@@ -84,7 +85,6 @@ namespace Cello
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "Login";
             this.ResumeLayout(false);
         }
     }

@@ -38,6 +38,17 @@ namespace Cello.StandardControls
             this.BackColorChanged += FormControl_BackColorChanged;
         }
 
+        /// <summary>
+        /// Mono shrinks the client area when a title bar appears after the size is set; the
+        /// client size is kept.
+        /// </summary>
+        protected override void OnTextChanged(EventArgs e)
+        {
+            Size client = ClientSize;
+            base.OnTextChanged(e);
+            ClientSize = client;
+        }
+
         #region ErrorChecking
 
         //Cycles through the controls and their children and collects the error messages

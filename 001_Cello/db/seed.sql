@@ -19,7 +19,7 @@ SELECT 'admin', 'Administrator', "id", true, false, 3, 3, 3, 3, 3, 3, 3, 3, 0, 0
 
 INSERT INTO "setting" ("company", "agencynamesingular", "agencynameplural", "contractornamesingular", "contractornameplural",
     "timesheetnamesingular", "timesheetnameplural", "endclientnamesingular", "endclientnameplural", "vatratepercent", "currenttaxyear",
-    "calendarpastmonths", "calendarfuturemonths", "versionnumber")
-VALUES ('Cello', 'Agency', 'Agencies', 'Contractor', 'Contractors', 'Timesheet', 'Timesheets', 'Client', 'Clients', 20, 2024, 3, 3, 0);
+    "calendarpastmonths", "calendarfuturemonths", "versionnumber", "warningdelay")
+VALUES ('Cello', 'Agency', 'Agencies', 'Contractor', 'Contractors', 'Timesheet', 'Timesheets', 'Client', 'Clients', 20, 2024, 3, 3, 0, 1000);
 
 INSERT INTO "currency" ("symbol", "description", "code", "isocode", "default", "isdefault") VALUES ('£', 'Pound Sterling', 'GBP', 'GBP', true, true);

@@ -24,6 +24,7 @@ namespace DevExpress.XtraGrid
 	public class GridControl : UserControl, ISupportInitialize
 	{
 		object dataSource;
+		IBindingList boundList;
 		string dataMember = "";
 		BaseView mainView;
 		internal readonly DataGridView Grid = new DataGridView
@@ -42,12 +43,18 @@ namespace DevExpress.XtraGrid
 
 		void Bind()
 		{
+			if (boundList != null) boundList.ListChanged -= BoundList_ListChanged;
 			Grid.DataSource = null;
 			Grid.DataMember = "";
 			if (dataSource is DataSet ds && !ds.Tables.Contains(dataMember)) { Grid.DataSource = ds.Tables.Count > 0 ? ds.Tables[0] : null; }
 			else { Grid.DataSource = dataSource; Grid.DataMember = dataMember; }
+			boundList = Grid.DataSource == null ? null : ListBindingHelper.GetList(Grid.DataSource, Grid.DataMember) as IBindingList;
+			if (boundList != null) boundList.ListChanged += BoundList_ListChanged;
 			(mainView as GridView)?.OnBound();
 		}
+
+		// Mono's DataGridView adds bound rows without raising RowsAdded, so the view hears of new rows from the list.
+		void BoundList_ListChanged(object sender, ListChangedEventArgs e) { (mainView as GridView)?.OnRowCountChanged(); }
 
 		/// <summary>Writes the visible columns and rows as a one-sheet workbook.</summary>
 		public void ExportToXlsx(string path)
@@ -300,6 +307,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 			RowCountChanged?.Invoke(this, EventArgs.Empty);
 		}
 
+		internal void OnRowCountChanged() { RowCountChanged?.Invoke(this, EventArgs.Empty); }
 		public bool IsDataRow(int rowHandle) { return grid != null && rowHandle >= 0 && rowHandle < grid.Rows.Count; }
 		public bool IsGroupRow(int rowHandle) { return false; }
 		object Item(int rowHandle) { return IsDataRow(rowHandle) ? grid.Rows[rowHandle].DataBoundItem : null; }

@@ -387,7 +387,7 @@ namespace Janus.Windows.GridEX
 		internal void DataChanged()
 		{
 			dirty = true;
-			if (IsHandleCreated && !refreshPending)
+			if (IsHandleCreated && !refreshPending && !InvokeRequired)
 			{
 				refreshPending = true;
 				BeginInvoke((MethodInvoker)delegate { refreshPending = false; EnsureItems(); });

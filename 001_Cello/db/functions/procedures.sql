@@ -209,8 +209,9 @@ CREATE OR REPLACE FUNCTION "agencypayment_getcountofunallocated"("result" intege
 SELECT count(*)::integer FROM "agencypayment" WHERE NOT coalesce("isfullyallocated", false);
 $$;
 
-CREATE OR REPLACE FUNCTION "agencypayment_list"("onlyshowunallocated" boolean DEFAULT NULL) RETURNS SETOF "AgencyPayment" LANGUAGE sql AS $$
-SELECT * FROM "AgencyPayment" WHERE NOT coalesce("agencypayment_list"."onlyshowunallocated", false) OR NOT coalesce("IsFullyAllocated", false);
+-- The filter is the status ordinal the list sends: 0 unallocated, 1 allocated, any other value all.
+CREATE OR REPLACE FUNCTION "agencypayment_list"("onlyshowunallocated" integer DEFAULT NULL) RETURNS SETOF "AgencyPayment" LANGUAGE sql AS $$
+SELECT * FROM "AgencyPayment" WHERE coalesce("agencypayment_list"."onlyshowunallocated", -1) NOT IN (0, 1) OR coalesce("IsFullyAllocated", false) = ("agencypayment_list"."onlyshowunallocated" = 1);
 $$;
 
 CREATE OR REPLACE FUNCTION "agencypayment_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
@@ -804,8 +805,13 @@ CREATE OR REPLACE FUNCTION "contractorpayment_gettimesheetitemandpayrate"("contr
 SELECT i.* FROM "TimesheetItem" i JOIN "contractorpayment" p ON p."timesheetid" = i."TimesheetID" WHERE p."id" = "contractorpayment_gettimesheetitemandpayrate"."contractorpaymentid" ORDER BY i."ID";
 $$;
 
-CREATE OR REPLACE FUNCTION "contractorpayment_list"("status" integer DEFAULT NULL) RETURNS SETOF "ContractorPayment" LANGUAGE sql AS $$
-SELECT * FROM "ContractorPayment";
+-- The list adds the contractor, tax year, scheme and currency symbol that the payment list shows; the control fills the empty name.
+CREATE VIEW "ContractorPaymentListItem" AS
+SELECT p.*, c."surname" AS "Surname", c."forenames" AS "Forenames", ''::text AS "ContractorName", p."TaxYear" AS "Year", c."reference" AS "Reference", s."name" AS "Structure", y."symbol" AS "Symbol"
+FROM "ContractorPayment" p LEFT JOIN "contractor" c ON c."id" = p."ContractorID" LEFT JOIN "contractorpaymentscheme" s ON s."id" = p."PaySchemeID" LEFT JOIN "currency" y ON y."id" = p."CurrencyID";
+
+CREATE OR REPLACE FUNCTION "contractorpayment_list"("status" integer DEFAULT NULL) RETURNS SETOF "ContractorPaymentListItem" LANGUAGE sql AS $$
+SELECT * FROM "ContractorPaymentListItem";
 $$;
 
 CREATE OR REPLACE FUNCTION "contractorpayment_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
@@ -1725,8 +1731,9 @@ CREATE OR REPLACE FUNCTION "timesheet_listbycontract"("contractid" integer DEFAU
 SELECT * FROM "Timesheet" WHERE "ContractID" = "timesheet_listbycontract"."contractid" AND ("timesheet_listbycontract"."taxyear" IS NULL OR "timesheet_listbycontract"."taxyear" <= 0 OR "TaxYear" = "timesheet_listbycontract"."taxyear");
 $$;
 
+-- A new timesheet starts unprocessed (3) in the current tax year.
 CREATE OR REPLACE FUNCTION "timesheet_add"("id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
-INSERT INTO "timesheet" DEFAULT VALUES RETURNING "id";
+INSERT INTO "timesheet" ("taxyear", "status") VALUES ((SELECT "currenttaxyear" FROM "setting" ORDER BY "id" LIMIT 1), 3) RETURNING "id";
 $$;
 
 -- The agency and currency are those of the timesheet's contract.

@@ -41,6 +41,17 @@ namespace Cello
 			}
 		}
 
+		public override bool Save(ref StringList errorList)
+		{
+			if (!Validate(ref errorList)) return false;
+			using (DataObject data = new DataObject())
+			{
+				data.AddParameter("@ID", IDOfNationality);
+				data.AddParameter("@Name", GetFieldAsString("Name"));
+				return data.Execute("Nationality_UpdateByID");
+			}
+		}
+
 		public override bool Remove()
 		{
 			return Remove(IDOfNationality);

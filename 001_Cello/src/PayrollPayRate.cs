@@ -49,6 +49,17 @@ namespace Cello
 			return false;
 		}
 
+		public override bool Save(ref StringList errorList)
+		{
+			if (!Validate(ref errorList)) return false;
+			using (DataObject data = new DataObject())
+			{
+				data.AddParameter("@ID", IDOfPayrollPayRate);
+				data.AddParameter("@Name", GetFieldAsString("Name"));
+				return data.Execute("PayrollPayRate_UpdateByID");
+			}
+		}
+
 		public override bool Remove()
 		{
 			return Remove(IDOfPayrollPayRate);

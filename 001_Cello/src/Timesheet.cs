@@ -31,8 +31,9 @@ namespace Cello
 
 		public Timesheet(int ID)
 		{
-			NewlyCreated = false;
-			IDOfTimesheet = ID;
+			// An ID of -1 adds a new row first, so Open always has a real ID.
+			NewlyCreated = (ID == -1);
+			IDOfTimesheet = NewlyCreated ? New() : ID;
 			Open();
 		}
 
@@ -41,6 +42,41 @@ namespace Cello
 			if (IDOfTimesheet == -1) throw Log.InvalidOperationException(GetType(), MethodBase.GetCurrentMethod(), "IDOfTimesheet", nameOfQuery);
 			AddParameter("@ID", IDOfTimesheet);
 			return Open("Timesheet_GetByID");
+		}
+
+		public override int New()
+		{
+			using (DataObject data = new DataObject())
+			{
+				int id = -1;
+				data.AddParameter("@ID", -1, ParameterDirection.Output);
+				return data.Open("Timesheet_Add", ref id) ? id : -1;
+			}
+		}
+
+		public override bool Validate(ref StringList errorList)
+		{
+			errorList.Clear();
+			if (GetFieldAsInt("ContractorID") < 1) errorList.Add("Contractor: Field cannot be blank.");
+			if (GetFieldAsString("Reference").Trim() == string.Empty) errorList.Add("Reference: Field cannot be blank.");
+			isValidated = errorList.Count == 0;
+			return isValidated;
+		}
+
+		public override bool Save(ref StringList errorList)
+		{
+			if (!Validate(ref errorList)) return false;
+			using (DataObject data = new DataObject())
+			{
+				data.AddParameter("@ID", IDOfTimesheet);
+				data.AddParameter("@ContractorID", GetField("ContractorID"));
+				data.AddParameter("@ContractID", GetField("ContractID"));
+				data.AddParameter("@Reference", GetFieldAsString("Reference"));
+				data.AddParameter("@PayDate", GetField("PayDate"));
+				data.AddParameter("@TaxYear", GetField("TaxYear"));
+				data.AddParameter("@Status", GetField("Status"));
+				return data.Execute("Timesheet_UpdateByID");
+			}
 		}
 
 		/// <summary>
@@ -78,7 +114,7 @@ namespace Cello
 		}
 
 		/// <summary>
-		/// The contractor's reference and the next number of its timesheet seed, e.g. "SMITH01_8".
+		/// The contractor's reference and the next number of its timesheet seed, e.g. "SMITH01_8"; a seed never set counts as 0.
 		/// The seed itself is not incremented here.
 		/// </summary>
 		public static string GenerateReference(int contractorID)
@@ -87,7 +123,7 @@ namespace Cello
 			{
 				data.AddParameter("@ID", contractorID);
 				data.Open("Contractor_GetByID");
-				return data.GetFieldAsString("Reference") + "_" + (data.GetFieldAsInt("TimesheetRefSeed") + 1).ToString();
+				return data.GetFieldAsString("Reference") + "_" + (Math.Max(data.GetFieldAsInt("TimesheetRefSeed"), 0) + 1).ToString();
 			}
 		}
 

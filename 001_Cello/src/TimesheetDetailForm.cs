@@ -27,6 +27,7 @@ namespace Cello
                 timesheet.SetFieldValue("ContractorID", contractorID);
                 timesheet.SetFieldValue("Reference", Timesheet.GenerateReference(contractorID));
                 timesheet.SetFieldValue("PayDate", DateTime.Today);
+                timesheet.SetFieldValue("TaxYear", Setting.Global.GetFieldAsInt("CurrentTaxYear"));
                 timesheet.SetFieldValue("Status", (int)Timesheet.StatusViewTypes.Unprocessed);
             }
             UI.BindObjectToControl(timesheet, "Reference", ReferenceText);
@@ -74,11 +75,15 @@ namespace Cello
                 errors.Add(Timesheet.ERROR_TIMESHEETEMPTY);
                 return false;
             }
-            return timesheet.Validate(ref errors) && timesheet.Save(ref errors);
+            if (!timesheet.Validate(ref errors) || !timesheet.Save(ref errors)) return false;
+            // The reference took the contractor's next seed number, so the seed moves on.
+            if (timesheet.NewlyCreated) Contractor.IncrementTimesheetReference(timesheet.GetFieldAsInt("ContractorID"));
+            return true;
         }
 
         private void ContractCombo_SelectionChanged(object sender, EventArgs e)
         {
+            if (ContractCombo.SelectedItem.Value != timesheet.GetFieldAsInt("ContractID")) UI.UpdateDataBoundControl(ContractCombo);
             ShowPayRates();
         }
 

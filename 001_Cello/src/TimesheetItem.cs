@@ -1,3 +1,4 @@
+using System.Data;
 using System.Reflection;
 
 namespace Cello
@@ -12,8 +13,9 @@ namespace Cello
 
 		public TimesheetItem(int ID)
 		{
-			NewlyCreated = false;
-			IDOfTimesheetItem = ID;
+			// An ID of -1 adds a new row first, so Open always has a real ID.
+			NewlyCreated = (ID == -1);
+			IDOfTimesheetItem = NewlyCreated ? New() : ID;
 			Open();
 		}
 
@@ -22,6 +24,35 @@ namespace Cello
 			if (IDOfTimesheetItem == -1) throw Log.InvalidOperationException(GetType(), MethodBase.GetCurrentMethod(), "IDOfTimesheetItem", nameOfQuery);
 			AddParameter("@ID", IDOfTimesheetItem);
 			return Open("TimesheetItem_GetByID");
+		}
+
+		public override int New()
+		{
+			using (DataObject data = new DataObject())
+			{
+				int id = -1;
+				data.AddParameter("@ID", -1, ParameterDirection.Output);
+				return data.Open("TimesheetItem_Add", ref id) ? id : -1;
+			}
+		}
+
+		public override bool Save(ref StringList errorList)
+		{
+			using (DataObject data = new DataObject())
+			{
+				data.AddParameter("@ID", IDOfTimesheetItem);
+				data.AddParameter("@TimesheetID", GetField("TimesheetID"));
+				data.AddParameter("@ContractPayRateID", GetField("ContractPayRateID"));
+				data.AddParameter("@Name", GetFieldAsString("Name"));
+				data.AddParameter("@Units", GetField("Units"));
+				data.AddParameter("@PayRateValue", GetField("PayRateValue"));
+				data.AddParameter("@Cost", GetField("Cost"));
+				data.AddParameter("@VAT", GetField("VAT"));
+				if (data.Execute("TimesheetItem_UpdateByID"))
+					return true;
+			}
+			errorList.Add("This item could not be saved.");
+			return false;
 		}
 
 		/// <summary>

@@ -41,6 +41,25 @@ namespace Cello
 			}
 		}
 
+		public override bool Save(ref StringList errorList)
+		{
+			if (!Validate(ref errorList)) return false;
+			using (DataObject data = new DataObject())
+			{
+				data.AddParameter("@ID", IDOfUserRole);
+				data.AddParameter("@Name", GetFieldAsString("Name"));
+				data.AddParameter("@PermissionValueForAgencies", GetField("PermissionValueForAgencies"));
+				data.AddParameter("@PermissionValueForContractors", GetField("PermissionValueForContractors"));
+				data.AddParameter("@PermissionValueForTimesheets", GetField("PermissionValueForTimesheets"));
+				data.AddParameter("@PermissionValueForAgencyInvoices", GetField("PermissionValueForAgencyInvoices"));
+				data.AddParameter("@PermissionValueForAgencyPayments", GetField("PermissionValueForAgencyPayments"));
+				data.AddParameter("@PermissionValueForContractorPayments", GetField("PermissionValueForContractorPayments"));
+				data.AddParameter("@PermissionValueForIntroducers", GetField("PermissionValueForIntroducers"));
+				data.AddParameter("@PermissionValueForSystem", GetField("PermissionValueForSystem"));
+				return data.Execute("UserRole_UpdateByID");
+			}
+		}
+
 		public override bool Remove()
 		{
 			return Remove(IDOfUserRole);

@@ -126,7 +126,7 @@ FOR c IN SELECT k."id", k."contractorid", k."currencyid", r."reference" FROM "co
 LOOP
     UPDATE "contractor" SET "timesheetrefseed" = coalesce("timesheetrefseed", 0) + 1 WHERE "contractor"."id" = c."contractorid";
     INSERT INTO "timesheet" ("contractid", "contractorid", "agencyid", "agencyname", "currencyid", "paydate", "status", "batchid", "exrate", "vatrate", "taxyear", "reference")
-    SELECT c."id", c."contractorid", a."id", a."name", c."currencyid", "agency_createquicktimesheetsfromids"."paydate", 0, nullif("agency_createquicktimesheetsfromids"."batchid", 0),
+    SELECT c."id", c."contractorid", a."id", a."name", c."currencyid", "agency_createquicktimesheetsfromids"."paydate", 3, nullif("agency_createquicktimesheetsfromids"."batchid", 0),
         "agency_createquicktimesheetsfromids"."exrate", "agency_createquicktimesheetsfromids"."vatrate", (SELECT "currenttaxyear" FROM "setting" ORDER BY "id" LIMIT 1),
         concat(c."reference", '_', (SELECT "timesheetrefseed" FROM "contractor" WHERE "contractor"."id" = c."contractorid"))
     FROM "agency" a WHERE a."id" = "agency_createquicktimesheetsfromids"."agency" RETURNING "timesheet"."id" INTO newid;

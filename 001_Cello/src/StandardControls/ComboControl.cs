@@ -287,10 +287,7 @@ namespace Cello.StandardControls
                 {
                     if (item.Value != NewValue) continue;
 
-                    // Goes through the SelectedItem setter, which calls SetValue again; this
-                    // terminates only because ItemList builds new SelectItem instances, which the
-                    // combo box never finds equal to its own items, so no item is selected here.
-                    SelectedItem = item;
+                    TypedControl.SelectedItem = item;
                     return true;
                 }
 

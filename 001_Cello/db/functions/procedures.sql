@@ -1427,8 +1427,8 @@ SELECT coalesce(sum(i."cost"), 0), coalesce(sum(i."cost" * coalesce(nullif(t."ex
 FROM "timesheetitem" i JOIN "timesheet" t ON t."id" = i."timesheetid" WHERE i."timesheetid" = "timesheetitem_gettotalcost"."timesheetid";
 $$;
 
-CREATE OR REPLACE FUNCTION "timesheetitem_list"("status" integer DEFAULT NULL, "timesheetid" integer DEFAULT NULL) RETURNS SETOF "TimesheetItem" LANGUAGE sql AS $$
-SELECT * FROM "TimesheetItem" WHERE "TimesheetID" = "timesheetitem_list"."timesheetid";
+CREATE OR REPLACE FUNCTION "timesheetitem_list"("status" integer DEFAULT NULL, "timesheetid" integer DEFAULT NULL) RETURNS TABLE("ID" integer, "Name" text, "Cost" numeric, "VAT" numeric, "ContractPayRateID" integer, "TimesheetID" integer, "Units" numeric, "PayRateValue" numeric, "IsDeduction" boolean, "IsExpense" boolean, "IsExpenseBillable" boolean) LANGUAGE sql AS $$
+SELECT i.*, r."IsDeduction", r."IsExpense", r."IsExpenseBillable" FROM "TimesheetItem" i LEFT JOIN "ContractPayRate" r ON r."ID" = i."ContractPayRateID" WHERE i."TimesheetID" = "timesheetitem_list"."timesheetid";
 $$;
 
 CREATE OR REPLACE FUNCTION "timesheet_existsfordateandagency"("agencyid" integer DEFAULT NULL, "paydate" timestamp DEFAULT NULL, "result" boolean DEFAULT NULL) RETURNS TABLE("Result" boolean) LANGUAGE sql AS $$

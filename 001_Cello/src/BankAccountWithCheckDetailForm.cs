@@ -23,10 +23,18 @@ namespace Cello
             UI.BindObjectToControl(bankAccount, "Number", NumberText);
             UI.BindObjectToControl(bankAccount, "Reference", ReferenceText);
             UI.BindObjectToControl(bankAccount, "IBAN", IBANText);
-            UI.BindObjectToControl(bankAccount, "SWIFT", SWIFTText);
+            // The SWIFT code is the bank's, shown for the chosen bank.
+            SWIFTText.Enabled = false;
+            BankCombo.SelectionChanged += (s, e) => ShowSWIFT(BankCombo.SelectedValue);
+            ShowSWIFT(bankAccount.GetField("BankID"));
             UI.BindObjectToControl(new CurrencyList(), "Description", "ID", bankAccount, "CurrencyID", CurrencyCombo);
             UI.BindObjectToControl(bankAccount, "UseAsDefaultAccount", DefaultCheckBox);
             CheckButton.Enabled = Setting.Global.GetFieldAsBool("UseBankValidation");
+        }
+
+        void ShowSWIFT(object bankID)
+        {
+            SWIFTText.Binding = bankID is int id && id > 0 ? new Bank(id).GetFieldAsString("SWIFT") : string.Empty;
         }
 
         private void CheckButton_Click(object sender, EventArgs e)

@@ -721,8 +721,12 @@ CREATE OR REPLACE FUNCTION "contractorpaymentline_add"("contractorpaymentid" int
 INSERT INTO "contractorpaymentline" ("contractorpaymentid", "retainedvalue", "bankaccountid", "value", "chapsline", "fasterline") VALUES ("contractorpaymentline_add"."contractorpaymentid", "contractorpaymentline_add"."retainedvalue", "contractorpaymentline_add"."bankaccountid", "contractorpaymentline_add"."value", "contractorpaymentline_add"."chapsline", "contractorpaymentline_add"."fasterline") RETURNING "id";
 $$;
 
+-- Line -1 lists all the payment's lines; a line not yet saved comes back blank (no account, nothing retained).
 CREATE OR REPLACE FUNCTION "contractorpaymentline_get"("contractorpaymentid" integer DEFAULT NULL, "line" text DEFAULT NULL) RETURNS SETOF "ContractorPaymentLine" LANGUAGE sql AS $$
-SELECT * FROM "ContractorPaymentLine" WHERE "ContractorPaymentID" = "contractorpaymentline_get"."contractorpaymentid" AND "Line" = "contractorpaymentline_get"."line";
+SELECT * FROM "ContractorPaymentLine" WHERE "ContractorPaymentID" = "contractorpaymentline_get"."contractorpaymentid" AND ("Line" = "contractorpaymentline_get"."line" OR "contractorpaymentline_get"."line" = '-1')
+UNION ALL
+SELECT -1, "contractorpaymentline_get"."contractorpaymentid", 0, 0, 0, false, false, "contractorpaymentline_get"."line", NULL, NULL, NULL, NULL, NULL, NULL, NULL
+WHERE "contractorpaymentline_get"."line" <> '-1' AND NOT EXISTS (SELECT 1 FROM "contractorpaymentline" WHERE "contractorpaymentid" = "contractorpaymentline_get"."contractorpaymentid" AND "line" = "contractorpaymentline_get"."line");
 $$;
 
 CREATE OR REPLACE FUNCTION "contractorpaymentline_getfromapireference"("apireference" text DEFAULT NULL) RETURNS SETOF "ContractorPaymentLine" LANGUAGE sql AS $$
@@ -1190,8 +1194,8 @@ CREATE OR REPLACE FUNCTION "nationality_list"() RETURNS SETOF "Nationality" LANG
 SELECT * FROM "Nationality";
 $$;
 
-CREATE OR REPLACE FUNCTION "newstartercontractorbatch_list"() RETURNS SETOF "NewStarterContractorBatch" LANGUAGE sql AS $$
-SELECT * FROM "NewStarterContractorBatch";
+CREATE OR REPLACE FUNCTION "newstartercontractorbatch_list"("agencyid" integer DEFAULT NULL, "status" integer DEFAULT NULL) RETURNS SETOF "NewStarterContractorBatch" LANGUAGE sql AS $$
+SELECT * FROM "NewStarterContractorBatch" WHERE "AgencyID" = "newstartercontractorbatch_list"."agencyid" AND coalesce("Status", 0) = "newstartercontractorbatch_list"."status";
 $$;
 
 CREATE OR REPLACE FUNCTION "newstartercontractorbatch_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
@@ -1238,8 +1242,14 @@ CREATE OR REPLACE FUNCTION "qualification_getidbyfilename"("documentname" text D
 SELECT "id"::integer FROM "qualification" LIMIT 1;
 $$;
 
-CREATE OR REPLACE FUNCTION "qualification_list"() RETURNS SETOF "Qualification" LANGUAGE sql AS $$
-SELECT * FROM "Qualification";
+-- The qualifications of a contractor, an agency or a contract's contractor, of one type when a filter code is given.
+CREATE OR REPLACE FUNCTION "qualification_list"("contractorid" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "contractid" integer DEFAULT NULL, "filtercodeid" integer DEFAULT NULL, "onlyunrestricted" boolean DEFAULT NULL)
+    RETURNS TABLE("ID" integer, "ContractorID" integer, "AgencyID" integer, "TypeID" integer, "Reference" text, "Provider" text, "Detail" text, "StartDate" timestamp, "EndDate" timestamp, "WarningDate" timestamp, "Document1ID" integer, "DocumentName1" text, "Type" text) LANGUAGE sql AS $$
+SELECT q.*, t."description" FROM "Qualification" q LEFT JOIN "code" t ON t."id" = q."TypeID"
+WHERE (q."ContractorID" = "qualification_list"."contractorid" AND "qualification_list"."contractorid" > 0
+    OR q."AgencyID" = "qualification_list"."agencyid" AND "qualification_list"."agencyid" > 0
+    OR q."ContractorID" = (SELECT "contractorid" FROM "contract" WHERE "id" = "qualification_list"."contractid"))
+AND (coalesce("qualification_list"."filtercodeid", 0) <= 0 OR q."TypeID" = "qualification_list"."filtercodeid");
 $$;
 
 CREATE OR REPLACE FUNCTION "qualification_listdocs"() RETURNS SETOF "Qualification" LANGUAGE sql AS $$
@@ -1710,8 +1720,10 @@ CREATE OR REPLACE FUNCTION "timesheetitem_removebyid"("id" integer DEFAULT NULL)
 DELETE FROM "timesheetitem" WHERE "id" = "timesheetitem_removebyid"."id";
 $$;
 
-CREATE OR REPLACE FUNCTION "timesheet_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "Timesheet" LANGUAGE sql AS $$
-SELECT * FROM "Timesheet" WHERE "ID" = "timesheet_getbyid"."id";
+-- With the contractor's names, which the invoice screens show.
+CREATE OR REPLACE FUNCTION "timesheet_getbyid"("id" integer DEFAULT NULL) RETURNS TABLE("ID" integer, "AgencyInvoiceItemID" integer, "Period" integer, "EmployeeSS" numeric, "EmployerSS" numeric, "ContractID" integer, "Reference" text, "Status" integer, "ContractorID" integer, "TaxYear" integer, "PayDate" timestamp, "CurrencyID" integer, "BatchID" integer, "AgencyID" integer, "AgencyName" text, "ExRate" numeric, "VATRate" numeric,
+    "ContractorForenames" text, "ContractorSurname" text) LANGUAGE sql AS $$
+SELECT t.*, c."forenames", c."surname" FROM "Timesheet" t LEFT JOIN "contractor" c ON c."id" = t."ContractorID" WHERE t."ID" = "timesheet_getbyid"."id";
 $$;
 
 CREATE OR REPLACE FUNCTION "timesheet_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$

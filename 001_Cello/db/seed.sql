@@ -16,10 +16,19 @@ INSERT INTO "user" ("login", "name", "userroleid", "isadmin", "loggedin",
     "permissionvalueforcontractors", "permissionvalueforintroducers", "permissionvalueforsystem", "permissionvaluefortimesheets",
     "agencyfilterdefault", "contractorfilterdefault", "timesheetfilterdefault", "agencypaymentfilterdefault", "agencyinvoicefilterdefault", "contractorpaymentfilterdefault")
 SELECT 'admin', 'Administrator', "id", true, false, 3, 3, 3, 3, 3, 3, 3, 3, 0, 0, 0, 0, 0, 0 FROM "userrole" WHERE "name" = 'Administrator';
+-- The administrator sees every tab of the agency and contractor details.
+UPDATE "user" SET "contractormain" = true, "contractordetails" = true, "contractorcustom" = true, "contractorcontracts" = true, "contractortimesheets" = true, "contractorpayments" = true, "contractornotes" = true, "contractornotepad" = true, "contractoraudit" = true, "contractorqualification" = true, "contractorschedule" = true, "contractorschedulenotes" = true, "contractortemporarydocuments" = true, "contractorreports" = true,
+    "agencydetails" = true, "agencymarine" = true, "agencycontact" = true, "agencyservices" = true, "agencyfinancial" = true, "agencydashboard" = true, "agencydocumentation" = true, "agencynotes" = true, "agencydirectbilling" = true, "agencyquicktimesheets" = true, "agencymlc" = true, "agencycalender" = true, "agencypayratetemplate" = true, "agencyreports" = true
+    WHERE "login" = 'admin';
 
 INSERT INTO "setting" ("company", "agencynamesingular", "agencynameplural", "contractornamesingular", "contractornameplural",
     "timesheetnamesingular", "timesheetnameplural", "endclientnamesingular", "endclientnameplural", "vatratepercent", "currenttaxyear",
-    "calendarpastmonths", "calendarfuturemonths", "versionnumber", "warningdelay")
-VALUES ('Cello', 'Agency', 'Agencies', 'Contractor', 'Contractors', 'Timesheet', 'Timesheets', 'Client', 'Clients', 20, 2024, 3, 3, 0, 1000);
+    "calendarpastmonths", "calendarfuturemonths", "versionnumber", "warningdelay", "accountsappcode")
+VALUES ('Cello', 'Agency', 'Agencies', 'Contractor', 'Contractors', 'Timesheet', 'Timesheets', 'Client', 'Clients', 20, 2024, 3, 3, 0, 1000, 'NONE');
 
 INSERT INTO "currency" ("symbol", "description", "code", "isocode", "default", "isdefault") VALUES ('£', 'Pound Sterling', 'GBP', 'GBP', true, true);
+
+-- The payment schemes; their IDs are ContractorPaymentScheme.SchemeTypes.
+INSERT INTO "contractorpaymentscheme" ("id", "name") VALUES (1, 'Umbrella'), (2, 'Composite Company'), (3, 'CIS'), (4, 'Internal'),
+    (5, 'Offshore'), (6, 'Offshore NI'), (7, 'SS Scheme'), (8, 'Malta SS');
+SELECT setval('contractorpaymentscheme_id_seq', 8);

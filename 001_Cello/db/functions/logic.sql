@@ -430,6 +430,10 @@ SELECT CASE WHEN EXISTS (SELECT 1 FROM "contract" k JOIN "contractorpaymentschem
     WHERE k."contractorid" = "contractor_hasmulticurrencycontract"."contractorid" AND coalesce(s."multicurrency", false)) THEN 'Yes' ELSE 'No' END;
 $$;
 
+CREATE OR REPLACE FUNCTION "isagencycontractmulticurrency"("contractid" integer DEFAULT NULL) RETURNS TABLE("MultiCurr" boolean) LANGUAGE sql AS $$
+SELECT coalesce(a."multicurr", false) FROM "contract" k JOIN "agency" a ON a."id" = k."agencyid" WHERE k."id" = "isagencycontractmulticurrency"."contractid";
+$$;
+
 CREATE OR REPLACE FUNCTION "contractor_setsharepurchased"("contractorid" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
 UPDATE "contractor" SET "sharepurchased" = true WHERE "id" = "contractor_setsharepurchased"."contractorid";
 $$;

@@ -137,8 +137,9 @@ CREATE OR REPLACE FUNCTION "agencyinvoice_listallocation"("agencyinvoiceid" inte
 SELECT * FROM "AgencyInvoice" WHERE ("agencyinvoice_listallocation"."agencyinvoiceid" IS NULL OR "agencyinvoice_listallocation"."agencyinvoiceid" <= 0 OR "AgencyInvoiceID" = "agencyinvoice_listallocation"."agencyinvoiceid");
 $$;
 
-CREATE OR REPLACE FUNCTION "agencyinvoice_listtimesheetsbyid"("agencyinvoiceid" integer DEFAULT NULL, "isproforma" boolean DEFAULT NULL) RETURNS SETOF "Timesheet" LANGUAGE sql AS $$
-SELECT t.* FROM "Timesheet" t JOIN "agencyinvoiceitem" i ON i."id" = t."AgencyInvoiceItemID" WHERE i."agencyinvoiceid" = "agencyinvoice_listtimesheetsbyid"."agencyinvoiceid" ORDER BY t."ID";
+-- With each timesheet's units, which the invoice sums for its contractor payment.
+CREATE OR REPLACE FUNCTION "agencyinvoice_listtimesheetsbyid"("agencyinvoiceid" integer DEFAULT NULL, "isproforma" boolean DEFAULT NULL) RETURNS TABLE("ID" integer, "AgencyInvoiceItemID" integer, "Period" integer, "EmployeeSS" numeric, "EmployerSS" numeric, "ContractID" integer, "Reference" text, "Status" integer, "ContractorID" integer, "TaxYear" integer, "PayDate" timestamp, "CurrencyID" integer, "BatchID" integer, "AgencyID" integer, "AgencyName" text, "ExRate" numeric, "VATRate" numeric, "TotalUnits" numeric) LANGUAGE sql AS $$
+SELECT t.*, (SELECT coalesce(sum(u."units"), 0) FROM "timesheetitem" u WHERE u."timesheetid" = t."ID") FROM "Timesheet" t JOIN "agencyinvoiceitem" i ON i."id" = t."AgencyInvoiceItemID" WHERE i."agencyinvoiceid" = "agencyinvoice_listtimesheetsbyid"."agencyinvoiceid" ORDER BY t."ID";
 $$;
 
 CREATE OR REPLACE FUNCTION "agencyinvoice_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
@@ -254,8 +255,9 @@ CREATE OR REPLACE FUNCTION "agency_getidbyreference"("reference" text DEFAULT NU
 SELECT "id"::integer FROM "agency" WHERE "reference" = "agency_getidbyreference"."reference" LIMIT 1;
 $$;
 
-CREATE OR REPLACE FUNCTION "agency_getinvoiceemailbyid"("id" integer DEFAULT NULL) RETURNS SETOF "Agency" LANGUAGE sql AS $$
-SELECT * FROM "Agency" WHERE ("agency_getinvoiceemailbyid"."id" IS NULL OR "agency_getinvoiceemailbyid"."id" <= 0 OR "ID" = "agency_getinvoiceemailbyid"."id");
+CREATE OR REPLACE FUNCTION "agency_getinvoiceemailbyid"("id" integer DEFAULT NULL) RETURNS TABLE("InvoiceAddressEmail" text) LANGUAGE sql AS $$
+SELECT a."email" FROM "agencyaddresslink" l JOIN "address" a ON a."id" = l."addressid" JOIN "code" c ON c."id" = a."typeid"
+WHERE l."agencyid" = "agency_getinvoiceemailbyid"."id" AND upper(c."description") = 'INVOICE' ORDER BY l."id" LIMIT 1;
 $$;
 
 CREATE OR REPLACE FUNCTION "agency_getquicktimesheetids"("agency" text DEFAULT NULL, "paydate" timestamp DEFAULT NULL, "currencyid" integer DEFAULT NULL, "exrate" numeric DEFAULT NULL, "payrollid" integer DEFAULT NULL, "batchid" integer DEFAULT NULL) RETURNS SETOF "Timesheet" LANGUAGE sql AS $$
@@ -761,8 +763,11 @@ CREATE OR REPLACE FUNCTION "contractorpayment_batchwithdefault"("contractorpayme
 SELECT "id"::integer FROM "batch" LIMIT 1;
 $$;
 
-CREATE OR REPLACE FUNCTION "contractorpayment_getadminfeedeductions"("contractorpaymentid" integer DEFAULT NULL) RETURNS SETOF "Admin" LANGUAGE sql AS $$
-SELECT * FROM "Admin";
+-- The deduction items of the payment's timesheets.
+CREATE OR REPLACE FUNCTION "contractorpayment_getadminfeedeductions"("contractorpaymentid" integer DEFAULT NULL) RETURNS TABLE("Cost" numeric) LANGUAGE sql AS $$
+SELECT coalesce(sum(i."cost"), 0) FROM "timesheetitem" i JOIN "contractpayrate" r ON r."id" = i."contractpayrateid"
+WHERE r."isdeduction" AND i."timesheetid" IN (SELECT t."id" FROM "timesheet" t JOIN "agencyinvoiceitem" ii ON ii."id" = t."agencyinvoiceitemid" WHERE ii."contractorpaymentid" = "contractorpayment_getadminfeedeductions"."contractorpaymentid"
+    UNION SELECT "timesheetid" FROM "contractorpayment" WHERE "id" = "contractorpayment_getadminfeedeductions"."contractorpaymentid");
 $$;
 
 CREATE OR REPLACE FUNCTION "contractorpayment_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "ContractorPayment" LANGUAGE sql AS $$
@@ -777,8 +782,11 @@ CREATE OR REPLACE FUNCTION "contractorpayment_getcurrencyfromid"("contractorpaym
 SELECT * FROM "Currency" WHERE "ID" = (SELECT "currencyid" FROM "contractorpayment" WHERE "id" = "contractorpayment_getcurrencyfromid"."contractorpaymentid");
 $$;
 
-CREATE OR REPLACE FUNCTION "contractorpayment_getexpenses"("contractorpaymentid" integer DEFAULT NULL) RETURNS SETOF "ContractorPayment" LANGUAGE sql AS $$
-SELECT * FROM "ContractorPayment";
+-- The expense items of the payment's timesheets (through its invoice item until the payment holds its timesheet).
+CREATE OR REPLACE FUNCTION "contractorpayment_getexpenses"("contractorpaymentid" integer DEFAULT NULL) RETURNS TABLE("Cost" numeric) LANGUAGE sql AS $$
+SELECT coalesce(sum(i."cost"), 0) FROM "timesheetitem" i JOIN "contractpayrate" r ON r."id" = i."contractpayrateid"
+WHERE r."isexpense" AND i."timesheetid" IN (SELECT t."id" FROM "timesheet" t JOIN "agencyinvoiceitem" ii ON ii."id" = t."agencyinvoiceitemid" WHERE ii."contractorpaymentid" = "contractorpayment_getexpenses"."contractorpaymentid"
+    UNION SELECT "timesheetid" FROM "contractorpayment" WHERE "id" = "contractorpayment_getexpenses"."contractorpaymentid");
 $$;
 
 CREATE OR REPLACE FUNCTION "contractorpayment_getidlist"("id" integer DEFAULT NULL) RETURNS SETOF "ContractorPayment" LANGUAGE sql AS $$
@@ -809,10 +817,12 @@ CREATE OR REPLACE FUNCTION "contractorpayment_gettimesheetitemandpayrate"("contr
 SELECT i.* FROM "TimesheetItem" i JOIN "contractorpayment" p ON p."timesheetid" = i."TimesheetID" WHERE p."id" = "contractorpayment_gettimesheetitemandpayrate"."contractorpaymentid" ORDER BY i."ID";
 $$;
 
--- The list adds the contractor, tax year, scheme and currency symbol that the payment list shows; the control fills the empty name.
-CREATE VIEW "ContractorPaymentListItem" AS
-SELECT p.*, c."surname" AS "Surname", c."forenames" AS "Forenames", ''::text AS "ContractorName", p."TaxYear" AS "Year", c."reference" AS "Reference", s."name" AS "Structure", y."symbol" AS "Symbol"
-FROM "ContractorPayment" p LEFT JOIN "contractor" c ON c."id" = p."ContractorID" LEFT JOIN "contractorpaymentscheme" s ON s."id" = p."PaySchemeID" LEFT JOIN "currency" y ON y."id" = p."CurrencyID";
+-- The list adds the contractor, tax year, scheme (the contract's unless the payment has its own) and currency symbol that the payment list shows.
+CREATE OR REPLACE VIEW "ContractorPaymentListItem" AS
+SELECT p.*, c."surname" AS "Surname", c."forenames" AS "Forenames", concat_ws(', ', nullif(c."surname", ''), nullif(c."forenames", '')) AS "ContractorName", p."TaxYear" AS "Year", c."reference" AS "Reference", s."name" AS "Structure", y."symbol" AS "Symbol",
+    coalesce(p."PaySchemeID", k."payschemeid") AS "PaymentSchemeID"
+FROM "ContractorPayment" p LEFT JOIN "contractor" c ON c."id" = p."ContractorID" LEFT JOIN "contract" k ON k."id" = p."ContractID"
+LEFT JOIN "contractorpaymentscheme" s ON s."id" = coalesce(p."PaySchemeID", k."payschemeid") LEFT JOIN "currency" y ON y."id" = p."CurrencyID";
 
 CREATE OR REPLACE FUNCTION "contractorpayment_list"("status" integer DEFAULT NULL) RETURNS SETOF "ContractorPaymentListItem" LANGUAGE sql AS $$
 SELECT * FROM "ContractorPaymentListItem";
@@ -939,8 +949,8 @@ CREATE OR REPLACE FUNCTION "currency_getrateforday"("currencyid" integer DEFAULT
 SELECT * FROM "Currency" WHERE ("currency_getrateforday"."currencyid" IS NULL OR "currency_getrateforday"."currencyid" <= 0 OR "CurrencyID" = "currency_getrateforday"."currencyid");
 $$;
 
-CREATE OR REPLACE FUNCTION "currency_getsymbolbyid"("currencyid" integer DEFAULT NULL) RETURNS SETOF "Currency" LANGUAGE sql AS $$
-SELECT * FROM "Currency" WHERE ("currency_getsymbolbyid"."currencyid" IS NULL OR "currency_getsymbolbyid"."currencyid" <= 0 OR "CurrencyID" = "currency_getsymbolbyid"."currencyid");
+CREATE OR REPLACE FUNCTION "currency_getsymbolbyid"("currencyid" integer DEFAULT NULL) RETURNS TABLE("CurrencySymbol" text) LANGUAGE sql AS $$
+SELECT "symbol" FROM "currency" WHERE "id" = "currency_getsymbolbyid"."currencyid";
 $$;
 
 CREATE OR REPLACE FUNCTION "currency_list"("paymentonly" text DEFAULT NULL) RETURNS SETOF "Currency" LANGUAGE sql AS $$
@@ -1754,6 +1764,8 @@ UPDATE "timesheet" t SET "contractorid" = "timesheet_updatebyid"."contractorid",
     "agencyid" = coalesce(k."agencyid", t."agencyid"), "agencyname" = coalesce(a."name", t."agencyname"), "currencyid" = coalesce(k."currencyid", t."currencyid")
 FROM (SELECT 1) x LEFT JOIN "contract" k ON k."id" = "timesheet_updatebyid"."contractid" LEFT JOIN "agency" a ON a."id" = k."agencyid"
 WHERE t."id" = "timesheet_updatebyid"."id";
+-- The items carry their timesheet's currency, which the contractor payment takes.
+UPDATE "timesheetitem" SET "currencyid" = (SELECT "currencyid" FROM "timesheet" WHERE "id" = "timesheet_updatebyid"."id") WHERE "timesheetid" = "timesheet_updatebyid"."id";
 $$;
 
 CREATE OR REPLACE FUNCTION "timesheetitem_add"("id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
@@ -1761,7 +1773,8 @@ INSERT INTO "timesheetitem" DEFAULT VALUES RETURNING "id";
 $$;
 
 CREATE OR REPLACE FUNCTION "timesheetitem_updatebyid"("id" integer DEFAULT NULL, "timesheetid" integer DEFAULT NULL, "contractpayrateid" integer DEFAULT NULL, "name" text DEFAULT NULL, "units" numeric DEFAULT NULL, "payratevalue" numeric DEFAULT NULL, "cost" numeric DEFAULT NULL, "vat" numeric DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
-UPDATE "timesheetitem" SET "timesheetid" = "timesheetitem_updatebyid"."timesheetid", "contractpayrateid" = "timesheetitem_updatebyid"."contractpayrateid", "name" = "timesheetitem_updatebyid"."name", "units" = "timesheetitem_updatebyid"."units", "payratevalue" = "timesheetitem_updatebyid"."payratevalue", "cost" = "timesheetitem_updatebyid"."cost", "vat" = "timesheetitem_updatebyid"."vat" WHERE "id" = "timesheetitem_updatebyid"."id";
+UPDATE "timesheetitem" SET "timesheetid" = "timesheetitem_updatebyid"."timesheetid", "contractpayrateid" = "timesheetitem_updatebyid"."contractpayrateid", "name" = "timesheetitem_updatebyid"."name", "units" = "timesheetitem_updatebyid"."units", "payratevalue" = "timesheetitem_updatebyid"."payratevalue", "cost" = "timesheetitem_updatebyid"."cost", "vat" = "timesheetitem_updatebyid"."vat",
+    "currencyid" = (SELECT "currencyid" FROM "timesheet" WHERE "id" = "timesheetitem_updatebyid"."timesheetid") WHERE "id" = "timesheetitem_updatebyid"."id";
 $$;
 
 CREATE OR REPLACE FUNCTION "userrole_updatebyid"("id" integer DEFAULT NULL, "name" text DEFAULT NULL, "permissionvalueforagencies" integer DEFAULT NULL, "permissionvalueforcontractors" integer DEFAULT NULL, "permissionvaluefortimesheets" integer DEFAULT NULL, "permissionvalueforagencyinvoices" integer DEFAULT NULL, "permissionvalueforagencypayments" integer DEFAULT NULL, "permissionvalueforcontractorpayments" integer DEFAULT NULL, "permissionvalueforintroducers" integer DEFAULT NULL, "permissionvalueforsystem" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$

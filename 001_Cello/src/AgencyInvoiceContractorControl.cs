@@ -40,7 +40,7 @@ namespace Cello
             for (int row = 0; row < items.Count; row++)
             {
                 totalValue += items.GetFieldAsDecimal(row, "Cost");
-                itemsListBox.Items.Add(items.GetFieldAsString(row, "Name") + "  " + items.GetFieldAsDecimal(row, "NoOfUnits").ToString("N2") + "  " + items.GetFieldAsDecimal(row, "Cost").ToString("N2"));
+                itemsListBox.Items.Add(items.GetFieldAsString(row, "Name") + "  " + items.GetFieldAsDecimal(row, "Units").ToString("N2") + "  " + items.GetFieldAsDecimal(row, "Cost").ToString("N2"));
             }
             selectCheckBox.Text = ContractorForename + " " + ContractorSurname;
             totalLabel.Text = totalValue.ToString("N2");
@@ -75,7 +75,7 @@ namespace Cello
             for (int row = 0; items != null && row < items.Count; row++)
             {
                 output += (count + row) + "," + ContractorForename + " " + ContractorSurname + "," + items.GetFieldAsString(row, "Name") + ","
-                    + items.GetFieldAsDecimal(row, "NoOfUnits") + "," + items.GetFieldAsDecimal(row, "Cost") + "\n";
+                    + items.GetFieldAsDecimal(row, "Units") + "," + items.GetFieldAsDecimal(row, "Cost") + "\n";
             }
             return output;
         }

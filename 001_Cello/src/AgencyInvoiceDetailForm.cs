@@ -40,7 +40,7 @@ namespace Cello
             foreach (AgencyInvoice invoice in AgencyInvoice.GetInvoiceListFromTimesheetList(timesheetIDs, split))
             {
                 using (invoice)
-                    created &= invoice.Create(AgencyInvoice.GenerateReference(invoice.AgencyID), invoiceDate, debtorDays, detailed, false, ref errors);
+                    created &= invoice.Create(invoice.GenerateReference(), invoiceDate, debtorDays, detailed, false, ref errors);
             }
             return created;
         }

@@ -1,0 +1,66 @@
+using System;
+using System.Data.SqlClient;
+using Xunit;
+
+namespace Cello.Tests
+{
+    /// <summary>
+    /// Creating an agency invoice from selected timesheets, as the timesheet list's Invoice action does.
+    /// </summary>
+    public class InvoiceTests
+    {
+        static int Insert(string sql, params object[] values)
+        {
+            Database.SignIn();
+            using (SqlConnection connection = new SqlConnection(Helper.GetDatabaseConnectionString()))
+            using (SqlCommand command = new SqlCommand(sql, connection))
+            {
+                for (int i = 0; i < values.Length; i++)
+                    command.Parameters.AddWithValue("@p" + i, values[i]);
+                connection.Open();
+                return Convert.ToInt32(command.ExecuteScalar());
+            }
+        }
+
+        [Fact]
+        public void TwoTimesheetsOfOneAgencyMakeOneInvoiceOfTheirItems()
+        {
+            int agency = Insert("INSERT INTO agency (name, reference) VALUES (@p0, @p1) RETURNING id", "Invoice Agency", "INVAG");
+            int contractor = Insert("INSERT INTO contractor (surname, reference) VALUES (@p0, @p1) RETURNING id", "Biller", "BILL01");
+            int contract = Insert("INSERT INTO contract (contractorid, agencyid, currencyid) VALUES (@p0, @p1, (SELECT min(id) FROM currency)) RETURNING id", contractor, agency);
+            int payRate = Insert("INSERT INTO contractpayrate (contractorid, contractid, name, amount) VALUES (@p0, @p1, @p2, @p3) RETURNING id", contractor, contract, "Day rate", 250m);
+            StringList errors = new StringList();
+            int[] timesheets = new int[2];
+
+            for (int i = 0; i < 2; i++)
+            {
+                using (Timesheet timesheet = new Timesheet(-1))
+                {
+                    timesheet.SetFieldValue("ContractorID", contractor);
+                    timesheet.SetFieldValue("ContractID", contract);
+                    timesheet.SetFieldValue("Reference", "BILL01_" + i);
+                    timesheet.SetFieldValue("PayDate", DateTime.Today);
+                    Assert.True(timesheet.Save(ref errors), errors.Text);
+                    timesheets[i] = timesheet.ID;
+                }
+                using (TimesheetDetailForm form = new TimesheetDetailForm(timesheets[i]))
+                    Assert.True(form.AddItem(payRate, "Day rate", 2 + i, 250m, false, ref errors), errors.Text);
+            }
+
+            using (AgencyInvoiceDetailForm form = new AgencyInvoiceDetailForm(timesheets))
+                Assert.True(form.CreateInvoices(timesheets, "Consolidate", DateTime.Today, 30, false, ref errors), errors.Text);
+
+            using (AgencyInvoiceList invoices = new AgencyInvoiceList(agency, -1))
+            {
+                Assert.Equal(1, invoices.Count);
+                Assert.Equal(1250m, invoices.GetFieldAsDecimal(0, "Cost"));
+                Assert.Equal("INVAG_1", invoices.GetFieldAsString(0, "InvoiceReference"));
+            }
+            using (Agency invoiced = new Agency(agency))
+                Assert.Equal(1, invoiced.GetFieldAsInt("AgencyInvoiceRefSeed"));
+            foreach (int id in timesheets)
+                using (Timesheet timesheet = new Timesheet(id))
+                    Assert.Equal((int)Timesheet.StatusViewTypes.Processed, timesheet.GetFieldAsInt("Status"));
+        }
+    }
+}

@@ -121,16 +121,23 @@ CREATE OR REPLACE FUNCTION "agencyinvoice_getcostbyid"("id" integer DEFAULT NULL
 SELECT "cost"::numeric FROM "agencyinvoice" WHERE "id" = "agencyinvoice_getcostbyid"."id" LIMIT 1;
 $$;
 
-CREATE OR REPLACE FUNCTION "agencyinvoice_getinvoicelayout"("agencyinvoiceid" integer DEFAULT NULL) RETURNS SETOF "AgencyInvoice" LANGUAGE sql AS $$
-SELECT * FROM "AgencyInvoice" WHERE ("agencyinvoice_getinvoicelayout"."agencyinvoiceid" IS NULL OR "agencyinvoice_getinvoicelayout"."agencyinvoiceid" <= 0 OR "AgencyInvoiceID" = "agencyinvoice_getinvoicelayout"."agencyinvoiceid");
+-- The layout of the accounts database link of the invoice, or else of its agency.
+CREATE OR REPLACE FUNCTION "agencyinvoice_getinvoicelayout"("agencyinvoiceid" integer DEFAULT NULL) RETURNS TABLE("InvoiceLayout" text) LANGUAGE sql AS $$
+SELECT l."invoicelayout" FROM "agencyinvoice" i LEFT JOIN "agency" a ON a."id" = i."agencyid" LEFT JOIN "accountsdatabaselink" l ON l."id" = coalesce(i."accountsdatabaselinkid", a."accountsdatabaselinkid")
+WHERE i."id" = "agencyinvoice_getinvoicelayout"."agencyinvoiceid";
 $$;
 
 CREATE OR REPLACE FUNCTION "agencyinvoice_gettotalcountforcontractor"("contractorid" integer DEFAULT NULL, "result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
 SELECT count(*)::integer FROM "contractor" WHERE ("agencyinvoice_gettotalcountforcontractor"."contractorid" IS NULL OR "agencyinvoice_gettotalcountforcontractor"."contractorid" <= 0 OR "contractorid" = "agencyinvoice_gettotalcountforcontractor"."contractorid");
 $$;
 
-CREATE OR REPLACE FUNCTION "agencyinvoice_list"("agencypaymentid" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "status" integer DEFAULT NULL) RETURNS SETOF "AgencyInvoice" LANGUAGE sql AS $$
-SELECT * FROM "AgencyInvoice" WHERE ("agencyinvoice_list"."agencyid" IS NULL OR "agencyinvoice_list"."agencyid" <= 0 OR "AgencyID" = "agencyinvoice_list"."agencyid");
+-- The invoices with the reference, agency and pay scheme (of the first timesheet's contract) that the list shows.
+CREATE OR REPLACE FUNCTION "agencyinvoice_list"("agencypaymentid" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "status" integer DEFAULT NULL) RETURNS TABLE("ID" integer, "Reference" text, "AgencyID" integer, "InvoiceTypeID" integer, "IssuedDate" timestamp, "Detailed" text, "InvoiceAddress" text, "CurrencyID" integer, "DebtorDays" text, "Cost" numeric,
+    "ContractorPaymentID" integer, "IsFullyAllocated" boolean, "IsPaymentsCreated" boolean, "IsPosted" boolean, "AgencyInvoiceID" integer, "Name" text, "ContractorID" integer, "SplitAdmin" text, "AccountsDatabaseLinkID" integer, "PaySchemeID" integer, "InvoiceType" text,
+    "ContractorPaymentsCreated" boolean, "AdminFee" numeric, "VAT" numeric, "IsCreditNoted" boolean, "ContractorName" text, "InvoiceReference" text, "AgencyName" text, "Structure" text) LANGUAGE sql AS $$
+SELECT i.*, i."Reference", a."name", s."name" FROM "AgencyInvoice" i LEFT JOIN "agency" a ON a."id" = i."AgencyID"
+LEFT JOIN "contractorpaymentscheme" s ON s."id" = coalesce(i."PaySchemeID", (SELECT k."payschemeid" FROM "timesheet" t JOIN "agencyinvoiceitem" ii ON ii."id" = t."agencyinvoiceitemid" JOIN "contract" k ON k."id" = t."contractid" WHERE ii."agencyinvoiceid" = i."ID" ORDER BY t."id" LIMIT 1))
+WHERE ("agencyinvoice_list"."agencyid" IS NULL OR "agencyinvoice_list"."agencyid" <= 0 OR i."AgencyID" = "agencyinvoice_list"."agencyid") ORDER BY i."ID";
 $$;
 
 CREATE OR REPLACE FUNCTION "agencyinvoice_listallocation"("agencyinvoiceid" integer DEFAULT NULL) RETURNS SETOF "AgencyInvoice" LANGUAGE sql AS $$

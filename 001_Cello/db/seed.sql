@@ -32,3 +32,7 @@ INSERT INTO "currency" ("symbol", "description", "code", "isocode", "default", "
 INSERT INTO "contractorpaymentscheme" ("id", "name") VALUES (1, 'Umbrella'), (2, 'Composite Company'), (3, 'CIS'), (4, 'Internal'),
     (5, 'Offshore'), (6, 'Offshore NI'), (7, 'SS Scheme'), (8, 'Malta SS');
 SELECT setval('contractorpaymentscheme_id_seq', 8);
+
+-- The pay frequencies a contract chooses from, by the names Contract.GetPayFrequencyType reads.
+INSERT INTO "payfrequency" ("description", "defaultstartdate") VALUES ('Weekly', '2024-04-06'), ('Fortnightly', '2024-04-06'),
+    ('4-Weekly', '2024-04-06'), ('Monthly', '2024-04-06'), ('Quarterly', '2024-04-06'), ('Annually', '2024-04-06');

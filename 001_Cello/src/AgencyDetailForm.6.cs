@@ -324,8 +324,8 @@ namespace Cello
             this.agencyTabControl.Controls.Add(this.QuickTimesheetTabPage);
             this.agencyTabControl.Controls.Add(this.CalenderTabPage);
             this.agencyTabControl.Controls.Add(this.airTabPage);
-            this.agencyTabControl.Controls.Add(this.yachtTabPage);
-            this.agencyTabControl.Controls.Add(this.aviationTabPage);
+            this.detailsTabControl.Controls.Add(this.yachtTabPage);
+            this.detailsTabControl.Controls.Add(this.aviationTabPage);
             this.agencyTabControl.Controls.Add(this.DashboardTabPage);
             this.agencyTabControl.Controls.Add(this.ServicesTabPage);
             this.agencyTabControl.Controls.Add(this.PayRateTemplateTabPage);
@@ -586,7 +586,7 @@ namespace Cello
             this.yachtPhoneControl.Location = new System.Drawing.Point(312, 964);
             this.yachtPhoneControl.Size = new System.Drawing.Size(300, 45);
             this.yachtPhoneControl.Label = "Yacht Phone";
-            this.registrationGroupBox.Controls.Add(this.registrationGroupBox);
+            this.marineTabPage.Controls.Add(this.registrationGroupBox);
             this.registrationGroupBox.Controls.Add(this.regClassCustomComboBox);
             this.registrationGroupBox.Controls.Add(this.regIMONumber);
             this.registrationGroupBox.Controls.Add(this.regHomePortControl);
@@ -630,7 +630,7 @@ namespace Cello
             this.registrationQualificationButton.Name = "registrationQualificationButton";
             this.registrationQualificationButton.Location = new System.Drawing.Point(312, 326);
             this.registrationQualificationButton.Size = new System.Drawing.Size(25, 23);
-            this.specificationGroupBox.Controls.Add(this.specificationGroupBox);
+            this.marineTabPage.Controls.Add(this.specificationGroupBox);
             this.specificationGroupBox.Controls.Add(this.label17);
             this.specificationGroupBox.Controls.Add(this.label21);
             this.specificationGroupBox.Controls.Add(this.lengthUnitLabel);

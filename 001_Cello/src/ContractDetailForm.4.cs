@@ -40,6 +40,7 @@ namespace Cello
 				UI.BindObjectToControl(contract, "EndDate", EndDate);
 				UI.BindObjectToControl(contract, "FirstPayDate", YearStartDate);
 				UI.BindObjectToControl(contract, "Role", RoleText);
+				UI.BindObjectToControl(contract, "Reference", ReferenceText);
 				UI.BindObjectToControl(contract, "AdminFee", AdminFeeNumber);
 				UI.BindObjectToControl(contract, "IsAdminFeeFixedValue", adminFeeFixedValueCheckBox);
 				UI.BindObjectToControl(contract, "IsStudent", IsStudentCheckBox);
@@ -149,18 +150,20 @@ namespace Cello
 
 		private void AgencyTextControl_ButtonClicked(object sender, EventArgs e)
 		{
-			using (AgencyDetailForm form = new AgencyDetailForm(contract.GetFieldAsInt("AgencyID"), false))
+			using (AgencyListForm form = new AgencyListForm(contract.GetFieldAsInt("AgencyID")))
 			{
-				form.ShowDialog();
+				if (form.ShowDialog() == DialogResult.OK && form.SelectedRowID != -1)
+					contract.SetFieldValue("AgencyID", form.SelectedRowID);
 			}
 			ShowAgencyAndClient();
 		}
 
 		private void ClientTextControl_ButtonClicked(object sender, EventArgs e)
 		{
-			using (ClientDetailForm form = new ClientDetailForm(contract.GetFieldAsInt("ClientID")))
+			using (ClientListForm form = new ClientListForm(contract.GetFieldAsInt("ClientID")))
 			{
-				form.ShowDialog();
+				if (form.ShowDialog() == DialogResult.OK && form.SelectedRowID != -1)
+					contract.SetFieldValue("ClientID", form.SelectedRowID);
 			}
 			ShowAgencyAndClient();
 		}

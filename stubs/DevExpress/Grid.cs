@@ -47,6 +47,7 @@ namespace DevExpress.XtraGrid
 			Grid.DataSource = null;
 			Grid.DataMember = "";
 			if (dataSource is DataSet ds && !ds.Tables.Contains(dataMember)) { Grid.DataSource = ds.Tables.Count > 0 ? ds.Tables[0] : null; }
+			else if (dataSource is DataView) { Grid.DataSource = dataSource; } // a sorted list: its table name is no child list
 			else { Grid.DataSource = dataSource; Grid.DataMember = dataMember; }
 			boundList = Grid.DataSource == null ? null : ListBindingHelper.GetList(Grid.DataSource, Grid.DataMember) as IBindingList;
 			if (boundList != null) boundList.ListChanged += BoundList_ListChanged;

@@ -36,3 +36,6 @@ SELECT setval('contractorpaymentscheme_id_seq', 8);
 -- The pay frequencies a contract chooses from, by the names Contract.GetPayFrequencyType reads.
 INSERT INTO "payfrequency" ("description", "defaultstartdate") VALUES ('Weekly', '2024-04-06'), ('Fortnightly', '2024-04-06'),
     ('4-Weekly', '2024-04-06'), ('Monthly', '2024-04-06'), ('Quarterly', '2024-04-06'), ('Annually', '2024-04-06');
+
+-- The one row of contract custom names that the settings edit.
+INSERT INTO "contractcustomname" DEFAULT VALUES;

@@ -27,7 +27,7 @@ namespace Cello
 
         public void Save()
         {
-            if (departments == null) return;
+            if (departments == null || departments.Count == 0) return;
             departmentGrid.EndEdit();
             departments.Save();
         }

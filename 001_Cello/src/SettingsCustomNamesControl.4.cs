@@ -12,6 +12,11 @@ namespace Cello
 	{
 		private ContractCustomName contractCustomName;
 
+		public SettingsCustomNamesControl()
+		{
+			InitializeComponent();
+		}
+
 		/// <summary>
 		/// Binds each name box to its global setting (first list) or contract custom name (second
 		/// list).

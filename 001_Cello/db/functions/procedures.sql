@@ -964,8 +964,8 @@ CREATE OR REPLACE FUNCTION "currency_list"("paymentonly" text DEFAULT NULL) RETU
 SELECT * FROM "Currency";
 $$;
 
-CREATE OR REPLACE FUNCTION "currency_listdayrates"("bymonth" text DEFAULT NULL) RETURNS SETOF "Currency" LANGUAGE sql AS $$
-SELECT * FROM "Currency";
+CREATE OR REPLACE FUNCTION "currency_listdayrates"("bymonth" text DEFAULT NULL) RETURNS TABLE("CurrencyID" integer, "ISOCode" text, "CurrencyDayRateValue" numeric, "CurrencyDayRateID" integer) LANGUAGE sql AS $$
+SELECT "id", "isocode", coalesce("currencydayratevalue", 0), "dayrateid" FROM "currency" ORDER BY "id";
 $$;
 
 CREATE OR REPLACE FUNCTION "currency_listforagency"("agencyid" integer DEFAULT NULL) RETURNS SETOF "Agency" LANGUAGE sql AS $$
@@ -981,7 +981,7 @@ DELETE FROM "currency" WHERE "id" = "currency_removebyid"."id";
 $$;
 
 CREATE OR REPLACE FUNCTION "currency_updatedayratebyid"("dayrateid" integer DEFAULT NULL, "currencyid" integer DEFAULT NULL, "value" numeric DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
-SELECT "id"::integer FROM "currency" WHERE "dayrateid" = "currency_updatedayratebyid"."dayrateid" AND "currencyid" = "currency_updatedayratebyid"."currencyid" AND "value" = "currency_updatedayratebyid"."value" LIMIT 1;
+UPDATE "currency" SET "currencydayratevalue" = "currency_updatedayratebyid"."value", "ratedate" = now() WHERE "id" = "currency_updatedayratebyid"."currencyid" RETURNING "id";
 $$;
 
 CREATE OR REPLACE FUNCTION "dashboarduser_add"("id" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$

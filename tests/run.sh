@@ -6,15 +6,17 @@ export MONO_IOMAP=all
 dotnet build Cello.sln -c Debug -v q -nologo -clp:ErrorsOnly
 # The database tests need PostgreSQL and the SQL Server stand-in (001_Cello/db/start.sh).
 if [ -x 001_Cello/db/start.sh ]; then 001_Cello/db/start.sh; fi
+# The outside web services' stand-in (stubs/Services).
+stubs/Services/start.sh
 out=tests/Cello.Tests/bin/Debug/net48
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 set +e
-timeout 1200 xvfb-run -a mono "$runner" "$out/Cello.Tests.dll" -xml /tmp/cello-tests.xml -noshadow
+timeout 1200 xvfb-run -a mono "$runner" "$out/Cello.Tests.dll" -xml $out/results.xml -noshadow
 rc=$?
 set -e
 python3 - <<'PY'
 import xml.etree.ElementTree as ET
-a = ET.parse('/tmp/cello-tests.xml').getroot().find('assembly')
+a = ET.parse('$out/results.xml').getroot().find('assembly')
 total, failed = int(a.get('total')), int(a.get('failed')) + int(a.get('errors', 0))
 print('%d passed, %d failed' % (int(a.get('passed')), failed))
 PY

@@ -1,7 +1,7 @@
 #!/bin/sh
 # Starts a local PostgreSQL 15 cluster (DATA, PGPORT), loads the schema once, and starts the TDS stand-in on 14330
 # (built by `dotnet build Cello.sln`); returns once it listens. Does nothing that is already running.
-# Usage: [DATA=dir] [PGPORT=5432] [STANDIN="mono .../SqlServerStandIn.exe 14330 ..."] 001_Cello/db/start.sh
+# Usage: [DATA=dir] [PGPORT=5432] [CELLO_PORT=14330] [STANDIN="mono .../SqlServerStandIn.exe 14330 ..."] 001_Cello/db/start.sh
 set -e
 DIR=$(cd "$(dirname "$0")" && pwd)
 BIN=/usr/lib/postgresql/15/bin
@@ -9,7 +9,7 @@ BIN=/usr/lib/postgresql/15/bin
 AS=""; OWNER=$HOME; [ "$(id -u)" = 0 ] && AS="runuser -u postgres --" && OWNER=$(getent passwd postgres | cut -d: -f6)
 DATA=${DATA:-$OWNER/.cello-pg}
 export PGPORT=${PGPORT:-5432} PGHOST=${PGHOST:-/tmp} PGUSER=postgres
-STANDIN=${STANDIN:-"mono $DIR/../../stubs/SqlServer/bin/Debug/net48/SqlServerStandIn.exe 14330 Host=127.0.0.1;Port=$PGPORT"}
+STANDIN=${STANDIN:-"mono $DIR/../../stubs/SqlServer/bin/Debug/net48/SqlServerStandIn.exe ${CELLO_PORT:-14330} Host=127.0.0.1;Port=$PGPORT"}
 if [ ! -f "$DATA/PG_VERSION" ]; then
     mkdir -p "$DATA"; [ -n "$AS" ] && chown postgres "$DATA"
     $AS $BIN/initdb -D "$DATA" -U postgres --auth-local=trust --auth-host=scram-sha-256 >/dev/null

@@ -21,7 +21,8 @@ namespace Cello.Tests
 				return;
 			// The program's error dialogs go to the console, so that a test never waits on one.
 			Log.SuppressMessages = true;
-			Setting.Application.SetFieldValue("ServerName", "127.0.0.1,14330");
+			// CELLO_PORT: the stand-in's port when it is not 14330 (as 001_Cello/db/start.sh takes it).
+			Setting.Application.SetFieldValue("ServerName", "127.0.0.1," + (System.Environment.GetEnvironmentVariable("CELLO_PORT") ?? "14330"));
 			Setting.Application.SetFieldValue("DatabaseName", "Cello");
 			AppConfig.UserName = "admin";
 			AppConfig.Password = "admin";

@@ -16,7 +16,7 @@ rc=$?
 set -e
 python3 - <<'PY'
 import xml.etree.ElementTree as ET
-a = ET.parse('$out/results.xml').getroot().find('assembly')
+a = ET.parse('tests/Cello.Tests/bin/Debug/net48/results.xml').getroot().find('assembly')
 total, failed = int(a.get('total')), int(a.get('failed')) + int(a.get('errors', 0))
 print('%d passed, %d failed' % (int(a.get('passed')), failed))
 PY

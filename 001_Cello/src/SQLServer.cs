@@ -6,7 +6,7 @@ namespace Cello {
 	/// <summary>
 	/// This class is use manuliplut database acess a SQL server.
 	/// </summary>
-	public class SQLServer {
+	public class SQLServer : IDisposable {
 
 		/// <summary>
 		/// A record of the disposed status of this object.

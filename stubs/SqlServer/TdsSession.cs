@@ -1,6 +1,8 @@
 // Stands in for one SQL Server connection: speaks MS-TDS 7.4 to the client and hands every call on to PostgreSQL.
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -9,8 +11,10 @@ using System.Net.Sockets;
 using System.Security.Authentication;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Web;
 using Npgsql;
+using Npgsql.Schema;
 
 namespace SqlServerStandIn
 {
@@ -23,7 +27,13 @@ namespace SqlServerStandIn
         const string ServerName = "SqlServerStandIn";
         // Set options that SqlClient itself adds around a command for CommandBehavior.KeyInfo/SchemaOnly.
         static readonly string[] ClientSetOptions = { " SET FMTONLY OFF;", " SET NO_BROWSETABLE ON;", " SET NO_BROWSETABLE OFF;", " SET FMTONLY ON;" };
-        static readonly Dictionary<string, bool> JsonFunctions = new Dictionary<string, bool>();
+        static readonly Dictionary<string, Dictionary<string, string>> FunctionArgs = new Dictionary<string, Dictionary<string, string>>();
+        static readonly string[] IntegerTypes = { "smallint", "integer", "bigint" };
+        // EXEC name [@p =] value, ...
+        static readonly Regex ExecStatement = new Regex(@"^\s*EXEC(?:UTE)?\s+([\w.\[\]""]+)\s*(.*?)\s*;?\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+        static readonly Regex NamedArgument = new Regex(@"^@(\w+)\s*=\s*(.*)$", RegexOptions.Singleline);
+        // INSERT INTO t ... SELECT SCOPE_IDENTITY() [AS name]
+        static readonly Regex ScopeIdentity = new Regex(@"^(\s*INSERT\s+INTO\s+(""?[\w.]+""?)[\s\S]*?)\s*;?\s*SELECT\s+SCOPE_IDENTITY\s*\(\s*\)(?:\s+AS\s+(\w+))?\s*;?\s*$", RegexOptions.IgnoreCase);
 
         class Param
         {
@@ -40,6 +50,8 @@ namespace SqlServerStandIn
             public TdsType[] Types;
             public List<object[]> Rows = new List<object[]>();
             public bool Void, Hidden;
+            public uint[] Tables;
+            public short[] Columns;
         }
 
         readonly TcpClient client;
@@ -48,6 +60,10 @@ namespace SqlServerStandIn
         PreLoginStream wire;
         Stream io;
         NpgsqlConnection pg;
+        NpgsqlConnectionStringBuilder login;
+        readonly List<string> backups = new List<string>();
+        // Per table: its columns' names as the view of the same name declares them.
+        readonly Dictionary<uint, Dictionary<short, string>> declaredNames = new Dictionary<uint, Dictionary<short, string>>();
         int packetSize = 4096;
         long lastDone = -1;
 
@@ -204,6 +220,9 @@ namespace SqlServerStandIn
             {
                 pg = new NpgsqlConnection(cs.ConnectionString);
                 pg.Open();
+                login = cs;
+                pg.Notification += (sender, e) => backups.Add(e.Payload);
+                using (NpgsqlCommand listen = new NpgsqlCommand("LISTEN backup_database", pg)) listen.ExecuteNonQuery();
             }
             catch (Exception ex)
             {
@@ -249,9 +268,10 @@ namespace SqlServerStandIn
             int affected = -1;
             if (sql.Trim().Length > 0)
             {
-                using (NpgsqlCommand cmd = new NpgsqlCommand(Brackets(sql), pg))
+                Match exec = ExecStatement.Match(sql);
+                using (NpgsqlCommand cmd = new NpgsqlCommand(exec.Success ? ExecCall(exec) : Translate(sql), pg))
                 {
-                    foreach (Result result in Execute(cmd, out affected))
+                    foreach (Result result in Execute(cmd, out affected).Where(x => !x.Void))
                     {
                         WriteResult(w, result, Done);
                     }
@@ -299,8 +319,8 @@ namespace SqlServerStandIn
             NpgsqlCommand cmd = new NpgsqlCommand { Connection = pg };
             if (proc == "sp_executesql")
             {
-                // sp_executesql @stmt, @params, @p1...: the statement runs as given (brackets aside), its @names bound by Npgsql.
-                cmd.CommandText = Brackets(Convert.ToString(ps[0].Value));
+                // sp_executesql @stmt, @params, @p1...: the statement runs as given (translated), its @names bound by Npgsql.
+                cmd.CommandText = Translate(Convert.ToString(ps[0].Value));
                 foreach (Param p in ps.Skip(2))
                 {
                     cmd.Parameters.Add(PgParameter(p.Name.TrimStart('@'), p));
@@ -308,10 +328,10 @@ namespace SqlServerStandIn
             }
             else
             {
-                string name = proc.Replace("[", string.Empty).Replace("]", string.Empty);
-                name = name.Substring(name.LastIndexOf('.') + 1).ToLowerInvariant();
+                string name = FunctionName(proc);
+                Dictionary<string, string> types = ArgTypes(name);
                 List<string> args = new List<string>();
-                if (TakesJson(name))
+                if (types.Count == 1 && types.TryGetValue("params", out string paramsType) && paramsType == "jsonb")
                 {
                     // Over 100 parameters: the function takes them all as one jsonb object of lower-cased names (byte[] as bytea text, \x hex).
                     args.Add("\"params\" => @p0");
@@ -322,9 +342,12 @@ namespace SqlServerStandIn
                 {
                     foreach (Param p in ps.Where(p => (p.Status & 2) == 0))
                     {
-                        string placeholder = "p" + args.Count;
-                        args.Add("\"" + p.Name.TrimStart('@').ToLowerInvariant() + "\" => @" + placeholder);
-                        cmd.Parameters.Add(PgParameter(placeholder, p));
+                        string placeholder = "p" + args.Count, arg = p.Name.TrimStart('@').ToLowerInvariant();
+                        args.Add("\"" + arg + "\" => @" + placeholder);
+                        NpgsqlParameter value = PgParameter(placeholder, p);
+                        // SQL Server converts '' to 0 for an integer parameter; PostgreSQL refuses it.
+                        if ("".Equals(p.Value) && types.TryGetValue(arg, out string type) && IntegerTypes.Contains(type)) value.Value = "0";
+                        cmd.Parameters.Add(value);
                     }
                 }
                 cmd.CommandText = "SELECT * FROM \"" + name + "\"(" + string.Join(", ", args) + ")";
@@ -412,29 +435,75 @@ namespace SqlServerStandIn
             return HttpUtility.JavaScriptStringEncode(s, true);
         }
 
-        // Whether the function takes its parameters as one jsonb argument named params (looked up once per name).
-        bool TakesJson(string function)
+        static string FunctionName(string proc)
         {
-            lock (JsonFunctions)
+            string name = proc.Replace("[", string.Empty).Replace("]", string.Empty).Replace("\"", string.Empty);
+            return name.Substring(name.LastIndexOf('.') + 1).ToLowerInvariant();
+        }
+
+        // A function's input parameters, name to type (looked up once per database and name).
+        Dictionary<string, string> ArgTypes(string function)
+        {
+            string key = pg.Database + "/" + function;
+            lock (FunctionArgs)
             {
-                if (JsonFunctions.TryGetValue(function, out bool json)) return json;
+                if (FunctionArgs.TryGetValue(key, out Dictionary<string, string> known)) return known;
             }
-            using (NpgsqlCommand cmd = new NpgsqlCommand("SELECT EXISTS (SELECT 1 FROM pg_proc WHERE proname = @name AND pronargs = 1 AND proargnames[1] = 'params' AND proargtypes[0] = 'jsonb'::regtype)", pg))
+            Dictionary<string, string> types = new Dictionary<string, string>();
+            using (NpgsqlCommand cmd = new NpgsqlCommand("SELECT a.n, format_type(a.t, NULL) FROM pg_proc p CROSS JOIN LATERAL unnest(p.proargnames, coalesce(p.proallargtypes, p.proargtypes::oid[]), p.proargmodes) AS a(n, t, m) WHERE p.proname = @name AND a.n IS NOT NULL AND coalesce(a.m, 'i') IN ('i', 'b', 'v')", pg))
             {
                 cmd.Parameters.AddWithValue("name", function);
-                bool json = (bool)cmd.ExecuteScalar();
-                lock (JsonFunctions) JsonFunctions[function] = json;
-                return json;
+                using (NpgsqlDataReader reader = cmd.ExecuteReader())
+                {
+                    while (reader.Read()) types[reader.GetString(0)] = reader.GetString(1);
+                }
+            }
+            lock (FunctionArgs) FunctionArgs[key] = types;
+            return types;
+        }
+
+        // EXEC name [@p =] value, ... in a batch runs the procedure as an RPC call does: its function, with the values by name or position.
+        string ExecCall(Match exec)
+        {
+            List<string> args = new List<string>();
+            foreach (string arg in SplitArguments(Translate(exec.Groups[2].Value)))
+            {
+                Match named = NamedArgument.Match(arg);
+                args.Add(named.Success ? "\"" + named.Groups[1].Value.ToLowerInvariant() + "\" => " + named.Groups[2].Value : arg);
+            }
+            return "SELECT * FROM \"" + FunctionName(exec.Groups[1].Value) + "\"(" + string.Join(", ", args) + ")";
+        }
+
+        // The comma-separated values of an EXEC, commas inside strings and brackets left alone.
+        static IEnumerable<string> SplitArguments(string s)
+        {
+            int depth = 0, start = 0;
+            bool quoted = false;
+            for (int i = 0; i <= s.Length; i++)
+            {
+                if (i == s.Length || (!quoted && depth == 0 && s[i] == ','))
+                {
+                    string arg = s.Substring(start, i - start).Trim();
+                    if (arg.Length > 0) yield return arg;
+                    start = i + 1;
+                }
+                else if (s[i] == '\'') quoted = !quoted;
+                else if (!quoted && s[i] == '(') depth++;
+                else if (!quoted && s[i] == ')') depth--;
             }
         }
 
-        // T-SQL bracket quoting [name] becomes PostgreSQL's "name", lower-cased; string literals stay as they are.
-        static string Brackets(string sql)
+        // T-SQL that the program's own code writes, as PostgreSQL takes it with SQL Server's result: bracket quoting [name]
+        // becomes "name", lower-cased; a 0x binary literal becomes bytea; the dbo. schema is dropped (the functions are in
+        // public); an INSERT followed by SELECT SCOPE_IDENTITY() returns the new row's identity instead. String literals
+        // stay as they are.
+        string Translate(string sql)
         {
             StringBuilder s = new StringBuilder(sql.Length);
             for (int i = 0; i < sql.Length; i++)
             {
                 int end;
+                bool wordStart = i == 0 || !(char.IsLetterOrDigit(sql[i - 1]) || "_@#$.".IndexOf(sql[i - 1]) >= 0);
                 if (sql[i] == '\'')
                 {
                     end = sql.IndexOf('\'', i + 1);
@@ -444,7 +513,19 @@ namespace SqlServerStandIn
                 }
                 else if (sql[i] == '[' && (end = sql.IndexOf(']', i + 1)) > 0)
                 {
-                    s.Append('"').Append(sql.Substring(i + 1, end - i - 1).ToLowerInvariant()).Append('"');
+                    string name = sql.Substring(i + 1, end - i - 1).ToLowerInvariant();
+                    if (name == "dbo" && end + 1 < sql.Length && sql[end + 1] == '.') end++;
+                    else s.Append('"').Append(name).Append('"');
+                }
+                else if (wordStart && string.Compare(sql, i, "dbo.", 0, 4, StringComparison.OrdinalIgnoreCase) == 0)
+                {
+                    end = i + 3;
+                }
+                else if (wordStart && sql[i] == '0' && i + 1 < sql.Length && char.ToLowerInvariant(sql[i + 1]) == 'x')
+                {
+                    for (end = i + 2; end < sql.Length && Uri.IsHexDigit(sql[end]); end++) { }
+                    s.Append("'\\x").Append(sql, i + 2, end - i - 2).Append("'::bytea");
+                    end--;
                 }
                 else
                 {
@@ -453,10 +534,26 @@ namespace SqlServerStandIn
                 }
                 i = end;
             }
-            return s.ToString();
+            sql = s.ToString();
+            Match insert = ScopeIdentity.Match(sql);
+            if (insert.Success)
+            {
+                sql = insert.Groups[1].Value + " RETURNING " + IdentityColumn(insert.Groups[2].Value) + (insert.Groups[3].Success ? " AS \"" + insert.Groups[3].Value + "\"" : string.Empty);
+            }
+            return sql;
         }
 
-        static List<Result> Execute(NpgsqlCommand cmd, out int affected)
+        // The table's identity (serial) column, which SCOPE_IDENTITY() gives after an insert; NULL where it has none.
+        string IdentityColumn(string table)
+        {
+            using (NpgsqlCommand cmd = new NpgsqlCommand("SELECT quote_ident(a.attname) FROM pg_attribute a LEFT JOIN pg_attrdef d ON d.adrelid = a.attrelid AND d.adnum = a.attnum WHERE a.attrelid = to_regclass(@table) AND a.attnum > 0 AND (a.attidentity <> '' OR pg_get_expr(d.adbin, d.adrelid) LIKE 'nextval(%') ORDER BY a.attnum LIMIT 1", pg))
+            {
+                cmd.Parameters.AddWithValue("table", table);
+                return (string)cmd.ExecuteScalar() ?? "NULL";
+            }
+        }
+
+        List<Result> Execute(NpgsqlCommand cmd, out int affected)
         {
             List<Result> results = new List<Result>();
             using (NpgsqlDataReader reader = cmd.ExecuteReader())
@@ -465,6 +562,9 @@ namespace SqlServerStandIn
                 {
                     if (reader.FieldCount == 0) continue;
                     Result result = new Result { Names = new string[reader.FieldCount], Types = new TdsType[reader.FieldCount] };
+                    ReadOnlyCollection<NpgsqlDbColumn> columns = reader.GetColumnSchema();
+                    result.Tables = columns.Select(c => c.TableOID).ToArray();
+                    result.Columns = columns.Select(c => c.ColumnAttributeNumber ?? 0).ToArray();
                     for (int i = 0; i < reader.FieldCount; i++)
                     {
                         result.Names[i] = reader.GetName(i);
@@ -486,7 +586,59 @@ namespace SqlServerStandIn
                 while (reader.NextResult());
                 affected = reader.RecordsAffected;
             }
+            foreach (Result result in results)
+            {
+                DeclareNames(result);
+            }
+            foreach (string backup in backups.ToArray())
+            {
+                backups.Remove(backup);
+                Backup(backup);
+            }
             return results;
+        }
+
+        // SQL Server names a table's columns as the table declares them. PostgreSQL's tables have them lower-cased; the
+        // view of the same name in mixed case declares them, so a column read straight from a table takes its name there.
+        void DeclareNames(Result result)
+        {
+            for (int i = 0; i < result.Names.Length; i++)
+            {
+                if (result.Tables[i] == 0) continue;
+                if (!declaredNames.TryGetValue(result.Tables[i], out Dictionary<short, string> names))
+                {
+                    names = new Dictionary<short, string>();
+                    using (NpgsqlCommand cmd = new NpgsqlCommand("SELECT a.attnum, va.attname::text FROM pg_class c JOIN pg_attribute a ON a.attrelid = c.oid AND a.attnum > 0 JOIN pg_class v ON v.relnamespace = c.relnamespace AND v.relkind = 'v' AND lower(v.relname) = c.relname AND v.relname <> c.relname JOIN pg_attribute va ON va.attrelid = v.oid AND lower(va.attname) = a.attname WHERE c.oid = @table", pg))
+                    {
+                        cmd.Parameters.AddWithValue("table", NpgsqlTypes.NpgsqlDbType.Oid, result.Tables[i]);
+                        using (NpgsqlDataReader reader = cmd.ExecuteReader())
+                        {
+                            while (reader.Read()) names[reader.GetInt16(0)] = reader.GetString(1);
+                        }
+                    }
+                    declaredNames[result.Tables[i]] = names;
+                }
+                if (names.TryGetValue(result.Columns[i], out string declared) && declared.ToLowerInvariant() == result.Names[i]) result.Names[i] = declared;
+            }
+        }
+
+        // BACKUP DATABASE, asked for by a function with NOTIFY backup_database, 'database' || E'\n' || 'file': the database's
+        // dump (pg_dump's archive) is written to the file on this machine, as SQL Server writes a backup on its own.
+        void Backup(string request)
+        {
+            string[] parts = request.Split(new[] { '\n' }, 2);
+            ProcessStartInfo start = new ProcessStartInfo("pg_dump", string.Format("-Fc -h \"{0}\" -p {1} -U \"{2}\" -d \"{3}\" -f \"{4}\"", login.Host, login.Port, login.Username, parts[0], parts.Length > 1 ? parts[1] : string.Empty))
+            {
+                UseShellExecute = false,
+                RedirectStandardError = true
+            };
+            start.EnvironmentVariables["PGPASSWORD"] = login.Password;
+            using (Process dump = Process.Start(start))
+            {
+                string error = dump.StandardError.ReadToEnd();
+                dump.WaitForExit();
+                if (dump.ExitCode != 0) throw new InvalidOperationException("BACKUP DATABASE failed: " + error.Trim());
+            }
         }
 
         void WriteResult(BinaryWriter w, Result result, byte doneToken)

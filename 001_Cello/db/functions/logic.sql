@@ -4,12 +4,10 @@ CREATE OR REPLACE FUNCTION "accountsdatabaselink_deleteblanks"() RETURNS TABLE("
 DELETE FROM "accountsdatabaselink" WHERE coalesce(trim("description"), '') = '' AND coalesce(trim("databasename"), '') = '' RETURNING "id";
 $$;
 
--- A file backup of the database is the server's job (pg_dump); the caller is told so.
-CREATE OR REPLACE FUNCTION "admin_backupdatabase"("filename" text DEFAULT NULL, "databasename" text DEFAULT NULL) RETURNS void LANGUAGE plpgsql AS $$
-#variable_conflict use_column
-BEGIN
-RAISE EXCEPTION 'Database % is backed up on the database server (pg_dump), not to %.', "admin_backupdatabase"."databasename", "admin_backupdatabase"."filename";
-END $$;
+-- BACKUP DATABASE: the SQL Server stand-in, which serves the database, writes its dump to the file on its machine.
+CREATE OR REPLACE FUNCTION "admin_backupdatabase"("filename" text DEFAULT NULL, "databasename" text DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+SELECT pg_notify('backup_database', coalesce(nullif("admin_backupdatabase"."databasename", ''), current_database()) || E'\n' || "admin_backupdatabase"."filename");
+$$;
 
 CREATE OR REPLACE FUNCTION "admin_deleteinvoice"("invoice" integer DEFAULT NULL, "removetimesheets" boolean DEFAULT NULL) RETURNS void LANGUAGE plpgsql AS $$
 #variable_conflict use_column

@@ -16,6 +16,11 @@ CREATE OR REPLACE FUNCTION "accountsdatabaselink_list"() RETURNS SETOF "Accounts
 SELECT * FROM "AccountsDatabaseLink";
 $$;
 
+-- The databases on this server that a link can name, as SQL Server lists its own less the system ones.
+CREATE OR REPLACE FUNCTION "accountsdatabaselink_listavailable"() RETURNS TABLE("DatabaseName" text) LANGUAGE sql AS $$
+SELECT "datname"::text FROM pg_database WHERE NOT "datistemplate" AND "datname" NOT IN ('postgres', current_database()) AND has_database_privilege("datname", 'CONNECT') ORDER BY 1;
+$$;
+
 CREATE OR REPLACE FUNCTION "accountsdatabaselink_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
 DELETE FROM "accountsdatabaselink" WHERE "id" = "accountsdatabaselink_removebyid"."id";
 $$;
@@ -1094,6 +1099,19 @@ $$;
 
 CREATE OR REPLACE FUNCTION "documentsstatus_iscontractordocsexists"("contractorid" integer DEFAULT NULL, "result" boolean DEFAULT NULL) RETURNS TABLE("Result" boolean) LANGUAGE sql AS $$
 SELECT EXISTS (SELECT 1 FROM "contractor" WHERE "contractorid" = "documentsstatus_iscontractordocsexists"."contractorid");
+$$;
+
+-- The agency's admin fee on an invoice: its fixed value, or its percentage of the charges of the invoice's timesheets.
+CREATE OR REPLACE FUNCTION "getagencyinvoiceadminfee"("agencyinvoiceid" integer) RETURNS numeric LANGUAGE sql AS $$
+SELECT coalesce((SELECT round(CASE WHEN a."isadminfeefixedvalue" THEN coalesce(a."adminfee", 0) ELSE coalesce(a."adminfee", 0) / 100 *
+    coalesce((SELECT sum(ti."cost") FROM "timesheetitem" ti JOIN "timesheet" t ON t."id" = ti."timesheetid" JOIN "agencyinvoiceitem" ii ON ii."id" = t."agencyinvoiceitemid" WHERE ii."agencyinvoiceid" = i."id"), 0) END, 2)
+    FROM "agencyinvoice" i JOIN "agency" a ON a."id" = i."agencyid" WHERE i."id" = "getagencyinvoiceadminfee"."agencyinvoiceid"), 0);
+$$;
+
+-- The VAT of an invoice: that of its timesheets' items.
+CREATE OR REPLACE FUNCTION "getagencyinvoicevat"("agencyinvoiceid" integer) RETURNS numeric LANGUAGE sql AS $$
+SELECT coalesce(sum(ti."vat"), 0) FROM "timesheetitem" ti JOIN "timesheet" t ON t."id" = ti."timesheetid" JOIN "agencyinvoiceitem" ii ON ii."id" = t."agencyinvoiceitemid"
+WHERE ii."agencyinvoiceid" = "getagencyinvoicevat"."agencyinvoiceid";
 $$;
 
 CREATE OR REPLACE FUNCTION "hotfixlist_list"() RETURNS TABLE("object_id" integer, "name" text, "DisplayName" text, "Script" text) LANGUAGE sql AS $$

@@ -48,10 +48,10 @@ namespace Cello{
 				//Create the filename.				
 				FileName = FILENAME_BANKPAYMENT;
 				// The file name comes from today's long date, not from TransactionDate or
-				// PaymentDate. Two runs on the same day overwrite each other here because
-				// FileMode.Create is used.
+				// PaymentDate; a suffix is added when the name is already taken.
 				FileName = FileName.Replace("@DATE", DateTime.Today.ToLongDateString());
 				FileName = filePath + "\\" + FileName;				
+				FileName = AddSuffixIfNeeded(FileName);
 				
 				StreamToDisk = new FileStream(FileName, FileMode.Create, FileAccess.Write);
 				Writer = new StreamWriter(StreamToDisk);
@@ -214,8 +214,7 @@ namespace Cello{
 				FileName = FILENAME_BANKPAYMENT;
 				FileName = FileName.Replace("@DATE", DateTime.Today.ToLongDateString());
 				FileName = filePath + "\\" + FileName;
-				// A suffix may be added when the name is already taken, unlike the batch-list
-				// overload.
+				// A suffix may be added when the name is already taken.
 				FileName = AddSuffixIfNeeded(FileName);
 				
 				StreamToDisk = new FileStream(FileName, FileMode.Create, FileAccess.Write);

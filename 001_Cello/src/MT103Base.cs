@@ -39,11 +39,11 @@ namespace Cello
 
 
         /// <summary>
-        /// Only the overload that takes export values writes a file here.
+        /// The batch is written through the overload that takes its export values.
         /// </summary>
         public override bool CreateFile(string filePath, PaymentBatchList paymentBatchList, DateTime TransactionDate, DateTime PaymentDate, ref StringList errorList)
         {
-            throw new Exception("The method or operation is not implemented.");
+            return CreateFile(filePath, paymentBatchList.GetExportValues(), TransactionDate, PaymentDate, ref errorList);
 
         }
 
@@ -151,8 +151,8 @@ namespace Cello
                         writeFile.Write(String.Format(":57A:{0}\r\n", record.AccountSwiftBIC));
 
                         //creditors bank account
-                        // Field 59 containing IBAN
-                        String account = record.AccountIBAN;
+                        // Field 59 containing IBAN, or the account number where the account has none
+                        String account = record.AccountIBAN.Trim() != "" ? record.AccountIBAN : record.AccountNumber;
 
                         writeFile.Write(String.Format(":59:/{0}\r\n", account));
 

@@ -21,6 +21,18 @@ namespace Cello
             TransactionDate.Value = DateTime.Today;
             PaymentDate.Value = DateTime.Today;
             FolderText.Text = Setting.User.ExportFilePath;
+            foreach (object type in Enum.GetValues(typeof(BankPaymentExport.ExportTypes)))
+                ExportTypeCombo.Items.Add(type);
+            ExportTypeCombo.SelectedIndex = 0;
+        }
+
+        /// <summary>
+        /// BACS, CHAPS or line specified: the export of the settings' bank file format to write.
+        /// </summary>
+        public BankPaymentExport.ExportTypes ExportType
+        {
+            get { return (BankPaymentExport.ExportTypes)ExportTypeCombo.SelectedItem; }
+            set { ExportTypeCombo.SelectedItem = value; }
         }
 
         /// <summary>
@@ -46,7 +58,7 @@ namespace Cello
                 }
             }
             PaymentBatchList batch = new PaymentBatchList(batchID);
-            BankPaymentExport export = BankPaymentExportFactory.GetClass(BankPaymentExport.ExportTypes.BACS);
+            BankPaymentExport export = BankPaymentExportFactory.GetClass(ExportType);
             if (export.CreateFile(folder, batch, transactionDate, paymentDate, ref errors))
                 return batch;
             batch.Dispose();

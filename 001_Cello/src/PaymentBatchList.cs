@@ -49,6 +49,19 @@ namespace Cello
 				{
 					value.CurrencyID = payment.GetFieldAsInt("CurrencyID");
 					value.PayDate = DateTimeOf(payment);
+					if (payment.GetFieldAsInt("AgencyID") > 0)
+					{
+						using (Agency agency = new Agency(payment.GetFieldAsInt("AgencyID")))
+						{
+							value.AgencyName = agency.GetFieldAsString("Name");
+							value.AgencyReference = agency.GetFieldAsString("Reference");
+							value.AgencyYachtName = agency.GetFieldAsString("YachtName");
+							value.AccoountNo = agency.GetFieldAsString("AccountNo");
+							value.PayerAddress1 = agency.GetFieldAsString("Address");
+							value.PayerAddress2 = agency.GetFieldAsString("Town");
+							value.PayerCountry = agency.GetFieldAsString("Country");
+						}
+					}
 					if (payment.GetFieldAsInt("AgencyBankAccountID") > 0)
 					{
 						using (BankAccount payer = new BankAccount(payment.GetFieldAsInt("AgencyBankAccountID")))
@@ -56,15 +69,25 @@ namespace Cello
 							value.PayerAccountID = payer.GetFieldAsInt("ID");
 							value.PayerAccountName = payer.GetFieldAsString("Name");
 							value.PayerAccountNumber = payer.GetFieldAsString("Number");
+							value.PayerIBAN = payer.GetFieldAsString("IBAN");
 							Bank payerBank = payer.GetBank();
 							if (payerBank != null)
+							{
 								value.PayerSortCode = payerBank.GetFieldAsString("SortCode");
+								value.PayerSWIFT = payerBank.GetFieldAsString("SWIFT");
+							}
 						}
 					}
 					using (Contractor contractor = payment.GetContractor())
 					{
 						value.BeneficiaryForename = contractor.GetFieldAsString("Forenames");
 						value.BeneficiarySurname = contractor.GetFieldAsString("Surname");
+						value.BeneficiaryName = Helper.GetFullName(value.BeneficiarySurname, value.BeneficiaryForename, false);
+						value.BeneficiaryAddress1 = contractor.GetFieldAsString("Address");
+						value.BeneficiaryAddress2 = contractor.GetFieldAsString("Town");
+						value.BeneficiaryAddress3 = contractor.GetFieldAsString("County");
+						value.BenificiaryPostCode = contractor.GetFieldAsString("Postcode");
+						value.BeneficiaryCountry = contractor.GetFieldAsString("Country");
 						BankAccount account = BankAccountList.GetDefaultBankAccountForContractor(contractor.GetFieldAsInt("ID"));
 						if (account != null)
 						{
@@ -83,6 +106,9 @@ namespace Cello
 								value.AccountSortCode = bank.GetFieldAsString("SortCode");
 								value.AccountSwiftBIC = bank.GetFieldAsString("SWIFT");
 								value.BankCountry = bank.GetFieldAsString("Country");
+								value.BankAddress1 = bank.GetFieldAsString("Address");
+								value.BankAddress2 = bank.GetFieldAsString("City");
+								value.AccountRouting = bank.GetFieldAsString("RoutingNo");
 							}
 						}
 					}

@@ -3,7 +3,7 @@ namespace Cello
     partial class ReportPreviewForm
     {
         private System.ComponentModel.IContainer components = null;
-        private System.Windows.Forms.WebBrowser PreviewBrowser;
+        private System.Windows.Forms.RichTextBox PreviewText;
         private Cello.StandardControls.ButtonControl PrintButton;
         private Cello.StandardControls.ButtonControl closeButton;
 
@@ -20,14 +20,15 @@ namespace Cello
 
         private void InitializeComponent()
         {
-            this.PreviewBrowser = new System.Windows.Forms.WebBrowser();
+            this.PreviewText = new System.Windows.Forms.RichTextBox();
+            this.PreviewText.ReadOnly = true;
             this.PrintButton = new Cello.StandardControls.ButtonControl();
             this.closeButton = new Cello.StandardControls.ButtonControl();
             this.SuspendLayout();
-            this.PreviewBrowser.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
-            this.PreviewBrowser.Bounds = new System.Drawing.Rectangle(12, 12, 696, 480);
-            this.PreviewBrowser.Name = "PreviewBrowser";
-            this.PreviewBrowser.TabIndex = 0;
+            this.PreviewText.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.PreviewText.Bounds = new System.Drawing.Rectangle(12, 12, 696, 480);
+            this.PreviewText.Name = "PreviewText";
+            this.PreviewText.TabIndex = 0;
             this.PrintButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.PrintButton.Bounds = new System.Drawing.Rectangle(552, 504, 75, 25);
             this.PrintButton.Name = "PrintButton";
@@ -41,7 +42,7 @@ namespace Cello
             this.closeButton.TabIndex = 2;
             this.closeButton.Text = "Close";
             this.ClientSize = new System.Drawing.Size(720, 541);
-            this.Controls.Add(this.PreviewBrowser);
+            this.Controls.Add(this.PreviewText);
             this.Controls.Add(this.PrintButton);
             this.Controls.Add(this.closeButton);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Sizable;

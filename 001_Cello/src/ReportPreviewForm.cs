@@ -5,7 +5,8 @@ using CrystalDecisions.Shared;
 namespace Cello
 {
     /// <summary>
-    /// Previews a report file for one record (invoice, direct billing or payment) and prints it.
+    /// Previews a report file for one record (invoice, direct billing or payment), or a report already loaded with
+    /// its data, and prints it.
     /// </summary>
     public partial class ReportPreviewForm : StandardControls.FormControl
     {
@@ -14,6 +15,8 @@ namespace Cello
 
         public string FileName { get; set; }
         public int ID { get; set; }
+        /// <summary>A report loaded with its data (Report.Preview); without it the file is loaded for the ID.</summary>
+        public Report Report { get { return report; } set { report = value; } }
 
         public ReportPreviewForm()
         {
@@ -26,9 +29,9 @@ namespace Cello
             StringList errors = new StringList();
             ParameterField parameter = new ParameterField { Name = "ID" };
             parameter.CurrentValues.Add(new ParameterDiscreteValue { Value = ID });
-            previewFile = Path.Combine(Path.GetTempPath(), Path.GetFileNameWithoutExtension(FileName) + "_" + ID + ".html");
-            if (report.LoadReport(FileName, parameter, ref errors) && report.Export(previewFile, Report.ReportExportTypes.HTML, ref errors))
-                PreviewBrowser.Navigate(previewFile);
+            previewFile = Path.Combine(Path.GetTempPath(), Path.GetFileNameWithoutExtension(FileName) + "_" + ID + ".rtf");
+            if ((report.CrystalReport != null || report.LoadReport(FileName, parameter, ref errors)) && report.Export(previewFile, Report.ReportExportTypes.RichText, ref errors))
+                PreviewText.LoadFile(previewFile);
             else
                 UI.ShowErrorDialog(errors.Text);
         }

@@ -725,7 +725,18 @@ namespace Cello
         {
             using (BankFileDetailForm detail = new BankFileDetailForm())
             {
-                detail.ShowDialog();
+                if (detail.ShowDialog() != DialogResult.OK)
+                    return;
+            }
+            // The dialog saved its fields to the setting row; the global settings take them, so that the next batch
+            // writes the chosen format and this window's save doesn't write the old values back.
+            using (BankFileFormat saved = new BankFileFormat())
+            {
+                foreach (string field in new string[] { "FileFormatType", "ChargePayerType", "CustToCust", "FeeInAccountCurrency", "FeeCurrencyID",
+                    "DisableEarliestValueDate", "PaymentProcessingURL", "PaymentProcessingClientCode", "PaymentProcessingUserName",
+                    "PaymentProcessingAuthURL", "PaymentProcessingClientSecret", "CambridgeFXPartnerKey", "PaymentProcessingClientID",
+                    "CambridgeFXURL", "CambridgeFXClientSecret", "CambridgeFXClientCode", "PaymentProcessingAPIType", "DebtorName", "OriginatorID" })
+                    Setting.Global.DataTable.Rows[0][field] = saved.DataTable.Rows[0][field];
             }
         }
 

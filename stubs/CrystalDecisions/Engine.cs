@@ -75,7 +75,7 @@ namespace CrystalDecisions.CrystalReports.Engine
 				case ExportFormatType.PortableDocFormat: File.WriteAllBytes(fileName, Pdf(lines.Select(l => string.Join("  ", l)).ToList())); break;
 				case ExportFormatType.RichText:
 				case ExportFormatType.WordForWindows:
-					File.WriteAllText(fileName, "{\\rtf1\\ansi " + string.Concat(lines.Select(l => RtfEscape(string.Join("\t", l)) + "\\par\n")) + "}"); break;
+					File.WriteAllText(fileName, "{\\rtf1\\ansi " + string.Concat(lines.Select(l => string.Join("\\tab ", l.Select(RtfEscape)) + "\\par\n")) + "}"); break;
 				default:
 					File.WriteAllText(fileName, "<html><body><table>" + string.Concat(lines.Select(l => "<tr>" + string.Concat(l.Select(c => "<td>" + SecurityElement.Escape(c) + "</td>")) + "</tr>\n")) + "</table></body></html>"); break;
 			}

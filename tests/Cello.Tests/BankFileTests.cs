@@ -1,0 +1,110 @@
+using System;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using Xunit;
+
+namespace Cello.Tests
+{
+	/// <summary>
+	/// Bank files of a payment batch of two payments, one in GBP to a UK sort code and one in EUR to an IBAN/BIC,
+	/// written through the payment batch form in the formats the EQ test (DialogTests) doesn't cover.
+	/// </summary>
+	public class BankFileTests
+	{
+		static int Insert(string sql, params object[] values)
+		{
+			using (SqlConnection connection = new SqlConnection(Helper.GetDatabaseConnectionString()))
+			using (SqlCommand command = new SqlCommand(sql + " RETURNING id", connection))
+			{
+				for (int i = 0; i < values.Length; i++)
+					command.Parameters.AddWithValue("@p" + i, values[i]);
+				connection.Open();
+				return Convert.ToInt32(command.ExecuteScalar());
+			}
+		}
+
+		/// <summary>
+		/// Batches the two payments in the format and export type given and returns the files written.
+		/// </summary>
+		static string[] Batch(BankFileFormat.FileFormatType format, BankPaymentExport.ExportTypes type, out int[] payments)
+		{
+			Database.SignIn();
+			string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+			int euro = Insert("INSERT INTO currency (symbol, code, isocode, description) VALUES ('EUR', 'EUR', 'EUR', 'Euro')");
+			int agency = Insert("INSERT INTO agency (name, reference, yachtname, accountno, address, town, country) VALUES (@p0, @p1, 'Sea Star', 'ACC9', '1 Quay', 'Cowes', 'United Kingdom')", "Harbour " + tag, "HB" + tag);
+			int payerBank = Insert("INSERT INTO bank (name, sortcode, swift) VALUES ('Payer Bank', '40-11-22', 'PAYRGB2L')");
+			int payer = Insert("INSERT INTO bankaccount (name, number, bankid, agencyid, currencyid) VALUES ('Harbour Ltd', '99887766', @p0, @p1, 1)", payerBank, agency);
+			int ukBank = Insert("INSERT INTO bank (name, sortcode, country) VALUES ('UK Bank', '20-30-40', 'United Kingdom')");
+			int euBank = Insert("INSERT INTO bank (name, swift, address, city, country) VALUES ('Euro Bank', 'EUROFRPP', '2 Rue', 'Paris', 'France')");
+			object[,] payees = { { "Smith", "Jane", ukBank, "12345678", "", 1, 1250.50m }, { "Dubois", "Marc", euBank, "11223344", "FR7630006000011234567890189", euro, 980.00m } };
+			payments = new int[2];
+			for (int i = 0; i < 2; i++)
+			{
+				int contractor = Insert("INSERT INTO contractor (surname, forenames, address, town, country, agencyid) VALUES (@p0, @p1, '3 Lane', 'Town', 'France', @p2)", payees[i, 0], payees[i, 1], agency);
+				int account = Insert("INSERT INTO bankaccount (name, number, iban, bankid, contractorid, useasdefaultaccount, currencyid, reference) VALUES (@p0, @p1, @p2, @p3, @p4, true, @p5, @p6)",
+					payees[i, 1] + " " + payees[i, 0], payees[i, 3], payees[i, 4], payees[i, 2], contractor, payees[i, 5], "PAY" + i);
+				payments[i] = Insert("INSERT INTO contractorpayment (contractorid, agencyid, agencybankaccountid, net, gross, currencyid, status) VALUES (@p0, @p1, @p2, @p3, @p3, @p4, -1)",
+					contractor, agency, payer, payees[i, 6], payees[i, 5]);
+				Insert("INSERT INTO contractorpaymentline (contractorpaymentid, bankaccountid, value) VALUES (@p0, @p1, @p2)", payments[i], account, payees[i, 6]);
+			}
+			Setting.Global.SetFieldValue("FileFormatType", (int)format);
+			string folder = Path.Combine(Path.GetTempPath(), "bankfiles", format + "-" + type + "-" + tag);
+			Directory.CreateDirectory(folder);
+			StringList errors = new StringList();
+			using (PaymentBatchForm form = new PaymentBatchForm(payments))
+			{
+				form.ExportType = type;
+				using (PaymentBatchList batch = form.CreateBankFile(folder, DateTime.Today, DateTime.Today, ref errors))
+					Assert.NotNull(batch);
+			}
+			return Directory.GetFiles(folder);
+		}
+
+		[Fact]
+		public void BarclaysBACSWritesFixedWidthLinesAndASecondFileWithASuffix()
+		{
+			int[] payments;
+			string folder = Path.GetDirectoryName(Batch(BankFileFormat.FileFormatType.Barclays, BankPaymentExport.ExportTypes.BACS, out payments).Single());
+			string[] lines = File.ReadAllLines(Directory.GetFiles(folder).Single());
+			Assert.Equal("20304012345678 99" + "".PadRight(18) + "00000125050" + "".PadRight(18) + "PAY0".PadRight(18) + "Jane Smith".PadRight(18), lines[0]);
+			Assert.StartsWith("      11223344 99" + "".PadRight(18) + "00000098000", lines[1]);
+
+			StringList errors = new StringList();
+			using (PaymentBatchForm form = new PaymentBatchForm(payments))
+			{
+				Assert.NotNull(form.CreateBankFile(folder, DateTime.Today, DateTime.Today, ref errors));
+				form.SetAsExported(ref errors);
+			}
+			Assert.Contains(Directory.GetFiles(folder), f => f.EndsWith(DateTime.Today.ToLongDateString() + " 1.txt"));
+			using (ContractorPayment payment = new ContractorPayment(payments[1]))
+				Assert.True(payment.GetFieldAsBool("HasExportedBankPayment"));
+		}
+
+		[Fact]
+		public void HSBCMT103WritesABlockPerPayeeWithAccountAndName()
+		{
+			int[] payments;
+			string text = File.ReadAllText(Batch(BankFileFormat.FileFormatType.HSBC, BankPaymentExport.ExportTypes.CHAPS, out payments).Single());
+			string[] blocks = text.Split(new[] { "-\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+			Assert.Equal(2, blocks.Length);
+			Assert.Contains(":20:SeaStar      " + DateTime.Today.ToString("MMM").ToUpper(), blocks[0]);
+			Assert.Contains(":32A:" + DateTime.Today.ToString("yyMMdd") + "GBP1250,50\r\n:50A:/40112299887766", blocks[0]);
+			Assert.Contains(":59:/12345678\r\nJane Smith\r\n", blocks[0]);
+			Assert.Contains(":57A:EUROFRPP\r\n:59:/FR7630006000011234567890189\r\nMarc Dubois\r\n", blocks[1]);
+		}
+
+		[Fact]
+		public void EburyCsvNamesEachBeneficiaryAndTheRemitter()
+		{
+			int[] payments;
+			string[] lines = File.ReadAllLines(Batch(BankFileFormat.FileFormatType.Ebury, BankPaymentExport.ExportTypes.BACS, out payments).Single());
+			Assert.Equal(3, lines.Length);
+			Assert.StartsWith("\"SELL\",\"SPOT\",\"Jane Smith\",\"3 Lane\",\"Town\"", lines[1]);
+			Assert.Contains("\"GBP\",\"1250.50\",\"GBP\",\"UK Bank\"", lines[1]);
+			Assert.Contains("\"Marc Dubois\"", lines[2]);
+			Assert.Contains("\"EUR\",\"980.00\",\"EUR\",\"Euro Bank\",\"2 Rue\",\"Paris\",\"FR\",\"11223344\",\"FR7630006000011234567890189\",\"EUROFRPP\"", lines[2]);
+			Assert.Contains("\"Harbour Ltd\",\"1 Quay\",\"Cowes\",\"99887766\"", lines[2]);
+		}
+	}
+}

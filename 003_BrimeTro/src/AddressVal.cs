@@ -160,7 +160,7 @@ namespace BrimeTro
         private static String requestBackup(String uri)
         {
             // The backup host uses the "addrval" path, the same as the main host.
-            uri = "https://www.backup-checks.example/services/addrval/" + uri;
+            uri = ServiceAddress.Backup + "addrval/" + uri;
 
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(uri);
             HttpWebResponse response = (HttpWebResponse)request.GetResponse();
@@ -171,7 +171,7 @@ namespace BrimeTro
         /** perform main HTTP query */
         private static string requestMain(String uri)
         {
-            uri = "https://www.primary-checks.example/services/addrval/" + uri;
+            uri = ServiceAddress.Main + "addrval/" + uri;
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(uri);
             HttpWebResponse response = (HttpWebResponse)request.GetResponse();
             StreamReader reader = new StreamReader(response.GetResponseStream());

@@ -412,7 +412,7 @@ namespace BrimeTro
         {
             // The backup host uses the same "bankvalint" path, so both hosts accept one relative
             // uri.
-            uri = "https://www.backup-checks.example/services/bankvalint/" + uri;
+            uri = ServiceAddress.Backup + "bankvalint/" + uri;
 
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(uri);
             HttpWebResponse response = (HttpWebResponse)request.GetResponse();
@@ -423,7 +423,7 @@ namespace BrimeTro
         /** perform main HTTP query */
         private static string requestMain(String uri)
         {
-            uri = "https://www.primary-checks.example/services/bankvalint/" + uri;
+            uri = ServiceAddress.Main + "bankvalint/" + uri;
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(uri);
             HttpWebResponse response = (HttpWebResponse)request.GetResponse();
             StreamReader reader = new StreamReader(response.GetResponseStream());

@@ -310,7 +310,7 @@ namespace BrimeTro
         {
             // The backup host uses the same "bankvaluk" path layout as the main host, so the
             // relative uri built by each lookup works on both.
-            uri = "https://www.backup-checks.example/services/bankvaluk/" + uri;
+            uri = ServiceAddress.Backup + "bankvaluk/" + uri;
 
             // The response and reader are never disposed, so each call leaves closing the
             // connection to the garbage collector. A non-2xx status makes GetResponse throw
@@ -324,7 +324,7 @@ namespace BrimeTro
         /** perform main HTTP query */
         private static String requestMain(String uri)
         {
-            uri = "https://www.primary-checks.example/services/bankvaluk/" + uri;
+            uri = ServiceAddress.Main + "bankvaluk/" + uri;
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(uri);
             HttpWebResponse response = (HttpWebResponse)request.GetResponse();
             StreamReader reader = new StreamReader(response.GetResponseStream());

@@ -39,3 +39,9 @@ INSERT INTO "payfrequency" ("description", "defaultstartdate") VALUES ('Weekly',
 
 -- The one row of contract custom names that the settings edit.
 INSERT INTO "contractcustomname" DEFAULT VALUES;
+
+-- Bank validation and the FX payment APIs reach their stand-ins (stubs/Services on 127.0.0.1:14340); the user and PIN are the stand-in's.
+UPDATE "setting" SET "bankvalukuid" = 10001, "bankvalukpin" = '12345', "bankvalintuid" = 10001, "bankvalintpin" = '12345',
+    "paymentprocessingauthurl" = 'http://127.0.0.1:14340/ebury/auth', "paymentprocessingurl" = 'http://127.0.0.1:14340/ebury/',
+    "paymentprocessingclientcode" = 'cello', "paymentprocessingclientsecret" = 'cello-secret', "paymentprocessingusername" = 'payments@example.com',
+    "paymentprocessingclientid" = 1, "cambridgefxurl" = 'http://127.0.0.1:14340/cambridgefx/';

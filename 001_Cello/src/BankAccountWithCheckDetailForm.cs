@@ -41,13 +41,30 @@ namespace Cello
         {
             Dictionary<string, string> result = new Dictionary<string, string>();
             BankValidation validation = new BankValidationBrimeTro();
-            bool valid = IBANText.Text.Trim() != string.Empty
-                ? validation.ValidateIBAN(IBANText.Text, ref result)
-                : validation.ValidateUK(NumberText.Text, bankAccount.GetBank().GetFieldAsString("SortCode"), ref result);
-            if (valid)
-                UI.ShowMessageDialog("The bank details are valid.");
+            Bank bank = bankAccount.GetBank();
+            string swift = bank == null ? string.Empty : bank.GetFieldAsString("SWIFT").Trim();
+            bool valid;
+            string[] details;
+            // An IBAN is checked with the bank's BIC, when it has one; otherwise the account number
+            // with the bank's sort code.
+            if (IBANText.Text.Trim() != string.Empty)
+            {
+                valid = validation.ValidateIBAN(IBANText.Text, ref result) && (swift == string.Empty || validation.ValidateBic(swift, ref result));
+                details = new[] { "name1", "address1", "address2", "location", "country", "bic" };
+            }
             else
-                UI.ShowWarningDialog("The bank details could not be validated.");
+            {
+                valid = validation.ValidateUK(NumberText.Text, bank == null ? string.Empty : bank.GetFieldAsString("SortCode"), ref result);
+                details = new[] { "bankname", "printbranchname", "printaddr1", "printaddr2", "printtown", "printpcode1", "printpcode2", "bicbank", "bicbranch" };
+            }
+            string text = string.Empty;
+            foreach (string key in details)
+                if (result != null && result.ContainsKey(key) && result[key] != string.Empty)
+                    text += "\r" + result[key];
+            if (valid)
+                UI.ShowMessageDialog("The bank details are valid.\r" + text);
+            else
+                UI.ShowWarningDialog("The bank details could not be validated." + (result != null && result.ContainsKey("result") ? "\r" + result["result"] : string.Empty));
         }
 
         private void CustomFormatButton_Click(object sender, EventArgs e)

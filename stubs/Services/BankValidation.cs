@@ -25,7 +25,7 @@ namespace ServicesStandIn
 
 		public override string Path { get { return "/brimetro/"; } }
 
-		static IEnumerable<string[]> Rows(string kind) { return Data.Where(r => r[0] == kind); }
+		internal static IEnumerable<string[]> Rows(string kind) { return Data.Where(r => r[0] == kind); }
 
 		/// <summary>A path is SERVICE/METHOD/name/value/.../FORMAT/, e.g. bankvaluk/bankvalplus2/userid/1/pin/2/sortcode/3/account/4/xml/.</summary>
 		public override void Handle(HttpListenerContext context, string path)
@@ -218,7 +218,7 @@ namespace ServicesStandIn
 		}
 
 		/// <summary>The remainder mod 97 of the number that the letters (A=10...Z=35) and digits spell.</summary>
-		static int Mod97(string s)
+		internal static int Mod97(string s)
 		{
 			int r = 0;
 			foreach (char c in s)

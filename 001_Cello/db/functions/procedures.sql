@@ -291,8 +291,9 @@ CREATE OR REPLACE FUNCTION "bankaccount_add"("id" integer DEFAULT NULL, "name" t
 INSERT INTO "bankaccount" ("name") VALUES ("bankaccount_add"."name") RETURNING "id";
 $$;
 
-CREATE OR REPLACE FUNCTION "bankaccount_getbeneficiary"("id" integer DEFAULT NULL) RETURNS SETOF "BankAccount" LANGUAGE sql AS $$
-SELECT * FROM "BankAccount" WHERE ("bankaccount_getbeneficiary"."id" IS NULL OR "bankaccount_getbeneficiary"."id" <= 0 OR "ID" = "bankaccount_getbeneficiary"."id");
+CREATE OR REPLACE FUNCTION "bankaccount_getbeneficiary"("id" integer DEFAULT NULL) RETURNS TABLE("BenBAName" text, "BenBANumber" text, "BenBAIBAN" text, "BenBACurrencyID" integer, "BenBankSWIFT" text, "BenBankCountry" text, "ContractorAddress" text, "ContractorPostCode" text, "ContractorCountry" text) LANGUAGE sql AS $$
+SELECT a."name", a."number", a."iban", a."currencyid", b."swift", b."country", c."address", c."postcode", c."country" FROM "bankaccount" a
+LEFT JOIN "bank" b ON b."id" = a."bankid" LEFT JOIN "contractor" c ON c."id" = a."contractorid" WHERE a."id" = "bankaccount_getbeneficiary"."id";
 $$;
 
 CREATE OR REPLACE FUNCTION "bankaccount_getcountbybankid"("bankid" integer DEFAULT NULL, "result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
@@ -319,8 +320,8 @@ CREATE OR REPLACE FUNCTION "bankaccount_listall"("contractorid" integer DEFAULT 
 SELECT * FROM "BankAccount" WHERE ("bankaccount_listall"."contractorid" IS NULL OR "bankaccount_listall"."contractorid" <= 0 OR "ContractorID" = "bankaccount_listall"."contractorid") AND ("bankaccount_listall"."agencyid" IS NULL OR "bankaccount_listall"."agencyid" <= 0 OR "AgencyID" = "bankaccount_listall"."agencyid");
 $$;
 
-CREATE OR REPLACE FUNCTION "bankaccount_listforallcontractors"() RETURNS SETOF "Contractor" LANGUAGE sql AS $$
-SELECT * FROM "Contractor";
+CREATE OR REPLACE FUNCTION "bankaccount_listforallcontractors"() RETURNS TABLE("ID" integer, "ContractorID" integer, "ContractorName" text) LANGUAGE sql AS $$
+SELECT a."id", c."id", trim(coalesce(c."forenames", '') || ' ' || coalesce(c."surname", '')) FROM "bankaccount" a JOIN "contractor" c ON c."id" = a."contractorid";
 $$;
 
 CREATE OR REPLACE FUNCTION "bankaccount_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$

@@ -8,7 +8,7 @@ namespace Cello.FxAPI
 {
 	/// <summary>
 	/// The Cambridge FX payment API: beneficiaries, IBAN lookups and payers. The address is the
-	/// PaymentProcessingURL setting; SubClientID and ClientKey sign the calls.
+	/// CambridgeFXURL setting; SubClientID and ClientKey sign the calls.
 	/// </summary>
 	public class LinkCambridgeFX : LinkBase
 	{
@@ -39,7 +39,7 @@ namespace Cello.FxAPI
 		{
 			using (HttpClient client = new HttpClient())
 			{
-				HttpRequestMessage request = new HttpRequestMessage(method, Setting.Global.GetFieldAsString("PaymentProcessingURL").TrimEnd('/') + path);
+				HttpRequestMessage request = new HttpRequestMessage(method, Setting.Global.GetFieldAsString("CambridgeFXURL").TrimEnd('/') + path);
 				request.Headers.Authorization = new AuthenticationHeaderValue("Basic", Convert.ToBase64String(Encoding.UTF8.GetBytes(SubClientID + ":" + ClientKey)));
 				if (body != null)
 					request.Content = new StringContent(JsonConvert.SerializeObject(body), Encoding.UTF8, "application/json");

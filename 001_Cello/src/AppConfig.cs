@@ -74,6 +74,10 @@ namespace Cello
             // Database Information
             AddColumn("ServerName", typeof(string));
             AddColumn("DatabaseName", typeof(string));
+            // Outside services: DocuSign's REST address (blank: the live or demo host), Cezanne HR's live and test addresses
+            AddColumn("DocuSignURL", typeof(string));
+            AddColumn("CezanneURL", typeof(string));
+            AddColumn("CezanneTestURL", typeof(string));
             // Crewing
             AddColumn("Trust", typeof(string));
             AddColumn("CIS", typeof(string));

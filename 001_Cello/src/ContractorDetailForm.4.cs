@@ -8,8 +8,13 @@ namespace Cello
     {
         private int formHeight;
 
+        /// <summary>
+        /// Opens the contractor with its message of the CIS list, so that the main window knows while it is pending.
+        /// </summary>
         public ContractorDetailForm(int ID, CISMessageList cisMessages, bool locked) : this(ID, locked, DateTime.Now)
         {
+            _CISMessage = cisMessages.GetMessageByContractor(contractor);
+            ShowStatusOf(_CISMessage);
         }
 
         /// <summary>
@@ -24,7 +29,24 @@ namespace Cello
             agency = new Agency(contractor.GetFieldAsInt("AgencyID"));
             StatusType = new CISStatusTypeList();
             _CISMessage = new CISMessage();
+            ShowStatusOf(_CISMessage);
             Initialize(startDate);
+        }
+
+        /// <summary>
+        /// Shows each CIS status of the message as it comes back, while the form is open.
+        /// </summary>
+        private void ShowStatusOf(CISMessage message)
+        {
+            message.MessageSent += UpdateCISMessageStatus;
+            message.MessageRecived += UpdateCISMessageStatus;
+            message.MessageValidated += UpdateCISMessageStatus;
+            FormClosed += (sender, e) =>
+            {
+                message.MessageSent -= UpdateCISMessageStatus;
+                message.MessageRecived -= UpdateCISMessageStatus;
+                message.MessageValidated -= UpdateCISMessageStatus;
+            };
         }
 
         public int IDOfContractor

@@ -94,7 +94,7 @@ namespace Cello
             try
             {
                 _lock = new Lock(Lock.LockTypes.Contractor, Security.User.GetFieldAsInt("ID"), contractorID, DateTime.Now);
-                using (ContractorDetailForm form = new ContractorDetailForm(contractorID, false, DateTime.Now))
+                using (ContractorDetailForm form = new ContractorDetailForm(contractorID, new CISMessageList(), false))
                 {
                     if (form.ShowDialog() == DialogResult.OK)
                     {

@@ -57,7 +57,12 @@ namespace Cello
 
         public bool Login()
         {
-            if (Setting.Global.GetFieldAsBool("DigitalSignatureLive"))
+            // DocuSignURL in AppConfig.xml, when set, replaces both hosts (e.g. a stand-in on this machine).
+            if (!string.IsNullOrWhiteSpace(Setting.Application.GetFieldAsString("DocuSignURL")))
+            {
+                configureApiClient(Setting.Application.GetFieldAsString("DocuSignURL"));
+            }
+            else if (Setting.Global.GetFieldAsBool("DigitalSignatureLive"))
             {
                 configureApiClient("https://eu.docusign.net/restapi");
             }

@@ -784,9 +784,9 @@ namespace Cello
 
         #region Mail
 
-        public static void SendMessage(string to, string cc, string bcc, string subject, string body, bool isHtml)
+        public static void SendMessage(string to, string cc, string subject, string body, string from, bool isHtml)
         {
-            SendMessage(to, cc, bcc, subject, body, string.Empty, isHtml, null, DateTime.MinValue);
+            SendMessage(to, cc, string.Empty, subject, body, from, isHtml, null, DateTime.MinValue);
         }
 
         /// <summary>

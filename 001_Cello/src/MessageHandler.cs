@@ -1,7 +1,10 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net.Http;
 using System.Text;
+using System.Threading;
+using System.Xml.Linq;
 using System.Xml.Serialization;
 
 namespace Cello
@@ -57,28 +60,65 @@ namespace Cello
 		private void Send(GovTalkMessage message)
 		{
 			message.Header.MessageDetails.GatewayTest = live ? "0" : "1";
-			StringBuilder xml = new StringBuilder();
-			using (StringWriter writer = new StringWriter(xml))
-				new XmlSerializer(message.GetType()).Serialize(writer, message);
-
 			try
 			{
 				using (HttpClient client = new HttpClient())
 				{
-					HttpResponseMessage response = client.PostAsync(Setting.Global.GetFieldAsString("CISGatewayURL"), new StringContent(xml.ToString(), Encoding.UTF8, "text/xml")).Result;
-					if (Sent != null) Sent(contractorID);
-					if (!response.IsSuccessStatusCode)
+					// The gateway acknowledges a request with a correlation ID and a poll interval, and answers polls
+					// of that ID with acknowledgements until the response (or an error) is ready.
+					string url = Setting.Global.GetFieldAsString("CISGatewayURL");
+					XElement answer = Post(client, url, message);
+					if (Field(answer, "Qualifier") != "acknowledgement")
+					{
+						Log.AddMessage("The CIS message was not accepted by the gateway: " + Field(answer, "Text"));
 						return;
+					}
+					if (Sent != null) Sent(contractorID);
+					while (Field(answer, "Qualifier") == "acknowledgement")
+					{
+						XElement endPoint = answer.Descendants().FirstOrDefault(e => e.Name.LocalName == "ResponseEndPoint");
+						int interval;
+						Thread.Sleep(1000 * (endPoint != null && int.TryParse((string)endPoint.Attribute("PollInterval"), out interval) ? interval : 10));
+						if (endPoint != null && endPoint.Value.Trim() != "")
+							url = endPoint.Value.Trim();
+						GovTalkMessage poll = new GovTalkMessage();
+						poll.Header.MessageDetails.Class = message.Header.MessageDetails.Class;
+						poll.Header.MessageDetails.Qualifier = "poll";
+						poll.Header.MessageDetails.CorrelationID = Field(answer, "CorrelationID");
+						poll.Header.MessageDetails.GatewayTest = message.Header.MessageDetails.GatewayTest;
+						answer = Post(client, url, poll);
+					}
 					if (Recived != null) Recived(contractorID);
 					// The gateway answers with a GovTalkErrors block when the message is rejected.
-					if (!response.Content.ReadAsStringAsync().Result.Contains("GovTalkErrors") && Validated != null)
-						Validated(contractorID);
+					if (Field(answer, "Qualifier") == "response" && Field(answer, "GovTalkErrors") == "")
+					{
+						if (Validated != null) Validated(contractorID);
+					}
+					else
+						Log.AddMessage("The CIS message was rejected: " + Field(answer, "Text"));
 				}
 			}
 			catch (Exception ex)
 			{
 				Log.AddException(ex);
 			}
+		}
+
+		private static XElement Post(HttpClient client, string url, GovTalkMessage message)
+		{
+			StringBuilder xml = new StringBuilder();
+			using (StringWriter writer = new StringWriter(xml))
+				new XmlSerializer(message.GetType()).Serialize(writer, message);
+			HttpResponseMessage response = client.PostAsync(url, new StringContent(xml.ToString(), Encoding.UTF8, "text/xml")).Result;
+			response.EnsureSuccessStatusCode();
+			return XElement.Parse(response.Content.ReadAsStringAsync().Result);
+		}
+
+		/// <summary>The text of the first element of that name in a gateway answer, or "".</summary>
+		private static string Field(XElement answer, string name)
+		{
+			XElement element = answer.Descendants().FirstOrDefault(e => e.Name.LocalName == name);
+			return element == null ? "" : element.Value.Trim();
 		}
 	}
 }

@@ -9,7 +9,7 @@ namespace Cello.Cezanne
 {
 	/// <summary>
 	/// Sends contractors to the Cezanne HR service as people with their communications and home
-	/// address. The address is the CezanneURL setting, or CezanneTestURL when not live.
+	/// address. The address is CezanneURL in AppConfig.xml, or CezanneTestURL when not live.
 	/// </summary>
 	public class CezanneLink
 	{
@@ -42,7 +42,7 @@ namespace Cello.Cezanne
 			{
 				using (HttpClient client = new HttpClient())
 				{
-					client.BaseAddress = new Uri(Setting.Global.GetFieldAsString(live ? "CezanneURL" : "CezanneTestURL").TrimEnd('/') + "/");
+					client.BaseAddress = new Uri(Setting.Application.GetFieldAsString(live ? "CezanneURL" : "CezanneTestURL").TrimEnd('/') + "/");
 					client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Basic", Convert.ToBase64String(Encoding.UTF8.GetBytes(userName + ":" + password)));
 
 					string personID = contractor.GetFieldAsString("Reference");

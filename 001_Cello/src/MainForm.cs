@@ -699,6 +699,7 @@ namespace Cello
             this.toolbarGlobalPayRates.Key = "toolbarGlobalPayRates";
             this.toolbarGlobalPayRates.Name = "toolbarGlobalPayRates";
             this.toolbarGlobalPayRates.Text = "Global Pay Rates";
+            this.toolbarGlobalPayRates.Click += new Janus.Windows.UI.CommandBars.CommandEventHandler(this.toolbarGlobalPayRates_Click);
             this.toolbarCharter.Key = "toolbarCharter";
             this.toolbarCharter.Name = "toolbarCharter";
             this.Charter.Key = "Charter";
@@ -1403,6 +1404,14 @@ namespace Cello
         {
             Security.ResetPassword();
  
+        }
+
+        private void toolbarGlobalPayRates_Click(object sender, CommandEventArgs e)
+        {
+            using (PayrollPayRateListForm form = new PayrollPayRateListForm())
+            {
+                form.ShowDialog();
+            }
         }
 
         private void toolbarSettings_Click(object sender, CommandEventArgs e)

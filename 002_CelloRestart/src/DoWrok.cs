@@ -30,7 +30,11 @@ namespace CelloRestart
 			bool appFound = false;
 			for (int i = 0; i < myProcesses.Length; i++)
 			{
-				if (myProcesses[i].ProcessName == appName)
+				string name;
+				// A process that ended since the list was taken has no name, and is not running.
+				try { name = myProcesses[i].ProcessName; }
+				catch (InvalidOperationException) { continue; }
+				if (name == appName)
 				{
 					appFound = true;
 					break;

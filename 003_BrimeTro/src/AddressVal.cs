@@ -163,20 +163,18 @@ namespace BrimeTro
             uri = ServiceAddress.Backup + "addrval/" + uri;
 
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(uri);
-            HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-            StreamReader reader = new StreamReader(response.GetResponseStream());
-            String strResponse = reader.ReadToEnd();
-            return (strResponse);
+            using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+            using (StreamReader reader = new StreamReader(response.GetResponseStream()))
+                return reader.ReadToEnd();
         }
         /** perform main HTTP query */
         private static string requestMain(String uri)
         {
             uri = ServiceAddress.Main + "addrval/" + uri;
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(uri);
-            HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-            StreamReader reader = new StreamReader(response.GetResponseStream());
-            String strResponse = reader.ReadToEnd();
-            return (strResponse);
+            using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+            using (StreamReader reader = new StreamReader(response.GetResponseStream()))
+                return reader.ReadToEnd();
         }
     }
 }

@@ -312,24 +312,21 @@ namespace BrimeTro
             // relative uri built by each lookup works on both.
             uri = ServiceAddress.Backup + "bankvaluk/" + uri;
 
-            // The response and reader are never disposed, so each call leaves closing the
-            // connection to the garbage collector. A non-2xx status makes GetResponse throw
-            // WebException.
+            // The response is closed once read, so that its connection is free for the next call.
+            // A non-2xx status makes GetResponse throw WebException.
             HttpWebRequest request = (HttpWebRequest) WebRequest.Create(uri);
-            HttpWebResponse response = (HttpWebResponse) request.GetResponse();
-            StreamReader reader = new StreamReader(response.GetResponseStream());
-            String strResponse = reader.ReadToEnd();
-            return (strResponse);
+            using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+            using (StreamReader reader = new StreamReader(response.GetResponseStream()))
+                return reader.ReadToEnd();
         }
         /** perform main HTTP query */
         private static String requestMain(String uri)
         {
             uri = ServiceAddress.Main + "bankvaluk/" + uri;
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(uri);
-            HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-            StreamReader reader = new StreamReader(response.GetResponseStream());
-            String strResponse = reader.ReadToEnd();
-            return (strResponse);
+            using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+            using (StreamReader reader = new StreamReader(response.GetResponseStream()))
+                return reader.ReadToEnd();
         }
     }
 }

@@ -113,12 +113,15 @@ namespace ServicesStandIn
 			}
 		}
 
-		/// <summary>authenticate answers a login page (not JSON); login gives a code for a client and user; token swaps a code for tokens.</summary>
+		/// <summary>authenticate answers an empty page for a client (no JSON error); login gives a code for a client and user; token swaps a code for tokens.</summary>
 		void SignIn(HttpListenerContext context, string step, System.Collections.Specialized.NameValueCollection form)
 		{
 			if (step == "authenticate")
 			{
-				Reply(context, 200, "text/html", "<html><body><form method=\"post\" action=\"login\">Ebury sign-in for " + WebUtility.HtmlEncode(context.Request.QueryString["client_id"]) + "</form></body></html>");
+				if (string.IsNullOrEmpty(context.Request.QueryString["client_id"]))
+					Send(context, 400, new Dictionary<string, object> { { "error", "invalid_request" }, { "error_description", "client_id is required" } });
+				else
+					Reply(context, 200, "text/html", "");
 				return;
 			}
 			if (step == "login")

@@ -56,6 +56,11 @@ namespace Cello.FxAPI
         private bool CutOff;
         Dictionary<int, List<BankPaymentExportValues>> currencyGroup = new Dictionary<int, List<BankPaymentExportValues>>();
 
+        public LinkEbury()
+        {
+            Initialize();
+        }
+
         public void Initialize()
         {
             this._Url = Setting.Global.GetFieldAsString("PaymentProcessingURL");
@@ -736,9 +741,9 @@ namespace Cello.FxAPI
             {
                 dynamic ben = new ExpandoObject();
 
-                ben.BeneficiaryID = result.beneficiary_id;
+                ben.BeneficiaryID = (string)result.beneficiary_id;
                 // Only the first bank account returned for the beneficiary is kept.
-                ben.AccountID = result.bank_accounts[0].account_id;
+                ben.AccountID = (int)result.bank_accounts[0].account_id;
 
                 return ben;
             }

@@ -68,6 +68,22 @@ namespace Cello
             }
         }
 
+        /// <summary>
+        /// Sends the batch's payments through the Ebury API and shows what became of each line.
+        /// </summary>
+        public void SendToEbury(PaymentBatchList batch)
+        {
+            FxAPI.LinkEbury link = new FxAPI.LinkEbury();
+            link.ExportValues.AddRange(batch.GetExportValues());
+            if (!link.MakeTrade())
+                UI.ShowWarningDialog("Not every payment was taken by Ebury: see the log.");
+            using (EburyResultsForm results = new EburyResultsForm())
+            {
+                results.Initialise(link.PaymentIDs);
+                results.ShowDialog();
+            }
+        }
+
         private void FolderText_ButtonClicked(object sender, EventArgs e)
         {
             using (FolderBrowserDialog dialog = new FolderBrowserDialog { SelectedPath = FolderText.Text })
@@ -95,6 +111,8 @@ namespace Cello
                 DialogResult = DialogResult.None;
                 return;
             }
+            if (BankFileFormat.GetInstance().FormatType == BankFileFormat.FileFormatType.Ebury && BankFileFormat.GetInstance().PaymentProcessingAPIType == BankFileFormat.APIType.Ebury)
+                SendToEbury(batch);
             using (batch)
             using (BankExportConfirmationForm confirm = new BankExportConfirmationForm(batch))
             {

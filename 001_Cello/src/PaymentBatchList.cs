@@ -43,7 +43,7 @@ namespace Cello
 					continue;
 				BankPaymentExportValues value = new BankPaymentExportValues();
 				value.Gross = listOfContractorPayments.GetFieldAsDecimal(i, "Amount");
-				value.Nett = value.Gross;
+				value.Nett = value.NettContract = value.Gross;
 				value.ContractorPaymentID = listOfContractorPayments.GetFieldAsInt(i, "ID");
 				using (ContractorPayment payment = new ContractorPayment(value.ContractorPaymentID))
 				{
@@ -65,13 +65,14 @@ namespace Cello
 					{
 						value.BeneficiaryForename = contractor.GetFieldAsString("Forenames");
 						value.BeneficiarySurname = contractor.GetFieldAsString("Surname");
+						value.BeneficiaryCountry = contractor.GetFieldAsString("Country");
 						BankAccount account = BankAccountList.GetDefaultBankAccountForContractor(contractor.GetFieldAsInt("ID"));
 						if (account != null)
 						{
 							value.AccountID = account.GetFieldAsInt("ID");
 							value.AccountCurrencyID = account.GetFieldAsInt("CurrencyID");
 							value.IsForeign = account.IsForeign;
-							value.AccountName = account.GetFieldAsString("Name");
+							value.AccountName = value.BeneficiaryName = account.GetFieldAsString("Name");
 							value.AccountNumber = account.GetFieldAsString("Number");
 							value.AccountIBAN = account.GetFieldAsString("IBAN");
 							value.Reference = account.GetFieldAsString("Reference");

@@ -45,7 +45,7 @@ namespace ServicesStandIn
 							Send(context, 400, new Dictionary<string, object> { { "message", error } });
 						else if (route == "POST beneficiaries")
 						{
-							ben["id"] = "CFX" + (++next).ToString("00000");
+							ben["id"] = (++next).ToString();
 							beneficiaries[(string)ben["id"]] = ben;
 							Send(context, 201, ben);
 						}

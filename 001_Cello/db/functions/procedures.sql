@@ -743,8 +743,10 @@ CREATE OR REPLACE FUNCTION "contractorpaymentline_getfromapireference"("apirefer
 SELECT * FROM "ContractorPaymentLine" WHERE "APIReference" = "contractorpaymentline_getfromapireference"."apireference";
 $$;
 
-CREATE OR REPLACE FUNCTION "contractorpaymentline_getfromapireferencelist"("listofids" text DEFAULT NULL) RETURNS SETOF "ContractorPaymentLine" LANGUAGE sql AS $$
-SELECT * FROM "ContractorPaymentLine" WHERE "APIReference" = ANY (string_to_array("contractorpaymentline_getfromapireferencelist"."listofids", ','));
+-- An empty list (the payment history) gives every line sent to the API.
+CREATE OR REPLACE FUNCTION "contractorpaymentline_getfromapireferencelist"("listofids" text DEFAULT NULL) RETURNS SETOF "ContractorPaymentLineAPIResult" LANGUAGE sql AS $$
+SELECT * FROM "ContractorPaymentLineAPIResult" WHERE "APIReference" = ANY (string_to_array("contractorpaymentline_getfromapireferencelist"."listofids", ','))
+    OR (coalesce("contractorpaymentline_getfromapireferencelist"."listofids", '') = '' AND coalesce("APIReference", '') <> '') ORDER BY "ID";
 $$;
 
 CREATE OR REPLACE FUNCTION "contractorpaymentline_list"() RETURNS SETOF "ContractorPaymentLine" LANGUAGE sql AS $$
@@ -1956,7 +1958,7 @@ SELECT * FROM "Contractor" c WHERE EXISTS (SELECT 1 FROM "contract" k WHERE k."c
 $$;
 
 CREATE OR REPLACE FUNCTION "contractorpaymentline_updateapivalues"("contractorpaymentid" integer DEFAULT NULL, "linenumber" integer DEFAULT NULL, "amount" numeric DEFAULT NULL, "exchangerate" numeric DEFAULT NULL, "multipaymentid" text DEFAULT NULL, "paymentreference" text DEFAULT NULL, "apierror" text DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
-UPDATE "contractorpaymentline" SET "amount" = "contractorpaymentline_updateapivalues"."amount", "exchangerate" = "contractorpaymentline_updateapivalues"."exchangerate", "multipaymentid" = "contractorpaymentline_updateapivalues"."multipaymentid",
+UPDATE "contractorpaymentline" SET "amount" = "contractorpaymentline_updateapivalues"."amount", "exchangerate" = "contractorpaymentline_updateapivalues"."exchangerate", "multipaymentid" = "contractorpaymentline_updateapivalues"."multipaymentid", "apireference" = "contractorpaymentline_updateapivalues"."multipaymentid",
     "paymentreference" = "contractorpaymentline_updateapivalues"."paymentreference", "apierror" = "contractorpaymentline_updateapivalues"."apierror"
 WHERE "id" = (SELECT "id" FROM "contractorpaymentline" WHERE "contractorpaymentid" = "contractorpaymentline_updateapivalues"."contractorpaymentid" ORDER BY "id" OFFSET greatest(coalesce("contractorpaymentline_updateapivalues"."linenumber", 1) - 1, 0) LIMIT 1);
 $$;

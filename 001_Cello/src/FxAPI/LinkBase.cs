@@ -16,6 +16,9 @@ namespace Cello.FxAPI
 		protected bool _Debug;
 		protected List<BankPaymentExportValues> _ExportValues = new List<BankPaymentExportValues>();
 
+		/// <summary>The payments that MakeTrade sends.</summary>
+		public List<BankPaymentExportValues> ExportValues { get { return _ExportValues; } }
+
 		public string SubClientID { get; set; }
 		public string ClientKey { get; set; }
 

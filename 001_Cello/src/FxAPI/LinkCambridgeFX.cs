@@ -102,7 +102,9 @@ namespace Cello.FxAPI
 				if (!response.IsSuccessStatusCode)
 					return false;
 				dynamic json = JsonConvert.DeserializeObject(response.Content.ReadAsStringAsync().Result);
+				// Authenticate saves the account next, with the parameters added here.
 				ba.SetFieldValue("PaymentProcessingBeneficiaryID", (string)json.id);
+				ba.AddParameter("@PaymentProcessingBeneficiaryID", (string)json.id);
 				return true;
 			}
 			catch (Exception ex)

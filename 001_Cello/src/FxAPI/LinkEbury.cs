@@ -48,6 +48,8 @@ namespace Cello.FxAPI
             BaseAddress = new Uri(Setting.Global.GetFieldAsString("PaymentProcessingURL"))
         };
         private List<string> paymentIDs = new List<string>();
+        /// <summary>The multipayment IDs of the payments sent, one per currency group.</summary>
+        public List<string> PaymentIDs { get { return paymentIDs; } }
 
         private LinkEbury.QuoteResponse paymentQuote;
         private LinkEbury.ConfirmedTrade paymentTrade;
@@ -674,6 +676,7 @@ namespace Cello.FxAPI
                                 string APIRefences = Convert.ToString(json[0].multipayment_id);
 
                                 UpdatePaymentValues(list.Value, contractRate, APIRefences, string.Empty);
+                                paymentIDs.Add(APIRefences);
                             }
                             catch (Exception ex)
                             {

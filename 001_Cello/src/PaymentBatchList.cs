@@ -43,7 +43,7 @@ namespace Cello
 					continue;
 				BankPaymentExportValues value = new BankPaymentExportValues();
 				value.Gross = listOfContractorPayments.GetFieldAsDecimal(i, "Amount");
-				value.Nett = value.Gross;
+				value.Nett = value.NettContract = value.Gross;
 				value.ContractorPaymentID = listOfContractorPayments.GetFieldAsInt(i, "ID");
 				using (ContractorPayment payment = new ContractorPayment(value.ContractorPaymentID))
 				{

@@ -48,6 +48,8 @@ namespace Cello.FxAPI
             BaseAddress = new Uri(Setting.Global.GetFieldAsString("PaymentProcessingURL"))
         };
         private List<string> paymentIDs = new List<string>();
+        /// <summary>The multipayment IDs of the payments sent, one per currency group.</summary>
+        public List<string> PaymentIDs { get { return paymentIDs; } }
 
         private LinkEbury.QuoteResponse paymentQuote;
         private LinkEbury.ConfirmedTrade paymentTrade;
@@ -55,6 +57,11 @@ namespace Cello.FxAPI
         private DateTime ValueDate { get { return this._ValueDate; } }
         private bool CutOff;
         Dictionary<int, List<BankPaymentExportValues>> currencyGroup = new Dictionary<int, List<BankPaymentExportValues>>();
+
+        public LinkEbury()
+        {
+            Initialize();
+        }
 
         public void Initialize()
         {
@@ -669,6 +676,7 @@ namespace Cello.FxAPI
                                 string APIRefences = Convert.ToString(json[0].multipayment_id);
 
                                 UpdatePaymentValues(list.Value, contractRate, APIRefences, string.Empty);
+                                paymentIDs.Add(APIRefences);
                             }
                             catch (Exception ex)
                             {
@@ -736,9 +744,9 @@ namespace Cello.FxAPI
             {
                 dynamic ben = new ExpandoObject();
 
-                ben.BeneficiaryID = result.beneficiary_id;
+                ben.BeneficiaryID = (string)result.beneficiary_id;
                 // Only the first bank account returned for the beneficiary is kept.
-                ben.AccountID = result.bank_accounts[0].account_id;
+                ben.AccountID = (int)result.bank_accounts[0].account_id;
 
                 return ben;
             }

@@ -781,6 +781,8 @@ namespace Cello
             this.tlsVersionControl.MinimumSize = new System.Drawing.Size(110, 31);
             this.tlsVersionControl.Name = "tlsVersionControl";
             this.tlsVersionControl.SelectedValue = null;
+            // Typed, not picked: the list has no items and the SMTP test parses the text.
+            this.tlsVersionControl.TextIsEditable = true;
             this.tlsVersionControl.Size = new System.Drawing.Size(387, 45);
             this.tlsVersionControl.TabIndex = 6;
             // 

@@ -39,3 +39,6 @@ INSERT INTO "payfrequency" ("description", "defaultstartdate") VALUES ('Weekly',
 
 -- The one row of contract custom names that the settings edit.
 INSERT INTO "contractcustomname" DEFAULT VALUES;
+
+-- The SMS gateway and HMRC's CIS gateway: the stand-ins of stubs/Services on this machine (default port).
+UPDATE "setting" SET "smsgateway" = 'http://127.0.0.1:14340/sms/', "cisgatewayurl" = 'http://127.0.0.1:14340/cis/';

@@ -242,7 +242,7 @@ namespace ServicesStandIn
 				{
 					int order = 0;
 					Send(context, 200, Obj("root", Str(idName, id), Arr(kind == "templates" ? "templateDocuments" : "envelopeDocuments", Documents(stored).Select(d =>
-						Obj("item", Str("documentId", (++order).ToString()), Str("name", Get(d, "name")), Str("type", "content"), Str("order", order.ToString()), Str("pages", Pages(d).ToString()))).ToList())));
+						Obj("item", Str("documentId", (++order).ToString()), Str("name", Get(d, "name")), Str("type", "content"), Str("order", order.ToString()))).ToList())));
 				}
 				else if (sub == "documents")
 				{

@@ -87,31 +87,35 @@ namespace Cello.Tests
 		}
 
 		[Fact]
-		public void CisVerificationIsPendingUntilTheGatewayValidatesIt()
+		public void CisVerificationIsPendingUntilTheGatewayAnswersThePoll()
 		{
 			Database.SignIn();
 			Setting.Global.SetFieldValue("CISGatewayURL", Services + "/cis/");
-			int id = Insert("INSERT INTO contractor (surname, forenames, reference, cisutr, ninumber) VALUES (@p0, @p1, @p2, @p3, @p4) RETURNING id",
-				"Mason", "Jo", "CIS" + Guid.NewGuid().ToString("N").Substring(0, 5), "1234567890", "AB123456C");
-			using (Contractor contractor = new Contractor(id))
+			// The gateway validates a subcontractor it can match, and rejects one with neither UTR nor NINO in its poll answer.
+			foreach (object[] subcontractor in new[] { new object[] { "1234567890", "AB123456C", Contractor.CISMessageStatus.Validated }, new object[] { "", "", Contractor.CISMessageStatus.ReceiptConfirmed } })
 			{
-				// As from the detail form: the worker reports to the window's thread, which runs its messages meanwhile.
-				SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-				CISMessageList list = new CISMessageList();
-				CISMessage message = list.GetMessageByContractor(contractor);
-				bool finished = false;
-				message.MessageFinished += m => finished = true;
+				int id = Insert("INSERT INTO contractor (surname, forenames, reference, cisutr, ninumber) VALUES (@p0, @p1, @p2, @p3, @p4) RETURNING id",
+					"Mason", "Jo", "CIS" + Guid.NewGuid().ToString("N").Substring(0, 5), subcontractor[0], subcontractor[1]);
+				using (Contractor contractor = new Contractor(id))
+				{
+					// As from the detail form: the worker reports to the window's thread, which runs its messages meanwhile.
+					SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+					CISMessageList list = new CISMessageList();
+					CISMessage message = list.GetMessageByContractor(contractor);
+					bool finished = false;
+					message.MessageFinished += m => finished = true;
 
-				message.SendValidation(contractor);
-				Assert.Contains(message, list.GetContractorsActive().Cast<CISMessage>());
-				for (DateTime end = DateTime.Now.AddSeconds(20); !finished && DateTime.Now < end; Thread.Sleep(20))
-					Application.DoEvents();
-				Assert.True(finished);
-				Assert.DoesNotContain(message, list.GetContractorsActive().Cast<CISMessage>());
-				SynchronizationContext.SetSynchronizationContext(null);
+					message.SendValidation(contractor);
+					Assert.Contains(message, list.GetContractorsActive().Cast<CISMessage>());
+					for (DateTime end = DateTime.Now.AddSeconds(20); !finished && DateTime.Now < end; Thread.Sleep(20))
+						Application.DoEvents();
+					Assert.True(finished);
+					Assert.DoesNotContain(message, list.GetContractorsActive().Cast<CISMessage>());
+					SynchronizationContext.SetSynchronizationContext(null);
+				}
+				using (Contractor contractor = new Contractor(id))
+					Assert.Equal((int)subcontractor[2], contractor.GetFieldAsInt("CISMessageStatusID"));
 			}
-			using (Contractor contractor = new Contractor(id))
-				Assert.Equal((int)Contractor.CISMessageStatus.Validated, contractor.GetFieldAsInt("CISMessageStatusID"));
 		}
 
 		[Fact]

@@ -1,6 +1,7 @@
 // Stand-in for the SMTP server in the user's settings (Helper.SendEmailSMTP): an SMTP listener on 127.0.0.1, port
-// SMTP_PORT (default 14325), that takes each message and writes it to DATA/mail/N.eml, its attachments beside it
-// in DATA/mail/N/. It answers HELO/EHLO, AUTH PLAIN and LOGIN, MAIL, RCPT, DATA, RSET, NOOP and QUIT.
+// SMTP_PORT (default 14325, less the HTTP port's distance from 14340), that takes each message and writes it to
+// DATA/mail/N.eml, its attachments beside it in DATA/mail/N/. It answers HELO/EHLO, AUTH PLAIN and LOGIN, MAIL, RCPT,
+// DATA, RSET, NOOP and QUIT.
 using System;
 using System.IO;
 using System.Net;
@@ -28,7 +29,8 @@ namespace ServicesStandIn
 
 		public override void Start(string[] args)
 		{
-			int port = int.Parse(Environment.GetEnvironmentVariable("SMTP_PORT") ?? "14325");
+			// SMTP_PORT, or counted down from 14325 as the HTTP port counts up from 14340, so that two hosts don't collide.
+			int port = int.Parse(Environment.GetEnvironmentVariable("SMTP_PORT") ?? (14325 - ((args.Length > 0 ? int.Parse(args[0]) : 14340) - 14340)).ToString());
 			TcpListener listener = new TcpListener(IPAddress.Loopback, port);
 			listener.Start();
 			Console.WriteLine("smtp on 127.0.0.1:" + port);

@@ -46,7 +46,8 @@ namespace Cello.Tests
 		{
 			Database.SignIn();
 			Security.User.SetFieldValue("SMTPServer", "127.0.0.1");
-			Security.User.SetFieldValue("SMTPPort", int.Parse(Environment.GetEnvironmentVariable("SMTP_PORT") ?? "14325"));
+			// As the stand-in takes its port: SMTP_PORT, or 14325 less the HTTP port's distance from 14340.
+			Security.User.SetFieldValue("SMTPPort", int.Parse(Environment.GetEnvironmentVariable("SMTP_PORT") ?? (28665 - int.Parse(Environment.GetEnvironmentVariable("SERVICES_PORT") ?? "14340")).ToString()));
 			Security.User.SetFieldValue("SMTPFromAddress", "payroll@agency.example");
 			Security.User.SetFieldValue("SMTPSSL", false);
 			string attachment = Path.Combine(Path.GetTempPath(), "Payslip" + Guid.NewGuid().ToString("N").Substring(0, 6) + ".pdf");

@@ -45,3 +45,6 @@ UPDATE "setting" SET "bankvalukuid" = 10001, "bankvalukpin" = '12345', "bankvali
     "paymentprocessingauthurl" = 'http://127.0.0.1:14340/ebury/auth', "paymentprocessingurl" = 'http://127.0.0.1:14340/ebury/',
     "paymentprocessingclientcode" = 'cello', "paymentprocessingclientsecret" = 'cello-secret', "paymentprocessingusername" = 'payments@example.com',
     "paymentprocessingclientid" = 1, "cambridgefxurl" = 'http://127.0.0.1:14340/cambridgefx/';
+
+-- The SMS gateway and HMRC's CIS gateway: the stand-ins of stubs/Services on this machine (default port).
+UPDATE "setting" SET "smsgateway" = 'http://127.0.0.1:14340/sms/', "cisgatewayurl" = 'http://127.0.0.1:14340/cis/';

@@ -46,7 +46,8 @@ namespace Cello.Tests
 		{
 			Database.SignIn();
 			Security.User.SetFieldValue("SMTPServer", "127.0.0.1");
-			Security.User.SetFieldValue("SMTPPort", int.Parse(Environment.GetEnvironmentVariable("SMTP_PORT") ?? "14325"));
+			// As the stand-in takes its port: SMTP_PORT, or 14325 less the HTTP port's distance from 14340.
+			Security.User.SetFieldValue("SMTPPort", int.Parse(Environment.GetEnvironmentVariable("SMTP_PORT") ?? (28665 - int.Parse(Environment.GetEnvironmentVariable("SERVICES_PORT") ?? "14340")).ToString()));
 			Security.User.SetFieldValue("SMTPFromAddress", "payroll@agency.example");
 			Security.User.SetFieldValue("SMTPSSL", false);
 			string attachment = Path.Combine(Path.GetTempPath(), "Payslip" + Guid.NewGuid().ToString("N").Substring(0, 6) + ".pdf");
@@ -87,31 +88,35 @@ namespace Cello.Tests
 		}
 
 		[Fact]
-		public void CisVerificationIsPendingUntilTheGatewayValidatesIt()
+		public void CisVerificationIsPendingUntilTheGatewayAnswersThePoll()
 		{
 			Database.SignIn();
 			Setting.Global.SetFieldValue("CISGatewayURL", Services + "/cis/");
-			int id = Insert("INSERT INTO contractor (surname, forenames, reference, cisutr, ninumber) VALUES (@p0, @p1, @p2, @p3, @p4) RETURNING id",
-				"Mason", "Jo", "CIS" + Guid.NewGuid().ToString("N").Substring(0, 5), "1234567890", "AB123456C");
-			using (Contractor contractor = new Contractor(id))
+			// The gateway validates a subcontractor it can match, and rejects one with neither UTR nor NINO in its poll answer.
+			foreach (object[] subcontractor in new[] { new object[] { "1234567890", "AB123456C", Contractor.CISMessageStatus.Validated }, new object[] { "", "", Contractor.CISMessageStatus.ReceiptConfirmed } })
 			{
-				// As from the detail form: the worker reports to the window's thread, which runs its messages meanwhile.
-				SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-				CISMessageList list = new CISMessageList();
-				CISMessage message = list.GetMessageByContractor(contractor);
-				bool finished = false;
-				message.MessageFinished += m => finished = true;
+				int id = Insert("INSERT INTO contractor (surname, forenames, reference, cisutr, ninumber) VALUES (@p0, @p1, @p2, @p3, @p4) RETURNING id",
+					"Mason", "Jo", "CIS" + Guid.NewGuid().ToString("N").Substring(0, 5), subcontractor[0], subcontractor[1]);
+				using (Contractor contractor = new Contractor(id))
+				{
+					// As from the detail form: the worker reports to the window's thread, which runs its messages meanwhile.
+					SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+					CISMessageList list = new CISMessageList();
+					CISMessage message = list.GetMessageByContractor(contractor);
+					bool finished = false;
+					message.MessageFinished += m => finished = true;
 
-				message.SendValidation(contractor);
-				Assert.Contains(message, list.GetContractorsActive().Cast<CISMessage>());
-				for (DateTime end = DateTime.Now.AddSeconds(20); !finished && DateTime.Now < end; Thread.Sleep(20))
-					Application.DoEvents();
-				Assert.True(finished);
-				Assert.DoesNotContain(message, list.GetContractorsActive().Cast<CISMessage>());
-				SynchronizationContext.SetSynchronizationContext(null);
+					message.SendValidation(contractor);
+					Assert.Contains(message, list.GetContractorsActive().Cast<CISMessage>());
+					for (DateTime end = DateTime.Now.AddSeconds(20); !finished && DateTime.Now < end; Thread.Sleep(20))
+						Application.DoEvents();
+					Assert.True(finished);
+					Assert.DoesNotContain(message, list.GetContractorsActive().Cast<CISMessage>());
+					SynchronizationContext.SetSynchronizationContext(null);
+				}
+				using (Contractor contractor = new Contractor(id))
+					Assert.Equal((int)subcontractor[2], contractor.GetFieldAsInt("CISMessageStatusID"));
 			}
-			using (Contractor contractor = new Contractor(id))
-				Assert.Equal((int)Contractor.CISMessageStatus.Validated, contractor.GetFieldAsInt("CISMessageStatusID"));
 		}
 
 		[Fact]

@@ -215,13 +215,15 @@ namespace Cello
             }
             finally
             {
-                if (Filestream != null)
-                {
-                    Filestream.Close();
-                }
+                // The writer is closed before its stream, so that what it still holds is written
+                // rather than thrown at a closed stream.
                 if (Streamwriter != null)
                 {
                     Streamwriter.Close();
+                }
+                if (Filestream != null)
+                {
+                    Filestream.Close();
                 }
             }
             // A missing file after the write counts as a failed export even when no exception was

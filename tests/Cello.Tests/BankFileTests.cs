@@ -8,7 +8,8 @@ namespace Cello.Tests
 {
 	/// <summary>
 	/// Bank files of a payment batch of two payments, one in GBP to a UK sort code and one in EUR to an IBAN/BIC,
-	/// written through the payment batch form in the formats the EQ test (DialogTests) doesn't cover.
+	/// written through the payment batch form in the formats the EQ test (DialogTests) doesn't cover; and the preview of
+	/// a payslip report loaded with its payment's data.
 	/// </summary>
 	public class BankFileTests
 	{
@@ -105,6 +106,35 @@ namespace Cello.Tests
 			Assert.Contains("\"Marc Dubois\"", lines[2]);
 			Assert.Contains("\"EUR\",\"980.00\",\"EUR\",\"Euro Bank\",\"2 Rue\",\"Paris\",\"FR\",\"11223344\",\"FR7630006000011234567890189\",\"EUROFRPP\"", lines[2]);
 			Assert.Contains("\"Harbour Ltd\",\"1 Quay\",\"Cowes\",\"99887766\"", lines[2]);
+		}
+
+		[Fact]
+		public void PayslipPreviewShowsThePaymentsOwnValues()
+		{
+			Database.SignIn();
+			int payment = Insert("INSERT INTO contractorpayment (net, gross, status) VALUES (1234.56, 1500, -1)");
+			string shared = Setting.Global.GetFieldAsString("SharedApplicationFolder");
+			string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+			Directory.CreateDirectory(Path.Combine(folder, "Reports"));
+			File.WriteAllText(Path.Combine(folder, "Reports", Report.REPORT_CONTRACTORPAYSLIP), "layout");
+			Setting.Global.SetFieldValue("SharedApplicationFolder", folder);
+			try
+			{
+				StringList errors = new StringList();
+				ContractorPayslip payslip = new ContractorPayslip(payment);
+				Assert.True(payslip.Load(errors), errors.Text);
+				using (ReportPreviewForm preview = new ReportPreviewForm { Report = payslip })
+				{
+					preview.Show();
+					string text = preview.Controls.OfType<System.Windows.Forms.RichTextBox>().Single().Text;
+					Assert.StartsWith("ContractorPayslip", text);
+					Assert.Contains("1234.56", text);
+				}
+			}
+			finally
+			{
+				Setting.Global.SetFieldValue("SharedApplicationFolder", shared);
+			}
 		}
 	}
 }

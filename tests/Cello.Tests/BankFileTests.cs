@@ -49,15 +49,23 @@ namespace Cello.Tests
 					contractor, agency, payer, payees[i, 6], payees[i, 5]);
 				Insert("INSERT INTO contractorpaymentline (contractorpaymentid, bankaccountid, value) VALUES (@p0, @p1, @p2)", payments[i], account, payees[i, 6]);
 			}
+			int format0 = Setting.Global.GetFieldAsInt("FileFormatType");
 			Setting.Global.SetFieldValue("FileFormatType", (int)format);
 			string folder = Path.Combine(Path.GetTempPath(), "bankfiles", format + "-" + type + "-" + tag);
 			Directory.CreateDirectory(folder);
 			StringList errors = new StringList();
-			using (PaymentBatchForm form = new PaymentBatchForm(payments))
+			try
 			{
-				form.ExportType = type;
-				using (PaymentBatchList batch = form.CreateBankFile(folder, DateTime.Today, DateTime.Today, ref errors))
-					Assert.NotNull(batch);
+				using (PaymentBatchForm form = new PaymentBatchForm(payments))
+				{
+					form.ExportType = type;
+					using (PaymentBatchList batch = form.CreateBankFile(folder, DateTime.Today, DateTime.Today, ref errors))
+						Assert.NotNull(batch);
+				}
+			}
+			finally
+			{
+				Setting.Global.SetFieldValue("FileFormatType", format0);
 			}
 			return Directory.GetFiles(folder);
 		}

@@ -11,8 +11,22 @@ namespace Cello.Tests
 	/// written through the payment batch form in the formats the EQ test (DialogTests) doesn't cover; and the preview of
 	/// a payslip report loaded with its payment's data.
 	/// </summary>
-	public class BankFileTests
+	public class BankFileTests : IDisposable
 	{
+		readonly int formatType;
+
+		// Each test sets the settings' bank file format; the other tests get theirs back.
+		public BankFileTests()
+		{
+			Database.SignIn();
+			formatType = Setting.Global.GetFieldAsInt("FileFormatType");
+		}
+
+		public void Dispose()
+		{
+			Setting.Global.SetFieldValue("FileFormatType", formatType);
+		}
+
 		static int Insert(string sql, params object[] values)
 		{
 			using (SqlConnection connection = new SqlConnection(Helper.GetDatabaseConnectionString()))
@@ -49,23 +63,15 @@ namespace Cello.Tests
 					contractor, agency, payer, payees[i, 6], payees[i, 5]);
 				Insert("INSERT INTO contractorpaymentline (contractorpaymentid, bankaccountid, value) VALUES (@p0, @p1, @p2)", payments[i], account, payees[i, 6]);
 			}
-			int format0 = Setting.Global.GetFieldAsInt("FileFormatType");
 			Setting.Global.SetFieldValue("FileFormatType", (int)format);
 			string folder = Path.Combine(Path.GetTempPath(), "bankfiles", format + "-" + type + "-" + tag);
 			Directory.CreateDirectory(folder);
 			StringList errors = new StringList();
-			try
+			using (PaymentBatchForm form = new PaymentBatchForm(payments))
 			{
-				using (PaymentBatchForm form = new PaymentBatchForm(payments))
-				{
-					form.ExportType = type;
-					using (PaymentBatchList batch = form.CreateBankFile(folder, DateTime.Today, DateTime.Today, ref errors))
-						Assert.NotNull(batch);
-				}
-			}
-			finally
-			{
-				Setting.Global.SetFieldValue("FileFormatType", format0);
+				form.ExportType = type;
+				using (PaymentBatchList batch = form.CreateBankFile(folder, DateTime.Today, DateTime.Today, ref errors))
+					Assert.NotNull(batch);
 			}
 			return Directory.GetFiles(folder);
 		}

@@ -2018,7 +2018,7 @@ CREATE TABLE "setting" (
     "chapsrate" numeric,
     "usetwofactorbankauthentication" boolean,
     "debtorname" text,
-    "originatorid" integer,
+    "originatorid" text,
     "accountsappcode" text,
     "hrtest" boolean,
     "fileformattype" integer,
@@ -2498,3 +2498,5 @@ CREATE VIEW "mlcpage_viewcontractorcontract" AS SELECT k."id", k."agencyid", tri
 CREATE VIEW "mlcpage_viewcontractorwithpayslips" AS SELECT p."id", p."agencyid", trim(concat(c."forenames", ' ', c."surname")) AS "name", p."paydate", p."net" FROM "contractorpayment" p JOIN "contractor" c ON c."id" = p."contractorid";
 CREATE VIEW "contract_viewwordwithid" AS SELECT k.* FROM "Contract" k WHERE k."ID" = (SELECT "wordviewcontractid" FROM "setting" ORDER BY "id" LIMIT 1);
 CREATE VIEW "contractor_viewwordwithid" AS SELECT c.* FROM "Contractor" c WHERE c."ID" = (SELECT "wordviewcontractorid" FROM "setting" ORDER BY "id" LIMIT 1);
+-- The restricted contractor list colours each row by the worst state of the contractor's qualifications (Qualification.StatusTypes).
+CREATE VIEW "ContractorWithNotice" AS SELECT c.*, (SELECT CASE WHEN bool_or(q."enddate" < now()) THEN 'Expired' WHEN bool_or(q."warningdate" <= now()) THEN 'Warning' ELSE 'Valid' END FROM "qualification" q WHERE q."contractorid" = c."ID") AS "Notice" FROM "Contractor" c;

@@ -39,3 +39,6 @@ INSERT INTO "payfrequency" ("description", "defaultstartdate") VALUES ('Weekly',
 
 -- The one row of contract custom names that the settings edit.
 INSERT INTO "contractcustomname" DEFAULT VALUES;
+
+-- The contractor status codes, by the names of Contractor.StatusViewTypes that the contractor lists filter on.
+INSERT INTO "code" ("type", "description") VALUES ('STATUS', 'Active'), ('STATUS', 'Dormant'), ('STATUS', 'Inactive'), ('STATUS', 'Closed');

@@ -921,7 +921,11 @@ SELECT EXISTS (SELECT 1 FROM "contractor" WHERE "contractorid" = "contractor_iss
 $$;
 
 CREATE OR REPLACE FUNCTION "contractor_list"("status" text DEFAULT NULL, "agencyid" integer DEFAULT NULL, "allcontracts" text DEFAULT NULL, "onlycrew" boolean DEFAULT NULL) RETURNS SETOF "Contractor" LANGUAGE sql AS $$
-SELECT * FROM "Contractor" WHERE ("contractor_list"."agencyid" IS NULL OR "contractor_list"."agencyid" <= 0 OR "AgencyID" = "contractor_list"."agencyid");
+SELECT * FROM "Contractor" c WHERE ("contractor_list"."agencyid" IS NULL OR "contractor_list"."agencyid" <= 0 OR "AgencyID" = "contractor_list"."agencyid")
+    -- Status is a Contractor.StatusViewTypes name, matched to the contractor's status code; a contractor with none counts as active.
+    AND (coalesce("contractor_list"."status", '') IN ('', 'All') OR (SELECT "description" FROM "code" WHERE "id" = c."StatusID") ILIKE "contractor_list"."status"
+        OR ("contractor_list"."status" = 'Active' AND NOT EXISTS (SELECT 1 FROM "code" WHERE "id" = c."StatusID")))
+    AND (NOT coalesce("contractor_list"."onlycrew", false) OR coalesce(c."RankID", 0) > 0);
 $$;
 
 CREATE OR REPLACE FUNCTION "contractor_listshareclasses"("accountsdatabaselinkid" integer DEFAULT NULL) RETURNS SETOF "Contractor" LANGUAGE sql AS $$
@@ -932,8 +936,8 @@ CREATE OR REPLACE FUNCTION "contractor_removebyid"("id" integer DEFAULT NULL) RE
 DELETE FROM "contractor" WHERE "id" = "contractor_removebyid"."id";
 $$;
 
-CREATE OR REPLACE FUNCTION "contractor_restrictedlist"("status" text DEFAULT NULL, "agencyid" integer DEFAULT NULL, "allcontracts" text DEFAULT NULL, "onlycrew" boolean DEFAULT NULL, "departmentid" integer DEFAULT NULL) RETURNS SETOF "Contractor" LANGUAGE sql AS $$
-SELECT * FROM "contractor_list"("status", "agencyid", "allcontracts", "onlycrew") WHERE coalesce("contractor_restrictedlist"."departmentid", 0) <= 0 OR "DepartmentID" = "contractor_restrictedlist"."departmentid";
+CREATE OR REPLACE FUNCTION "contractor_restrictedlist"("status" text DEFAULT NULL, "agencyid" integer DEFAULT NULL, "allcontracts" text DEFAULT NULL, "onlycrew" boolean DEFAULT NULL, "departmentid" integer DEFAULT NULL) RETURNS SETOF "ContractorWithNotice" LANGUAGE sql AS $$
+SELECT n.* FROM "contractor_list"("status", "agencyid", "allcontracts", "onlycrew") l JOIN "ContractorWithNotice" n ON n."ID" = l."ID" WHERE coalesce("contractor_restrictedlist"."departmentid", 0) <= 0 OR n."DepartmentID" = "contractor_restrictedlist"."departmentid";
 $$;
 
 CREATE OR REPLACE FUNCTION "country_list"() RETURNS SETOF "Country" LANGUAGE sql AS $$

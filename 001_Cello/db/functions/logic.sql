@@ -18,7 +18,7 @@ IF "admin_deleteinvoice"."removetimesheets" THEN
     DELETE FROM "timesheetitem" WHERE "timesheetid" IN (SELECT t."id" FROM "timesheet" t JOIN "agencyinvoiceitem" i ON i."id" = t."agencyinvoiceitemid" WHERE i."agencyinvoiceid" = "admin_deleteinvoice"."invoice");
     DELETE FROM "timesheet" WHERE "agencyinvoiceitemid" IN (SELECT "id" FROM "agencyinvoiceitem" WHERE "agencyinvoiceid" = "admin_deleteinvoice"."invoice");
 ELSE
-    UPDATE "timesheet" SET "agencyinvoiceitemid" = NULL WHERE "agencyinvoiceitemid" IN (SELECT "id" FROM "agencyinvoiceitem" WHERE "agencyinvoiceid" = "admin_deleteinvoice"."invoice");
+    UPDATE "timesheet" SET "agencyinvoiceitemid" = NULL, "status" = 3 WHERE "agencyinvoiceitemid" IN (SELECT "id" FROM "agencyinvoiceitem" WHERE "agencyinvoiceid" = "admin_deleteinvoice"."invoice");
 END IF;
 DELETE FROM "agencypaymentallocation" WHERE "agencyinvoiceid" = "admin_deleteinvoice"."invoice";
 DELETE FROM "admincost" WHERE "agencyinvoiceid" = "admin_deleteinvoice"."invoice";
@@ -527,7 +527,9 @@ SELECT EXISTS (SELECT 1 FROM "timesheet" WHERE "contractid" = "timesheet_doestim
 $$;
 
 CREATE OR REPLACE FUNCTION "timesheet_removeinvoicelink"("agencyinvoiceid" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
-UPDATE "timesheet" SET "agencyinvoiceitemid" = NULL WHERE "agencyinvoiceitemid" IN (SELECT "id" FROM "agencyinvoiceitem" WHERE "agencyinvoiceid" = "timesheet_removeinvoicelink"."agencyinvoiceid");
+-- The timesheets go back to unprocessed (Timesheet.StatusViewTypes), so that they can be invoiced again.
+UPDATE "timesheet" SET "agencyinvoiceitemid" = NULL, "status" = 3 WHERE "agencyinvoiceitemid" IN (SELECT "id" FROM "agencyinvoiceitem" WHERE "agencyinvoiceid" = "timesheet_removeinvoicelink"."agencyinvoiceid");
+DELETE FROM "agencyinvoiceitem" WHERE "agencyinvoiceid" = "timesheet_removeinvoicelink"."agencyinvoiceid";
 $$;
 
 CREATE OR REPLACE FUNCTION "timesheet_splitforinvoice"("timesheetidlist" text DEFAULT NULL) RETURNS TABLE("ID" integer, "ContractorID" integer, "AgencyID" integer, "CurrencyID" integer, "BatchID" integer) LANGUAGE sql AS $$

@@ -98,6 +98,7 @@ DELETE FROM "agencydigitalsignaturerole" WHERE "id" = "agencydigitalsignaturerol
 $$;
 
 CREATE OR REPLACE FUNCTION "agencyinvoiceitem_add"("agencyinvoiceid" integer DEFAULT NULL, "contractorid" integer DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+UPDATE "agencyinvoice" SET "contractorid" = "agencyinvoiceitem_add"."contractorid" WHERE "id" = "agencyinvoiceitem_add"."agencyinvoiceid" AND coalesce("contractorid", 0) = 0;
 INSERT INTO "agencyinvoiceitem" ("agencyinvoiceid", "contractorid") VALUES ("agencyinvoiceitem_add"."agencyinvoiceid", "agencyinvoiceitem_add"."contractorid") RETURNING "id";
 $$;
 
@@ -106,7 +107,9 @@ SELECT coalesce((SELECT t."agencyinvoiceitemid" FROM "contractorpayment" p JOIN 
 $$;
 
 CREATE OR REPLACE FUNCTION "agencyinvoice_add"("reference" text DEFAULT NULL, "agencyid" integer DEFAULT NULL, "invoicetypeid" integer DEFAULT NULL, "issueddate" timestamp DEFAULT NULL, "detailed" text DEFAULT NULL, "invoiceaddress" text DEFAULT NULL, "currencyid" integer DEFAULT NULL, "debtordays" text DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
-INSERT INTO "agencyinvoice" ("reference", "agencyid", "invoicetypeid", "issueddate", "detailed", "invoiceaddress", "currencyid", "debtordays") VALUES ("agencyinvoice_add"."reference", "agencyinvoice_add"."agencyid", "agencyinvoice_add"."invoicetypeid", "agencyinvoice_add"."issueddate", "agencyinvoice_add"."detailed", "agencyinvoice_add"."invoiceaddress", "agencyinvoice_add"."currencyid", "agencyinvoice_add"."debtordays") RETURNING "id";
+-- ContractorID 0 until an item names the contractor (it stays 0 for direct billing); a currency of 0 (none given)
+-- is taken from the first timesheet linked (timesheet_setinvoicestatus).
+INSERT INTO "agencyinvoice" ("reference", "agencyid", "invoicetypeid", "issueddate", "detailed", "invoiceaddress", "currencyid", "debtordays", "contractorid") VALUES ("agencyinvoice_add"."reference", "agencyinvoice_add"."agencyid", "agencyinvoice_add"."invoicetypeid", "agencyinvoice_add"."issueddate", "agencyinvoice_add"."detailed", "agencyinvoice_add"."invoiceaddress", nullif("agencyinvoice_add"."currencyid", 0), "agencyinvoice_add"."debtordays", 0) RETURNING "id";
 $$;
 
 CREATE OR REPLACE FUNCTION "agencyinvoice_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "AgencyInvoice" LANGUAGE sql AS $$
@@ -132,12 +135,28 @@ SELECT count(*)::integer FROM "contractor" WHERE ("agencyinvoice_gettotalcountfo
 $$;
 
 -- The invoices with the reference, agency and pay scheme (of the first timesheet's contract) that the list shows.
-CREATE OR REPLACE FUNCTION "agencyinvoice_list"("agencypaymentid" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "status" integer DEFAULT NULL) RETURNS TABLE("ID" integer, "Reference" text, "AgencyID" integer, "InvoiceTypeID" integer, "IssuedDate" timestamp, "Detailed" text, "InvoiceAddress" text, "CurrencyID" integer, "DebtorDays" text, "Cost" numeric,
+CREATE OR REPLACE FUNCTION "agencyinvoice_list"("agencypaymentid" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "status" integer DEFAULT NULL, "onlyshowunallocated" integer DEFAULT NULL) RETURNS TABLE("ID" integer, "Reference" text, "AgencyID" integer, "InvoiceTypeID" integer, "IssuedDate" timestamp, "Detailed" text, "InvoiceAddress" text, "CurrencyID" integer, "DebtorDays" text, "Cost" numeric,
     "ContractorPaymentID" integer, "IsFullyAllocated" boolean, "IsPaymentsCreated" boolean, "IsPosted" boolean, "AgencyInvoiceID" integer, "Name" text, "ContractorID" integer, "SplitAdmin" text, "AccountsDatabaseLinkID" integer, "PaySchemeID" integer, "InvoiceType" text,
     "ContractorPaymentsCreated" boolean, "AdminFee" numeric, "VAT" numeric, "IsCreditNoted" boolean, "ContractorName" text, "InvoiceReference" text, "AgencyName" text, "Structure" text) LANGUAGE sql AS $$
 SELECT i.*, i."Reference", a."name", s."name" FROM "AgencyInvoice" i LEFT JOIN "agency" a ON a."id" = i."AgencyID"
 LEFT JOIN "contractorpaymentscheme" s ON s."id" = coalesce(i."PaySchemeID", (SELECT k."payschemeid" FROM "timesheet" t JOIN "agencyinvoiceitem" ii ON ii."id" = t."agencyinvoiceitemid" JOIN "contract" k ON k."id" = t."contractid" WHERE ii."agencyinvoiceid" = i."ID" ORDER BY t."id" LIMIT 1))
-WHERE ("agencyinvoice_list"."agencyid" IS NULL OR "agencyinvoice_list"."agencyid" <= 0 OR i."AgencyID" = "agencyinvoice_list"."agencyid") ORDER BY i."ID";
+LEFT JOIN "invoicetype" t ON t."id" = i."InvoiceTypeID"
+WHERE ("agencyinvoice_list"."agencyid" IS NULL OR "agencyinvoice_list"."agencyid" <= 0 OR i."AgencyID" = "agencyinvoice_list"."agencyid")
+  -- Status: the ordinal of AgencyInvoice.GetStatusOrdinalFromString (0 all, 1 invoiced, 2 allocated, 3 credit note,
+  -- 4 direct billing credit note, 5 proforma, -1 unprocessed, i.e. not yet posted).
+  AND CASE coalesce("agencyinvoice_list"."status", 0)
+      WHEN 0 THEN true
+      WHEN 1 THEN coalesce(i."IsPosted", false) AND NOT coalesce(i."IsFullyAllocated", false) AND NOT coalesce(i."IsCreditNoted", false) AND coalesce(i."InvoiceType", t."name", '') NOT IN ('CreditNote', 'DirectBillingCreditNote') AND i."InvoiceTypeID" IS DISTINCT FROM 9
+      WHEN 2 THEN coalesce(i."IsFullyAllocated", false) AND NOT coalesce(i."IsCreditNoted", false)
+      WHEN 3 THEN coalesce(i."IsCreditNoted", false) OR i."InvoiceType" = 'CreditNote'
+      WHEN 4 THEN coalesce(i."InvoiceType", t."name") = 'DirectBillingCreditNote'
+      WHEN 5 THEN i."InvoiceTypeID" = 9 OR coalesce(i."InvoiceType", t."name") = 'Proforma'
+      ELSE NOT coalesce(i."IsPosted", false) AND NOT coalesce(i."IsCreditNoted", false) END
+  -- For a payment's allocation: the posted invoices not yet fully allocated, and those allocated to it.
+  AND (coalesce("agencyinvoice_list"."agencypaymentid", -1) <= 0 OR (coalesce(i."IsPosted", false) AND NOT coalesce(i."IsFullyAllocated", false))
+      OR i."ID" IN (SELECT "agencyinvoiceid" FROM "agencypaymentallocation" WHERE "agencypaymentid" = "agencyinvoice_list"."agencypaymentid"))
+  AND (coalesce("agencyinvoice_list"."onlyshowunallocated", 0) = 0 OR NOT coalesce(i."IsFullyAllocated", false))
+ORDER BY i."ID";
 $$;
 
 CREATE OR REPLACE FUNCTION "agencyinvoice_listallocation"("agencyinvoiceid" integer DEFAULT NULL) RETURNS SETOF "AgencyInvoice" LANGUAGE sql AS $$
@@ -766,9 +785,31 @@ CREATE OR REPLACE FUNCTION "contractorpayment_addsunjournalnumber"("listofids" t
 INSERT INTO "contractorpayment" ("listofids", "journalnumber") VALUES ("contractorpayment_addsunjournalnumber"."listofids", "contractorpayment_addsunjournalnumber"."journalnumber");
 $$;
 
-CREATE OR REPLACE FUNCTION "contractorpayment_batchwithdefault"("contractorpaymentid" integer DEFAULT NULL, "id" integer DEFAULT NULL, "authenticatedonly" boolean DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
-SELECT "id"::integer FROM "batch" LIMIT 1;
-$$;
+-- Puts the payment into today's default payment batch (one whose payments have not been sent to the bank yet; a new
+-- one when there is none) and batches it as ContractorPayment.Batch does. With authenticatedonly, only a payment whose
+-- contractor has a validated default bank account is batched.
+CREATE OR REPLACE FUNCTION "contractorpayment_batchwithdefault"("contractorpaymentid" integer DEFAULT NULL, "id" integer DEFAULT NULL, "authenticatedonly" boolean DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE plpgsql AS $$
+#variable_conflict use_column
+DECLARE batch integer;
+BEGIN
+IF coalesce("contractorpayment_batchwithdefault"."authenticatedonly", false) AND NOT EXISTS (SELECT 1 FROM "bankaccount" a JOIN "contractorpayment" p ON p."contractorid" = a."contractorid"
+    WHERE p."id" = "contractorpayment_batchwithdefault"."contractorpaymentid" AND a."useasdefaultaccount" AND a."validatedon" IS NOT NULL) THEN
+    RETURN;
+END IF;
+SELECT "paymentbatchid" INTO batch FROM "paymentbatchitem" WHERE "contractorpaymentid" = "contractorpayment_batchwithdefault"."contractorpaymentid" LIMIT 1;
+IF batch IS NULL THEN
+    SELECT b."id" INTO batch FROM "paymentbatch" b WHERE b."datestamp"::date = current_date
+        AND NOT EXISTS (SELECT 1 FROM "paymentbatchitem" i JOIN "contractorpayment" p ON p."id" = i."contractorpaymentid" WHERE i."paymentbatchid" = b."id" AND coalesce(p."hasexportedbankpayment", false))
+        ORDER BY b."id" DESC LIMIT 1;
+    IF batch IS NULL THEN
+        INSERT INTO "paymentbatch" ("datestamp") VALUES (now()) RETURNING "paymentbatch"."id" INTO batch;
+    END IF;
+    INSERT INTO "paymentbatchitem" ("paymentbatchid", "contractorpaymentid") VALUES (batch, "contractorpayment_batchwithdefault"."contractorpaymentid");
+    PERFORM "contractorpayment_batch"("contractorpayment_batchwithdefault"."contractorpaymentid", -1);
+END IF;
+"ID" := batch;
+RETURN NEXT;
+END $$;
 
 -- The deduction items of the payment's timesheets.
 CREATE OR REPLACE FUNCTION "contractorpayment_getadminfeedeductions"("contractorpaymentid" integer DEFAULT NULL) RETURNS TABLE("Cost" numeric) LANGUAGE sql AS $$
@@ -831,8 +872,14 @@ SELECT p.*, c."surname" AS "Surname", c."forenames" AS "Forenames", concat_ws(',
 FROM "ContractorPayment" p LEFT JOIN "contractor" c ON c."id" = p."ContractorID" LEFT JOIN "contract" k ON k."id" = p."ContractID"
 LEFT JOIN "contractorpaymentscheme" s ON s."id" = coalesce(p."PaySchemeID", k."payschemeid") LEFT JOIN "currency" y ON y."id" = p."CurrencyID";
 
+-- Status: the ordinal of ContractorPayment.GetStatusOrdinalFromString (0 all, 1 processed, 2 retained, -1 unprocessed);
+-- 3 (unbatched) lists the payments, other than retained ones, that no payment batch holds yet.
 CREATE OR REPLACE FUNCTION "contractorpayment_list"("status" integer DEFAULT NULL) RETURNS SETOF "ContractorPaymentListItem" LANGUAGE sql AS $$
-SELECT * FROM "ContractorPaymentListItem";
+SELECT * FROM "ContractorPaymentListItem" p WHERE CASE coalesce("contractorpayment_list"."status", 0)
+    WHEN 0 THEN true
+    WHEN 3 THEN p."Status" IS DISTINCT FROM 2 AND NOT EXISTS (SELECT 1 FROM "paymentbatchitem" b WHERE b."contractorpaymentid" = p."ID")
+    WHEN -1 THEN coalesce(p."Status", -1) = -1
+    ELSE p."Status" = "contractorpayment_list"."status" END;
 $$;
 
 CREATE OR REPLACE FUNCTION "contractorpayment_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
@@ -1981,6 +2028,8 @@ $$;
 
 CREATE OR REPLACE FUNCTION "timesheet_setinvoicestatus"("id" integer DEFAULT NULL, "agencyinvoiceitemid" integer DEFAULT NULL, "status" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
 UPDATE "timesheet" SET "agencyinvoiceitemid" = nullif("timesheet_setinvoicestatus"."agencyinvoiceitemid", -1), "status" = "timesheet_setinvoicestatus"."status" WHERE "id" = "timesheet_setinvoicestatus"."id";
+UPDATE "agencyinvoice" i SET "currencyid" = t."currencyid" FROM "timesheet" t JOIN "agencyinvoiceitem" ii ON ii."id" = t."agencyinvoiceitemid"
+    WHERE t."id" = "timesheet_setinvoicestatus"."id" AND i."id" = ii."agencyinvoiceid" AND i."currencyid" IS NULL;
 $$;
 
 CREATE OR REPLACE FUNCTION "timesheet_getidbyagencyinvoiceitemid"("agencyinvoiceitemid" integer DEFAULT NULL, "result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$

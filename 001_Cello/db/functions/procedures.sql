@@ -310,8 +310,11 @@ CREATE OR REPLACE FUNCTION "bankaccount_add"("id" integer DEFAULT NULL, "name" t
 INSERT INTO "bankaccount" ("name") VALUES ("bankaccount_add"."name") RETURNING "id";
 $$;
 
-CREATE OR REPLACE FUNCTION "bankaccount_getbeneficiary"("id" integer DEFAULT NULL) RETURNS SETOF "BankAccount" LANGUAGE sql AS $$
-SELECT * FROM "BankAccount" WHERE ("bankaccount_getbeneficiary"."id" IS NULL OR "bankaccount_getbeneficiary"."id" <= 0 OR "ID" = "bankaccount_getbeneficiary"."id");
+-- The beneficiary that LinkEbury registers for the bank account: the account, its bank and its contractor.
+CREATE OR REPLACE FUNCTION "bankaccount_getbeneficiary"("id" integer DEFAULT NULL) RETURNS TABLE("ID" integer, "BenBAName" text, "BenBANumber" text, "BenBAIBAN" text, "BenBACurrencyID" integer,
+    "BenBankSWIFT" text, "BenBankCountry" text, "ContractorAddress" text, "ContractorPostCode" text, "ContractorCountry" text) LANGUAGE sql AS $$
+SELECT a."id", a."name", a."number", a."iban", a."currencyid", b."swift", b."country", c."address", c."postcode", c."country"
+FROM "bankaccount" a LEFT JOIN "bank" b ON b."id" = a."bankid" LEFT JOIN "contractor" c ON c."id" = a."contractorid" WHERE a."id" = "bankaccount_getbeneficiary"."id";
 $$;
 
 CREATE OR REPLACE FUNCTION "bankaccount_getcountbybankid"("bankid" integer DEFAULT NULL, "result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
@@ -338,8 +341,10 @@ CREATE OR REPLACE FUNCTION "bankaccount_listall"("contractorid" integer DEFAULT 
 SELECT * FROM "BankAccount" WHERE ("bankaccount_listall"."contractorid" IS NULL OR "bankaccount_listall"."contractorid" <= 0 OR "ContractorID" = "bankaccount_listall"."contractorid") AND ("bankaccount_listall"."agencyid" IS NULL OR "bankaccount_listall"."agencyid" <= 0 OR "AgencyID" = "bankaccount_listall"."agencyid");
 $$;
 
-CREATE OR REPLACE FUNCTION "bankaccount_listforallcontractors"() RETURNS SETOF "Contractor" LANGUAGE sql AS $$
-SELECT * FROM "Contractor";
+-- The bank accounts of the active contractors (as contractor_list takes them), with the contractor's name.
+CREATE OR REPLACE FUNCTION "bankaccount_listforallcontractors"() RETURNS TABLE("ID" integer, "ContractorID" integer, "ContractorName" text, "Name" text, "BeneficiaryID" text) LANGUAGE sql AS $$
+SELECT a."id", a."contractorid", trim(concat(c."Forenames", ' ', c."Surname")), a."name", a."beneficiaryid" FROM "bankaccount" a JOIN "Contractor" c ON c."ID" = a."contractorid"
+WHERE coalesce((SELECT "description" FROM "code" WHERE "id" = c."StatusID"), 'Active') = 'Active' ORDER BY 3;
 $$;
 
 CREATE OR REPLACE FUNCTION "bankaccount_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
@@ -507,6 +512,7 @@ SELECT * FROM "Charter";
 $$;
 
 CREATE OR REPLACE FUNCTION "charter_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "charterguest" WHERE "charterid" = "charter_removebyid"."id";
 DELETE FROM "charter" WHERE "id" = "charter_removebyid"."id";
 $$;
 
@@ -1156,6 +1162,7 @@ CREATE OR REPLACE FUNCTION "hotfixlist_remove"("id" integer DEFAULT NULL, "name"
 BEGIN
 DELETE FROM "hotfixlist" WHERE "hotfixlist"."id" = "hotfixlist_remove"."id";
 EXECUTE format('DROP FUNCTION IF EXISTS %I()', lower("hotfixlist_remove"."name"));
+EXECUTE format('DROP VIEW IF EXISTS %I', lower("hotfixlist_remove"."name") || '_rows');
 END $$;
 
 CREATE OR REPLACE FUNCTION "invoicetype_getnamebyid"("agencyinvoiceid" integer DEFAULT NULL) RETURNS TABLE("NameValue" text) LANGUAGE sql AS $$
@@ -1637,7 +1644,7 @@ DELETE FROM "payrollpayratepaymententry" WHERE "contractorpaymentid" = "payrollp
 $$;
 
 CREATE OR REPLACE FUNCTION "schemetemplate_add"("id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
-INSERT INTO "schemetemplate" DEFAULT VALUES RETURNING "id";
+INSERT INTO "schemetemplate" ("active") VALUES (true) RETURNING "id";
 $$;
 
 CREATE OR REPLACE FUNCTION "schemetemplate_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "SchemeTemplate" LANGUAGE sql AS $$
@@ -1980,7 +1987,15 @@ $$;
 CREATE OR REPLACE FUNCTION "hotfixlist_add"("name" text DEFAULT NULL, "script" text DEFAULT NULL) RETURNS void LANGUAGE plpgsql AS $$
 #variable_conflict use_column
 BEGIN
-EXECUTE format('CREATE OR REPLACE FUNCTION %I() RETURNS void LANGUAGE sql AS %L', lower("hotfixlist_add"."name"), "hotfixlist_add"."script");
+-- A script that selects rows gets a view of its own, and the fix returns the view's rows (HotFixResultsForm shows them).
+EXECUTE format('DROP FUNCTION IF EXISTS %I()', lower("hotfixlist_add"."name"));
+EXECUTE format('DROP VIEW IF EXISTS %I', lower("hotfixlist_add"."name") || '_rows');
+BEGIN
+    EXECUTE format('CREATE VIEW %I AS %s', lower("hotfixlist_add"."name") || '_rows', rtrim(trim("hotfixlist_add"."script"), ';'));
+    EXECUTE format('CREATE FUNCTION %I() RETURNS SETOF %I LANGUAGE sql AS %L', lower("hotfixlist_add"."name"), lower("hotfixlist_add"."name") || '_rows', 'SELECT * FROM ' || quote_ident(lower("hotfixlist_add"."name") || '_rows'));
+EXCEPTION WHEN others THEN
+    EXECUTE format('CREATE FUNCTION %I() RETURNS void LANGUAGE sql AS %L', lower("hotfixlist_add"."name"), "hotfixlist_add"."script");
+END;
 DELETE FROM "hotfixlist" WHERE lower("name") = lower("hotfixlist_add"."name");
 INSERT INTO "hotfixlist" ("name", "script") VALUES ("hotfixlist_add"."name", "hotfixlist_add"."script");
 END $$;
@@ -2048,8 +2063,8 @@ CREATE OR REPLACE FUNCTION "agencyinvoiceitem_setcontractorpayment"("id" integer
 UPDATE "agencyinvoiceitem" SET "contractorpaymentid" = "agencyinvoiceitem_setcontractorpayment"."contractorpaymentid" WHERE "id" = "agencyinvoiceitem_setcontractorpayment"."id";
 $$;
 
-CREATE OR REPLACE FUNCTION "paymentbatch_listcontractorpayments"("paymentbatchid" integer DEFAULT NULL) RETURNS TABLE("ID" integer, "Amount" numeric, "ShouldProcess" boolean) LANGUAGE sql AS $$
-SELECT p."id", coalesce(p."net", 0), NOT coalesce(p."hasexportedbankpayment", false) FROM "contractorpayment" p JOIN "paymentbatchitem" b ON b."contractorpaymentid" = p."id"
+CREATE OR REPLACE FUNCTION "paymentbatch_listcontractorpayments"("paymentbatchid" integer DEFAULT NULL) RETURNS TABLE("ID" integer, "Amount" numeric, "ShouldProcess" boolean, "HasExportedBankPayment" boolean) LANGUAGE sql AS $$
+SELECT p."id", coalesce(p."net", 0), NOT coalesce(p."hasexportedbankpayment", false), coalesce(p."hasexportedbankpayment", false) FROM "contractorpayment" p JOIN "paymentbatchitem" b ON b."contractorpaymentid" = p."id"
 WHERE b."paymentbatchid" = "paymentbatch_listcontractorpayments"."paymentbatchid" ORDER BY p."id";
 $$;
 

@@ -613,6 +613,32 @@ CREATE OR REPLACE FUNCTION "contractcustomname_update"("params" jsonb DEFAULT NU
 UPDATE "contractcustomname" SET ("customtab", "custom01tab", "custom02tab", "custom03tab", "userfield01", "userfield02", "userfield03", "userfield04", "userfield05", "userfield06", "userfield07", "userfield08", "userfield09", "userfield10", "userfield11", "userfield12", "userfield13", "userfield14", "userfield15", "userfield16", "userfield17", "userfield18", "userfield19", "userfield20", "userfield21", "userfield22", "userfield23", "userfield24", "userfield25", "userfield26", "userfield27", "userfield28", "userfield29", "userfield30", "uservalue01", "uservalue02", "uservalue03", "uservalue04", "uservalue05", "uservalue06", "uservalue07", "uservalue08", "uservalue09", "uservalue10", "uservalue11", "uservalue12", "uservalue13", "uservalue14", "uservalue15", "uservalue16", "uservalue17", "uservalue18", "uservalue19", "uservalue20", "uservalue21", "uservalue22", "uservalue23", "uservalue24", "uservalue25", "uservalue26", "uservalue27", "uservalue28", "uservalue29", "uservalue30", "userdate01", "userdate02", "userdate03", "userdate04", "userdate05", "userdate06", "userdate07", "userdate08", "userdate09", "userdate10", "userdate11", "userdate12", "userdate13", "userdate14", "userdate15", "userdate16", "userdate17", "userdate18", "userdate19", "userdate20", "userdate21", "userdate22", "userdate23", "userdate24", "userdate25", "userdate26", "userdate27", "userdate28", "userdate29", "userdate30", "userflag01", "userflag02", "userflag03", "userflag04", "userflag05", "userflag06", "userflag07", "userflag08", "userflag09", "userflag10", "userflag11", "userflag12", "userflag13", "userflag14", "userflag15", "userflag16", "userflag17", "userflag18", "userflag19", "userflag20", "userflag21", "userflag22", "userflag23", "userflag24", "userflag25", "userflag26", "userflag27", "userflag28", "userflag29", "userflag30") = (SELECT r."customtab", r."custom01tab", r."custom02tab", r."custom03tab", r."userfield01", r."userfield02", r."userfield03", r."userfield04", r."userfield05", r."userfield06", r."userfield07", r."userfield08", r."userfield09", r."userfield10", r."userfield11", r."userfield12", r."userfield13", r."userfield14", r."userfield15", r."userfield16", r."userfield17", r."userfield18", r."userfield19", r."userfield20", r."userfield21", r."userfield22", r."userfield23", r."userfield24", r."userfield25", r."userfield26", r."userfield27", r."userfield28", r."userfield29", r."userfield30", r."uservalue01", r."uservalue02", r."uservalue03", r."uservalue04", r."uservalue05", r."uservalue06", r."uservalue07", r."uservalue08", r."uservalue09", r."uservalue10", r."uservalue11", r."uservalue12", r."uservalue13", r."uservalue14", r."uservalue15", r."uservalue16", r."uservalue17", r."uservalue18", r."uservalue19", r."uservalue20", r."uservalue21", r."uservalue22", r."uservalue23", r."uservalue24", r."uservalue25", r."uservalue26", r."uservalue27", r."uservalue28", r."uservalue29", r."uservalue30", r."userdate01", r."userdate02", r."userdate03", r."userdate04", r."userdate05", r."userdate06", r."userdate07", r."userdate08", r."userdate09", r."userdate10", r."userdate11", r."userdate12", r."userdate13", r."userdate14", r."userdate15", r."userdate16", r."userdate17", r."userdate18", r."userdate19", r."userdate20", r."userdate21", r."userdate22", r."userdate23", r."userdate24", r."userdate25", r."userdate26", r."userdate27", r."userdate28", r."userdate29", r."userdate30", r."userflag01", r."userflag02", r."userflag03", r."userflag04", r."userflag05", r."userflag06", r."userflag07", r."userflag08", r."userflag09", r."userflag10", r."userflag11", r."userflag12", r."userflag13", r."userflag14", r."userflag15", r."userflag16", r."userflag17", r."userflag18", r."userflag19", r."userflag20", r."userflag21", r."userflag22", r."userflag23", r."userflag24", r."userflag25", r."userflag26", r."userflag27", r."userflag28", r."userflag29", r."userflag30" FROM jsonb_populate_record(NULL::"contractcustomname", "contractcustomname_update"."params") r);
 $$;
 
+-- Leave of one contractor (or of one contract) between two dates, by the scheduler items' accrue and take flags:
+-- days accrue at the booking's rate (else the contract's), adjustments count on their start date, flights are counted.
+CREATE OR REPLACE FUNCTION "contractorcalendar_computeleave"("contractorid" integer, "contractid" integer, "fromdate" timestamp, "todate" timestamp)
+RETURNS TABLE("Accrued" numeric, "Taken" numeric, "Adjustment" numeric, "ShoreAccrued" numeric, "ShoreTaken" numeric, "Flights" numeric) LANGUAGE sql AS $$
+SELECT coalesce(sum(d."days" * coalesce(s."holidayaccrualrate", k."holidayaccrual", 0)) FILTER (WHERE i."doesaccrue"), 0),
+    coalesce(sum(d."days") FILTER (WHERE i."doestake"), 0),
+    coalesce(sum(coalesce(s."holidayadjustment", 0)) FILTER (WHERE s."startdate" BETWEEN "contractorcalendar_computeleave"."fromdate" AND "contractorcalendar_computeleave"."todate"), 0),
+    coalesce(sum(d."days" * coalesce(s."shoreleaveaccrualrate", k."shoreleaveaccrual", 0)) FILTER (WHERE i."doesaccrueshore"), 0),
+    coalesce(sum(d."days") FILTER (WHERE i."doestakeshore"), 0),
+    (count(*) FILTER (WHERE i."isflight" AND s."startdate" BETWEEN "contractorcalendar_computeleave"."fromdate" AND "contractorcalendar_computeleave"."todate"))::numeric
+FROM "schedule" s LEFT JOIN "scheduleitem" i ON i."id" = s."scheduleitemid"
+LEFT JOIN "contract" k ON k."id" = coalesce(s."contractid", "contractorcalendar_computeleave"."contractid", (SELECT max(x."id") FROM "contract" x WHERE x."contractorid" = s."contractorid"))
+CROSS JOIN LATERAL (SELECT greatest(0, least(s."enddate", "contractorcalendar_computeleave"."todate")::date - greatest(s."startdate", "contractorcalendar_computeleave"."fromdate")::date + 1)::numeric AS "days") d
+WHERE s."contractorid" = "contractorcalendar_computeleave"."contractorid"
+  AND ("contractorcalendar_computeleave"."contractid" IS NULL OR s."contractid" IS NULL OR s."contractid" = "contractorcalendar_computeleave"."contractid");
+$$;
+
+-- Crew of a rank (any rank when null) booked on the day: contractors of the agency and department with a booking that is no leave.
+CREATE OR REPLACE FUNCTION "contractorcalendar_crewonday"("agencyid" integer, "departmentid" integer, "rankid" integer, "day" date) RETURNS integer LANGUAGE sql AS $$
+SELECT count(DISTINCT c."id")::integer FROM "schedule" s JOIN "contractor" c ON c."id" = s."contractorid" LEFT JOIN "scheduleitem" i ON i."id" = s."scheduleitemid" LEFT JOIN "rank" r ON r."id" = c."rankid"
+WHERE "contractorcalendar_crewonday"."day" BETWEEN s."startdate"::date AND s."enddate"::date AND NOT coalesce(i."doestake", false) AND NOT coalesce(i."doestakeshore", false)
+  AND (coalesce("contractorcalendar_crewonday"."agencyid", 0) <= 0 OR coalesce(s."agencyid", c."agencyid") = "contractorcalendar_crewonday"."agencyid")
+  AND (coalesce("contractorcalendar_crewonday"."departmentid", 0) <= 0 OR coalesce(c."departmentid", r."departmentid") = "contractorcalendar_crewonday"."departmentid")
+  AND ("contractorcalendar_crewonday"."rankid" IS NULL OR c."rankid" = "contractorcalendar_crewonday"."rankid");
+$$;
+
 CREATE OR REPLACE FUNCTION "contractpayrate_listcurrentbycontractid"("contractid" integer DEFAULT NULL, "contractorid" integer DEFAULT NULL, "date" timestamp DEFAULT NULL) RETURNS SETOF "ContractPayRate" LANGUAGE sql AS $$
 SELECT * FROM "ContractPayRate" WHERE "ContractID" = "contractpayrate_listcurrentbycontractid"."contractid"
     AND ("StartDate" IS NULL OR "contractpayrate_listcurrentbycontractid"."date" IS NULL OR "StartDate" <= "contractpayrate_listcurrentbycontractid"."date");
@@ -675,28 +701,78 @@ CREATE OR REPLACE FUNCTION "contract_updatebyid"("params" jsonb DEFAULT NULL) RE
 UPDATE "contract" SET ("reference", "startdate", "enddate", "firstpaydate", "agencyid", "agencycontactid", "clientid", "payschemeid", "payfrequencyid", "role", "exemptfromvat", "payrateschemeid", "adminfee", "isadminfeefixedvalue", "billagency", "currencyid", "calculatedtax", "calculatedni", "calculatednier", "isstudent", "payeamount", "payeamountfixedvalue", "niadmin", "digitalsignatureenvelopeid", "voyagecontract", "portofembarkation", "portofdisembarkation", "disembarkationinstructions", "noticeperoid", "leaveentitlement", "medicalcover", "documentname", "documentblob", "repatriation", "notes", "comments", "contracttypeid", "contractstartdate", "contractenddate", "userfield4", "userfield5", "userfield6", "userfield7", "userfield8", "userfield9", "userfield10", "userdate01", "userdate02", "userdate03", "userdate04", "userdate05", "userdate06", "userdate07", "userdate08", "userdate09", "userdate10", "uservalue01", "uservalue02", "uservalue03", "uservalue04", "uservalue05", "uservalue06", "uservalue07", "uservalue08", "uservalue09", "uservalue10", "userflag01", "userflag02", "userflag03", "userflag04", "userflag05", "userflag06", "userflag07", "userflag08", "userflag09", "userflag10", "usercustflag01", "usercustflag02", "usercustflag03", "usercustflag04", "usercustflag05", "usercustflag06", "usercustflag07", "usercustflag08", "usercustflag09", "usercustflag10", "usercustflag11", "usercustflag12", "usercustflag13", "usercustflag14", "usercustflag15", "usercustflag16", "usercustflag17", "usercustflag18", "usercustflag19", "usercustflag20", "usercustflag21", "usercustflag22", "usercustflag23", "usercustflag24", "usercustflag25", "usercustflag26", "usercustflag27", "usercustflag28", "usercustflag29", "usercustflag30", "usercustfield01", "usercustfield02", "usercustfield03", "usercustfield04", "usercustfield05", "usercustfield06", "usercustfield07", "usercustfield08", "usercustfield09", "usercustfield10", "usercustfield11", "usercustfield12", "usercustfield13", "usercustfield14", "usercustfield15", "usercustfield16", "usercustfield17", "usercustfield18", "usercustfield19", "usercustfield20", "usercustfield21", "usercustfield22", "usercustfield23", "usercustfield24", "usercustfield25", "usercustfield26", "usercustfield27", "usercustfield28", "usercustfield29", "usercustfield30", "usercustdate01", "usercustdate02", "usercustdate03", "usercustdate04", "usercustdate05", "usercustdate06", "usercustdate07", "usercustdate08", "usercustdate09", "usercustdate10", "usercustdate11", "usercustdate12", "usercustdate13", "usercustdate14", "usercustdate15", "usercustdate16", "usercustdate17", "usercustdate18", "usercustdate19", "usercustdate20", "usercustdate21", "usercustdate22", "usercustdate23", "usercustdate24", "usercustdate25", "usercustdate26", "usercustdate27", "usercustdate28", "usercustdate29", "usercustdate30", "usercustvalue01", "usercustvalue02", "usercustvalue03", "usercustvalue04", "usercustvalue05", "usercustvalue06", "usercustvalue07", "usercustvalue08", "usercustvalue09", "usercustvalue10", "usercustvalue11", "usercustvalue12", "usercustvalue13", "usercustvalue14", "usercustvalue15", "usercustvalue16", "usercustvalue17", "usercustvalue18", "usercustvalue19", "usercustvalue20", "usercustvalue21", "usercustvalue22", "usercustvalue23", "usercustvalue24", "usercustvalue25", "usercustvalue26", "usercustvalue27", "usercustvalue28", "usercustvalue29", "usercustvalue30", "payrollid", "holidaydays", "holidayaccrual", "holidayflightdays", "shoreleaveaccrual", "useshoreleave", "benefits", "activecontract", "expectedgrossrevenue", "isactive") = (SELECT r."reference", r."startdate", r."enddate", r."firstpaydate", r."agencyid", r."agencycontactid", r."clientid", r."payschemeid", r."payfrequencyid", r."role", r."exemptfromvat", r."payrateschemeid", r."adminfee", r."isadminfeefixedvalue", r."billagency", r."currencyid", r."calculatedtax", r."calculatedni", r."calculatednier", r."isstudent", r."payeamount", r."payeamountfixedvalue", r."niadmin", r."digitalsignatureenvelopeid", r."voyagecontract", r."portofembarkation", r."portofdisembarkation", r."disembarkationinstructions", r."noticeperoid", r."leaveentitlement", r."medicalcover", r."documentname", r."documentblob", r."repatriation", r."notes", r."comments", r."contracttypeid", r."contractstartdate", r."contractenddate", r."userfield4", r."userfield5", r."userfield6", r."userfield7", r."userfield8", r."userfield9", r."userfield10", r."userdate01", r."userdate02", r."userdate03", r."userdate04", r."userdate05", r."userdate06", r."userdate07", r."userdate08", r."userdate09", r."userdate10", r."uservalue01", r."uservalue02", r."uservalue03", r."uservalue04", r."uservalue05", r."uservalue06", r."uservalue07", r."uservalue08", r."uservalue09", r."uservalue10", r."userflag01", r."userflag02", r."userflag03", r."userflag04", r."userflag05", r."userflag06", r."userflag07", r."userflag08", r."userflag09", r."userflag10", r."usercustflag01", r."usercustflag02", r."usercustflag03", r."usercustflag04", r."usercustflag05", r."usercustflag06", r."usercustflag07", r."usercustflag08", r."usercustflag09", r."usercustflag10", r."usercustflag11", r."usercustflag12", r."usercustflag13", r."usercustflag14", r."usercustflag15", r."usercustflag16", r."usercustflag17", r."usercustflag18", r."usercustflag19", r."usercustflag20", r."usercustflag21", r."usercustflag22", r."usercustflag23", r."usercustflag24", r."usercustflag25", r."usercustflag26", r."usercustflag27", r."usercustflag28", r."usercustflag29", r."usercustflag30", r."usercustfield01", r."usercustfield02", r."usercustfield03", r."usercustfield04", r."usercustfield05", r."usercustfield06", r."usercustfield07", r."usercustfield08", r."usercustfield09", r."usercustfield10", r."usercustfield11", r."usercustfield12", r."usercustfield13", r."usercustfield14", r."usercustfield15", r."usercustfield16", r."usercustfield17", r."usercustfield18", r."usercustfield19", r."usercustfield20", r."usercustfield21", r."usercustfield22", r."usercustfield23", r."usercustfield24", r."usercustfield25", r."usercustfield26", r."usercustfield27", r."usercustfield28", r."usercustfield29", r."usercustfield30", r."usercustdate01", r."usercustdate02", r."usercustdate03", r."usercustdate04", r."usercustdate05", r."usercustdate06", r."usercustdate07", r."usercustdate08", r."usercustdate09", r."usercustdate10", r."usercustdate11", r."usercustdate12", r."usercustdate13", r."usercustdate14", r."usercustdate15", r."usercustdate16", r."usercustdate17", r."usercustdate18", r."usercustdate19", r."usercustdate20", r."usercustdate21", r."usercustdate22", r."usercustdate23", r."usercustdate24", r."usercustdate25", r."usercustdate26", r."usercustdate27", r."usercustdate28", r."usercustdate29", r."usercustdate30", r."usercustvalue01", r."usercustvalue02", r."usercustvalue03", r."usercustvalue04", r."usercustvalue05", r."usercustvalue06", r."usercustvalue07", r."usercustvalue08", r."usercustvalue09", r."usercustvalue10", r."usercustvalue11", r."usercustvalue12", r."usercustvalue13", r."usercustvalue14", r."usercustvalue15", r."usercustvalue16", r."usercustvalue17", r."usercustvalue18", r."usercustvalue19", r."usercustvalue20", r."usercustvalue21", r."usercustvalue22", r."usercustvalue23", r."usercustvalue24", r."usercustvalue25", r."usercustvalue26", r."usercustvalue27", r."usercustvalue28", r."usercustvalue29", r."usercustvalue30", r."payrollid", r."holidaydays", r."holidayaccrual", r."holidayflightdays", r."shoreleaveaccrual", r."useshoreleave", r."benefits", r."activecontract", r."expectedgrossrevenue", r."isactive" FROM jsonb_populate_record(NULL::"contract", (SELECT jsonb_object_agg(key, CASE WHEN value = '""' THEN 'null' ELSE value END) FROM jsonb_each("contract_updatebyid"."params"))) r) WHERE "id" = ("contract_updatebyid"."params"->>'id')::int;
 $$;
 
-CREATE OR REPLACE FUNCTION "contractorcalendar_getbycontractoridlist"("contractorids" text DEFAULT NULL) RETURNS SETOF "Contractor" LANGUAGE sql AS $$
-SELECT * FROM "Contractor";
+-- The bookings of the contractors in the comma-separated list, with their item's colour.
+CREATE OR REPLACE FUNCTION "contractorcalendar_getbycontractoridlist"("contractorids" text DEFAULT NULL) RETURNS SETOF "ScheduleWithColour" LANGUAGE sql AS $$
+SELECT * FROM "ScheduleWithColour" WHERE "ContractorID"::text = ANY (string_to_array("contractorcalendar_getbycontractoridlist"."contractorids", ',')) ORDER BY "StartDate";
 $$;
 
-CREATE OR REPLACE FUNCTION "contractorcalendar_getconflicts"("listofids" text DEFAULT NULL) RETURNS SETOF "ContractorCalendar" LANGUAGE sql AS $$
-SELECT * FROM "ContractorCalendar";
+-- Two bookings of one contractor that overlap in the next six months; listofids (comma-separated) limits the contractors.
+CREATE OR REPLACE FUNCTION "contractorcalendar_getconflicts"("listofids" text DEFAULT NULL) RETURNS TABLE("ContractorID" integer, "FirstStartDate" timestamp, "FirstEndDate" timestamp, "SecondStartDate" timestamp, "SecondEndDate" timestamp) LANGUAGE sql AS $$
+SELECT a."contractorid", a."startdate", a."enddate", b."startdate", b."enddate" FROM "schedule" a JOIN "schedule" b ON b."contractorid" = a."contractorid" AND b."id" > a."id"
+WHERE a."startdate"::date <= b."enddate"::date AND b."startdate"::date <= a."enddate"::date
+  AND greatest(a."startdate", b."startdate") < now() + interval '6 months' AND least(a."enddate", b."enddate") >= current_date
+  AND (coalesce("contractorcalendar_getconflicts"."listofids", '') = '' OR a."contractorid"::text = ANY (string_to_array("contractorcalendar_getconflicts"."listofids", ',')))
+ORDER BY a."contractorid", a."startdate";
 $$;
 
-CREATE OR REPLACE FUNCTION "contractorcalendar_getcontractorsbyagencyid"("agencyid" integer DEFAULT NULL, "departmentid" integer DEFAULT NULL, "forenames" text DEFAULT NULL, "surname" text DEFAULT NULL, "days" integer DEFAULT NULL, "startdate" timestamp DEFAULT NULL) RETURNS SETOF "Contractor" LANGUAGE sql AS $$
-SELECT * FROM "Contractor" WHERE ("contractorcalendar_getcontractorsbyagencyid"."agencyid" IS NULL OR "contractorcalendar_getcontractorsbyagencyid"."agencyid" <= 0 OR "AgencyID" = "contractorcalendar_getcontractorsbyagencyid"."agencyid");
+-- The crew planner's rows: the agency's own row, then the contractors on its contracts, by department, name start and
+-- (days > 0) only those with no booking in the days from startdate.
+CREATE OR REPLACE FUNCTION "contractorcalendar_getcontractorsbyagencyid"("agencyid" integer DEFAULT NULL, "departmentid" integer DEFAULT NULL, "forenames" text DEFAULT NULL, "surname" text DEFAULT NULL, "days" integer DEFAULT NULL, "startdate" timestamp DEFAULT NULL)
+RETURNS TABLE("ID" integer, "ContractorID" integer, "ContractID" integer, "Forenames" text, "Surname" text, "Rank" text, "DepartmentID" integer, "IsAgency" boolean) LANGUAGE sql AS $$
+SELECT a."id", 0, 0, a."name", ''::text, ''::text, 0, true FROM "agency" a WHERE a."id" = "contractorcalendar_getcontractorsbyagencyid"."agencyid"
+UNION ALL
+SELECT * FROM (SELECT DISTINCT ON (c."id") c."id", c."id", k."id", c."forenames", c."surname", r."name", coalesce(c."departmentid", r."departmentid"), false
+    FROM "contractor" c JOIN "contract" k ON k."contractorid" = c."id" LEFT JOIN "rank" r ON r."id" = c."rankid"
+    WHERE (coalesce("contractorcalendar_getcontractorsbyagencyid"."agencyid", 0) <= 0 OR k."agencyid" = "contractorcalendar_getcontractorsbyagencyid"."agencyid")
+      AND (coalesce("contractorcalendar_getcontractorsbyagencyid"."departmentid", 0) <= 0 OR coalesce(c."departmentid", r."departmentid") = "contractorcalendar_getcontractorsbyagencyid"."departmentid")
+      AND c."forenames" ILIKE coalesce("contractorcalendar_getcontractorsbyagencyid"."forenames", '') || '%' AND coalesce(c."surname", '') ILIKE coalesce("contractorcalendar_getcontractorsbyagencyid"."surname", '') || '%'
+      AND (coalesce("contractorcalendar_getcontractorsbyagencyid"."days", 0) <= 0 OR NOT EXISTS (SELECT 1 FROM "schedule" s WHERE s."contractorid" = c."id"
+          AND s."startdate" < "contractorcalendar_getcontractorsbyagencyid"."startdate" + make_interval(days => "contractorcalendar_getcontractorsbyagencyid"."days") AND s."enddate" >= "contractorcalendar_getcontractorsbyagencyid"."startdate"))
+    ORDER BY c."id", k."id" DESC) l;
 $$;
 
-CREATE OR REPLACE FUNCTION "contractorcalendar_getleavetotalsbycontractid"("contractid" integer DEFAULT NULL, "day" text DEFAULT NULL, "month" text DEFAULT NULL, "year" integer DEFAULT NULL) RETURNS SETOF "Contract" LANGUAGE sql AS $$
-SELECT * FROM "Contract";
+-- Leave totals for the summary forms: the month (from its first to the given day), the year to that day, and to date.
+CREATE OR REPLACE FUNCTION "contractorcalendar_getleavetotalsbycontractid"("contractid" integer DEFAULT NULL, "day" integer DEFAULT NULL, "month" integer DEFAULT NULL, "year" integer DEFAULT NULL)
+RETURNS TABLE("Forenames" text, "Surname" text, "HolidayDays" numeric, "HolidayFlightDays" numeric, "LeaveAdjustment" numeric, "LeaveAccruedToDate" numeric, "LeaveTakenToDate" numeric,
+    "LeaveAccruedThisMonth" numeric, "LeaveTakenThisMonth" numeric, "LeaveAdjustmentThisMonth" numeric, "ShoreLeaveAccruedThisMonth" numeric, "ShoreLeaveTakenThisMonth" numeric, "FlightsTakenThisMonth" numeric,
+    "LeaveAccruedThisYear" numeric, "LeaveTakenThisYear" numeric, "LeaveAdjustmentThisYear" numeric, "ShoreLeaveAccruedThisYear" numeric, "ShoreLeaveTakenThisYear" numeric, "FlightsTakenThisYear" numeric, "FlightsTakenThisContract" numeric) LANGUAGE sql AS $$
+SELECT c."forenames", c."surname", coalesce(k."holidaydays", 0)::numeric, coalesce(k."holidayflightdays", 0)::numeric, t."Adjustment", t."Accrued", t."Taken",
+    m."Accrued", m."Taken", m."Adjustment", m."ShoreAccrued", m."ShoreTaken", m."Flights", y."Accrued", y."Taken", y."Adjustment", y."ShoreAccrued", y."ShoreTaken", y."Flights", t."Flights"
+FROM "contract" k JOIN "contractor" c ON c."id" = k."contractorid"
+CROSS JOIN LATERAL (SELECT make_date("contractorcalendar_getleavetotalsbycontractid"."year", "contractorcalendar_getleavetotalsbycontractid"."month", 1)::timestamp AS "first",
+    make_date("contractorcalendar_getleavetotalsbycontractid"."year", "contractorcalendar_getleavetotalsbycontractid"."month", "contractorcalendar_getleavetotalsbycontractid"."day")::timestamp AS "last") p
+CROSS JOIN LATERAL "contractorcalendar_computeleave"(c."id", k."id", '-infinity', p."last") t
+CROSS JOIN LATERAL "contractorcalendar_computeleave"(c."id", k."id", p."first", p."last") m
+CROSS JOIN LATERAL "contractorcalendar_computeleave"(c."id", k."id", date_trunc('year', p."first"), p."last") y
+WHERE k."id" = "contractorcalendar_getleavetotalsbycontractid"."contractid";
 $$;
 
-CREATE OR REPLACE FUNCTION "contractorcalendar_getleavetotalsbycontractorid"("contractorid" integer DEFAULT NULL, "day" text DEFAULT NULL, "month" text DEFAULT NULL, "year" integer DEFAULT NULL) RETURNS SETOF "Contractor" LANGUAGE sql AS $$
-SELECT * FROM "Contractor" WHERE ("contractorcalendar_getleavetotalsbycontractorid"."contractorid" IS NULL OR "contractorcalendar_getleavetotalsbycontractorid"."contractorid" <= 0 OR "ContractorID" = "contractorcalendar_getleavetotalsbycontractorid"."contractorid");
+-- As by contract, for the contractor's latest contract (its leave from every booking of the contractor).
+CREATE OR REPLACE FUNCTION "contractorcalendar_getleavetotalsbycontractorid"("contractorid" integer DEFAULT NULL, "day" integer DEFAULT NULL, "month" integer DEFAULT NULL, "year" integer DEFAULT NULL)
+RETURNS TABLE("Forenames" text, "Surname" text, "HolidayDays" numeric, "HolidayFlightDays" numeric, "LeaveAdjustment" numeric, "LeaveAccruedToDate" numeric, "LeaveTakenToDate" numeric,
+    "LeaveAccruedThisMonth" numeric, "LeaveTakenThisMonth" numeric, "LeaveAdjustmentThisMonth" numeric, "ShoreLeaveAccruedThisMonth" numeric, "ShoreLeaveTakenThisMonth" numeric, "FlightsTakenThisMonth" numeric,
+    "LeaveAccruedThisYear" numeric, "LeaveTakenThisYear" numeric, "LeaveAdjustmentThisYear" numeric, "ShoreLeaveAccruedThisYear" numeric, "ShoreLeaveTakenThisYear" numeric, "FlightsTakenThisYear" numeric, "FlightsTakenThisContract" numeric) LANGUAGE sql AS $$
+SELECT c."forenames", c."surname", coalesce(k."holidaydays", 0)::numeric, coalesce(k."holidayflightdays", 0)::numeric, t."Adjustment", t."Accrued", t."Taken",
+    m."Accrued", m."Taken", m."Adjustment", m."ShoreAccrued", m."ShoreTaken", m."Flights", y."Accrued", y."Taken", y."Adjustment", y."ShoreAccrued", y."ShoreTaken", y."Flights", t."Flights"
+FROM "contractor" c LEFT JOIN "contract" k ON k."id" = (SELECT max(x."id") FROM "contract" x WHERE x."contractorid" = c."id")
+CROSS JOIN LATERAL (SELECT make_date("contractorcalendar_getleavetotalsbycontractorid"."year", "contractorcalendar_getleavetotalsbycontractorid"."month", 1)::timestamp AS "first",
+    make_date("contractorcalendar_getleavetotalsbycontractorid"."year", "contractorcalendar_getleavetotalsbycontractorid"."month", "contractorcalendar_getleavetotalsbycontractorid"."day")::timestamp AS "last") p
+CROSS JOIN LATERAL "contractorcalendar_computeleave"(c."id", NULL, '-infinity', p."last") t
+CROSS JOIN LATERAL "contractorcalendar_computeleave"(c."id", NULL, p."first", p."last") m
+CROSS JOIN LATERAL "contractorcalendar_computeleave"(c."id", NULL, date_trunc('year', p."first"), p."last") y
+WHERE c."id" = "contractorcalendar_getleavetotalsbycontractorid"."contractorid";
 $$;
 
-CREATE OR REPLACE FUNCTION "contractorcalendar_getunfilledranks"("departmentid" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "date" timestamp DEFAULT NULL) RETURNS SETOF "Rank" LANGUAGE sql AS $$
-SELECT * FROM "Rank";
+-- The agency's ranks (one agencyrank row per crew member required) with fewer crew of that rank booked on the date.
+CREATE OR REPLACE FUNCTION "contractorcalendar_getunfilledranks"("departmentid" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "date" timestamp DEFAULT NULL)
+RETURNS TABLE("RankID" integer, "RankName" text, "DepartmentID" integer, "DepartmentName" text, "Required" integer, "OnBoard" integer) LANGUAGE sql AS $$
+SELECT * FROM (SELECT r."id", r."name" AS "rankname", r."departmentid", d."name" AS "departmentname", count(*)::integer AS "required",
+        "contractorcalendar_crewonday"("contractorcalendar_getunfilledranks"."agencyid", NULL, r."id", "contractorcalendar_getunfilledranks"."date"::date) AS "onboard"
+    FROM "agencyrank" ar JOIN "rank" r ON r."id" = ar."rankid" LEFT JOIN "department" d ON d."id" = r."departmentid"
+    WHERE ar."agencyid" = "contractorcalendar_getunfilledranks"."agencyid"
+      AND (coalesce("contractorcalendar_getunfilledranks"."departmentid", 0) <= 0 OR r."departmentid" = "contractorcalendar_getunfilledranks"."departmentid")
+    GROUP BY r."id", r."name", r."departmentid", d."name", r."priority") u
+WHERE u."onboard" < u."required" ORDER BY u."departmentid", u."rankname";
 $$;
 
 CREATE OR REPLACE FUNCTION "contractorcommaccanalysiscode_add"("id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
@@ -1403,24 +1479,48 @@ CREATE OR REPLACE FUNCTION "schedule_getbyid"("id" integer DEFAULT NULL) RETURNS
 SELECT * FROM "Schedule" WHERE "ID" = "schedule_getbyid"."id";
 $$;
 
-CREATE OR REPLACE FUNCTION "schedule_getcrewcount"("past" text DEFAULT NULL, "future" text DEFAULT NULL, "agencyid" integer DEFAULT NULL, "departmentid" integer DEFAULT NULL, "year" integer DEFAULT NULL) RETURNS SETOF "Schedule" LANGUAGE sql AS $$
-SELECT * FROM "Schedule" WHERE ("schedule_getcrewcount"."agencyid" IS NULL OR "schedule_getcrewcount"."agencyid" <= 0 OR "AgencyID" = "schedule_getcrewcount"."agencyid");
+-- Crew booked on each day of the planner's range: the calendar year when year > 0, else from the month Past months
+-- back to the month before Future months ahead; AllRanksFilled when no rank of the agency is short that day.
+CREATE OR REPLACE FUNCTION "schedule_getcrewcount"("past" integer DEFAULT NULL, "future" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "departmentid" integer DEFAULT NULL, "year" integer DEFAULT NULL)
+RETURNS TABLE("Date" timestamp, "CrewCount" integer, "AllRanksFilled" boolean) LANGUAGE sql AS $$
+SELECT d, "contractorcalendar_crewonday"("schedule_getcrewcount"."agencyid", "schedule_getcrewcount"."departmentid", NULL, d::date),
+    NOT EXISTS (SELECT 1 FROM "contractorcalendar_getunfilledranks"("schedule_getcrewcount"."departmentid", "schedule_getcrewcount"."agencyid", d::timestamp))
+FROM generate_series(
+    CASE WHEN coalesce("schedule_getcrewcount"."year", -1) > 0 THEN make_date("schedule_getcrewcount"."year", 1, 1)::timestamp ELSE date_trunc('month', now()) - make_interval(months => coalesce("schedule_getcrewcount"."past", 0)) END,
+    CASE WHEN coalesce("schedule_getcrewcount"."year", -1) > 0 THEN make_date("schedule_getcrewcount"."year", 12, 31)::timestamp ELSE date_trunc('month', now()) + make_interval(months => coalesce("schedule_getcrewcount"."future", 0)) - interval '1 day' END,
+    interval '1 day') d;
 $$;
 
-CREATE OR REPLACE FUNCTION "schedule_getleavebalance"("contractorid" integer DEFAULT NULL, "date" timestamp DEFAULT NULL) RETURNS SETOF "Schedule" LANGUAGE sql AS $$
-SELECT * FROM "Schedule" WHERE ("schedule_getleavebalance"."contractorid" IS NULL OR "schedule_getleavebalance"."contractorid" <= 0 OR "ContractorID" = "schedule_getleavebalance"."contractorid");
+-- The contractor's leave balance on the date: the contract's holiday days, adjustments and accrued less taken leave.
+CREATE OR REPLACE FUNCTION "schedule_getleavebalance"("contractorid" integer DEFAULT NULL, "date" timestamp DEFAULT NULL) RETURNS TABLE("Balance" numeric) LANGUAGE sql AS $$
+SELECT "HolidayDays" + "LeaveAdjustment" + "LeaveAccruedToDate" - "LeaveTakenToDate"
+FROM "contractorcalendar_getleavetotalsbycontractorid"("schedule_getleavebalance"."contractorid", extract(day FROM "schedule_getleavebalance"."date")::integer, extract(month FROM "schedule_getleavebalance"."date")::integer, extract(year FROM "schedule_getleavebalance"."date")::integer);
 $$;
 
-CREATE OR REPLACE FUNCTION "schedule_getresources"("id" integer DEFAULT NULL, "iscontractor" boolean DEFAULT NULL) RETURNS SETOF "Schedule" LANGUAGE sql AS $$
-SELECT * FROM "Schedule" WHERE ("schedule_getresources"."id" IS NULL OR "schedule_getresources"."id" <= 0 OR "ID" = "schedule_getresources"."id");
+-- The scheduler's resources: the contractor (iscontractor) or the crew on the agency's contracts, with rank and department colour.
+CREATE OR REPLACE FUNCTION "schedule_getresources"("id" integer DEFAULT NULL, "iscontractor" boolean DEFAULT NULL) RETURNS TABLE("ID" integer, "Forenames" text, "Surname" text, "RankName" text, "Colour" integer) LANGUAGE sql AS $$
+SELECT c."id", c."forenames", c."surname", r."name", coalesce(d."colour", (SELECT "defaultcolour" FROM "setting" ORDER BY "id" LIMIT 1), 0)
+FROM "contractor" c LEFT JOIN "rank" r ON r."id" = c."rankid" LEFT JOIN "department" d ON d."id" = coalesce(c."departmentid", r."departmentid")
+WHERE CASE WHEN "schedule_getresources"."iscontractor" THEN c."id" = "schedule_getresources"."id"
+    ELSE EXISTS (SELECT 1 FROM "contract" k WHERE k."contractorid" = c."id" AND k."agencyid" = "schedule_getresources"."id") END
+ORDER BY r."priority", c."surname", c."forenames";
 $$;
 
-CREATE OR REPLACE FUNCTION "schedule_gettotals"("contractorid" integer DEFAULT NULL) RETURNS SETOF "Schedule" LANGUAGE sql AS $$
-SELECT * FROM "Schedule" WHERE ("schedule_gettotals"."contractorid" IS NULL OR "schedule_gettotals"."contractorid" <= 0 OR "ContractorID" = "schedule_gettotals"."contractorid");
+-- The contractor's leave totals as of today.
+CREATE OR REPLACE FUNCTION "schedule_gettotals"("contractorid" integer DEFAULT NULL) RETURNS TABLE("Forenames" text, "Surname" text, "HolidayDays" numeric, "HolidayFlightDays" numeric, "LeaveAdjustment" numeric, "LeaveAccruedToDate" numeric, "LeaveTakenToDate" numeric,
+    "LeaveAccruedThisMonth" numeric, "LeaveTakenThisMonth" numeric, "LeaveAdjustmentThisMonth" numeric, "ShoreLeaveAccruedThisMonth" numeric, "ShoreLeaveTakenThisMonth" numeric, "FlightsTakenThisMonth" numeric,
+    "LeaveAccruedThisYear" numeric, "LeaveTakenThisYear" numeric, "LeaveAdjustmentThisYear" numeric, "ShoreLeaveAccruedThisYear" numeric, "ShoreLeaveTakenThisYear" numeric, "FlightsTakenThisYear" numeric, "FlightsTakenThisContract" numeric) LANGUAGE sql AS $$
+SELECT * FROM "contractorcalendar_getleavetotalsbycontractorid"("schedule_gettotals"."contractorid", extract(day FROM now())::integer, extract(month FROM now())::integer, extract(year FROM now())::integer);
 $$;
 
-CREATE OR REPLACE FUNCTION "schedule_list"("agencyid" integer DEFAULT NULL, "contractorid" integer DEFAULT NULL, "showcrew" boolean DEFAULT NULL, "showagency" boolean DEFAULT NULL) RETURNS SETOF "Schedule" LANGUAGE sql AS $$
-SELECT * FROM "Schedule" WHERE ("schedule_list"."agencyid" IS NULL OR "schedule_list"."agencyid" <= 0 OR "AgencyID" = "schedule_list"."agencyid") AND ("schedule_list"."contractorid" IS NULL OR "schedule_list"."contractorid" <= 0 OR "ContractorID" = "schedule_list"."contractorid");
+-- Bookings with their item's colour (the setting's default colour without one): a contractor's, or the agency's crew
+-- bookings (showcrew) and the agency's own (showagency).
+CREATE OR REPLACE FUNCTION "schedule_list"("agencyid" integer DEFAULT NULL, "contractorid" integer DEFAULT NULL, "showcrew" boolean DEFAULT NULL, "showagency" boolean DEFAULT NULL) RETURNS SETOF "ScheduleWithColour" LANGUAGE sql AS $$
+SELECT s.* FROM "ScheduleWithColour" s LEFT JOIN "contractor" c ON c."id" = s."ContractorID"
+WHERE (coalesce("schedule_list"."contractorid", -1) > 0 AND s."ContractorID" = "schedule_list"."contractorid")
+   OR ((coalesce("schedule_list"."agencyid", -1) <= 0 OR coalesce(s."AgencyID", c."agencyid") = "schedule_list"."agencyid")
+       AND ((coalesce("schedule_list"."showcrew", false) AND coalesce("schedule_list"."contractorid", -1) <= 0 AND s."ContractorID" IS NOT NULL)
+         OR (coalesce("schedule_list"."showagency", false) AND s."ContractorID" IS NULL)));
 $$;
 
 CREATE OR REPLACE FUNCTION "schedule_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$

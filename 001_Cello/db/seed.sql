@@ -42,3 +42,6 @@ INSERT INTO "contractcustomname" DEFAULT VALUES;
 
 -- The contractor status codes, by the names of Contractor.StatusViewTypes that the contractor lists filter on.
 INSERT INTO "code" ("type", "description") VALUES ('STATUS', 'Active'), ('STATUS', 'Dormant'), ('STATUS', 'Inactive'), ('STATUS', 'Closed');
+
+-- The reference MLC guide items (the ten lines MLCTemplateDetailForm numbers) that mlctemplate_add gives a new template.
+INSERT INTO "mlctemplateitem" ("templateid", "documentnumber", "description") SELECT 0, n, 'Guide document ' || n FROM generate_series(1, 10) n;

@@ -1321,9 +1321,18 @@ CREATE OR REPLACE FUNCTION "mlctemplatepage_updatebyid"("id" integer DEFAULT NUL
 UPDATE "mlctemplatepage" SET "templateid" = "mlctemplatepage_updatebyid"."templateid", "documentnumber" = "mlctemplatepage_updatebyid"."documentnumber", "name" = "mlctemplatepage_updatebyid"."name", "company" = "mlctemplatepage_updatebyid"."company", "regulation" = "mlctemplatepage_updatebyid"."regulation" WHERE "id" = "mlctemplatepage_updatebyid"."id";
 $$;
 
-CREATE OR REPLACE FUNCTION "mlctemplate_add"("id" integer DEFAULT NULL, "createdby" text DEFAULT NULL, "duplicateid" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
-INSERT INTO "mlctemplate" ("createdby", "duplicateid") VALUES ("mlctemplate_add"."createdby", "mlctemplate_add"."duplicateid") RETURNING "id";
-$$;
+-- A new template gets the guide items and pages of the template it duplicates, or else the reference items (template 0, seed.sql).
+CREATE OR REPLACE FUNCTION "mlctemplate_add"("id" integer DEFAULT NULL, "createdby" text DEFAULT NULL, "duplicateid" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE plpgsql AS $$
+#variable_conflict use_column
+DECLARE source integer := CASE WHEN coalesce("mlctemplate_add"."duplicateid", -1) > 0 THEN "mlctemplate_add"."duplicateid" ELSE 0 END;
+BEGIN
+INSERT INTO "mlctemplate" ("createdby", "duplicateid") VALUES ("mlctemplate_add"."createdby", "mlctemplate_add"."duplicateid") RETURNING "mlctemplate"."id" INTO "ID";
+INSERT INTO "mlctemplateitem" ("sourceid", "description", "documentnumber", "templateid", "text")
+    SELECT i."id", i."description", i."documentnumber", "ID", i."text" FROM "mlctemplateitem" i WHERE coalesce(i."templateid", 0) = source ORDER BY i."documentnumber";
+INSERT INTO "mlctemplatepage" ("sourceid", "company", "regulation", "documentnumber", "templateid", "name")
+    SELECT p."id", p."company", p."regulation", p."documentnumber", "ID", p."name" FROM "mlctemplatepage" p WHERE coalesce(p."templateid", 0) = source ORDER BY p."documentnumber";
+RETURN NEXT;
+END $$;
 
 CREATE OR REPLACE FUNCTION "mlctemplate_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "MLCTemplate" LANGUAGE sql AS $$
 SELECT * FROM "MLCTemplate" WHERE "ID" = "mlctemplate_getbyid"."id";

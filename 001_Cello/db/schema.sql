@@ -300,9 +300,11 @@ CREATE TABLE "agencyinvoicereference" (
 CREATE VIEW "AgencyInvoiceReference" AS SELECT "id" AS "ID" FROM "agencyinvoicereference";
 
 CREATE TABLE "agencylink" (
-    "id" serial PRIMARY KEY
+    "id" serial PRIMARY KEY,
+    "agencyid" integer,
+    "accountsdatabaselinkid" integer
 );
-CREATE VIEW "AgencyLink" AS SELECT "id" AS "ID" FROM "agencylink";
+CREATE VIEW "AgencyLink" AS SELECT "id" AS "ID", "agencyid" AS "AgencyID", "accountsdatabaselinkid" AS "AccountsDatabaseLinkID" FROM "agencylink";
 
 CREATE TABLE "agencymlc" (
     "id" serial PRIMARY KEY,

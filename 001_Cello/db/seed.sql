@@ -45,3 +45,5 @@ INSERT INTO "code" ("type", "description") VALUES ('STATUS', 'Active'), ('STATUS
 
 -- The reference MLC guide items (the ten lines MLCTemplateDetailForm numbers) that mlctemplate_add gives a new template.
 INSERT INTO "mlctemplateitem" ("templateid", "documentnumber", "description") SELECT 0, n, 'Guide document ' || n FROM generate_series(1, 10) n;
+-- The agency status codes, by the names of Agency.StatusViewTypes that the agency list filters on.
+INSERT INTO "code" ("type", "description") VALUES ('ASTATUS', 'Active'), ('ASTATUS', 'Dormant'), ('ASTATUS', 'Inactive'), ('ASTATUS', 'Closed');

@@ -189,7 +189,7 @@ UPDATE "agencyinvoice" SET "isposted" = "agencyinvoice_setpostedflag"."isposted"
 $$;
 
 CREATE OR REPLACE FUNCTION "agencylink_list"("agencyid" integer DEFAULT NULL) RETURNS SETOF "AgencyLink" LANGUAGE sql AS $$
-SELECT * FROM "AgencyLink";
+SELECT * FROM "AgencyLink" WHERE coalesce("agencylink_list"."agencyid", 0) <= 0 OR "AgencyID" = "agencylink_list"."agencyid";
 $$;
 
 CREATE OR REPLACE FUNCTION "agencypaymentallocation_add"("id" integer DEFAULT NULL, "agencypaymentid" integer DEFAULT NULL, "agencyinvoiceid" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
@@ -258,7 +258,9 @@ INSERT INTO "agency" ("name") VALUES ("agency_add"."name") RETURNING "id";
 $$;
 
 CREATE OR REPLACE FUNCTION "agency_getactivecontractorlist"("agencyid" integer DEFAULT NULL, "departmentid" integer DEFAULT NULL, "forenames" text DEFAULT NULL, "surname" text DEFAULT NULL) RETURNS SETOF "Contractor" LANGUAGE sql AS $$
-SELECT * FROM "Contractor" WHERE ("agency_getactivecontractorlist"."agencyid" IS NULL OR "agency_getactivecontractorlist"."agencyid" <= 0 OR "AgencyID" = "agency_getactivecontractorlist"."agencyid");
+SELECT * FROM "Contractor" WHERE ("agency_getactivecontractorlist"."agencyid" IS NULL OR "agency_getactivecontractorlist"."agencyid" <= 0 OR "AgencyID" = "agency_getactivecontractorlist"."agencyid")
+    AND (coalesce("agency_getactivecontractorlist"."departmentid", 0) <= 0 OR "DepartmentID" = "agency_getactivecontractorlist"."departmentid")
+    AND coalesce("Forenames", '') ILIKE coalesce("agency_getactivecontractorlist"."forenames", '') || '%' AND coalesce("Surname", '') ILIKE coalesce("agency_getactivecontractorlist"."surname", '') || '%';
 $$;
 
 CREATE OR REPLACE FUNCTION "agency_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "Agency" LANGUAGE sql AS $$
@@ -294,8 +296,10 @@ CREATE OR REPLACE FUNCTION "agency_getwarningcount"("result" integer DEFAULT NUL
 SELECT count(*)::integer FROM "agency";
 $$;
 
+-- Status is an Agency.StatusViewTypes name, matched to the agency's status code; an agency with none counts as active.
 CREATE OR REPLACE FUNCTION "agency_list"("status" text DEFAULT NULL) RETURNS SETOF "Agency" LANGUAGE sql AS $$
-SELECT * FROM "Agency";
+SELECT * FROM "Agency" a WHERE coalesce("agency_list"."status", '') IN ('', 'All') OR (SELECT "description" FROM "code" WHERE "id" = a."StatusID") ILIKE "agency_list"."status"
+    OR ("agency_list"."status" = 'Active' AND NOT EXISTS (SELECT 1 FROM "code" WHERE "id" = a."StatusID"));
 $$;
 
 CREATE OR REPLACE FUNCTION "agency_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
@@ -395,8 +399,10 @@ CREATE OR REPLACE FUNCTION "batchcode_getidbypaymentvalueid"("id" integer DEFAUL
 SELECT "id"::integer FROM "batchcode" WHERE "id" = "batchcode_getidbypaymentvalueid"."id" LIMIT 1;
 $$;
 
+-- The batch codes of a BatchCode.BatchTypes (None: every type); system codes only with showsystem.
 CREATE OR REPLACE FUNCTION "batchcode_list"("showsystem" boolean DEFAULT NULL, "batchtype" integer DEFAULT NULL) RETURNS SETOF "BatchCode" LANGUAGE sql AS $$
-SELECT * FROM "BatchCode";
+SELECT * FROM "BatchCode" WHERE (coalesce("batchcode_list"."batchtype", 0) <= 0 OR "BatchTypeID" = "batchcode_list"."batchtype")
+    AND (coalesce("batchcode_list"."showsystem", false) OR NOT coalesce("IsSystem", false));
 $$;
 
 CREATE OR REPLACE FUNCTION "batchcode_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$

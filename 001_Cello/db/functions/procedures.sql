@@ -1091,8 +1091,11 @@ CREATE OR REPLACE FUNCTION "currency_getcountbycurrencyid"("currencyid" integer 
 SELECT count(*)::integer FROM "currency" WHERE ("currency_getcountbycurrencyid"."currencyid" IS NULL OR "currency_getcountbycurrencyid"."currencyid" <= 0 OR "currencyid" = "currency_getcountbycurrencyid"."currencyid");
 $$;
 
-CREATE OR REPLACE FUNCTION "currency_getrateforday"("currencyid" integer DEFAULT NULL, "ratedate" timestamp DEFAULT NULL) RETURNS SETOF "Currency" LANGUAGE sql AS $$
-SELECT * FROM "Currency" WHERE ("currency_getrateforday"."currencyid" IS NULL OR "currency_getrateforday"."currencyid" <= 0 OR "CurrencyID" = "currency_getrateforday"."currencyid");
+-- The currency's day rate (currency_updatedayratebyid keeps one rate a currency, not one a day): the rate set on or
+-- before the date, else 1.
+CREATE OR REPLACE FUNCTION "currency_getrateforday"("currencyid" integer DEFAULT NULL, "ratedate" timestamp DEFAULT NULL) RETURNS TABLE("Rate" numeric) LANGUAGE sql AS $$
+SELECT coalesce((SELECT nullif("currencydayratevalue", 0) FROM "currency" WHERE "id" = "currency_getrateforday"."currencyid"
+    AND coalesce("ratedate"::date, '-infinity') <= coalesce("currency_getrateforday"."ratedate", now())::date), 1);
 $$;
 
 CREATE OR REPLACE FUNCTION "currency_getsymbolbyid"("currencyid" integer DEFAULT NULL) RETURNS TABLE("CurrencySymbol" text) LANGUAGE sql AS $$

@@ -7,8 +7,8 @@ using Xunit;
 namespace Cello.Tests
 {
     /// <summary>
-    /// The database functions behind the invoice and payment lists: filters, Batch Default and
-    /// crediting an invoice, through the program's own classes.
+    /// The database functions behind the invoice and payment lists and the crew planner: filters,
+    /// Batch Default, crediting an invoice and the crew count, through the program's own classes.
     /// </summary>
     public class DatabaseFunctionTests
     {
@@ -25,7 +25,7 @@ namespace Cello.Tests
             }
         }
 
-        /// <summary>An agency and one unprocessed timesheet of a day rate for it.</summary>
+        /// <summary>An agency (first) and unprocessed timesheets of a day rate for it.</summary>
         static int[] AgencyWithTimesheets(string reference, int count)
         {
             int agency = Insert("INSERT INTO agency (name, reference) VALUES (@p0, @p0) RETURNING id", reference);

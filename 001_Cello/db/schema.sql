@@ -1797,9 +1797,10 @@ CREATE TABLE "rank" (
     "name" text,
     "departmentid" integer,
     "agencyid" integer,
-    "priority" integer
+    "priority" integer,
+    "reportstoid" integer
 );
-CREATE VIEW "Rank" AS SELECT "id" AS "ID", "name" AS "Name", "departmentid" AS "DepartmentID", "agencyid" AS "AgencyID", "priority" AS "Priority" FROM "rank";
+CREATE VIEW "Rank" AS SELECT "id" AS "ID", "name" AS "Name", "departmentid" AS "DepartmentID", "agencyid" AS "AgencyID", "priority" AS "Priority", "reportstoid" AS "ReportsToID" FROM "rank";
 
 CREATE TABLE "rankqualification" (
     "id" serial PRIMARY KEY,

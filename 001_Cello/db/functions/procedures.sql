@@ -1158,8 +1158,9 @@ CREATE OR REPLACE FUNCTION "department_getbyid"("id" integer DEFAULT NULL) RETUR
 SELECT * FROM "Department" WHERE "ID" = "department_getbyid"."id";
 $$;
 
-CREATE OR REPLACE FUNCTION "department_gettreediagram"("departmentid" integer DEFAULT NULL) RETURNS SETOF "Department" LANGUAGE sql AS $$
-SELECT * FROM "Department";
+-- The department's ranks, by priority, with the rank each reports to (DepartmentTreeControl draws them).
+CREATE OR REPLACE FUNCTION "department_gettreediagram"("departmentid" integer DEFAULT NULL) RETURNS TABLE("ID" integer, "rankName" text, "ReportsToID" integer, "Priority" integer) LANGUAGE sql AS $$
+SELECT "id", "name", coalesce("reportstoid", 0), coalesce("priority", 0) FROM "rank" WHERE "departmentid" = "department_gettreediagram"."departmentid" ORDER BY "priority", "id";
 $$;
 
 CREATE OR REPLACE FUNCTION "department_list"() RETURNS SETOF "Department" LANGUAGE sql AS $$

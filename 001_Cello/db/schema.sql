@@ -300,9 +300,11 @@ CREATE TABLE "agencyinvoicereference" (
 CREATE VIEW "AgencyInvoiceReference" AS SELECT "id" AS "ID" FROM "agencyinvoicereference";
 
 CREATE TABLE "agencylink" (
-    "id" serial PRIMARY KEY
+    "id" serial PRIMARY KEY,
+    "agencyid" integer,
+    "accountsdatabaselinkid" integer
 );
-CREATE VIEW "AgencyLink" AS SELECT "id" AS "ID" FROM "agencylink";
+CREATE VIEW "AgencyLink" AS SELECT "id" AS "ID", "agencyid" AS "AgencyID", "accountsdatabaselinkid" AS "AccountsDatabaseLinkID" FROM "agencylink";
 
 CREATE TABLE "agencymlc" (
     "id" serial PRIMARY KEY,
@@ -1795,9 +1797,10 @@ CREATE TABLE "rank" (
     "name" text,
     "departmentid" integer,
     "agencyid" integer,
-    "priority" integer
+    "priority" integer,
+    "reportstoid" integer
 );
-CREATE VIEW "Rank" AS SELECT "id" AS "ID", "name" AS "Name", "departmentid" AS "DepartmentID", "agencyid" AS "AgencyID", "priority" AS "Priority" FROM "rank";
+CREATE VIEW "Rank" AS SELECT "id" AS "ID", "name" AS "Name", "departmentid" AS "DepartmentID", "agencyid" AS "AgencyID", "priority" AS "Priority", "reportstoid" AS "ReportsToID" FROM "rank";
 
 CREATE TABLE "rankqualification" (
     "id" serial PRIMARY KEY,
@@ -2018,7 +2021,7 @@ CREATE TABLE "setting" (
     "chapsrate" numeric,
     "usetwofactorbankauthentication" boolean,
     "debtorname" text,
-    "originatorid" integer,
+    "originatorid" text,
     "accountsappcode" text,
     "hrtest" boolean,
     "fileformattype" integer,
@@ -2498,3 +2501,7 @@ CREATE VIEW "mlcpage_viewcontractorcontract" AS SELECT k."id", k."agencyid", tri
 CREATE VIEW "mlcpage_viewcontractorwithpayslips" AS SELECT p."id", p."agencyid", trim(concat(c."forenames", ' ', c."surname")) AS "name", p."paydate", p."net" FROM "contractorpayment" p JOIN "contractor" c ON c."id" = p."contractorid";
 CREATE VIEW "contract_viewwordwithid" AS SELECT k.* FROM "Contract" k WHERE k."ID" = (SELECT "wordviewcontractid" FROM "setting" ORDER BY "id" LIMIT 1);
 CREATE VIEW "contractor_viewwordwithid" AS SELECT c.* FROM "Contractor" c WHERE c."ID" = (SELECT "wordviewcontractorid" FROM "setting" ORDER BY "id" LIMIT 1);
+-- The restricted contractor list colours each row by the worst state of the contractor's qualifications (Qualification.StatusTypes).
+CREATE VIEW "ContractorWithNotice" AS SELECT c.*, (SELECT CASE WHEN bool_or(q."enddate" < now()) THEN 'Expired' WHEN bool_or(q."warningdate" <= now()) THEN 'Warning' ELSE 'Valid' END FROM "qualification" q WHERE q."contractorid" = c."ID") AS "Notice" FROM "Contractor" c;
+-- Bookings as the calendars draw them: with the colour of their scheduler item, else the setting's default colour.
+CREATE VIEW "ScheduleWithColour" AS SELECT s.*, coalesce(i."colour", (SELECT "defaultcolour" FROM "setting" ORDER BY "id" LIMIT 1), 0) AS "Colour" FROM "Schedule" s LEFT JOIN "scheduleitem" i ON i."id" = s."ScheduleItemID";

@@ -48,3 +48,11 @@ UPDATE "setting" SET "bankvalukuid" = 10001, "bankvalukpin" = '12345', "bankvali
 
 -- The SMS gateway and HMRC's CIS gateway: the stand-ins of stubs/Services on this machine (default port).
 UPDATE "setting" SET "smsgateway" = 'http://127.0.0.1:14340/sms/', "cisgatewayurl" = 'http://127.0.0.1:14340/cis/';
+
+-- The contractor status codes, by the names of Contractor.StatusViewTypes that the contractor lists filter on.
+INSERT INTO "code" ("type", "description") VALUES ('STATUS', 'Active'), ('STATUS', 'Dormant'), ('STATUS', 'Inactive'), ('STATUS', 'Closed');
+
+-- The reference MLC guide items (the ten lines MLCTemplateDetailForm numbers) that mlctemplate_add gives a new template.
+INSERT INTO "mlctemplateitem" ("templateid", "documentnumber", "description") SELECT 0, n, 'Guide document ' || n FROM generate_series(1, 10) n;
+-- The agency status codes, by the names of Agency.StatusViewTypes that the agency list filters on.
+INSERT INTO "code" ("type", "description") VALUES ('ASTATUS', 'Active'), ('ASTATUS', 'Dormant'), ('ASTATUS', 'Inactive'), ('ASTATUS', 'Closed');

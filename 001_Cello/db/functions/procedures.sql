@@ -103,6 +103,7 @@ DELETE FROM "agencydigitalsignaturerole" WHERE "id" = "agencydigitalsignaturerol
 $$;
 
 CREATE OR REPLACE FUNCTION "agencyinvoiceitem_add"("agencyinvoiceid" integer DEFAULT NULL, "contractorid" integer DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
+UPDATE "agencyinvoice" SET "contractorid" = "agencyinvoiceitem_add"."contractorid" WHERE "id" = "agencyinvoiceitem_add"."agencyinvoiceid" AND coalesce("contractorid", 0) = 0;
 INSERT INTO "agencyinvoiceitem" ("agencyinvoiceid", "contractorid") VALUES ("agencyinvoiceitem_add"."agencyinvoiceid", "agencyinvoiceitem_add"."contractorid") RETURNING "id";
 $$;
 
@@ -111,7 +112,9 @@ SELECT coalesce((SELECT t."agencyinvoiceitemid" FROM "contractorpayment" p JOIN 
 $$;
 
 CREATE OR REPLACE FUNCTION "agencyinvoice_add"("reference" text DEFAULT NULL, "agencyid" integer DEFAULT NULL, "invoicetypeid" integer DEFAULT NULL, "issueddate" timestamp DEFAULT NULL, "detailed" text DEFAULT NULL, "invoiceaddress" text DEFAULT NULL, "currencyid" integer DEFAULT NULL, "debtordays" text DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
-INSERT INTO "agencyinvoice" ("reference", "agencyid", "invoicetypeid", "issueddate", "detailed", "invoiceaddress", "currencyid", "debtordays") VALUES ("agencyinvoice_add"."reference", "agencyinvoice_add"."agencyid", "agencyinvoice_add"."invoicetypeid", "agencyinvoice_add"."issueddate", "agencyinvoice_add"."detailed", "agencyinvoice_add"."invoiceaddress", "agencyinvoice_add"."currencyid", "agencyinvoice_add"."debtordays") RETURNING "id";
+-- ContractorID 0 until an item names the contractor (it stays 0 for direct billing); a currency of 0 (none given)
+-- is taken from the first timesheet linked (timesheet_setinvoicestatus).
+INSERT INTO "agencyinvoice" ("reference", "agencyid", "invoicetypeid", "issueddate", "detailed", "invoiceaddress", "currencyid", "debtordays", "contractorid") VALUES ("agencyinvoice_add"."reference", "agencyinvoice_add"."agencyid", "agencyinvoice_add"."invoicetypeid", "agencyinvoice_add"."issueddate", "agencyinvoice_add"."detailed", "agencyinvoice_add"."invoiceaddress", nullif("agencyinvoice_add"."currencyid", 0), "agencyinvoice_add"."debtordays", 0) RETURNING "id";
 $$;
 
 CREATE OR REPLACE FUNCTION "agencyinvoice_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "AgencyInvoice" LANGUAGE sql AS $$
@@ -137,12 +140,28 @@ SELECT count(*)::integer FROM "contractor" WHERE ("agencyinvoice_gettotalcountfo
 $$;
 
 -- The invoices with the reference, agency and pay scheme (of the first timesheet's contract) that the list shows.
-CREATE OR REPLACE FUNCTION "agencyinvoice_list"("agencypaymentid" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "status" integer DEFAULT NULL) RETURNS TABLE("ID" integer, "Reference" text, "AgencyID" integer, "InvoiceTypeID" integer, "IssuedDate" timestamp, "Detailed" text, "InvoiceAddress" text, "CurrencyID" integer, "DebtorDays" text, "Cost" numeric,
+CREATE OR REPLACE FUNCTION "agencyinvoice_list"("agencypaymentid" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "status" integer DEFAULT NULL, "onlyshowunallocated" integer DEFAULT NULL) RETURNS TABLE("ID" integer, "Reference" text, "AgencyID" integer, "InvoiceTypeID" integer, "IssuedDate" timestamp, "Detailed" text, "InvoiceAddress" text, "CurrencyID" integer, "DebtorDays" text, "Cost" numeric,
     "ContractorPaymentID" integer, "IsFullyAllocated" boolean, "IsPaymentsCreated" boolean, "IsPosted" boolean, "AgencyInvoiceID" integer, "Name" text, "ContractorID" integer, "SplitAdmin" text, "AccountsDatabaseLinkID" integer, "PaySchemeID" integer, "InvoiceType" text,
     "ContractorPaymentsCreated" boolean, "AdminFee" numeric, "VAT" numeric, "IsCreditNoted" boolean, "ContractorName" text, "InvoiceReference" text, "AgencyName" text, "Structure" text) LANGUAGE sql AS $$
 SELECT i.*, i."Reference", a."name", s."name" FROM "AgencyInvoice" i LEFT JOIN "agency" a ON a."id" = i."AgencyID"
 LEFT JOIN "contractorpaymentscheme" s ON s."id" = coalesce(i."PaySchemeID", (SELECT k."payschemeid" FROM "timesheet" t JOIN "agencyinvoiceitem" ii ON ii."id" = t."agencyinvoiceitemid" JOIN "contract" k ON k."id" = t."contractid" WHERE ii."agencyinvoiceid" = i."ID" ORDER BY t."id" LIMIT 1))
-WHERE ("agencyinvoice_list"."agencyid" IS NULL OR "agencyinvoice_list"."agencyid" <= 0 OR i."AgencyID" = "agencyinvoice_list"."agencyid") ORDER BY i."ID";
+LEFT JOIN "invoicetype" t ON t."id" = i."InvoiceTypeID"
+WHERE ("agencyinvoice_list"."agencyid" IS NULL OR "agencyinvoice_list"."agencyid" <= 0 OR i."AgencyID" = "agencyinvoice_list"."agencyid")
+  -- Status: the ordinal of AgencyInvoice.GetStatusOrdinalFromString (0 all, 1 invoiced, 2 allocated, 3 credit note,
+  -- 4 direct billing credit note, 5 proforma, -1 unprocessed, i.e. not yet posted).
+  AND CASE coalesce("agencyinvoice_list"."status", 0)
+      WHEN 0 THEN true
+      WHEN 1 THEN coalesce(i."IsPosted", false) AND NOT coalesce(i."IsFullyAllocated", false) AND NOT coalesce(i."IsCreditNoted", false) AND coalesce(i."InvoiceType", t."name", '') NOT IN ('CreditNote', 'DirectBillingCreditNote') AND i."InvoiceTypeID" IS DISTINCT FROM 9
+      WHEN 2 THEN coalesce(i."IsFullyAllocated", false) AND NOT coalesce(i."IsCreditNoted", false)
+      WHEN 3 THEN coalesce(i."IsCreditNoted", false) OR i."InvoiceType" = 'CreditNote'
+      WHEN 4 THEN coalesce(i."InvoiceType", t."name") = 'DirectBillingCreditNote'
+      WHEN 5 THEN i."InvoiceTypeID" = 9 OR coalesce(i."InvoiceType", t."name") = 'Proforma'
+      ELSE NOT coalesce(i."IsPosted", false) AND NOT coalesce(i."IsCreditNoted", false) END
+  -- For a payment's allocation: the posted invoices not yet fully allocated, and those allocated to it.
+  AND (coalesce("agencyinvoice_list"."agencypaymentid", -1) <= 0 OR (coalesce(i."IsPosted", false) AND NOT coalesce(i."IsFullyAllocated", false))
+      OR i."ID" IN (SELECT "agencyinvoiceid" FROM "agencypaymentallocation" WHERE "agencypaymentid" = "agencyinvoice_list"."agencypaymentid"))
+  AND (coalesce("agencyinvoice_list"."onlyshowunallocated", 0) = 0 OR NOT coalesce(i."IsFullyAllocated", false))
+ORDER BY i."ID";
 $$;
 
 CREATE OR REPLACE FUNCTION "agencyinvoice_listallocation"("agencyinvoiceid" integer DEFAULT NULL) RETURNS SETOF "AgencyInvoice" LANGUAGE sql AS $$
@@ -175,7 +194,7 @@ UPDATE "agencyinvoice" SET "isposted" = "agencyinvoice_setpostedflag"."isposted"
 $$;
 
 CREATE OR REPLACE FUNCTION "agencylink_list"("agencyid" integer DEFAULT NULL) RETURNS SETOF "AgencyLink" LANGUAGE sql AS $$
-SELECT * FROM "AgencyLink";
+SELECT * FROM "AgencyLink" WHERE coalesce("agencylink_list"."agencyid", 0) <= 0 OR "AgencyID" = "agencylink_list"."agencyid";
 $$;
 
 CREATE OR REPLACE FUNCTION "agencypaymentallocation_add"("id" integer DEFAULT NULL, "agencypaymentid" integer DEFAULT NULL, "agencyinvoiceid" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
@@ -244,7 +263,9 @@ INSERT INTO "agency" ("name") VALUES ("agency_add"."name") RETURNING "id";
 $$;
 
 CREATE OR REPLACE FUNCTION "agency_getactivecontractorlist"("agencyid" integer DEFAULT NULL, "departmentid" integer DEFAULT NULL, "forenames" text DEFAULT NULL, "surname" text DEFAULT NULL) RETURNS SETOF "Contractor" LANGUAGE sql AS $$
-SELECT * FROM "Contractor" WHERE ("agency_getactivecontractorlist"."agencyid" IS NULL OR "agency_getactivecontractorlist"."agencyid" <= 0 OR "AgencyID" = "agency_getactivecontractorlist"."agencyid");
+SELECT * FROM "Contractor" WHERE ("agency_getactivecontractorlist"."agencyid" IS NULL OR "agency_getactivecontractorlist"."agencyid" <= 0 OR "AgencyID" = "agency_getactivecontractorlist"."agencyid")
+    AND (coalesce("agency_getactivecontractorlist"."departmentid", 0) <= 0 OR "DepartmentID" = "agency_getactivecontractorlist"."departmentid")
+    AND coalesce("Forenames", '') ILIKE coalesce("agency_getactivecontractorlist"."forenames", '') || '%' AND coalesce("Surname", '') ILIKE coalesce("agency_getactivecontractorlist"."surname", '') || '%';
 $$;
 
 CREATE OR REPLACE FUNCTION "agency_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "Agency" LANGUAGE sql AS $$
@@ -280,8 +301,10 @@ CREATE OR REPLACE FUNCTION "agency_getwarningcount"("result" integer DEFAULT NUL
 SELECT count(*)::integer FROM "agency";
 $$;
 
+-- Status is an Agency.StatusViewTypes name, matched to the agency's status code; an agency with none counts as active.
 CREATE OR REPLACE FUNCTION "agency_list"("status" text DEFAULT NULL) RETURNS SETOF "Agency" LANGUAGE sql AS $$
-SELECT * FROM "Agency";
+SELECT * FROM "Agency" a WHERE coalesce("agency_list"."status", '') IN ('', 'All') OR (SELECT "description" FROM "code" WHERE "id" = a."StatusID") ILIKE "agency_list"."status"
+    OR ("agency_list"."status" = 'Active' AND NOT EXISTS (SELECT 1 FROM "code" WHERE "id" = a."StatusID"));
 $$;
 
 CREATE OR REPLACE FUNCTION "agency_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
@@ -296,9 +319,11 @@ CREATE OR REPLACE FUNCTION "bankaccount_add"("id" integer DEFAULT NULL, "name" t
 INSERT INTO "bankaccount" ("name") VALUES ("bankaccount_add"."name") RETURNING "id";
 $$;
 
-CREATE OR REPLACE FUNCTION "bankaccount_getbeneficiary"("id" integer DEFAULT NULL) RETURNS TABLE("BenBAName" text, "BenBANumber" text, "BenBAIBAN" text, "BenBACurrencyID" integer, "BenBankSWIFT" text, "BenBankCountry" text, "ContractorAddress" text, "ContractorPostCode" text, "ContractorCountry" text) LANGUAGE sql AS $$
-SELECT a."name", a."number", a."iban", a."currencyid", b."swift", b."country", c."address", c."postcode", c."country" FROM "bankaccount" a
-LEFT JOIN "bank" b ON b."id" = a."bankid" LEFT JOIN "contractor" c ON c."id" = a."contractorid" WHERE a."id" = "bankaccount_getbeneficiary"."id";
+-- The beneficiary that LinkEbury registers for the bank account: the account, its bank and its contractor.
+CREATE OR REPLACE FUNCTION "bankaccount_getbeneficiary"("id" integer DEFAULT NULL) RETURNS TABLE("ID" integer, "BenBAName" text, "BenBANumber" text, "BenBAIBAN" text, "BenBACurrencyID" integer,
+    "BenBankSWIFT" text, "BenBankCountry" text, "ContractorAddress" text, "ContractorPostCode" text, "ContractorCountry" text) LANGUAGE sql AS $$
+SELECT a."id", a."name", a."number", a."iban", a."currencyid", b."swift", b."country", c."address", c."postcode", c."country"
+FROM "bankaccount" a LEFT JOIN "bank" b ON b."id" = a."bankid" LEFT JOIN "contractor" c ON c."id" = a."contractorid" WHERE a."id" = "bankaccount_getbeneficiary"."id";
 $$;
 
 CREATE OR REPLACE FUNCTION "bankaccount_getcountbybankid"("bankid" integer DEFAULT NULL, "result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
@@ -325,8 +350,10 @@ CREATE OR REPLACE FUNCTION "bankaccount_listall"("contractorid" integer DEFAULT 
 SELECT * FROM "BankAccount" WHERE ("bankaccount_listall"."contractorid" IS NULL OR "bankaccount_listall"."contractorid" <= 0 OR "ContractorID" = "bankaccount_listall"."contractorid") AND ("bankaccount_listall"."agencyid" IS NULL OR "bankaccount_listall"."agencyid" <= 0 OR "AgencyID" = "bankaccount_listall"."agencyid");
 $$;
 
-CREATE OR REPLACE FUNCTION "bankaccount_listforallcontractors"() RETURNS TABLE("ID" integer, "ContractorID" integer, "ContractorName" text) LANGUAGE sql AS $$
-SELECT a."id", c."id", trim(coalesce(c."forenames", '') || ' ' || coalesce(c."surname", '')) FROM "bankaccount" a JOIN "contractor" c ON c."id" = a."contractorid";
+-- The bank accounts of the active contractors (as contractor_list takes them), with the contractor's name.
+CREATE OR REPLACE FUNCTION "bankaccount_listforallcontractors"() RETURNS TABLE("ID" integer, "ContractorID" integer, "ContractorName" text, "Name" text, "BeneficiaryID" text) LANGUAGE sql AS $$
+SELECT a."id", a."contractorid", trim(concat(c."Forenames", ' ', c."Surname")), a."name", a."beneficiaryid" FROM "bankaccount" a JOIN "Contractor" c ON c."ID" = a."contractorid"
+WHERE coalesce((SELECT "description" FROM "code" WHERE "id" = c."StatusID"), 'Active') = 'Active' ORDER BY 3;
 $$;
 
 CREATE OR REPLACE FUNCTION "bankaccount_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
@@ -377,8 +404,10 @@ CREATE OR REPLACE FUNCTION "batchcode_getidbypaymentvalueid"("id" integer DEFAUL
 SELECT "id"::integer FROM "batchcode" WHERE "id" = "batchcode_getidbypaymentvalueid"."id" LIMIT 1;
 $$;
 
+-- The batch codes of a BatchCode.BatchTypes (None: every type); system codes only with showsystem.
 CREATE OR REPLACE FUNCTION "batchcode_list"("showsystem" boolean DEFAULT NULL, "batchtype" integer DEFAULT NULL) RETURNS SETOF "BatchCode" LANGUAGE sql AS $$
-SELECT * FROM "BatchCode";
+SELECT * FROM "BatchCode" WHERE (coalesce("batchcode_list"."batchtype", 0) <= 0 OR "BatchTypeID" = "batchcode_list"."batchtype")
+    AND (coalesce("batchcode_list"."showsystem", false) OR NOT coalesce("IsSystem", false));
 $$;
 
 CREATE OR REPLACE FUNCTION "batchcode_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
@@ -494,6 +523,7 @@ SELECT * FROM "Charter";
 $$;
 
 CREATE OR REPLACE FUNCTION "charter_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "charterguest" WHERE "charterid" = "charter_removebyid"."id";
 DELETE FROM "charter" WHERE "id" = "charter_removebyid"."id";
 $$;
 
@@ -594,6 +624,32 @@ CREATE OR REPLACE FUNCTION "contractcustomname_update"("params" jsonb DEFAULT NU
 UPDATE "contractcustomname" SET ("customtab", "custom01tab", "custom02tab", "custom03tab", "userfield01", "userfield02", "userfield03", "userfield04", "userfield05", "userfield06", "userfield07", "userfield08", "userfield09", "userfield10", "userfield11", "userfield12", "userfield13", "userfield14", "userfield15", "userfield16", "userfield17", "userfield18", "userfield19", "userfield20", "userfield21", "userfield22", "userfield23", "userfield24", "userfield25", "userfield26", "userfield27", "userfield28", "userfield29", "userfield30", "uservalue01", "uservalue02", "uservalue03", "uservalue04", "uservalue05", "uservalue06", "uservalue07", "uservalue08", "uservalue09", "uservalue10", "uservalue11", "uservalue12", "uservalue13", "uservalue14", "uservalue15", "uservalue16", "uservalue17", "uservalue18", "uservalue19", "uservalue20", "uservalue21", "uservalue22", "uservalue23", "uservalue24", "uservalue25", "uservalue26", "uservalue27", "uservalue28", "uservalue29", "uservalue30", "userdate01", "userdate02", "userdate03", "userdate04", "userdate05", "userdate06", "userdate07", "userdate08", "userdate09", "userdate10", "userdate11", "userdate12", "userdate13", "userdate14", "userdate15", "userdate16", "userdate17", "userdate18", "userdate19", "userdate20", "userdate21", "userdate22", "userdate23", "userdate24", "userdate25", "userdate26", "userdate27", "userdate28", "userdate29", "userdate30", "userflag01", "userflag02", "userflag03", "userflag04", "userflag05", "userflag06", "userflag07", "userflag08", "userflag09", "userflag10", "userflag11", "userflag12", "userflag13", "userflag14", "userflag15", "userflag16", "userflag17", "userflag18", "userflag19", "userflag20", "userflag21", "userflag22", "userflag23", "userflag24", "userflag25", "userflag26", "userflag27", "userflag28", "userflag29", "userflag30") = (SELECT r."customtab", r."custom01tab", r."custom02tab", r."custom03tab", r."userfield01", r."userfield02", r."userfield03", r."userfield04", r."userfield05", r."userfield06", r."userfield07", r."userfield08", r."userfield09", r."userfield10", r."userfield11", r."userfield12", r."userfield13", r."userfield14", r."userfield15", r."userfield16", r."userfield17", r."userfield18", r."userfield19", r."userfield20", r."userfield21", r."userfield22", r."userfield23", r."userfield24", r."userfield25", r."userfield26", r."userfield27", r."userfield28", r."userfield29", r."userfield30", r."uservalue01", r."uservalue02", r."uservalue03", r."uservalue04", r."uservalue05", r."uservalue06", r."uservalue07", r."uservalue08", r."uservalue09", r."uservalue10", r."uservalue11", r."uservalue12", r."uservalue13", r."uservalue14", r."uservalue15", r."uservalue16", r."uservalue17", r."uservalue18", r."uservalue19", r."uservalue20", r."uservalue21", r."uservalue22", r."uservalue23", r."uservalue24", r."uservalue25", r."uservalue26", r."uservalue27", r."uservalue28", r."uservalue29", r."uservalue30", r."userdate01", r."userdate02", r."userdate03", r."userdate04", r."userdate05", r."userdate06", r."userdate07", r."userdate08", r."userdate09", r."userdate10", r."userdate11", r."userdate12", r."userdate13", r."userdate14", r."userdate15", r."userdate16", r."userdate17", r."userdate18", r."userdate19", r."userdate20", r."userdate21", r."userdate22", r."userdate23", r."userdate24", r."userdate25", r."userdate26", r."userdate27", r."userdate28", r."userdate29", r."userdate30", r."userflag01", r."userflag02", r."userflag03", r."userflag04", r."userflag05", r."userflag06", r."userflag07", r."userflag08", r."userflag09", r."userflag10", r."userflag11", r."userflag12", r."userflag13", r."userflag14", r."userflag15", r."userflag16", r."userflag17", r."userflag18", r."userflag19", r."userflag20", r."userflag21", r."userflag22", r."userflag23", r."userflag24", r."userflag25", r."userflag26", r."userflag27", r."userflag28", r."userflag29", r."userflag30" FROM jsonb_populate_record(NULL::"contractcustomname", "contractcustomname_update"."params") r);
 $$;
 
+-- Leave of one contractor (or of one contract) between two dates, by the scheduler items' accrue and take flags:
+-- days accrue at the booking's rate (else the contract's), adjustments count on their start date, flights are counted.
+CREATE OR REPLACE FUNCTION "contractorcalendar_computeleave"("contractorid" integer, "contractid" integer, "fromdate" timestamp, "todate" timestamp)
+RETURNS TABLE("Accrued" numeric, "Taken" numeric, "Adjustment" numeric, "ShoreAccrued" numeric, "ShoreTaken" numeric, "Flights" numeric) LANGUAGE sql AS $$
+SELECT coalesce(sum(d."days" * coalesce(s."holidayaccrualrate", k."holidayaccrual", 0)) FILTER (WHERE i."doesaccrue"), 0),
+    coalesce(sum(d."days") FILTER (WHERE i."doestake"), 0),
+    coalesce(sum(coalesce(s."holidayadjustment", 0)) FILTER (WHERE s."startdate" BETWEEN "contractorcalendar_computeleave"."fromdate" AND "contractorcalendar_computeleave"."todate"), 0),
+    coalesce(sum(d."days" * coalesce(s."shoreleaveaccrualrate", k."shoreleaveaccrual", 0)) FILTER (WHERE i."doesaccrueshore"), 0),
+    coalesce(sum(d."days") FILTER (WHERE i."doestakeshore"), 0),
+    (count(*) FILTER (WHERE i."isflight" AND s."startdate" BETWEEN "contractorcalendar_computeleave"."fromdate" AND "contractorcalendar_computeleave"."todate"))::numeric
+FROM "schedule" s LEFT JOIN "scheduleitem" i ON i."id" = s."scheduleitemid"
+LEFT JOIN "contract" k ON k."id" = coalesce(s."contractid", "contractorcalendar_computeleave"."contractid", (SELECT max(x."id") FROM "contract" x WHERE x."contractorid" = s."contractorid"))
+CROSS JOIN LATERAL (SELECT greatest(0, least(s."enddate", "contractorcalendar_computeleave"."todate")::date - greatest(s."startdate", "contractorcalendar_computeleave"."fromdate")::date + 1)::numeric AS "days") d
+WHERE s."contractorid" = "contractorcalendar_computeleave"."contractorid"
+  AND ("contractorcalendar_computeleave"."contractid" IS NULL OR s."contractid" IS NULL OR s."contractid" = "contractorcalendar_computeleave"."contractid");
+$$;
+
+-- Crew of a rank (any rank when null) booked on the day: contractors of the agency and department with a booking that is no leave.
+CREATE OR REPLACE FUNCTION "contractorcalendar_crewonday"("agencyid" integer, "departmentid" integer, "rankid" integer, "day" date) RETURNS integer LANGUAGE sql AS $$
+SELECT count(DISTINCT c."id")::integer FROM "schedule" s JOIN "contractor" c ON c."id" = s."contractorid" LEFT JOIN "scheduleitem" i ON i."id" = s."scheduleitemid" LEFT JOIN "rank" r ON r."id" = c."rankid"
+WHERE "contractorcalendar_crewonday"."day" BETWEEN s."startdate"::date AND s."enddate"::date AND NOT coalesce(i."doestake", false) AND NOT coalesce(i."doestakeshore", false)
+  AND (coalesce("contractorcalendar_crewonday"."agencyid", 0) <= 0 OR coalesce(s."agencyid", c."agencyid") = "contractorcalendar_crewonday"."agencyid")
+  AND (coalesce("contractorcalendar_crewonday"."departmentid", 0) <= 0 OR coalesce(c."departmentid", r."departmentid") = "contractorcalendar_crewonday"."departmentid")
+  AND ("contractorcalendar_crewonday"."rankid" IS NULL OR c."rankid" = "contractorcalendar_crewonday"."rankid");
+$$;
+
 CREATE OR REPLACE FUNCTION "contractpayrate_listcurrentbycontractid"("contractid" integer DEFAULT NULL, "contractorid" integer DEFAULT NULL, "date" timestamp DEFAULT NULL) RETURNS SETOF "ContractPayRate" LANGUAGE sql AS $$
 SELECT * FROM "ContractPayRate" WHERE "ContractID" = "contractpayrate_listcurrentbycontractid"."contractid"
     AND ("StartDate" IS NULL OR "contractpayrate_listcurrentbycontractid"."date" IS NULL OR "StartDate" <= "contractpayrate_listcurrentbycontractid"."date");
@@ -656,28 +712,78 @@ CREATE OR REPLACE FUNCTION "contract_updatebyid"("params" jsonb DEFAULT NULL) RE
 UPDATE "contract" SET ("reference", "startdate", "enddate", "firstpaydate", "agencyid", "agencycontactid", "clientid", "payschemeid", "payfrequencyid", "role", "exemptfromvat", "payrateschemeid", "adminfee", "isadminfeefixedvalue", "billagency", "currencyid", "calculatedtax", "calculatedni", "calculatednier", "isstudent", "payeamount", "payeamountfixedvalue", "niadmin", "digitalsignatureenvelopeid", "voyagecontract", "portofembarkation", "portofdisembarkation", "disembarkationinstructions", "noticeperoid", "leaveentitlement", "medicalcover", "documentname", "documentblob", "repatriation", "notes", "comments", "contracttypeid", "contractstartdate", "contractenddate", "userfield4", "userfield5", "userfield6", "userfield7", "userfield8", "userfield9", "userfield10", "userdate01", "userdate02", "userdate03", "userdate04", "userdate05", "userdate06", "userdate07", "userdate08", "userdate09", "userdate10", "uservalue01", "uservalue02", "uservalue03", "uservalue04", "uservalue05", "uservalue06", "uservalue07", "uservalue08", "uservalue09", "uservalue10", "userflag01", "userflag02", "userflag03", "userflag04", "userflag05", "userflag06", "userflag07", "userflag08", "userflag09", "userflag10", "usercustflag01", "usercustflag02", "usercustflag03", "usercustflag04", "usercustflag05", "usercustflag06", "usercustflag07", "usercustflag08", "usercustflag09", "usercustflag10", "usercustflag11", "usercustflag12", "usercustflag13", "usercustflag14", "usercustflag15", "usercustflag16", "usercustflag17", "usercustflag18", "usercustflag19", "usercustflag20", "usercustflag21", "usercustflag22", "usercustflag23", "usercustflag24", "usercustflag25", "usercustflag26", "usercustflag27", "usercustflag28", "usercustflag29", "usercustflag30", "usercustfield01", "usercustfield02", "usercustfield03", "usercustfield04", "usercustfield05", "usercustfield06", "usercustfield07", "usercustfield08", "usercustfield09", "usercustfield10", "usercustfield11", "usercustfield12", "usercustfield13", "usercustfield14", "usercustfield15", "usercustfield16", "usercustfield17", "usercustfield18", "usercustfield19", "usercustfield20", "usercustfield21", "usercustfield22", "usercustfield23", "usercustfield24", "usercustfield25", "usercustfield26", "usercustfield27", "usercustfield28", "usercustfield29", "usercustfield30", "usercustdate01", "usercustdate02", "usercustdate03", "usercustdate04", "usercustdate05", "usercustdate06", "usercustdate07", "usercustdate08", "usercustdate09", "usercustdate10", "usercustdate11", "usercustdate12", "usercustdate13", "usercustdate14", "usercustdate15", "usercustdate16", "usercustdate17", "usercustdate18", "usercustdate19", "usercustdate20", "usercustdate21", "usercustdate22", "usercustdate23", "usercustdate24", "usercustdate25", "usercustdate26", "usercustdate27", "usercustdate28", "usercustdate29", "usercustdate30", "usercustvalue01", "usercustvalue02", "usercustvalue03", "usercustvalue04", "usercustvalue05", "usercustvalue06", "usercustvalue07", "usercustvalue08", "usercustvalue09", "usercustvalue10", "usercustvalue11", "usercustvalue12", "usercustvalue13", "usercustvalue14", "usercustvalue15", "usercustvalue16", "usercustvalue17", "usercustvalue18", "usercustvalue19", "usercustvalue20", "usercustvalue21", "usercustvalue22", "usercustvalue23", "usercustvalue24", "usercustvalue25", "usercustvalue26", "usercustvalue27", "usercustvalue28", "usercustvalue29", "usercustvalue30", "payrollid", "holidaydays", "holidayaccrual", "holidayflightdays", "shoreleaveaccrual", "useshoreleave", "benefits", "activecontract", "expectedgrossrevenue", "isactive") = (SELECT r."reference", r."startdate", r."enddate", r."firstpaydate", r."agencyid", r."agencycontactid", r."clientid", r."payschemeid", r."payfrequencyid", r."role", r."exemptfromvat", r."payrateschemeid", r."adminfee", r."isadminfeefixedvalue", r."billagency", r."currencyid", r."calculatedtax", r."calculatedni", r."calculatednier", r."isstudent", r."payeamount", r."payeamountfixedvalue", r."niadmin", r."digitalsignatureenvelopeid", r."voyagecontract", r."portofembarkation", r."portofdisembarkation", r."disembarkationinstructions", r."noticeperoid", r."leaveentitlement", r."medicalcover", r."documentname", r."documentblob", r."repatriation", r."notes", r."comments", r."contracttypeid", r."contractstartdate", r."contractenddate", r."userfield4", r."userfield5", r."userfield6", r."userfield7", r."userfield8", r."userfield9", r."userfield10", r."userdate01", r."userdate02", r."userdate03", r."userdate04", r."userdate05", r."userdate06", r."userdate07", r."userdate08", r."userdate09", r."userdate10", r."uservalue01", r."uservalue02", r."uservalue03", r."uservalue04", r."uservalue05", r."uservalue06", r."uservalue07", r."uservalue08", r."uservalue09", r."uservalue10", r."userflag01", r."userflag02", r."userflag03", r."userflag04", r."userflag05", r."userflag06", r."userflag07", r."userflag08", r."userflag09", r."userflag10", r."usercustflag01", r."usercustflag02", r."usercustflag03", r."usercustflag04", r."usercustflag05", r."usercustflag06", r."usercustflag07", r."usercustflag08", r."usercustflag09", r."usercustflag10", r."usercustflag11", r."usercustflag12", r."usercustflag13", r."usercustflag14", r."usercustflag15", r."usercustflag16", r."usercustflag17", r."usercustflag18", r."usercustflag19", r."usercustflag20", r."usercustflag21", r."usercustflag22", r."usercustflag23", r."usercustflag24", r."usercustflag25", r."usercustflag26", r."usercustflag27", r."usercustflag28", r."usercustflag29", r."usercustflag30", r."usercustfield01", r."usercustfield02", r."usercustfield03", r."usercustfield04", r."usercustfield05", r."usercustfield06", r."usercustfield07", r."usercustfield08", r."usercustfield09", r."usercustfield10", r."usercustfield11", r."usercustfield12", r."usercustfield13", r."usercustfield14", r."usercustfield15", r."usercustfield16", r."usercustfield17", r."usercustfield18", r."usercustfield19", r."usercustfield20", r."usercustfield21", r."usercustfield22", r."usercustfield23", r."usercustfield24", r."usercustfield25", r."usercustfield26", r."usercustfield27", r."usercustfield28", r."usercustfield29", r."usercustfield30", r."usercustdate01", r."usercustdate02", r."usercustdate03", r."usercustdate04", r."usercustdate05", r."usercustdate06", r."usercustdate07", r."usercustdate08", r."usercustdate09", r."usercustdate10", r."usercustdate11", r."usercustdate12", r."usercustdate13", r."usercustdate14", r."usercustdate15", r."usercustdate16", r."usercustdate17", r."usercustdate18", r."usercustdate19", r."usercustdate20", r."usercustdate21", r."usercustdate22", r."usercustdate23", r."usercustdate24", r."usercustdate25", r."usercustdate26", r."usercustdate27", r."usercustdate28", r."usercustdate29", r."usercustdate30", r."usercustvalue01", r."usercustvalue02", r."usercustvalue03", r."usercustvalue04", r."usercustvalue05", r."usercustvalue06", r."usercustvalue07", r."usercustvalue08", r."usercustvalue09", r."usercustvalue10", r."usercustvalue11", r."usercustvalue12", r."usercustvalue13", r."usercustvalue14", r."usercustvalue15", r."usercustvalue16", r."usercustvalue17", r."usercustvalue18", r."usercustvalue19", r."usercustvalue20", r."usercustvalue21", r."usercustvalue22", r."usercustvalue23", r."usercustvalue24", r."usercustvalue25", r."usercustvalue26", r."usercustvalue27", r."usercustvalue28", r."usercustvalue29", r."usercustvalue30", r."payrollid", r."holidaydays", r."holidayaccrual", r."holidayflightdays", r."shoreleaveaccrual", r."useshoreleave", r."benefits", r."activecontract", r."expectedgrossrevenue", r."isactive" FROM jsonb_populate_record(NULL::"contract", (SELECT jsonb_object_agg(key, CASE WHEN value = '""' THEN 'null' ELSE value END) FROM jsonb_each("contract_updatebyid"."params"))) r) WHERE "id" = ("contract_updatebyid"."params"->>'id')::int;
 $$;
 
-CREATE OR REPLACE FUNCTION "contractorcalendar_getbycontractoridlist"("contractorids" text DEFAULT NULL) RETURNS SETOF "Contractor" LANGUAGE sql AS $$
-SELECT * FROM "Contractor";
+-- The bookings of the contractors in the comma-separated list, with their item's colour.
+CREATE OR REPLACE FUNCTION "contractorcalendar_getbycontractoridlist"("contractorids" text DEFAULT NULL) RETURNS SETOF "ScheduleWithColour" LANGUAGE sql AS $$
+SELECT * FROM "ScheduleWithColour" WHERE "ContractorID"::text = ANY (string_to_array("contractorcalendar_getbycontractoridlist"."contractorids", ',')) ORDER BY "StartDate";
 $$;
 
-CREATE OR REPLACE FUNCTION "contractorcalendar_getconflicts"("listofids" text DEFAULT NULL) RETURNS SETOF "ContractorCalendar" LANGUAGE sql AS $$
-SELECT * FROM "ContractorCalendar";
+-- Two bookings of one contractor that overlap in the next six months; listofids (comma-separated) limits the contractors.
+CREATE OR REPLACE FUNCTION "contractorcalendar_getconflicts"("listofids" text DEFAULT NULL) RETURNS TABLE("ContractorID" integer, "FirstStartDate" timestamp, "FirstEndDate" timestamp, "SecondStartDate" timestamp, "SecondEndDate" timestamp) LANGUAGE sql AS $$
+SELECT a."contractorid", a."startdate", a."enddate", b."startdate", b."enddate" FROM "schedule" a JOIN "schedule" b ON b."contractorid" = a."contractorid" AND b."id" > a."id"
+WHERE a."startdate"::date <= b."enddate"::date AND b."startdate"::date <= a."enddate"::date
+  AND greatest(a."startdate", b."startdate") < now() + interval '6 months' AND least(a."enddate", b."enddate") >= current_date
+  AND (coalesce("contractorcalendar_getconflicts"."listofids", '') = '' OR a."contractorid"::text = ANY (string_to_array("contractorcalendar_getconflicts"."listofids", ',')))
+ORDER BY a."contractorid", a."startdate";
 $$;
 
-CREATE OR REPLACE FUNCTION "contractorcalendar_getcontractorsbyagencyid"("agencyid" integer DEFAULT NULL, "departmentid" integer DEFAULT NULL, "forenames" text DEFAULT NULL, "surname" text DEFAULT NULL, "days" integer DEFAULT NULL, "startdate" timestamp DEFAULT NULL) RETURNS SETOF "Contractor" LANGUAGE sql AS $$
-SELECT * FROM "Contractor" WHERE ("contractorcalendar_getcontractorsbyagencyid"."agencyid" IS NULL OR "contractorcalendar_getcontractorsbyagencyid"."agencyid" <= 0 OR "AgencyID" = "contractorcalendar_getcontractorsbyagencyid"."agencyid");
+-- The crew planner's rows: the agency's own row, then the contractors on its contracts, by department, name start and
+-- (days > 0) only those with no booking in the days from startdate.
+CREATE OR REPLACE FUNCTION "contractorcalendar_getcontractorsbyagencyid"("agencyid" integer DEFAULT NULL, "departmentid" integer DEFAULT NULL, "forenames" text DEFAULT NULL, "surname" text DEFAULT NULL, "days" integer DEFAULT NULL, "startdate" timestamp DEFAULT NULL)
+RETURNS TABLE("ID" integer, "ContractorID" integer, "ContractID" integer, "Forenames" text, "Surname" text, "Rank" text, "DepartmentID" integer, "IsAgency" boolean) LANGUAGE sql AS $$
+SELECT a."id", 0, 0, a."name", ''::text, ''::text, 0, true FROM "agency" a WHERE a."id" = "contractorcalendar_getcontractorsbyagencyid"."agencyid"
+UNION ALL
+SELECT * FROM (SELECT DISTINCT ON (c."id") c."id", c."id", k."id", c."forenames", c."surname", r."name", coalesce(c."departmentid", r."departmentid"), false
+    FROM "contractor" c JOIN "contract" k ON k."contractorid" = c."id" LEFT JOIN "rank" r ON r."id" = c."rankid"
+    WHERE (coalesce("contractorcalendar_getcontractorsbyagencyid"."agencyid", 0) <= 0 OR k."agencyid" = "contractorcalendar_getcontractorsbyagencyid"."agencyid")
+      AND (coalesce("contractorcalendar_getcontractorsbyagencyid"."departmentid", 0) <= 0 OR coalesce(c."departmentid", r."departmentid") = "contractorcalendar_getcontractorsbyagencyid"."departmentid")
+      AND c."forenames" ILIKE coalesce("contractorcalendar_getcontractorsbyagencyid"."forenames", '') || '%' AND coalesce(c."surname", '') ILIKE coalesce("contractorcalendar_getcontractorsbyagencyid"."surname", '') || '%'
+      AND (coalesce("contractorcalendar_getcontractorsbyagencyid"."days", 0) <= 0 OR NOT EXISTS (SELECT 1 FROM "schedule" s WHERE s."contractorid" = c."id"
+          AND s."startdate" < "contractorcalendar_getcontractorsbyagencyid"."startdate" + make_interval(days => "contractorcalendar_getcontractorsbyagencyid"."days") AND s."enddate" >= "contractorcalendar_getcontractorsbyagencyid"."startdate"))
+    ORDER BY c."id", k."id" DESC) l;
 $$;
 
-CREATE OR REPLACE FUNCTION "contractorcalendar_getleavetotalsbycontractid"("contractid" integer DEFAULT NULL, "day" text DEFAULT NULL, "month" text DEFAULT NULL, "year" integer DEFAULT NULL) RETURNS SETOF "Contract" LANGUAGE sql AS $$
-SELECT * FROM "Contract";
+-- Leave totals for the summary forms: the month (from its first to the given day), the year to that day, and to date.
+CREATE OR REPLACE FUNCTION "contractorcalendar_getleavetotalsbycontractid"("contractid" integer DEFAULT NULL, "day" integer DEFAULT NULL, "month" integer DEFAULT NULL, "year" integer DEFAULT NULL)
+RETURNS TABLE("Forenames" text, "Surname" text, "HolidayDays" numeric, "HolidayFlightDays" numeric, "LeaveAdjustment" numeric, "LeaveAccruedToDate" numeric, "LeaveTakenToDate" numeric,
+    "LeaveAccruedThisMonth" numeric, "LeaveTakenThisMonth" numeric, "LeaveAdjustmentThisMonth" numeric, "ShoreLeaveAccruedThisMonth" numeric, "ShoreLeaveTakenThisMonth" numeric, "FlightsTakenThisMonth" numeric,
+    "LeaveAccruedThisYear" numeric, "LeaveTakenThisYear" numeric, "LeaveAdjustmentThisYear" numeric, "ShoreLeaveAccruedThisYear" numeric, "ShoreLeaveTakenThisYear" numeric, "FlightsTakenThisYear" numeric, "FlightsTakenThisContract" numeric) LANGUAGE sql AS $$
+SELECT c."forenames", c."surname", coalesce(k."holidaydays", 0)::numeric, coalesce(k."holidayflightdays", 0)::numeric, t."Adjustment", t."Accrued", t."Taken",
+    m."Accrued", m."Taken", m."Adjustment", m."ShoreAccrued", m."ShoreTaken", m."Flights", y."Accrued", y."Taken", y."Adjustment", y."ShoreAccrued", y."ShoreTaken", y."Flights", t."Flights"
+FROM "contract" k JOIN "contractor" c ON c."id" = k."contractorid"
+CROSS JOIN LATERAL (SELECT make_date("contractorcalendar_getleavetotalsbycontractid"."year", "contractorcalendar_getleavetotalsbycontractid"."month", 1)::timestamp AS "first",
+    make_date("contractorcalendar_getleavetotalsbycontractid"."year", "contractorcalendar_getleavetotalsbycontractid"."month", "contractorcalendar_getleavetotalsbycontractid"."day")::timestamp AS "last") p
+CROSS JOIN LATERAL "contractorcalendar_computeleave"(c."id", k."id", '-infinity', p."last") t
+CROSS JOIN LATERAL "contractorcalendar_computeleave"(c."id", k."id", p."first", p."last") m
+CROSS JOIN LATERAL "contractorcalendar_computeleave"(c."id", k."id", date_trunc('year', p."first"), p."last") y
+WHERE k."id" = "contractorcalendar_getleavetotalsbycontractid"."contractid";
 $$;
 
-CREATE OR REPLACE FUNCTION "contractorcalendar_getleavetotalsbycontractorid"("contractorid" integer DEFAULT NULL, "day" text DEFAULT NULL, "month" text DEFAULT NULL, "year" integer DEFAULT NULL) RETURNS SETOF "Contractor" LANGUAGE sql AS $$
-SELECT * FROM "Contractor" WHERE ("contractorcalendar_getleavetotalsbycontractorid"."contractorid" IS NULL OR "contractorcalendar_getleavetotalsbycontractorid"."contractorid" <= 0 OR "ContractorID" = "contractorcalendar_getleavetotalsbycontractorid"."contractorid");
+-- As by contract, for the contractor's latest contract (its leave from every booking of the contractor).
+CREATE OR REPLACE FUNCTION "contractorcalendar_getleavetotalsbycontractorid"("contractorid" integer DEFAULT NULL, "day" integer DEFAULT NULL, "month" integer DEFAULT NULL, "year" integer DEFAULT NULL)
+RETURNS TABLE("Forenames" text, "Surname" text, "HolidayDays" numeric, "HolidayFlightDays" numeric, "LeaveAdjustment" numeric, "LeaveAccruedToDate" numeric, "LeaveTakenToDate" numeric,
+    "LeaveAccruedThisMonth" numeric, "LeaveTakenThisMonth" numeric, "LeaveAdjustmentThisMonth" numeric, "ShoreLeaveAccruedThisMonth" numeric, "ShoreLeaveTakenThisMonth" numeric, "FlightsTakenThisMonth" numeric,
+    "LeaveAccruedThisYear" numeric, "LeaveTakenThisYear" numeric, "LeaveAdjustmentThisYear" numeric, "ShoreLeaveAccruedThisYear" numeric, "ShoreLeaveTakenThisYear" numeric, "FlightsTakenThisYear" numeric, "FlightsTakenThisContract" numeric) LANGUAGE sql AS $$
+SELECT c."forenames", c."surname", coalesce(k."holidaydays", 0)::numeric, coalesce(k."holidayflightdays", 0)::numeric, t."Adjustment", t."Accrued", t."Taken",
+    m."Accrued", m."Taken", m."Adjustment", m."ShoreAccrued", m."ShoreTaken", m."Flights", y."Accrued", y."Taken", y."Adjustment", y."ShoreAccrued", y."ShoreTaken", y."Flights", t."Flights"
+FROM "contractor" c LEFT JOIN "contract" k ON k."id" = (SELECT max(x."id") FROM "contract" x WHERE x."contractorid" = c."id")
+CROSS JOIN LATERAL (SELECT make_date("contractorcalendar_getleavetotalsbycontractorid"."year", "contractorcalendar_getleavetotalsbycontractorid"."month", 1)::timestamp AS "first",
+    make_date("contractorcalendar_getleavetotalsbycontractorid"."year", "contractorcalendar_getleavetotalsbycontractorid"."month", "contractorcalendar_getleavetotalsbycontractorid"."day")::timestamp AS "last") p
+CROSS JOIN LATERAL "contractorcalendar_computeleave"(c."id", NULL, '-infinity', p."last") t
+CROSS JOIN LATERAL "contractorcalendar_computeleave"(c."id", NULL, p."first", p."last") m
+CROSS JOIN LATERAL "contractorcalendar_computeleave"(c."id", NULL, date_trunc('year', p."first"), p."last") y
+WHERE c."id" = "contractorcalendar_getleavetotalsbycontractorid"."contractorid";
 $$;
 
-CREATE OR REPLACE FUNCTION "contractorcalendar_getunfilledranks"("departmentid" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "date" timestamp DEFAULT NULL) RETURNS SETOF "Rank" LANGUAGE sql AS $$
-SELECT * FROM "Rank";
+-- The agency's ranks (one agencyrank row per crew member required) with fewer crew of that rank booked on the date.
+CREATE OR REPLACE FUNCTION "contractorcalendar_getunfilledranks"("departmentid" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "date" timestamp DEFAULT NULL)
+RETURNS TABLE("RankID" integer, "RankName" text, "DepartmentID" integer, "DepartmentName" text, "Required" integer, "OnBoard" integer) LANGUAGE sql AS $$
+SELECT * FROM (SELECT r."id", r."name" AS "rankname", r."departmentid", d."name" AS "departmentname", count(*)::integer AS "required",
+        "contractorcalendar_crewonday"("contractorcalendar_getunfilledranks"."agencyid", NULL, r."id", "contractorcalendar_getunfilledranks"."date"::date) AS "onboard"
+    FROM "agencyrank" ar JOIN "rank" r ON r."id" = ar."rankid" LEFT JOIN "department" d ON d."id" = r."departmentid"
+    WHERE ar."agencyid" = "contractorcalendar_getunfilledranks"."agencyid"
+      AND (coalesce("contractorcalendar_getunfilledranks"."departmentid", 0) <= 0 OR r."departmentid" = "contractorcalendar_getunfilledranks"."departmentid")
+    GROUP BY r."id", r."name", r."departmentid", d."name", r."priority") u
+WHERE u."onboard" < u."required" ORDER BY u."departmentid", u."rankname";
 $$;
 
 CREATE OR REPLACE FUNCTION "contractorcommaccanalysiscode_add"("id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
@@ -774,9 +880,31 @@ CREATE OR REPLACE FUNCTION "contractorpayment_addsunjournalnumber"("listofids" t
 INSERT INTO "contractorpayment" ("listofids", "journalnumber") VALUES ("contractorpayment_addsunjournalnumber"."listofids", "contractorpayment_addsunjournalnumber"."journalnumber");
 $$;
 
-CREATE OR REPLACE FUNCTION "contractorpayment_batchwithdefault"("contractorpaymentid" integer DEFAULT NULL, "id" integer DEFAULT NULL, "authenticatedonly" boolean DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
-SELECT "id"::integer FROM "batch" LIMIT 1;
-$$;
+-- Puts the payment into today's default payment batch (one whose payments have not been sent to the bank yet; a new
+-- one when there is none) and batches it as ContractorPayment.Batch does. With authenticatedonly, only a payment whose
+-- contractor has a validated default bank account is batched.
+CREATE OR REPLACE FUNCTION "contractorpayment_batchwithdefault"("contractorpaymentid" integer DEFAULT NULL, "id" integer DEFAULT NULL, "authenticatedonly" boolean DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE plpgsql AS $$
+#variable_conflict use_column
+DECLARE batch integer;
+BEGIN
+IF coalesce("contractorpayment_batchwithdefault"."authenticatedonly", false) AND NOT EXISTS (SELECT 1 FROM "bankaccount" a JOIN "contractorpayment" p ON p."contractorid" = a."contractorid"
+    WHERE p."id" = "contractorpayment_batchwithdefault"."contractorpaymentid" AND a."useasdefaultaccount" AND a."validatedon" IS NOT NULL) THEN
+    RETURN;
+END IF;
+SELECT "paymentbatchid" INTO batch FROM "paymentbatchitem" WHERE "contractorpaymentid" = "contractorpayment_batchwithdefault"."contractorpaymentid" LIMIT 1;
+IF batch IS NULL THEN
+    SELECT b."id" INTO batch FROM "paymentbatch" b WHERE b."datestamp"::date = current_date
+        AND NOT EXISTS (SELECT 1 FROM "paymentbatchitem" i JOIN "contractorpayment" p ON p."id" = i."contractorpaymentid" WHERE i."paymentbatchid" = b."id" AND coalesce(p."hasexportedbankpayment", false))
+        ORDER BY b."id" DESC LIMIT 1;
+    IF batch IS NULL THEN
+        INSERT INTO "paymentbatch" ("datestamp") VALUES (now()) RETURNING "paymentbatch"."id" INTO batch;
+    END IF;
+    INSERT INTO "paymentbatchitem" ("paymentbatchid", "contractorpaymentid") VALUES (batch, "contractorpayment_batchwithdefault"."contractorpaymentid");
+    PERFORM "contractorpayment_batch"("contractorpayment_batchwithdefault"."contractorpaymentid", -1);
+END IF;
+"ID" := batch;
+RETURN NEXT;
+END $$;
 
 -- The deduction items of the payment's timesheets.
 CREATE OR REPLACE FUNCTION "contractorpayment_getadminfeedeductions"("contractorpaymentid" integer DEFAULT NULL) RETURNS TABLE("Cost" numeric) LANGUAGE sql AS $$
@@ -839,8 +967,14 @@ SELECT p.*, c."surname" AS "Surname", c."forenames" AS "Forenames", concat_ws(',
 FROM "ContractorPayment" p LEFT JOIN "contractor" c ON c."id" = p."ContractorID" LEFT JOIN "contract" k ON k."id" = p."ContractID"
 LEFT JOIN "contractorpaymentscheme" s ON s."id" = coalesce(p."PaySchemeID", k."payschemeid") LEFT JOIN "currency" y ON y."id" = p."CurrencyID";
 
+-- Status: the ordinal of ContractorPayment.GetStatusOrdinalFromString (0 all, 1 processed, 2 retained, -1 unprocessed);
+-- 3 (unbatched) lists the payments, other than retained ones, that no payment batch holds yet.
 CREATE OR REPLACE FUNCTION "contractorpayment_list"("status" integer DEFAULT NULL) RETURNS SETOF "ContractorPaymentListItem" LANGUAGE sql AS $$
-SELECT * FROM "ContractorPaymentListItem";
+SELECT * FROM "ContractorPaymentListItem" p WHERE CASE coalesce("contractorpayment_list"."status", 0)
+    WHEN 0 THEN true
+    WHEN 3 THEN p."Status" IS DISTINCT FROM 2 AND NOT EXISTS (SELECT 1 FROM "paymentbatchitem" b WHERE b."contractorpaymentid" = p."ID")
+    WHEN -1 THEN coalesce(p."Status", -1) = -1
+    ELSE p."Status" = "contractorpayment_list"."status" END;
 $$;
 
 CREATE OR REPLACE FUNCTION "contractorpayment_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
@@ -929,7 +1063,11 @@ SELECT EXISTS (SELECT 1 FROM "contractor" WHERE "contractorid" = "contractor_iss
 $$;
 
 CREATE OR REPLACE FUNCTION "contractor_list"("status" text DEFAULT NULL, "agencyid" integer DEFAULT NULL, "allcontracts" text DEFAULT NULL, "onlycrew" boolean DEFAULT NULL) RETURNS SETOF "Contractor" LANGUAGE sql AS $$
-SELECT * FROM "Contractor" WHERE ("contractor_list"."agencyid" IS NULL OR "contractor_list"."agencyid" <= 0 OR "AgencyID" = "contractor_list"."agencyid");
+SELECT * FROM "Contractor" c WHERE ("contractor_list"."agencyid" IS NULL OR "contractor_list"."agencyid" <= 0 OR "AgencyID" = "contractor_list"."agencyid")
+    -- Status is a Contractor.StatusViewTypes name, matched to the contractor's status code; a contractor with none counts as active.
+    AND (coalesce("contractor_list"."status", '') IN ('', 'All') OR (SELECT "description" FROM "code" WHERE "id" = c."StatusID") ILIKE "contractor_list"."status"
+        OR ("contractor_list"."status" = 'Active' AND NOT EXISTS (SELECT 1 FROM "code" WHERE "id" = c."StatusID")))
+    AND (NOT coalesce("contractor_list"."onlycrew", false) OR coalesce(c."RankID", 0) > 0);
 $$;
 
 CREATE OR REPLACE FUNCTION "contractor_listshareclasses"("accountsdatabaselinkid" integer DEFAULT NULL) RETURNS SETOF "Contractor" LANGUAGE sql AS $$
@@ -940,8 +1078,8 @@ CREATE OR REPLACE FUNCTION "contractor_removebyid"("id" integer DEFAULT NULL) RE
 DELETE FROM "contractor" WHERE "id" = "contractor_removebyid"."id";
 $$;
 
-CREATE OR REPLACE FUNCTION "contractor_restrictedlist"("status" text DEFAULT NULL, "agencyid" integer DEFAULT NULL, "allcontracts" text DEFAULT NULL, "onlycrew" boolean DEFAULT NULL, "departmentid" integer DEFAULT NULL) RETURNS SETOF "Contractor" LANGUAGE sql AS $$
-SELECT * FROM "contractor_list"("status", "agencyid", "allcontracts", "onlycrew") WHERE coalesce("contractor_restrictedlist"."departmentid", 0) <= 0 OR "DepartmentID" = "contractor_restrictedlist"."departmentid";
+CREATE OR REPLACE FUNCTION "contractor_restrictedlist"("status" text DEFAULT NULL, "agencyid" integer DEFAULT NULL, "allcontracts" text DEFAULT NULL, "onlycrew" boolean DEFAULT NULL, "departmentid" integer DEFAULT NULL) RETURNS SETOF "ContractorWithNotice" LANGUAGE sql AS $$
+SELECT n.* FROM "contractor_list"("status", "agencyid", "allcontracts", "onlycrew") l JOIN "ContractorWithNotice" n ON n."ID" = l."ID" WHERE coalesce("contractor_restrictedlist"."departmentid", 0) <= 0 OR n."DepartmentID" = "contractor_restrictedlist"."departmentid";
 $$;
 
 CREATE OR REPLACE FUNCTION "country_list"() RETURNS SETOF "Country" LANGUAGE sql AS $$
@@ -960,8 +1098,11 @@ CREATE OR REPLACE FUNCTION "currency_getcountbycurrencyid"("currencyid" integer 
 SELECT count(*)::integer FROM "currency" WHERE ("currency_getcountbycurrencyid"."currencyid" IS NULL OR "currency_getcountbycurrencyid"."currencyid" <= 0 OR "currencyid" = "currency_getcountbycurrencyid"."currencyid");
 $$;
 
-CREATE OR REPLACE FUNCTION "currency_getrateforday"("currencyid" integer DEFAULT NULL, "ratedate" timestamp DEFAULT NULL) RETURNS SETOF "Currency" LANGUAGE sql AS $$
-SELECT * FROM "Currency" WHERE ("currency_getrateforday"."currencyid" IS NULL OR "currency_getrateforday"."currencyid" <= 0 OR "CurrencyID" = "currency_getrateforday"."currencyid");
+-- The currency's day rate (currency_updatedayratebyid keeps one rate a currency, not one a day): the rate set on or
+-- before the date, else 1.
+CREATE OR REPLACE FUNCTION "currency_getrateforday"("currencyid" integer DEFAULT NULL, "ratedate" timestamp DEFAULT NULL) RETURNS TABLE("Rate" numeric) LANGUAGE sql AS $$
+SELECT coalesce((SELECT nullif("currencydayratevalue", 0) FROM "currency" WHERE "id" = "currency_getrateforday"."currencyid"
+    AND coalesce("ratedate"::date, '-infinity') <= coalesce("currency_getrateforday"."ratedate", now())::date), 1);
 $$;
 
 CREATE OR REPLACE FUNCTION "currency_getsymbolbyid"("currencyid" integer DEFAULT NULL) RETURNS TABLE("CurrencySymbol" text) LANGUAGE sql AS $$
@@ -1024,8 +1165,9 @@ CREATE OR REPLACE FUNCTION "department_getbyid"("id" integer DEFAULT NULL) RETUR
 SELECT * FROM "Department" WHERE "ID" = "department_getbyid"."id";
 $$;
 
-CREATE OR REPLACE FUNCTION "department_gettreediagram"("departmentid" integer DEFAULT NULL) RETURNS SETOF "Department" LANGUAGE sql AS $$
-SELECT * FROM "Department";
+-- The department's ranks, by priority, with the rank each reports to (DepartmentTreeControl draws them).
+CREATE OR REPLACE FUNCTION "department_gettreediagram"("departmentid" integer DEFAULT NULL) RETURNS TABLE("ID" integer, "rankName" text, "ReportsToID" integer, "Priority" integer) LANGUAGE sql AS $$
+SELECT "id", "name", coalesce("reportstoid", 0), coalesce("priority", 0) FROM "rank" WHERE "departmentid" = "department_gettreediagram"."departmentid" ORDER BY "priority", "id";
 $$;
 
 CREATE OR REPLACE FUNCTION "department_list"() RETURNS SETOF "Department" LANGUAGE sql AS $$
@@ -1126,6 +1268,7 @@ CREATE OR REPLACE FUNCTION "hotfixlist_remove"("id" integer DEFAULT NULL, "name"
 BEGIN
 DELETE FROM "hotfixlist" WHERE "hotfixlist"."id" = "hotfixlist_remove"."id";
 EXECUTE format('DROP FUNCTION IF EXISTS %I()', lower("hotfixlist_remove"."name"));
+EXECUTE format('DROP VIEW IF EXISTS %I', lower("hotfixlist_remove"."name") || '_rows');
 END $$;
 
 CREATE OR REPLACE FUNCTION "invoicetype_getnamebyid"("agencyinvoiceid" integer DEFAULT NULL) RETURNS TABLE("NameValue" text) LANGUAGE sql AS $$
@@ -1208,9 +1351,18 @@ CREATE OR REPLACE FUNCTION "mlctemplatepage_updatebyid"("id" integer DEFAULT NUL
 UPDATE "mlctemplatepage" SET "templateid" = "mlctemplatepage_updatebyid"."templateid", "documentnumber" = "mlctemplatepage_updatebyid"."documentnumber", "name" = "mlctemplatepage_updatebyid"."name", "company" = "mlctemplatepage_updatebyid"."company", "regulation" = "mlctemplatepage_updatebyid"."regulation" WHERE "id" = "mlctemplatepage_updatebyid"."id";
 $$;
 
-CREATE OR REPLACE FUNCTION "mlctemplate_add"("id" integer DEFAULT NULL, "createdby" text DEFAULT NULL, "duplicateid" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
-INSERT INTO "mlctemplate" ("createdby", "duplicateid") VALUES ("mlctemplate_add"."createdby", "mlctemplate_add"."duplicateid") RETURNING "id";
-$$;
+-- A new template gets the guide items and pages of the template it duplicates, or else the reference items (template 0, seed.sql).
+CREATE OR REPLACE FUNCTION "mlctemplate_add"("id" integer DEFAULT NULL, "createdby" text DEFAULT NULL, "duplicateid" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE plpgsql AS $$
+#variable_conflict use_column
+DECLARE source integer := CASE WHEN coalesce("mlctemplate_add"."duplicateid", -1) > 0 THEN "mlctemplate_add"."duplicateid" ELSE 0 END;
+BEGIN
+INSERT INTO "mlctemplate" ("createdby", "duplicateid") VALUES ("mlctemplate_add"."createdby", "mlctemplate_add"."duplicateid") RETURNING "mlctemplate"."id" INTO "ID";
+INSERT INTO "mlctemplateitem" ("sourceid", "description", "documentnumber", "templateid", "text")
+    SELECT i."id", i."description", i."documentnumber", "ID", i."text" FROM "mlctemplateitem" i WHERE coalesce(i."templateid", 0) = source ORDER BY i."documentnumber";
+INSERT INTO "mlctemplatepage" ("sourceid", "company", "regulation", "documentnumber", "templateid", "name")
+    SELECT p."id", p."company", p."regulation", p."documentnumber", "ID", p."name" FROM "mlctemplatepage" p WHERE coalesce(p."templateid", 0) = source ORDER BY p."documentnumber";
+RETURN NEXT;
+END $$;
 
 CREATE OR REPLACE FUNCTION "mlctemplate_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "MLCTemplate" LANGUAGE sql AS $$
 SELECT * FROM "MLCTemplate" WHERE "ID" = "mlctemplate_getbyid"."id";
@@ -1366,24 +1518,48 @@ CREATE OR REPLACE FUNCTION "schedule_getbyid"("id" integer DEFAULT NULL) RETURNS
 SELECT * FROM "Schedule" WHERE "ID" = "schedule_getbyid"."id";
 $$;
 
-CREATE OR REPLACE FUNCTION "schedule_getcrewcount"("past" text DEFAULT NULL, "future" text DEFAULT NULL, "agencyid" integer DEFAULT NULL, "departmentid" integer DEFAULT NULL, "year" integer DEFAULT NULL) RETURNS SETOF "Schedule" LANGUAGE sql AS $$
-SELECT * FROM "Schedule" WHERE ("schedule_getcrewcount"."agencyid" IS NULL OR "schedule_getcrewcount"."agencyid" <= 0 OR "AgencyID" = "schedule_getcrewcount"."agencyid");
+-- Crew booked on each day of the planner's range: the calendar year when year > 0, else from the month Past months
+-- back to the month before Future months ahead; AllRanksFilled when no rank of the agency is short that day.
+CREATE OR REPLACE FUNCTION "schedule_getcrewcount"("past" integer DEFAULT NULL, "future" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "departmentid" integer DEFAULT NULL, "year" integer DEFAULT NULL)
+RETURNS TABLE("Date" timestamp, "CrewCount" integer, "AllRanksFilled" boolean) LANGUAGE sql AS $$
+SELECT d, "contractorcalendar_crewonday"("schedule_getcrewcount"."agencyid", "schedule_getcrewcount"."departmentid", NULL, d::date),
+    NOT EXISTS (SELECT 1 FROM "contractorcalendar_getunfilledranks"("schedule_getcrewcount"."departmentid", "schedule_getcrewcount"."agencyid", d::timestamp))
+FROM generate_series(
+    CASE WHEN coalesce("schedule_getcrewcount"."year", -1) > 0 THEN make_date("schedule_getcrewcount"."year", 1, 1)::timestamp ELSE date_trunc('month', now()) - make_interval(months => coalesce("schedule_getcrewcount"."past", 0)) END,
+    CASE WHEN coalesce("schedule_getcrewcount"."year", -1) > 0 THEN make_date("schedule_getcrewcount"."year", 12, 31)::timestamp ELSE date_trunc('month', now()) + make_interval(months => coalesce("schedule_getcrewcount"."future", 0)) - interval '1 day' END,
+    interval '1 day') d;
 $$;
 
-CREATE OR REPLACE FUNCTION "schedule_getleavebalance"("contractorid" integer DEFAULT NULL, "date" timestamp DEFAULT NULL) RETURNS SETOF "Schedule" LANGUAGE sql AS $$
-SELECT * FROM "Schedule" WHERE ("schedule_getleavebalance"."contractorid" IS NULL OR "schedule_getleavebalance"."contractorid" <= 0 OR "ContractorID" = "schedule_getleavebalance"."contractorid");
+-- The contractor's leave balance on the date: the contract's holiday days, adjustments and accrued less taken leave.
+CREATE OR REPLACE FUNCTION "schedule_getleavebalance"("contractorid" integer DEFAULT NULL, "date" timestamp DEFAULT NULL) RETURNS TABLE("Balance" numeric) LANGUAGE sql AS $$
+SELECT "HolidayDays" + "LeaveAdjustment" + "LeaveAccruedToDate" - "LeaveTakenToDate"
+FROM "contractorcalendar_getleavetotalsbycontractorid"("schedule_getleavebalance"."contractorid", extract(day FROM "schedule_getleavebalance"."date")::integer, extract(month FROM "schedule_getleavebalance"."date")::integer, extract(year FROM "schedule_getleavebalance"."date")::integer);
 $$;
 
-CREATE OR REPLACE FUNCTION "schedule_getresources"("id" integer DEFAULT NULL, "iscontractor" boolean DEFAULT NULL) RETURNS SETOF "Schedule" LANGUAGE sql AS $$
-SELECT * FROM "Schedule" WHERE ("schedule_getresources"."id" IS NULL OR "schedule_getresources"."id" <= 0 OR "ID" = "schedule_getresources"."id");
+-- The scheduler's resources: the contractor (iscontractor) or the crew on the agency's contracts, with rank and department colour.
+CREATE OR REPLACE FUNCTION "schedule_getresources"("id" integer DEFAULT NULL, "iscontractor" boolean DEFAULT NULL) RETURNS TABLE("ID" integer, "Forenames" text, "Surname" text, "RankName" text, "Colour" integer) LANGUAGE sql AS $$
+SELECT c."id", c."forenames", c."surname", r."name", coalesce(d."colour", (SELECT "defaultcolour" FROM "setting" ORDER BY "id" LIMIT 1), 0)
+FROM "contractor" c LEFT JOIN "rank" r ON r."id" = c."rankid" LEFT JOIN "department" d ON d."id" = coalesce(c."departmentid", r."departmentid")
+WHERE CASE WHEN "schedule_getresources"."iscontractor" THEN c."id" = "schedule_getresources"."id"
+    ELSE EXISTS (SELECT 1 FROM "contract" k WHERE k."contractorid" = c."id" AND k."agencyid" = "schedule_getresources"."id") END
+ORDER BY r."priority", c."surname", c."forenames";
 $$;
 
-CREATE OR REPLACE FUNCTION "schedule_gettotals"("contractorid" integer DEFAULT NULL) RETURNS SETOF "Schedule" LANGUAGE sql AS $$
-SELECT * FROM "Schedule" WHERE ("schedule_gettotals"."contractorid" IS NULL OR "schedule_gettotals"."contractorid" <= 0 OR "ContractorID" = "schedule_gettotals"."contractorid");
+-- The contractor's leave totals as of today.
+CREATE OR REPLACE FUNCTION "schedule_gettotals"("contractorid" integer DEFAULT NULL) RETURNS TABLE("Forenames" text, "Surname" text, "HolidayDays" numeric, "HolidayFlightDays" numeric, "LeaveAdjustment" numeric, "LeaveAccruedToDate" numeric, "LeaveTakenToDate" numeric,
+    "LeaveAccruedThisMonth" numeric, "LeaveTakenThisMonth" numeric, "LeaveAdjustmentThisMonth" numeric, "ShoreLeaveAccruedThisMonth" numeric, "ShoreLeaveTakenThisMonth" numeric, "FlightsTakenThisMonth" numeric,
+    "LeaveAccruedThisYear" numeric, "LeaveTakenThisYear" numeric, "LeaveAdjustmentThisYear" numeric, "ShoreLeaveAccruedThisYear" numeric, "ShoreLeaveTakenThisYear" numeric, "FlightsTakenThisYear" numeric, "FlightsTakenThisContract" numeric) LANGUAGE sql AS $$
+SELECT * FROM "contractorcalendar_getleavetotalsbycontractorid"("schedule_gettotals"."contractorid", extract(day FROM now())::integer, extract(month FROM now())::integer, extract(year FROM now())::integer);
 $$;
 
-CREATE OR REPLACE FUNCTION "schedule_list"("agencyid" integer DEFAULT NULL, "contractorid" integer DEFAULT NULL, "showcrew" boolean DEFAULT NULL, "showagency" boolean DEFAULT NULL) RETURNS SETOF "Schedule" LANGUAGE sql AS $$
-SELECT * FROM "Schedule" WHERE ("schedule_list"."agencyid" IS NULL OR "schedule_list"."agencyid" <= 0 OR "AgencyID" = "schedule_list"."agencyid") AND ("schedule_list"."contractorid" IS NULL OR "schedule_list"."contractorid" <= 0 OR "ContractorID" = "schedule_list"."contractorid");
+-- Bookings with their item's colour (the setting's default colour without one): a contractor's, or the agency's crew
+-- bookings (showcrew) and the agency's own (showagency).
+CREATE OR REPLACE FUNCTION "schedule_list"("agencyid" integer DEFAULT NULL, "contractorid" integer DEFAULT NULL, "showcrew" boolean DEFAULT NULL, "showagency" boolean DEFAULT NULL) RETURNS SETOF "ScheduleWithColour" LANGUAGE sql AS $$
+SELECT s.* FROM "ScheduleWithColour" s LEFT JOIN "contractor" c ON c."id" = s."ContractorID"
+WHERE (coalesce("schedule_list"."contractorid", -1) > 0 AND s."ContractorID" = "schedule_list"."contractorid")
+   OR ((coalesce("schedule_list"."agencyid", -1) <= 0 OR coalesce(s."AgencyID", c."agencyid") = "schedule_list"."agencyid")
+       AND ((coalesce("schedule_list"."showcrew", false) AND coalesce("schedule_list"."contractorid", -1) <= 0 AND s."ContractorID" IS NOT NULL)
+         OR (coalesce("schedule_list"."showagency", false) AND s."ContractorID" IS NULL)));
 $$;
 
 CREATE OR REPLACE FUNCTION "schedule_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
@@ -1607,7 +1783,7 @@ DELETE FROM "payrollpayratepaymententry" WHERE "contractorpaymentid" = "payrollp
 $$;
 
 CREATE OR REPLACE FUNCTION "schemetemplate_add"("id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
-INSERT INTO "schemetemplate" DEFAULT VALUES RETURNING "id";
+INSERT INTO "schemetemplate" ("active") VALUES (true) RETURNING "id";
 $$;
 
 CREATE OR REPLACE FUNCTION "schemetemplate_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "SchemeTemplate" LANGUAGE sql AS $$
@@ -1950,7 +2126,15 @@ $$;
 CREATE OR REPLACE FUNCTION "hotfixlist_add"("name" text DEFAULT NULL, "script" text DEFAULT NULL) RETURNS void LANGUAGE plpgsql AS $$
 #variable_conflict use_column
 BEGIN
-EXECUTE format('CREATE OR REPLACE FUNCTION %I() RETURNS void LANGUAGE sql AS %L', lower("hotfixlist_add"."name"), "hotfixlist_add"."script");
+-- A script that selects rows gets a view of its own, and the fix returns the view's rows (HotFixResultsForm shows them).
+EXECUTE format('DROP FUNCTION IF EXISTS %I()', lower("hotfixlist_add"."name"));
+EXECUTE format('DROP VIEW IF EXISTS %I', lower("hotfixlist_add"."name") || '_rows');
+BEGIN
+    EXECUTE format('CREATE VIEW %I AS %s', lower("hotfixlist_add"."name") || '_rows', rtrim(trim("hotfixlist_add"."script"), ';'));
+    EXECUTE format('CREATE FUNCTION %I() RETURNS SETOF %I LANGUAGE sql AS %L', lower("hotfixlist_add"."name"), lower("hotfixlist_add"."name") || '_rows', 'SELECT * FROM ' || quote_ident(lower("hotfixlist_add"."name") || '_rows'));
+EXCEPTION WHEN others THEN
+    EXECUTE format('CREATE FUNCTION %I() RETURNS void LANGUAGE sql AS %L', lower("hotfixlist_add"."name"), "hotfixlist_add"."script");
+END;
 DELETE FROM "hotfixlist" WHERE lower("name") = lower("hotfixlist_add"."name");
 INSERT INTO "hotfixlist" ("name", "script") VALUES ("hotfixlist_add"."name", "hotfixlist_add"."script");
 END $$;
@@ -1998,6 +2182,8 @@ $$;
 
 CREATE OR REPLACE FUNCTION "timesheet_setinvoicestatus"("id" integer DEFAULT NULL, "agencyinvoiceitemid" integer DEFAULT NULL, "status" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
 UPDATE "timesheet" SET "agencyinvoiceitemid" = nullif("timesheet_setinvoicestatus"."agencyinvoiceitemid", -1), "status" = "timesheet_setinvoicestatus"."status" WHERE "id" = "timesheet_setinvoicestatus"."id";
+UPDATE "agencyinvoice" i SET "currencyid" = t."currencyid" FROM "timesheet" t JOIN "agencyinvoiceitem" ii ON ii."id" = t."agencyinvoiceitemid"
+    WHERE t."id" = "timesheet_setinvoicestatus"."id" AND i."id" = ii."agencyinvoiceid" AND i."currencyid" IS NULL;
 $$;
 
 CREATE OR REPLACE FUNCTION "timesheet_getidbyagencyinvoiceitemid"("agencyinvoiceitemid" integer DEFAULT NULL, "result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
@@ -2016,8 +2202,8 @@ CREATE OR REPLACE FUNCTION "agencyinvoiceitem_setcontractorpayment"("id" integer
 UPDATE "agencyinvoiceitem" SET "contractorpaymentid" = "agencyinvoiceitem_setcontractorpayment"."contractorpaymentid" WHERE "id" = "agencyinvoiceitem_setcontractorpayment"."id";
 $$;
 
-CREATE OR REPLACE FUNCTION "paymentbatch_listcontractorpayments"("paymentbatchid" integer DEFAULT NULL) RETURNS TABLE("ID" integer, "Amount" numeric, "ShouldProcess" boolean) LANGUAGE sql AS $$
-SELECT p."id", coalesce(p."net", 0), NOT coalesce(p."hasexportedbankpayment", false) FROM "contractorpayment" p JOIN "paymentbatchitem" b ON b."contractorpaymentid" = p."id"
+CREATE OR REPLACE FUNCTION "paymentbatch_listcontractorpayments"("paymentbatchid" integer DEFAULT NULL) RETURNS TABLE("ID" integer, "Amount" numeric, "ShouldProcess" boolean, "HasExportedBankPayment" boolean) LANGUAGE sql AS $$
+SELECT p."id", coalesce(p."net", 0), NOT coalesce(p."hasexportedbankpayment", false), coalesce(p."hasexportedbankpayment", false) FROM "contractorpayment" p JOIN "paymentbatchitem" b ON b."contractorpaymentid" = p."id"
 WHERE b."paymentbatchid" = "paymentbatch_listcontractorpayments"."paymentbatchid" ORDER BY p."id";
 $$;
 

@@ -569,8 +569,11 @@ CREATE OR REPLACE FUNCTION "contact_list"() RETURNS SETOF "Contact" LANGUAGE sql
 SELECT * FROM "Contact";
 $$;
 
-CREATE OR REPLACE FUNCTION "contact_listbyagency"("agencyid" integer DEFAULT NULL) RETURNS SETOF "Agency" LANGUAGE sql AS $$
-SELECT * FROM "Agency" WHERE ("contact_listbyagency"."agencyid" IS NULL OR "contact_listbyagency"."agencyid" <= 0 OR "AgencyID" = "contact_listbyagency"."agencyid");
+-- The agency's contacts, with the role and the town of the address that the agency's contact grid shows.
+CREATE OR REPLACE FUNCTION "contact_listbyagency"("agencyid" integer DEFAULT NULL) RETURNS TABLE("ID" integer, "LastName" text, "FirstName" text, "Telephone" text, "Fax" text, "Mobile" text,
+    "Email" text, "Branch" text, "Company" text, "AddressID" integer, "RoleID" integer, "Role" text, "Location" text) LANGUAGE sql AS $$
+SELECT c.*, r."description", a."town" FROM "Contact" c JOIN "agencycontactlink" l ON l."contactid" = c."ID" LEFT JOIN "code" r ON r."id" = c."RoleID" LEFT JOIN "address" a ON a."id" = c."AddressID"
+WHERE l."agencyid" = "contact_listbyagency"."agencyid" ORDER BY c."ID";
 $$;
 
 CREATE OR REPLACE FUNCTION "contact_listbyclient"("clientid" integer DEFAULT NULL) RETURNS SETOF "Contact" LANGUAGE sql AS $$

@@ -17,6 +17,7 @@ fi
 $AS $BIN/pg_ctl -D "$DATA" -o "-p $PGPORT -k /tmp -c listen_addresses=127.0.0.1" -l "$DATA/log" -w status >/dev/null 2>&1 ||
     $AS $BIN/pg_ctl -D "$DATA" -o "-p $PGPORT -k /tmp -c listen_addresses=127.0.0.1" -l "$DATA/log" -w start
 $AS env PGPORT=$PGPORT PGHOST=$PGHOST PGUSER=postgres sh "$DIR/load.sh"
+$AS env PGPORT=$PGPORT PGHOST=$PGHOST PGUSER=postgres sh "$DIR/../../stubs/AccountsDatabase/load.sh"
 [ -f "$DATA/standin.pid" ] && kill -0 "$(cat "$DATA/standin.pid")" 2>/dev/null && exit 0
 rm -f "$DATA/standin.log"
 nohup $STANDIN > "$DATA/standin.log" 2>&1 &

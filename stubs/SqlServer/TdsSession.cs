@@ -33,6 +33,8 @@ namespace SqlServerStandIn
         static readonly Regex ExecStatement = new Regex(@"^\s*EXEC(?:UTE)?\s+([\w.\[\]""]+)\s*(.*?)\s*;?\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
         static readonly Regex NamedArgument = new Regex(@"^@(\w+)\s*=\s*(.*)$", RegexOptions.Singleline);
         // INSERT INTO t ... SELECT SCOPE_IDENTITY() [AS name]
+        // SELECT name = column FROM ...
+        static readonly Regex AliasAssignment = new Regex(@"^(\s*SELECT\s+)(\w+)\s*=\s*([\w.""]+)(\s+FROM\b)", RegexOptions.IgnoreCase);
         static readonly Regex ScopeIdentity = new Regex(@"^(\s*INSERT\s+INTO\s+(""?[\w.]+""?)[\s\S]*?)\s*;?\s*SELECT\s+SCOPE_IDENTITY\s*\(\s*\)(?:\s+AS\s+(\w+))?\s*;?\s*$", RegexOptions.IgnoreCase);
 
         class Param
@@ -495,8 +497,8 @@ namespace SqlServerStandIn
 
         // T-SQL that the program's own code writes, as PostgreSQL takes it with SQL Server's result: bracket quoting [name]
         // becomes "name", lower-cased; a 0x binary literal becomes bytea; the dbo. schema is dropped (the functions are in
-        // public); an INSERT followed by SELECT SCOPE_IDENTITY() returns the new row's identity instead. String literals
-        // stay as they are.
+        // public); SELECT name = column becomes column AS name; an INSERT followed by SELECT SCOPE_IDENTITY() returns the
+        // new row's identity instead. String literals stay as they are.
         string Translate(string sql)
         {
             StringBuilder s = new StringBuilder(sql.Length);
@@ -534,7 +536,7 @@ namespace SqlServerStandIn
                 }
                 i = end;
             }
-            sql = s.ToString();
+            sql = AliasAssignment.Replace(s.ToString(), "$1$3 AS \"$2\"$4");
             Match insert = ScopeIdentity.Match(sql);
             if (insert.Success)
             {

@@ -1,4 +1,5 @@
 using System;
+using System.Data.SqlClient;
 using System.IO;
 using Xunit;
 
@@ -6,10 +7,80 @@ namespace Cello.Tests
 {
 	/// <summary>
 	/// The T-SQL that the program's own code sends, through the SQL Server stand-in: the generic table
-	/// save (an insert that asks for SCOPE_IDENTITY(), then an update) and the database backup.
+	/// save (an insert that asks for SCOPE_IDENTITY(), then an update), the database backup, and an invoice posted
+	/// through the accounts link to the accounts database's stand-in (stubs/AccountsDatabase, database Accounts).
 	/// </summary>
 	public class StandInTests
 	{
+		static object Scalar(string database, string sql, params object[] values)
+		{
+			Database.SignIn();
+			using (SqlConnection connection = new SqlConnection(Setting.Application.GetDatabaseConnectionString(database)))
+			using (SqlCommand command = new SqlCommand(sql, connection))
+			{
+				for (int i = 0; i < values.Length; i++)
+					command.Parameters.AddWithValue("@p" + i, values[i]);
+				connection.Open();
+				return command.ExecuteScalar();
+			}
+		}
+
+		static int Insert(string sql, params object[] values)
+		{
+			return Convert.ToInt32(Scalar("Cello", sql, values));
+		}
+
+		[Fact]
+		public void InvoicePostedThroughTheAccessLinkReachesTheSalesLedger()
+		{
+			int link = Insert("INSERT INTO accountsdatabaselink (description, databasename) VALUES (@p0, @p1) RETURNING id", "Accounts stand-in", "Accounts");
+			int agency = Insert("INSERT INTO agency (name, reference, accountsdatabaselinkid, isadminfeefixedvalue, adminfee) VALUES (@p0, @p1, @p2, true, 40) RETURNING id", "Blue Water Yachting", "BLUEWAT", link);
+			int contractor = Insert("INSERT INTO contractor (surname, reference) VALUES (@p0, @p1) RETURNING id", "Halyard", "HALYARD1");
+			int contract = Insert("INSERT INTO contract (contractorid, agencyid, currencyid) VALUES (@p0, @p1, (SELECT min(id) FROM currency)) RETURNING id", contractor, agency);
+			int payRate = Insert("INSERT INTO contractpayrate (contractorid, contractid, name, amount) VALUES (@p0, @p1, @p2, @p3) RETURNING id", contractor, contract, "Day rate", 200m);
+			StringList errors = new StringList();
+			int timesheet;
+			using (Timesheet sheet = new Timesheet(-1))
+			{
+				sheet.SetFieldValue("ContractorID", contractor);
+				sheet.SetFieldValue("ContractID", contract);
+				sheet.SetFieldValue("Reference", "HALYARD1_" + link);
+				sheet.SetFieldValue("PayDate", DateTime.Today);
+				Assert.True(sheet.Save(ref errors), errors.Text);
+				timesheet = sheet.ID;
+			}
+			using (TimesheetDetailForm form = new TimesheetDetailForm(timesheet))
+				Assert.True(form.AddItem(payRate, "Day rate", 5, 200m, false, ref errors), errors.Text);
+			using (AgencyInvoiceDetailForm form = new AgencyInvoiceDetailForm(new[] { timesheet }))
+				Assert.True(form.CreateInvoices(new[] { timesheet }, "Consolidate", DateTime.Today, 30, false, ref errors), errors.Text);
+			int invoice = Insert("UPDATE agencyinvoice SET accountsdatabaselinkid = @p0 WHERE agencyid = @p1 RETURNING id", link, agency);
+			string reference = Convert.ToString(Scalar("Cello", "SELECT reference FROM agencyinvoice WHERE id = @p0", invoice));
+
+			// The link's settings, in the settings row as the settings window keeps them, put back after.
+			System.Data.DataRow row = Setting.Global.DataTable.Rows[0];
+			object[] settings = { "AccountsAppCode", "ACCESS", "AccessNominalCode", "4000", "AccessVATCode", 1, "AccessZeroVATCode", 0 };
+			object[] kept = new object[settings.Length];
+			try
+			{
+				for (int i = 0; i < settings.Length; i += 2)
+				{
+					kept[i] = row[(string)settings[i]];
+					row[(string)settings[i]] = settings[i + 1];
+				}
+				// As the invoice list's Post does it, after the user agrees.
+				Assert.True(AgencyInvoice.PostInvoiceToAccess(invoice, ref errors), errors.Text);
+				Assert.True(AgencyInvoice.ConfirmDocument(invoice, ref errors), errors.Text);
+			}
+			finally
+			{
+				for (int i = 0; i < settings.Length; i += 2)
+					row[(string)settings[i]] = kept[i];
+			}
+
+			// 5 days at 200 and the agency's admin fee of 40.
+			Assert.Equal(1040m, Convert.ToDecimal(Scalar("Accounts", "SELECT st_gross FROM sl_transactions WHERE st_header_ref = @p0 AND st_copycust = 'BLUEWAT' AND st_trantype = 'INV'", reference)));
+		}
+
 		[Fact]
 		public void BankIsInsertedAndUpdatedThroughTheTableSave()
 		{

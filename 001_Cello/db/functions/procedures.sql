@@ -1475,8 +1475,9 @@ SELECT coalesce(sum(i."cost"), 0), coalesce(sum(i."cost" * coalesce(nullif(t."ex
 FROM "timesheetitem" i JOIN "timesheet" t ON t."id" = i."timesheetid" WHERE i."timesheetid" = "timesheetitem_gettotalcost"."timesheetid";
 $$;
 
-CREATE OR REPLACE FUNCTION "timesheetitem_list"("status" integer DEFAULT NULL, "timesheetid" integer DEFAULT NULL) RETURNS TABLE("ID" integer, "Name" text, "Cost" numeric, "VAT" numeric, "ContractPayRateID" integer, "TimesheetID" integer, "Units" numeric, "PayRateValue" numeric, "IsDeduction" boolean, "IsExpense" boolean, "IsExpenseBillable" boolean) LANGUAGE sql AS $$
-SELECT i.*, r."IsDeduction", r."IsExpense", r."IsExpenseBillable" FROM "TimesheetItem" i LEFT JOIN "ContractPayRate" r ON r."ID" = i."ContractPayRateID" WHERE i."TimesheetID" = "timesheetitem_list"."timesheetid";
+-- BatchCodeID, which the accounts link reads per item: no pay rate or item keeps a batch code, so it is empty and the link uses the global code.
+CREATE OR REPLACE FUNCTION "timesheetitem_list"("status" integer DEFAULT NULL, "timesheetid" integer DEFAULT NULL) RETURNS TABLE("ID" integer, "Name" text, "Cost" numeric, "VAT" numeric, "ContractPayRateID" integer, "TimesheetID" integer, "Units" numeric, "PayRateValue" numeric, "IsDeduction" boolean, "IsExpense" boolean, "IsExpenseBillable" boolean, "BatchCodeID" integer) LANGUAGE sql AS $$
+SELECT i.*, r."IsDeduction", r."IsExpense", r."IsExpenseBillable", NULL::integer FROM "TimesheetItem" i LEFT JOIN "ContractPayRate" r ON r."ID" = i."ContractPayRateID" WHERE i."TimesheetID" = "timesheetitem_list"."timesheetid";
 $$;
 
 CREATE OR REPLACE FUNCTION "timesheet_existsfordateandagency"("agencyid" integer DEFAULT NULL, "paydate" timestamp DEFAULT NULL, "result" boolean DEFAULT NULL) RETURNS TABLE("Result" boolean) LANGUAGE sql AS $$

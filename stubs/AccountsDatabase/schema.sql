@@ -1,0 +1,150 @@
+-- Stands in for the accounts package's SQL Server database that the accounts link (AccessAccountsDatabaseLink) posts to
+-- and imports from: the tables and columns the link reads and writes, and its AA_* procedures as functions. Written
+-- from the link's code. The package's own import of posted temp rows is a trigger.
+
+-- The package's users; the link signs its work as MSTR (PS_User_Id, the temp rows' user columns).
+CREATE TABLE sys_users (user_id text PRIMARY KEY, user_password text NOT NULL);
+-- The company; coad_usersort1 ACTIVE marks the database in use.
+CREATE TABLE sys_comp_address (coad_primary serial PRIMARY KEY, coad_name text, coad_usersort1 text);
+CREATE TABLE sys_vatcontrol (vat_code text PRIMARY KEY, vat_rate numeric);
+
+-- Customers (sales ledger) and suppliers (purchase ledger), each with its second table.
+CREATE TABLE sl_accounts (cu_primary serial PRIMARY KEY, cucode text UNIQUE NOT NULL, cuname text, cuaddress text, cupostcode text, cu_country text,
+    cu_address_user1 text, cu_address_user2 text, cuphone text, cuphone2 text, cucontact text, cufax text, cu_email text, cuuser1 text,
+    cu_inv_email_subject text, cu_any_currency smallint DEFAULT 0, cu_inv_doc_dest text, cubalance numeric DEFAULT 0, cu_credit_limit numeric DEFAULT 0,
+    cu_on_stop smallint DEFAULT 0, cu_user_id text);
+CREATE TABLE sl_accounts2 (cu_primary_2 integer PRIMARY KEY REFERENCES sl_accounts, cu_contact_firstname text, cu_contact_surname text);
+CREATE TABLE sl_addresses (sl_ad_primary serial PRIMARY KEY, ad_acc_code text, ad_code integer, ad_usertext1 text);
+CREATE TABLE sl_analysis (sacode text PRIMARY KEY, saname text);
+CREATE TABLE pl_accounts (su_primary serial PRIMARY KEY, sucode text UNIQUE NOT NULL, suname text, su_contact_title text, su_contact_fname text,
+    su_contact_surname text, su_contact_job text, suaddress text, su_address_user1 text, su_address_user2 text, supostcode text, su_country text,
+    suphone text, sufax text, su_mobile text, su_bank_sort text, su_bank_ac_no text, su_bank_ac_name text, su_bank_bacsref text, su_bank_bankname text,
+    su_email text, suuser1 text, suuser2 text, suuser3 text, su_multi_curr smallint DEFAULT 0, su_user_id text);
+CREATE TABLE pl_accounts2 (su_primary_2 integer PRIMARY KEY REFERENCES pl_accounts, su_iban_no text);
+
+-- Sales orders as the link writes them (temp) and as the package keeps them.
+CREATE TABLE sop_trn_temp (sop_order_id integer, sop_order_line_no integer, sop_status_temp integer, sop_account text, sop_customer_ref text,
+    sop_entrytype text, sop_order_type text, sop_user_id text, sop_order_date timestamp, sop_order_description text, sop_line_detail text,
+    sop_analysis text, sop_delivery_address_no integer, sop_qty_ordered numeric, sop_unitcost numeric, sop_vatcode text, sop_tax_amount numeric,
+    sop_user_key1 text, sop_user_key2 text, sop_currencycode text, sop_currency_rate numeric, sop_currency_unitcost numeric, sop_currency_entry integer);
+CREATE TABLE ord_header (oh_primary serial PRIMARY KEY, oh_type text, oh_account text, oh_description text, oh_date timestamp, oh_user_id text,
+    oh_currencycode text, oh_currency_rate numeric, oh_status integer DEFAULT 0, oh_document_primary integer);
+CREATE TABLE ord_detail (od_primary serial PRIMARY KEY, od_order_number integer REFERENCES ord_header, od_line_no integer, od_customer_ref text,
+    od_details text, od_analysis text, od_qty numeric, od_unitcost numeric, od_vatcode text, od_vat numeric, od_user_key1 text, od_user_key2 text,
+    od_currency_unitcost numeric);
+
+-- Sales ledger transactions and their detail lines.
+CREATE TABLE sl_transactions (st_primary serial PRIMARY KEY, st_copycust text, st_trantype text, st_header_ref text, st_header_key integer,
+    st_date timestamp, st_description text, st_nett numeric, st_vat numeric, st_gross numeric, st_unallocated numeric, st_curr_unal numeric,
+    st_currencycode text, st_alloc_user1 text, st_user_id text);
+CREATE TABLE sl_pl_nl_detail (det_primary serial PRIMARY KEY, det_header_key integer, det_header_ref text, det_type text, det_description text,
+    det_analysis text, det_nett numeric, det_vat numeric);
+
+-- A user the package knows, or an error as the package gives it.
+CREATE FUNCTION aa_check_user(user_id text) RETURNS void LANGUAGE plpgsql AS $$
+BEGIN
+IF NOT EXISTS (SELECT 1 FROM sys_users u WHERE u.user_id = aa_check_user.user_id) THEN
+    RAISE EXCEPTION 'User % is not a user of this company.', aa_check_user.user_id;
+END IF;
+END $$;
+
+-- The package's import of a posted sales order: temp lines set to status 1 become an order header with its lines.
+CREATE FUNCTION sop_trn_temp_import() RETURNS trigger LANGUAGE plpgsql AS $$
+DECLARE header integer;
+BEGIN
+FOR header IN SELECT DISTINCT sop_order_id FROM sop_trn_temp WHERE sop_status_temp = 1 LOOP
+    WITH h AS (
+        INSERT INTO ord_header (oh_type, oh_account, oh_description, oh_date, oh_user_id, oh_currencycode, oh_currency_rate)
+        SELECT CASE WHEN t.sop_order_type = 'CRN' THEN 'C' ELSE 'O' END, t.sop_account, t.sop_order_description, t.sop_order_date, t.sop_user_id,
+            t.sop_currencycode, t.sop_currency_rate
+        FROM sop_trn_temp t WHERE t.sop_order_id = header AND t.sop_status_temp = 1 ORDER BY t.sop_order_line_no LIMIT 1
+        RETURNING oh_primary)
+    INSERT INTO ord_detail (od_order_number, od_line_no, od_customer_ref, od_details, od_analysis, od_qty, od_unitcost, od_vatcode, od_vat,
+        od_user_key1, od_user_key2, od_currency_unitcost)
+    SELECT h.oh_primary, t.sop_order_line_no, t.sop_customer_ref, t.sop_line_detail, t.sop_analysis, t.sop_qty_ordered, t.sop_unitcost, t.sop_vatcode,
+        t.sop_tax_amount, t.sop_user_key1, t.sop_user_key2, t.sop_currency_unitcost
+    FROM h, sop_trn_temp t WHERE t.sop_order_id = header AND t.sop_status_temp = 1;
+    DELETE FROM sop_trn_temp WHERE sop_order_id = header AND sop_status_temp = 1;
+END LOOP;
+RETURN NULL;
+END $$;
+CREATE TRIGGER sop_trn_temp_import AFTER UPDATE OF sop_status_temp ON sop_trn_temp FOR EACH STATEMENT EXECUTE FUNCTION sop_trn_temp_import();
+
+-- A customer added (PS_Insert_Flag 1) or edited; returns its primary key.
+CREATE FUNCTION aa_sl_account_insert_edit_s(ps_insert_flag integer, ps_user_id text, ps_account text, ps_user1 text DEFAULT NULL, ps_name text DEFAULT NULL,
+    ps_address text DEFAULT NULL, ps_address_user1 text DEFAULT NULL, ps_address_user2 text DEFAULT NULL, ps_postcode text DEFAULT NULL,
+    ps_country text DEFAULT NULL, ps_inv_email_subject text DEFAULT NULL, ps_email text DEFAULT NULL, ps_any_currency smallint DEFAULT 0,
+    ps_inv_doc_dest text DEFAULT NULL) RETURNS TABLE(return_value integer) LANGUAGE plpgsql AS $$
+DECLARE id integer;
+BEGIN
+PERFORM aa_check_user(ps_user_id);
+IF ps_insert_flag = 1 THEN
+    INSERT INTO sl_accounts (cucode) VALUES (ps_account) RETURNING cu_primary INTO id;
+    INSERT INTO sl_accounts2 (cu_primary_2) VALUES (id);
+ELSE
+    SELECT cu_primary INTO id FROM sl_accounts WHERE cucode = ps_account;
+    IF id IS NULL THEN RAISE EXCEPTION 'Customer % does not exist.', ps_account; END IF;
+END IF;
+UPDATE sl_accounts SET cuuser1 = ps_user1, cuname = ps_name, cuaddress = ps_address, cu_address_user1 = ps_address_user1,
+    cu_address_user2 = ps_address_user2, cupostcode = ps_postcode, cu_country = ps_country, cu_inv_email_subject = ps_inv_email_subject,
+    cu_email = ps_email, cu_any_currency = ps_any_currency, cu_inv_doc_dest = ps_inv_doc_dest, cu_user_id = ps_user_id
+WHERE cu_primary = id;
+RETURN QUERY SELECT id;
+END $$;
+
+-- A supplier added (PS_Insert_Flag 1) or edited; returns its primary key.
+CREATE FUNCTION aa_pl_account_insert_edit_s(ps_insert_flag integer, ps_user_id text, ps_account_code text, ps_account_name text DEFAULT NULL,
+    ps_contact_title text DEFAULT NULL, ps_contact_fname text DEFAULT NULL, ps_contact_surname text DEFAULT NULL, ps_contact_job text DEFAULT NULL,
+    ps_address text DEFAULT NULL, ps_town text DEFAULT NULL, ps_county text DEFAULT NULL, ps_postcode text DEFAULT NULL, ps_country text DEFAULT NULL,
+    ps_phone text DEFAULT NULL, ps_fax text DEFAULT NULL, ps_mobile_number text DEFAULT NULL, ps_email_address text DEFAULT NULL,
+    ps_bank_name text DEFAULT NULL, ps_bank_sort text DEFAULT NULL, ps_bank_account_no text DEFAULT NULL, ps_bank_account_name text DEFAULT NULL,
+    ps_bacs_reference text DEFAULT NULL, ps_iban_number text DEFAULT NULL, ps_user1 text DEFAULT NULL, ps_user2 text DEFAULT NULL,
+    ps_user3 text DEFAULT NULL, ps_multi_curr_flag smallint DEFAULT 0) RETURNS TABLE(return_value integer) LANGUAGE plpgsql AS $$
+DECLARE id integer;
+BEGIN
+PERFORM aa_check_user(ps_user_id);
+IF ps_insert_flag = 1 THEN
+    INSERT INTO pl_accounts (sucode) VALUES (ps_account_code) RETURNING su_primary INTO id;
+    INSERT INTO pl_accounts2 (su_primary_2) VALUES (id);
+ELSE
+    SELECT su_primary INTO id FROM pl_accounts WHERE sucode = ps_account_code;
+    IF id IS NULL THEN RAISE EXCEPTION 'Supplier % does not exist.', ps_account_code; END IF;
+END IF;
+UPDATE pl_accounts SET suname = ps_account_name, su_contact_title = ps_contact_title, su_contact_fname = ps_contact_fname,
+    su_contact_surname = ps_contact_surname, su_contact_job = ps_contact_job, suaddress = ps_address, su_address_user1 = ps_town,
+    su_address_user2 = ps_county, supostcode = ps_postcode, su_country = ps_country, suphone = ps_phone, sufax = ps_fax, su_mobile = ps_mobile_number,
+    su_email = ps_email_address, su_bank_bankname = ps_bank_name, su_bank_sort = ps_bank_sort, su_bank_ac_no = ps_bank_account_no,
+    su_bank_ac_name = ps_bank_account_name, su_bank_bacsref = ps_bacs_reference, suuser1 = ps_user1, suuser2 = ps_user2, suuser3 = ps_user3,
+    su_multi_curr = ps_multi_curr_flag, su_user_id = ps_user_id
+WHERE su_primary = id;
+UPDATE pl_accounts2 SET su_iban_no = ps_iban_number WHERE su_primary_2 = id;
+RETURN QUERY SELECT id;
+END $$;
+
+-- Processes a sales order (PS_ID, its header) into a sales ledger invoice (document type I, order O) or credit note (C):
+-- the transaction with its nett, VAT and gross from the lines, and one detail line per order line.
+CREATE FUNCTION aa_sop_process_batch_s(ps_id integer, ps_document_type text, ps_user_id text, ps_process integer,
+    ps_document_primary integer DEFAULT NULL, ps_error_number text DEFAULT NULL)
+    RETURNS TABLE("PS_Document_Primary" integer, "PS_Error_Number" text) LANGUAGE plpgsql AS $$
+DECLARE h ord_header; primary_key integer;
+BEGIN
+PERFORM aa_check_user(ps_user_id);
+IF ps_document_type <> 'I' THEN RAISE EXCEPTION 'Document type % is not processed here.', ps_document_type; END IF;
+SELECT * INTO h FROM ord_header WHERE oh_primary = ps_id;
+IF h.oh_primary IS NULL THEN RAISE EXCEPTION 'Order % does not exist.', ps_id; END IF;
+IF h.oh_document_primary IS NULL THEN
+    INSERT INTO sl_transactions (st_copycust, st_trantype, st_header_ref, st_date, st_description, st_nett, st_vat, st_gross, st_unallocated,
+        st_curr_unal, st_currencycode, st_alloc_user1, st_user_id)
+    SELECT h.oh_account, CASE WHEN h.oh_type = 'C' THEN 'CRN' ELSE 'INV' END, h.oh_description, h.oh_date, h.oh_description, n.nett, n.vat,
+        n.nett + n.vat, n.nett + n.vat, n.nett + n.vat, h.oh_currencycode, ps_user_id, ps_user_id
+    FROM (SELECT coalesce(sum(od_qty * od_unitcost), 0) AS nett, coalesce(sum(od_vat), 0) AS vat FROM ord_detail WHERE od_order_number = ps_id) n
+    RETURNING st_primary INTO primary_key;
+    UPDATE sl_transactions SET st_header_key = primary_key WHERE st_primary = primary_key;
+    INSERT INTO sl_pl_nl_detail (det_header_key, det_header_ref, det_type, det_description, det_analysis, det_nett, det_vat)
+    SELECT primary_key, h.oh_description, CASE WHEN h.oh_type = 'C' THEN 'CRN' ELSE 'INV' END, d.od_details, d.od_analysis, d.od_qty * d.od_unitcost, d.od_vat
+    FROM ord_detail d WHERE d.od_order_number = ps_id ORDER BY d.od_line_no;
+    UPDATE ord_header SET oh_document_primary = primary_key, oh_status = ps_process WHERE oh_primary = ps_id;
+    UPDATE sl_accounts SET cubalance = cubalance + (SELECT st_gross FROM sl_transactions WHERE st_primary = primary_key) WHERE cucode = h.oh_account;
+END IF;
+RETURN QUERY SELECT coalesce(primary_key, h.oh_document_primary), ' '::text;
+END $$;

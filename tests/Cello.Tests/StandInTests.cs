@@ -34,7 +34,8 @@ namespace Cello.Tests
 		public void InvoicePostedThroughTheAccessLinkReachesTheSalesLedger()
 		{
 			int link = Insert("INSERT INTO accountsdatabaselink (description, databasename) VALUES (@p0, @p1) RETURNING id", "Accounts stand-in", "Accounts");
-			int agency = Insert("INSERT INTO agency (name, reference, accountsdatabaselinkid, isadminfeefixedvalue, adminfee) VALUES (@p0, @p1, @p2, true, 40) RETURNING id", "Blue Water Yachting", "BLUEWAT", link);
+			string code = "Q" + Guid.NewGuid().ToString("N").Substring(0, 7).ToUpper();
+			int agency = Insert("INSERT INTO agency (name, reference, accountsdatabaselinkid, isadminfeefixedvalue, adminfee) VALUES (@p0, @p1, @p2, true, 40) RETURNING id", "Quay Yachting", code, link);
 			int contractor = Insert("INSERT INTO contractor (surname, reference) VALUES (@p0, @p1) RETURNING id", "Halyard", "HALYARD1");
 			int contract = Insert("INSERT INTO contract (contractorid, agencyid, currencyid) VALUES (@p0, @p1, (SELECT min(id) FROM currency)) RETURNING id", contractor, agency);
 			int payRate = Insert("INSERT INTO contractpayrate (contractorid, contractid, name, amount) VALUES (@p0, @p1, @p2, @p3) RETURNING id", contractor, contract, "Day rate", 200m);
@@ -67,6 +68,9 @@ namespace Cello.Tests
 					kept[i] = row[(string)settings[i]];
 					row[(string)settings[i]] = settings[i + 1];
 				}
+				// The agency becomes a customer of the accounts package, as saving it does.
+				using (AccountsDatabaseLink accounts = AccountsDatabaseLinkFactory.GetClass(link))
+					Assert.True(accounts.SynchronizeAgency(agency, ref errors), errors.Text);
 				// As the invoice list's Post does it, after the user agrees.
 				Assert.True(AgencyInvoice.PostInvoiceToAccess(invoice, ref errors), errors.Text);
 				Assert.True(AgencyInvoice.ConfirmDocument(invoice, ref errors), errors.Text);
@@ -78,7 +82,7 @@ namespace Cello.Tests
 			}
 
 			// 5 days at 200 and the agency's admin fee of 40.
-			Assert.Equal(1040m, Convert.ToDecimal(Scalar("Accounts", "SELECT st_gross FROM sl_transactions WHERE st_header_ref = @p0 AND st_copycust = 'BLUEWAT' AND st_trantype = 'INV'", reference)));
+			Assert.Equal(1040m, Convert.ToDecimal(Scalar("Accounts", "SELECT st_gross FROM sl_transactions WHERE st_header_ref = @p0 AND st_copycust = @p1 AND st_trantype = 'INV'", reference, code)));
 		}
 
 		[Fact]

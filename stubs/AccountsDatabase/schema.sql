@@ -19,7 +19,7 @@ CREATE TABLE sl_analysis (sacode text PRIMARY KEY, saname text);
 CREATE TABLE pl_accounts (su_primary serial PRIMARY KEY, sucode text UNIQUE NOT NULL, suname text, su_contact_title text, su_contact_fname text,
     su_contact_surname text, su_contact_job text, suaddress text, su_address_user1 text, su_address_user2 text, supostcode text, su_country text,
     suphone text, sufax text, su_mobile text, su_bank_sort text, su_bank_ac_no text, su_bank_ac_name text, su_bank_bacsref text, su_bank_bankname text,
-    su_email text, suuser1 text, suuser2 text, suuser3 text, su_multi_curr smallint DEFAULT 0, su_user_id text);
+    su_email text, suuser1 text, suuser2 text, suuser3 text, su_multi_curr boolean DEFAULT false, su_user_id text);
 CREATE TABLE pl_accounts2 (su_primary_2 integer PRIMARY KEY REFERENCES pl_accounts, su_iban_no text);
 
 -- Sales orders as the link writes them (temp) and as the package keeps them.
@@ -99,7 +99,7 @@ CREATE FUNCTION aa_pl_account_insert_edit_s(ps_insert_flag integer, ps_user_id t
     ps_phone text DEFAULT NULL, ps_fax text DEFAULT NULL, ps_mobile_number text DEFAULT NULL, ps_email_address text DEFAULT NULL,
     ps_bank_name text DEFAULT NULL, ps_bank_sort text DEFAULT NULL, ps_bank_account_no text DEFAULT NULL, ps_bank_account_name text DEFAULT NULL,
     ps_bacs_reference text DEFAULT NULL, ps_iban_number text DEFAULT NULL, ps_user1 text DEFAULT NULL, ps_user2 text DEFAULT NULL,
-    ps_user3 text DEFAULT NULL, ps_multi_curr_flag smallint DEFAULT 0) RETURNS TABLE(return_value integer) LANGUAGE plpgsql AS $$
+    ps_user3 text DEFAULT NULL, ps_multi_curr_flag boolean DEFAULT false) RETURNS TABLE(return_value integer) LANGUAGE plpgsql AS $$
 DECLARE id integer;
 BEGIN
 PERFORM aa_check_user(ps_user_id);

@@ -36,7 +36,7 @@ namespace Cello.Tests
 			int link = Insert("INSERT INTO accountsdatabaselink (description, databasename) VALUES (@p0, @p1) RETURNING id", "Accounts stand-in", "Accounts");
 			string code = "Q" + Guid.NewGuid().ToString("N").Substring(0, 7).ToUpper();
 			int agency = Insert("INSERT INTO agency (name, reference, accountsdatabaselinkid, isadminfeefixedvalue, adminfee) VALUES (@p0, @p1, @p2, true, 40) RETURNING id", "Quay Yachting", code, link);
-			int contractor = Insert("INSERT INTO contractor (surname, reference) VALUES (@p0, @p1) RETURNING id", "Halyard", "HALYARD1");
+			int contractor = Insert("INSERT INTO contractor (surname, reference) VALUES (@p0, @p1) RETURNING id", "Halyard", code + "C");
 			int contract = Insert("INSERT INTO contract (contractorid, agencyid, currencyid) VALUES (@p0, @p1, (SELECT min(id) FROM currency)) RETURNING id", contractor, agency);
 			int payRate = Insert("INSERT INTO contractpayrate (contractorid, contractid, name, amount) VALUES (@p0, @p1, @p2, @p3) RETURNING id", contractor, contract, "Day rate", 200m);
 			StringList errors = new StringList();
@@ -45,7 +45,7 @@ namespace Cello.Tests
 			{
 				sheet.SetFieldValue("ContractorID", contractor);
 				sheet.SetFieldValue("ContractID", contract);
-				sheet.SetFieldValue("Reference", "HALYARD1_" + link);
+				sheet.SetFieldValue("Reference", code + "C_1");
 				sheet.SetFieldValue("PayDate", DateTime.Today);
 				Assert.True(sheet.Save(ref errors), errors.Text);
 				timesheet = sheet.ID;

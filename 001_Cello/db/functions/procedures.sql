@@ -174,8 +174,9 @@ CREATE OR REPLACE FUNCTION "agencyinvoice_setpostedflag"("id" integer DEFAULT NU
 UPDATE "agencyinvoice" SET "isposted" = "agencyinvoice_setpostedflag"."isposted" WHERE "id" = "agencyinvoice_setpostedflag"."id";
 $$;
 
-CREATE OR REPLACE FUNCTION "agencylink_list"("agencyid" integer DEFAULT NULL) RETURNS SETOF "AgencyLink" LANGUAGE sql AS $$
-SELECT * FROM "AgencyLink";
+-- The accounts databases an agency is linked to, which its save keeps up to date: the link it names.
+CREATE OR REPLACE FUNCTION "agencylink_list"("agencyid" integer DEFAULT NULL) RETURNS TABLE("ID" integer, "AgencyID" integer, "AccountsDatabaseLinkID" integer) LANGUAGE sql AS $$
+SELECT l."id", a."id", l."id" FROM "agency" a JOIN "accountsdatabaselink" l ON l."id" = a."accountsdatabaselinkid" WHERE a."id" = "agencylink_list"."agencyid";
 $$;
 
 CREATE OR REPLACE FUNCTION "agencypaymentallocation_add"("id" integer DEFAULT NULL, "agencypaymentid" integer DEFAULT NULL, "agencyinvoiceid" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$

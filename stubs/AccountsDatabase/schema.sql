@@ -6,6 +6,7 @@
 CREATE TABLE sys_users (user_id text PRIMARY KEY, user_password text NOT NULL);
 -- The company; coad_usersort1 ACTIVE marks the database in use.
 CREATE TABLE sys_comp_address (coad_primary serial PRIMARY KEY, coad_name text, coad_usersort1 text);
+CREATE TABLE sys_currency (currency_code text PRIMARY KEY, currency_symbol text, currency_name text);
 CREATE TABLE sys_vatcontrol (vat_code text PRIMARY KEY, vat_rate numeric);
 
 -- Customers (sales ledger) and suppliers (purchase ledger), each with its second table.

@@ -543,8 +543,19 @@ SELECT greatest((SELECT coalesce(max("id"), 0) FROM "timesheet"), (SELECT CASE W
 $$;
 
 -- No linked accounts databases here, so there are no currencies to import.
-CREATE OR REPLACE FUNCTION "currency_importfromlinkeddatabases"() RETURNS void LANGUAGE sql AS $$
-$$;
+-- The currencies of every linked accounts database (its sys_currency) that are not known here by code, each with the link
+-- it came from. The databases are read across (dblink), as the owner, the way SQL Server reads [database].dbo.table.
+CREATE OR REPLACE FUNCTION "currency_importfromlinkeddatabases"() RETURNS void LANGUAGE plpgsql SECURITY DEFINER AS $$
+DECLARE link record;
+BEGIN
+FOR link IN SELECT "id", "databasename" FROM "accountsdatabaselink" WHERE coalesce("databasename", '') <> '' ORDER BY "id" LOOP
+    INSERT INTO "currency" ("code", "isocode", "currencycode", "symbol", "description", "accountsdatabaselinkid", "isdefault", "default")
+    SELECT c.code, c.code, c.code, c.symbol, c.name, link."id", false, false
+    FROM dblink(format('dbname=%s host=%s port=%s', quote_literal(link."databasename"), split_part(current_setting('unix_socket_directories'), ',', 1), current_setting('port')),
+        'SELECT currency_code, currency_symbol, currency_name FROM sys_currency') AS c(code text, symbol text, name text)
+    WHERE NOT EXISTS (SELECT 1 FROM "currency" k WHERE k."code" = c.code);
+END LOOP;
+END $$;
 
 CREATE OR REPLACE FUNCTION "contractleaveitem_list"("contractid" integer DEFAULT NULL) RETURNS SETOF "Schedule" LANGUAGE sql AS $$
 SELECT s.* FROM "Schedule" s JOIN "contract" c ON c."id" = "contractleaveitem_list"."contractid"

@@ -1,0 +1,2 @@
+-- Reading the linked accounts databases (Currency_ImportFromLinkedDatabases) across databases.
+CREATE EXTENSION IF NOT EXISTS dblink;

@@ -41,6 +41,37 @@ CREATE TABLE sl_transactions (st_primary serial PRIMARY KEY, st_copycust text, s
 CREATE TABLE sl_pl_nl_detail (det_primary serial PRIMARY KEY, det_header_key integer, det_header_ref text, det_type text, det_description text,
     det_analysis text, det_nett numeric, det_vat numeric);
 
+-- Sales, purchase and nominal ledger transactions as the link writes them (temp), the purchase ledger's kept ones, and
+-- the allocation lines the link writes and the allocations the package keeps.
+CREATE TABLE sl_trn_temp (sl_tran_id integer, sl_detail_line_no integer, sl_status_temp integer, sl_user_id text, sl_transaction_type text,
+    sl_customer_code text, sl_tran_reference text, sl_tran_date timestamp, sl_tran_description text, sl_detail_analysis_code text,
+    sl_detail_home_value numeric, sl_detail_description text, sl_do_not_batch integer, sl_currency_type text, sl_currencycode text,
+    sl_currencysymbol text, sl_currency_rate numeric, sl_detail_curr_gross numeric, sl_currency_rate_chnged integer);
+CREATE TABLE pl_trn_temp (pl_tran_id integer, pl_detail_line_no integer, pl_status_temp integer, pl_user_id text, pl_transaction_type text,
+    pl_supplier_code text, pl_tran_reference text, pl_tran_date timestamp, pl_tran_description text, pl_detail_analysis_code text,
+    pl_detail_home_value numeric, pl_currencysymbol text, pl_currency_rate numeric, pl_detail_curr_gross numeric, pl_currency_entry_mode integer,
+    pl_detail_description text, pl_order_number text, pl_do_not_batch integer);
+CREATE TABLE nl_trn_temp (nl_tran_id integer, nl_detail_line_no integer, nl_status_temp integer, nl_user_id text, nl_module text,
+    nl_transaction_type text, nl_gross_contra integer, nl_tran_reference text, nl_currencysymbol text, nl_currencycode text, nl_currency_type text,
+    nl_currency_rate numeric, nl_transaction_date timestamp, nl_description text, nl_credit_debit_transaction text, nl_journal_account text,
+    nl_home_transaction_value numeric, nl_currency_gross numeric, nl_detail_date timestamp, nl_detail_jnl_reference text,
+    nl_detail_description text, nl_post_contra integer, nl_do_not_batch integer);
+CREATE TABLE cst_trn_temp (cst_tran_id integer, cst_status_temp integer, cst_user_id text, cst_tran_status text, cst_tran_type text,
+    cst_tran_reference text, cst_tran_date timestamp, cst_week_no integer, cst_description text, cst_costheader text, cst_resource text,
+    cst_currencycode text, cst_quantity numeric, cst_home_price numeric, cst_curr_price numeric, cst_costcentre text, cst_do_not_batch integer,
+    cst_exclude_resorce_flag integer, cst_enter_currency integer);
+CREATE TABLE pl_analysis (pacode text PRIMARY KEY, paname text);
+CREATE TABLE prc_price_recs (prcode text PRIMARY KEY, prdescription text);
+CREATE TABLE cst_costcentre (cc_code text PRIMARY KEY, cc_name text);
+CREATE TABLE pl_transactions (pt_primary serial PRIMARY KEY, pt_copysupp text, pt_trantype text, pt_header_ref text, pt_date timestamp,
+    pt_description text, pt_gross numeric, pt_unallocated numeric, pt_currencycode text, pt_alloc_user1 text, pt_user_id text);
+CREATE TABLE sl_allocation_temp (sl_al_id integer, sl_al_line_number integer, sl_al_status integer, sl_al_primary integer, sl_al_user_id text,
+    sl_al_currency_symbol text, sl_al_value numeric, sl_al_dispute integer);
+CREATE TABLE pl_allocation_temp (pl_al_id integer, pl_al_line_number integer, pl_al_status integer, pl_al_primary integer, pl_al_user_id text,
+    pl_al_currency_symbol text, pl_al_value numeric);
+CREATE TABLE sl_allocation_history (al_primary serial PRIMARY KEY, al_ledger text, al_group integer, al_tran_primary integer, al_value numeric,
+    al_date timestamp, al_user_id text, al_correction integer);
+
 -- A user the package knows, or an error as the package gives it.
 CREATE FUNCTION aa_check_user(user_id text) RETURNS void LANGUAGE plpgsql AS $$
 BEGIN
@@ -70,6 +101,69 @@ END LOOP;
 RETURN NULL;
 END $$;
 CREATE TRIGGER sop_trn_temp_import AFTER UPDATE OF sop_status_temp ON sop_trn_temp FOR EACH STATEMENT EXECUTE FUNCTION sop_trn_temp_import();
+
+-- The package's import of posted ledger lines (status 2): each reference becomes a transaction of its customer or
+-- supplier with its lines, payments and credit notes as credits; nothing is left allocated.
+CREATE FUNCTION sl_trn_temp_import() RETURNS trigger LANGUAGE plpgsql AS $$
+DECLARE r record; primary_key integer;
+BEGIN
+FOR r IN SELECT sl_tran_reference, min(sl_customer_code) AS customer, min(sl_transaction_type) AS trantype, min(sl_tran_date) AS date,
+    min(sl_tran_description) AS description, sum(sl_detail_home_value) AS gross, min(sl_currencycode) AS currency, min(sl_user_id) AS user_id
+    FROM sl_trn_temp WHERE sl_status_temp = 2 GROUP BY sl_tran_reference LOOP
+    INSERT INTO sl_transactions (st_copycust, st_trantype, st_header_ref, st_date, st_description, st_nett, st_vat, st_gross, st_unallocated,
+        st_curr_unal, st_currencycode, st_alloc_user1, st_user_id)
+    VALUES (r.customer, r.trantype, r.sl_tran_reference, r.date, r.description, r.gross, 0, r.gross, r.gross, r.gross, r.currency, r.user_id, r.user_id)
+    RETURNING st_primary INTO primary_key;
+    UPDATE sl_transactions SET st_header_key = primary_key WHERE st_primary = primary_key;
+    INSERT INTO sl_pl_nl_detail (det_header_key, det_header_ref, det_type, det_description, det_analysis, det_nett, det_vat)
+    SELECT primary_key, sl_tran_reference, sl_transaction_type, sl_detail_description, sl_detail_analysis_code, sl_detail_home_value, 0
+    FROM sl_trn_temp WHERE sl_status_temp = 2 AND sl_tran_reference = r.sl_tran_reference ORDER BY sl_detail_line_no;
+    UPDATE sl_accounts SET cubalance = cubalance + CASE WHEN r.trantype = 'INV' THEN r.gross ELSE -r.gross END WHERE cucode = r.customer;
+END LOOP;
+DELETE FROM sl_trn_temp WHERE sl_status_temp = 2;
+RETURN NULL;
+END $$;
+CREATE TRIGGER sl_trn_temp_import AFTER UPDATE OF sl_status_temp ON sl_trn_temp FOR EACH STATEMENT EXECUTE FUNCTION sl_trn_temp_import();
+
+CREATE FUNCTION pl_trn_temp_import() RETURNS trigger LANGUAGE plpgsql AS $$
+BEGIN
+INSERT INTO pl_transactions (pt_copysupp, pt_trantype, pt_header_ref, pt_date, pt_description, pt_gross, pt_unallocated, pt_currencycode, pt_alloc_user1, pt_user_id)
+SELECT min(pl_supplier_code), min(pl_transaction_type), pl_tran_reference, min(pl_tran_date), min(pl_tran_description), sum(pl_detail_home_value),
+    sum(pl_detail_home_value), min(pl_currencysymbol), min(pl_user_id), min(pl_user_id)
+FROM pl_trn_temp WHERE pl_status_temp = 2 GROUP BY pl_tran_reference;
+DELETE FROM pl_trn_temp WHERE pl_status_temp = 2;
+RETURN NULL;
+END $$;
+CREATE TRIGGER pl_trn_temp_import AFTER UPDATE OF pl_status_temp ON pl_trn_temp FOR EACH STATEMENT EXECUTE FUNCTION pl_trn_temp_import();
+
+-- Allocates the lines of allocation group PS_AllocationTempID of the sales (S) or purchase (P) ledger: each line's
+-- value comes off its transaction's unallocated amount and is kept in the allocation history; the lines are removed.
+CREATE FUNCTION aa_trn_multi_allocate_s(ps_allocationtempid integer, ps_allocdate timestamp, ps_ledger text, ps_correction integer, ps_allocuser text)
+    RETURNS void LANGUAGE plpgsql AS $$
+BEGIN
+PERFORM aa_check_user(ps_allocuser);
+IF ps_ledger = 'S' THEN
+    IF NOT EXISTS (SELECT 1 FROM sl_allocation_temp WHERE sl_al_id = ps_allocationtempid) THEN
+        RAISE EXCEPTION 'Allocation % has no lines.', ps_allocationtempid;
+    END IF;
+    UPDATE sl_transactions t SET st_unallocated = t.st_unallocated - a.value, st_curr_unal = t.st_curr_unal - a.value
+    FROM (SELECT sl_al_primary, sum(sl_al_value) AS value FROM sl_allocation_temp WHERE sl_al_id = ps_allocationtempid GROUP BY sl_al_primary) a
+    WHERE t.st_primary = a.sl_al_primary;
+    INSERT INTO sl_allocation_history (al_ledger, al_group, al_tran_primary, al_value, al_date, al_user_id, al_correction)
+    SELECT 'S', sl_al_id, sl_al_primary, sl_al_value, ps_allocdate, ps_allocuser, ps_correction FROM sl_allocation_temp WHERE sl_al_id = ps_allocationtempid;
+    DELETE FROM sl_allocation_temp WHERE sl_al_id = ps_allocationtempid;
+ELSE
+    IF NOT EXISTS (SELECT 1 FROM pl_allocation_temp WHERE pl_al_id = ps_allocationtempid) THEN
+        RAISE EXCEPTION 'Allocation % has no lines.', ps_allocationtempid;
+    END IF;
+    UPDATE pl_transactions t SET pt_unallocated = t.pt_unallocated - a.value
+    FROM (SELECT pl_al_primary, sum(pl_al_value) AS value FROM pl_allocation_temp WHERE pl_al_id = ps_allocationtempid GROUP BY pl_al_primary) a
+    WHERE t.pt_primary = a.pl_al_primary;
+    INSERT INTO sl_allocation_history (al_ledger, al_group, al_tran_primary, al_value, al_date, al_user_id, al_correction)
+    SELECT 'P', pl_al_id, pl_al_primary, pl_al_value, ps_allocdate, ps_allocuser, ps_correction FROM pl_allocation_temp WHERE pl_al_id = ps_allocationtempid;
+    DELETE FROM pl_allocation_temp WHERE pl_al_id = ps_allocationtempid;
+END IF;
+END $$;
 
 -- A customer added (PS_Insert_Flag 1) or edited; returns its primary key.
 CREATE FUNCTION aa_sl_account_insert_edit_s(ps_insert_flag integer, ps_user_id text, ps_account text, ps_user1 text DEFAULT NULL, ps_name text DEFAULT NULL,

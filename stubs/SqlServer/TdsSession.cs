@@ -33,6 +33,9 @@ namespace SqlServerStandIn
         static readonly Regex ExecStatement = new Regex(@"^\s*EXEC(?:UTE)?\s+([\w.\[\]""]+)\s*(.*?)\s*;?\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
         static readonly Regex NamedArgument = new Regex(@"^@(\w+)\s*=\s*(.*)$", RegexOptions.Singleline);
         // INSERT INTO t ... SELECT SCOPE_IDENTITY() [AS name]
+        // DECLARE @name type SET @name = (subquery) ...
+        static readonly Regex Declare = new Regex(@"^\s*DECLARE\s+@(\w+)\s+\w+(?:\s*\([\d,\s]*\))?\s+SET\s+@\1\s*=\s*(?=\()", RegexOptions.IgnoreCase);
+        static readonly Regex AsBefore = new Regex(@"\bAS\s+$", RegexOptions.IgnoreCase);
         // SELECT name = column FROM ...
         static readonly Regex AliasAssignment = new Regex(@"^(\s*SELECT\s+)(\w+)\s*=\s*([\w.""]+)(\s+FROM\b)", RegexOptions.IgnoreCase);
         static readonly Regex ScopeIdentity = new Regex(@"^(\s*INSERT\s+INTO\s+(""?[\w.]+""?)[\s\S]*?)\s*;?\s*SELECT\s+SCOPE_IDENTITY\s*\(\s*\)(?:\s+AS\s+(\w+))?\s*;?\s*$", RegexOptions.IgnoreCase);
@@ -497,10 +500,27 @@ namespace SqlServerStandIn
 
         // T-SQL that the program's own code writes, as PostgreSQL takes it with SQL Server's result: bracket quoting [name]
         // becomes "name", lower-cased; a 0x binary literal becomes bytea; the dbo. schema is dropped (the functions are in
-        // public); SELECT name = column becomes column AS name; an INSERT followed by SELECT SCOPE_IDENTITY() returns the
-        // new row's identity instead. String literals stay as they are.
+        // public); SELECT name = column becomes column AS name, AS 'name' AS "name", and a DECLAREd variable set from a
+        // subquery that subquery; an INSERT followed by SELECT SCOPE_IDENTITY() returns the new row's identity instead.
+        // String literals stay as they are.
         string Translate(string sql)
         {
+            for (Match declare = Declare.Match(sql); declare.Success; declare = Declare.Match(sql))
+            {
+                // The variable's one value, set from a subquery, stands in its place in the statement that follows.
+                int end = declare.Length, depth = 0;
+                bool quoted = false;
+                do
+                {
+                    if (sql[end] == '\'') quoted = !quoted;
+                    else if (!quoted && sql[end] == '(') depth++;
+                    else if (!quoted && sql[end] == ')') depth--;
+                    end++;
+                }
+                while (depth > 0 && end < sql.Length);
+                string value = sql.Substring(declare.Length, end - declare.Length);
+                sql = Regex.Replace(sql.Substring(end), "@" + declare.Groups[1].Value + @"\b", value.Replace("$", "$$"), RegexOptions.IgnoreCase);
+            }
             StringBuilder s = new StringBuilder(sql.Length);
             for (int i = 0; i < sql.Length; i++)
             {
@@ -511,7 +531,9 @@ namespace SqlServerStandIn
                     end = sql.IndexOf('\'', i + 1);
                     while (end >= 0 && end + 1 < sql.Length && sql[end + 1] == '\'') end = sql.IndexOf('\'', end + 2);
                     if (end < 0) end = sql.Length - 1;
-                    s.Append(sql, i, end - i + 1);
+                    // A column alias written as a string: AS 'name'.
+                    if (AsBefore.IsMatch(s.ToString(Math.Max(0, s.Length - 8), Math.Min(8, s.Length)))) s.Append('"').Append(sql, i + 1, end - i - 1).Append('"');
+                    else s.Append(sql, i, end - i + 1);
                 }
                 else if (sql[i] == '[' && (end = sql.IndexOf(']', i + 1)) > 0)
                 {

@@ -15,7 +15,8 @@ CREATE TABLE sl_accounts (cu_primary serial PRIMARY KEY, cucode text UNIQUE NOT 
     cu_inv_email_subject text, cu_any_currency smallint DEFAULT 0, cu_inv_doc_dest text, cubalance numeric DEFAULT 0, cu_credit_limit numeric DEFAULT 0,
     cu_on_stop smallint DEFAULT 0, cu_user_id text);
 CREATE TABLE sl_accounts2 (cu_primary_2 integer PRIMARY KEY REFERENCES sl_accounts, cu_contact_firstname text, cu_contact_surname text);
-CREATE TABLE sl_addresses (sl_ad_primary serial PRIMARY KEY, ad_acc_code text, ad_code integer, ad_usertext1 text);
+CREATE TABLE sl_addresses (sl_ad_primary serial PRIMARY KEY, ad_acc_code text, ad_code integer, ad_address text, ad_definable_1 text,
+    ad_definable_2 text, ad_postcode text, ad_country text, ad_email text, ad_usertext1 text, ad_def_invoice smallint DEFAULT 0);
 CREATE TABLE sl_analysis (sacode text PRIMARY KEY, saname text);
 CREATE TABLE pl_accounts (su_primary serial PRIMARY KEY, sucode text UNIQUE NOT NULL, suname text, su_contact_title text, su_contact_fname text,
     su_contact_surname text, su_contact_job text, suaddress text, su_address_user1 text, su_address_user2 text, supostcode text, su_country text,
@@ -69,6 +70,9 @@ CREATE TABLE sl_allocation_temp (sl_al_id integer, sl_al_line_number integer, sl
     sl_al_currency_symbol text, sl_al_value numeric, sl_al_dispute integer);
 CREATE TABLE pl_allocation_temp (pl_al_id integer, pl_al_line_number integer, pl_al_status integer, pl_al_primary integer, pl_al_user_id text,
     pl_al_currency_symbol text, pl_al_value numeric);
+CREATE TABLE nl_transactions (nt_primary serial PRIMARY KEY, nt_header_primary integer, nt_tran_id integer, nt_line_no integer, nt_module text,
+    nt_transaction_type text, nt_reference text, nt_date timestamp, nt_description text, nt_credit_debit text, nt_account text, nt_value numeric,
+    nt_currency_gross numeric, nt_currencycode text, nt_user_id text);
 CREATE TABLE sl_allocation_history (al_primary serial PRIMARY KEY, al_ledger text, al_group integer, al_tran_primary integer, al_value numeric,
     al_date timestamp, al_user_id text, al_correction integer);
 
@@ -163,6 +167,88 @@ ELSE
     SELECT 'P', pl_al_id, pl_al_primary, pl_al_value, ps_allocdate, ps_allocuser, ps_correction FROM pl_allocation_temp WHERE pl_al_id = ps_allocationtempid;
     DELETE FROM pl_allocation_temp WHERE pl_al_id = ps_allocationtempid;
 END IF;
+END $$;
+
+-- A customer's address added (PS_Address_Number 0, the next number) or edited; returns its primary key.
+CREATE FUNCTION aa_edit_sl_address_s(ps_address_number integer, ps_user_id text, ps_account_code text, ps_address text DEFAULT NULL,
+    ps_definable_address_1 text DEFAULT NULL, ps_definable_address_2 text DEFAULT NULL, ps_postcode text DEFAULT NULL, ps_country text DEFAULT NULL,
+    ps_email_address text DEFAULT NULL, ps_user_text_1 text DEFAULT NULL, ps_def_invoice_address smallint DEFAULT 0) RETURNS TABLE(return_value integer) LANGUAGE plpgsql AS $$
+DECLARE id integer; number integer := ps_address_number;
+BEGIN
+PERFORM aa_check_user(ps_user_id);
+IF NOT EXISTS (SELECT 1 FROM sl_accounts WHERE cucode = ps_account_code) THEN RAISE EXCEPTION 'Customer % does not exist.', ps_account_code; END IF;
+IF coalesce(number, 0) = 0 THEN
+    SELECT coalesce(max(ad_code), 0) + 1 INTO number FROM sl_addresses WHERE ad_acc_code = ps_account_code;
+    INSERT INTO sl_addresses (ad_acc_code, ad_code) VALUES (ps_account_code, number);
+END IF;
+UPDATE sl_addresses SET ad_address = ps_address, ad_definable_1 = ps_definable_address_1, ad_definable_2 = ps_definable_address_2, ad_postcode = ps_postcode,
+    ad_country = ps_country, ad_email = ps_email_address, ad_usertext1 = ps_user_text_1, ad_def_invoice = ps_def_invoice_address
+WHERE ad_acc_code = ps_account_code AND ad_code = number RETURNING sl_ad_primary INTO id;
+IF id IS NULL THEN RAISE EXCEPTION 'Address % of % does not exist.', number, ps_account_code; END IF;
+RETURN QUERY SELECT id;
+END $$;
+
+CREATE FUNCTION aa_sl_address_delete_s(ps_accountcode text, ps_user_id text, ps_addressnumber integer) RETURNS void LANGUAGE plpgsql AS $$
+BEGIN
+PERFORM aa_check_user(ps_user_id);
+DELETE FROM sl_addresses WHERE ad_acc_code = ps_accountcode AND ad_code = ps_addressnumber;
+END $$;
+
+-- A customer or supplier removed, which the package refuses while it has transactions.
+CREATE FUNCTION aa_sl_account_delete_s(ps_user_id text, ps_account_code text) RETURNS void LANGUAGE plpgsql AS $$
+BEGIN
+PERFORM aa_check_user(ps_user_id);
+IF EXISTS (SELECT 1 FROM sl_transactions WHERE st_copycust = ps_account_code) THEN RAISE EXCEPTION 'Customer % has transactions.', ps_account_code; END IF;
+DELETE FROM sl_addresses WHERE ad_acc_code = ps_account_code;
+DELETE FROM sl_accounts2 WHERE cu_primary_2 IN (SELECT cu_primary FROM sl_accounts WHERE cucode = ps_account_code);
+DELETE FROM sl_accounts WHERE cucode = ps_account_code;
+END $$;
+
+CREATE FUNCTION aa_pl_account_delete_s(ps_user_id text, ps_account_code text) RETURNS void LANGUAGE plpgsql AS $$
+BEGIN
+PERFORM aa_check_user(ps_user_id);
+IF EXISTS (SELECT 1 FROM pl_transactions WHERE pt_copysupp = ps_account_code) THEN RAISE EXCEPTION 'Supplier % has transactions.', ps_account_code; END IF;
+DELETE FROM pl_accounts2 WHERE su_primary_2 IN (SELECT su_primary FROM pl_accounts WHERE sucode = ps_account_code);
+DELETE FROM pl_accounts WHERE sucode = ps_account_code;
+END $$;
+
+-- A sales ledger transaction removed with its lines and its allocations' history.
+CREATE FUNCTION aa_sltrn_delete_s(ps_user_id text, ps_primary integer) RETURNS void LANGUAGE plpgsql AS $$
+BEGIN
+PERFORM aa_check_user(ps_user_id);
+DELETE FROM sl_pl_nl_detail WHERE det_header_key = ps_primary;
+DELETE FROM sl_allocation_history WHERE al_ledger = 'S' AND al_tran_primary = ps_primary;
+DELETE FROM sl_transactions WHERE st_primary = ps_primary;
+END $$;
+
+-- Confirms a processed sales order's document (PS_Confirm, its new status).
+CREATE FUNCTION aa_sop_confirm_document_s(ps_user_id text, ps_confirm integer, ps_id integer, ps_error_number text DEFAULT NULL)
+    RETURNS TABLE("PS_Error_Number" text) LANGUAGE plpgsql AS $$
+BEGIN
+PERFORM aa_check_user(ps_user_id);
+UPDATE ord_header SET oh_status = ps_confirm WHERE oh_primary = ps_id;
+IF NOT FOUND THEN RAISE EXCEPTION 'Order % does not exist.', ps_id; END IF;
+RETURN QUERY SELECT ' '::text;
+END $$;
+
+-- Processes the nominal ledger temp lines of PS_TRN_TEMP_ID (status PS_Proccess_Status) into nominal transactions under one
+-- header; returns the header.
+CREATE FUNCTION aa_process_nl_trn_temp_s(ps_trn_temp_id integer, ps_user_id text, ps_proccess_status integer) RETURNS TABLE(return_value integer) LANGUAGE plpgsql AS $$
+DECLARE header integer;
+BEGIN
+PERFORM aa_check_user(ps_user_id);
+IF NOT EXISTS (SELECT 1 FROM nl_trn_temp WHERE nl_tran_id = ps_trn_temp_id AND nl_status_temp = ps_proccess_status) THEN
+    RAISE EXCEPTION 'Nominal batch % has no lines to process.', ps_trn_temp_id;
+END IF;
+SELECT coalesce(max(nt_header_primary), 0) + 1 INTO header FROM nl_transactions;
+INSERT INTO nl_transactions (nt_header_primary, nt_tran_id, nt_line_no, nt_module, nt_transaction_type, nt_reference, nt_date, nt_description,
+    nt_credit_debit, nt_account, nt_value, nt_currency_gross, nt_currencycode, nt_user_id)
+SELECT header, nl_tran_id, nl_detail_line_no, nl_module, nl_transaction_type, nl_tran_reference, coalesce(nl_transaction_date, now()),
+    coalesce(nl_detail_description, nl_description), nl_credit_debit_transaction, nl_journal_account, nl_home_transaction_value, nl_currency_gross,
+    nl_currencycode, ps_user_id
+FROM nl_trn_temp WHERE nl_tran_id = ps_trn_temp_id AND nl_status_temp = ps_proccess_status ORDER BY nl_detail_line_no;
+DELETE FROM nl_trn_temp WHERE nl_tran_id = ps_trn_temp_id AND nl_status_temp = ps_proccess_status;
+RETURN QUERY SELECT header;
 END $$;
 
 -- A customer added (PS_Insert_Flag 1) or edited; returns its primary key.

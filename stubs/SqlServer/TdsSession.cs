@@ -32,12 +32,12 @@ namespace SqlServerStandIn
         // EXEC name [@p =] value, ...
         static readonly Regex ExecStatement = new Regex(@"^\s*EXEC(?:UTE)?\s+([\w.\[\]""]+)\s*(.*?)\s*;?\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
         static readonly Regex NamedArgument = new Regex(@"^@(\w+)\s*=\s*(.*)$", RegexOptions.Singleline);
-        // INSERT INTO t ... SELECT SCOPE_IDENTITY() [AS name]
         // DECLARE @name type SET @name = (subquery) ...
         static readonly Regex Declare = new Regex(@"^\s*DECLARE\s+@(\w+)\s+\w+(?:\s*\([\d,\s]*\))?\s+SET\s+@\1\s*=\s*(?=\()", RegexOptions.IgnoreCase);
         static readonly Regex AsBefore = new Regex(@"\bAS\s+$", RegexOptions.IgnoreCase);
         // SELECT name = column FROM ...
         static readonly Regex AliasAssignment = new Regex(@"^(\s*SELECT\s+)(\w+)\s*=\s*([\w.""]+)(\s+FROM\b)", RegexOptions.IgnoreCase);
+        // INSERT INTO t ... SELECT SCOPE_IDENTITY() [AS name]
         static readonly Regex ScopeIdentity = new Regex(@"^(\s*INSERT\s+INTO\s+(""?[\w.]+""?)[\s\S]*?)\s*;?\s*SELECT\s+SCOPE_IDENTITY\s*\(\s*\)(?:\s+AS\s+(\w+))?\s*;?\s*$", RegexOptions.IgnoreCase);
 
         class Param

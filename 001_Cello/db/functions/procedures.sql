@@ -193,8 +193,9 @@ CREATE OR REPLACE FUNCTION "agencyinvoice_setpostedflag"("id" integer DEFAULT NU
 UPDATE "agencyinvoice" SET "isposted" = "agencyinvoice_setpostedflag"."isposted" WHERE "id" = "agencyinvoice_setpostedflag"."id";
 $$;
 
-CREATE OR REPLACE FUNCTION "agencylink_list"("agencyid" integer DEFAULT NULL) RETURNS SETOF "AgencyLink" LANGUAGE sql AS $$
-SELECT * FROM "AgencyLink" WHERE coalesce("agencylink_list"."agencyid", 0) <= 0 OR "AgencyID" = "agencylink_list"."agencyid";
+-- The accounts databases an agency is linked to, which its save keeps up to date: the link it names.
+CREATE OR REPLACE FUNCTION "agencylink_list"("agencyid" integer DEFAULT NULL) RETURNS TABLE("ID" integer, "AgencyID" integer, "AccountsDatabaseLinkID" integer) LANGUAGE sql AS $$
+SELECT l."id", a."id", l."id" FROM "agency" a JOIN "accountsdatabaselink" l ON l."id" = a."accountsdatabaselinkid" WHERE a."id" = "agencylink_list"."agencyid";
 $$;
 
 CREATE OR REPLACE FUNCTION "agencypaymentallocation_add"("id" integer DEFAULT NULL, "agencypaymentid" integer DEFAULT NULL, "agencyinvoiceid" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
@@ -600,8 +601,11 @@ CREATE OR REPLACE FUNCTION "contact_list"() RETURNS SETOF "Contact" LANGUAGE sql
 SELECT * FROM "Contact";
 $$;
 
-CREATE OR REPLACE FUNCTION "contact_listbyagency"("agencyid" integer DEFAULT NULL) RETURNS SETOF "Agency" LANGUAGE sql AS $$
-SELECT * FROM "Agency" WHERE ("contact_listbyagency"."agencyid" IS NULL OR "contact_listbyagency"."agencyid" <= 0 OR "AgencyID" = "contact_listbyagency"."agencyid");
+-- The agency's contacts, with the role and the town of the address that the agency's contact grid shows.
+CREATE OR REPLACE FUNCTION "contact_listbyagency"("agencyid" integer DEFAULT NULL) RETURNS TABLE("ID" integer, "LastName" text, "FirstName" text, "Telephone" text, "Fax" text, "Mobile" text,
+    "Email" text, "Branch" text, "Company" text, "AddressID" integer, "RoleID" integer, "Role" text, "Location" text) LANGUAGE sql AS $$
+SELECT c.*, r."description", a."town" FROM "Contact" c JOIN "agencycontactlink" l ON l."contactid" = c."ID" LEFT JOIN "code" r ON r."id" = c."RoleID" LEFT JOIN "address" a ON a."id" = c."AddressID"
+WHERE l."agencyid" = "contact_listbyagency"."agencyid" ORDER BY c."ID";
 $$;
 
 CREATE OR REPLACE FUNCTION "contact_listbyclient"("clientid" integer DEFAULT NULL) RETURNS SETOF "Contact" LANGUAGE sql AS $$
@@ -1651,8 +1655,9 @@ SELECT coalesce(sum(i."cost"), 0), coalesce(sum(i."cost" * coalesce(nullif(t."ex
 FROM "timesheetitem" i JOIN "timesheet" t ON t."id" = i."timesheetid" WHERE i."timesheetid" = "timesheetitem_gettotalcost"."timesheetid";
 $$;
 
-CREATE OR REPLACE FUNCTION "timesheetitem_list"("status" integer DEFAULT NULL, "timesheetid" integer DEFAULT NULL) RETURNS TABLE("ID" integer, "Name" text, "Cost" numeric, "VAT" numeric, "ContractPayRateID" integer, "TimesheetID" integer, "Units" numeric, "PayRateValue" numeric, "IsDeduction" boolean, "IsExpense" boolean, "IsExpenseBillable" boolean) LANGUAGE sql AS $$
-SELECT i.*, r."IsDeduction", r."IsExpense", r."IsExpenseBillable" FROM "TimesheetItem" i LEFT JOIN "ContractPayRate" r ON r."ID" = i."ContractPayRateID" WHERE i."TimesheetID" = "timesheetitem_list"."timesheetid";
+-- BatchCodeID, which the accounts link reads per item: no pay rate or item keeps a batch code, so it is empty and the link uses the global code.
+CREATE OR REPLACE FUNCTION "timesheetitem_list"("status" integer DEFAULT NULL, "timesheetid" integer DEFAULT NULL) RETURNS TABLE("ID" integer, "Name" text, "Cost" numeric, "VAT" numeric, "ContractPayRateID" integer, "TimesheetID" integer, "Units" numeric, "PayRateValue" numeric, "IsDeduction" boolean, "IsExpense" boolean, "IsExpenseBillable" boolean, "BatchCodeID" integer) LANGUAGE sql AS $$
+SELECT i.*, r."IsDeduction", r."IsExpense", r."IsExpenseBillable", NULL::integer FROM "TimesheetItem" i LEFT JOIN "ContractPayRate" r ON r."ID" = i."ContractPayRateID" WHERE i."TimesheetID" = "timesheetitem_list"."timesheetid";
 $$;
 
 CREATE OR REPLACE FUNCTION "timesheet_existsfordateandagency"("agencyid" integer DEFAULT NULL, "paydate" timestamp DEFAULT NULL, "result" boolean DEFAULT NULL) RETURNS TABLE("Result" boolean) LANGUAGE sql AS $$

@@ -1,5 +1,7 @@
 using System;
+using System.Data;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Cello
@@ -57,6 +59,10 @@ namespace Cello
 				ShowAgencyAndClient();
 				contractPayRateListUserControl.Initialize(contract);
 				CalendarItemsGrid.Initialize(contract);
+				QualificationListGrid.InitializeForContract(contract.ID, contract.GetFieldAsInt("ContractorID"), true);
+				// Asking DocuSign may prompt for the user's password, so it is asked only for a contract that was sent.
+				if (!string.IsNullOrWhiteSpace(contract.GetFieldAsString("DigitalSignatureEnvelopeID")))
+					digitalSignatureWorkflowControl.Initialize(contract.GetFieldAsString("DigitalSignatureEnvelopeID"));
 				LoadReportLists();
 				Setting.Global.ChangeColours(this);
 			}
@@ -241,17 +247,64 @@ namespace Cello
 			ShowErrors(errorList);
 		}
 
-		// The digital signature buttons have nothing in the form's files to act on yet.
+		/// <summary>
+		/// Sends the contract's document and the agency's documents marked to be added automatically
+		/// through DocuSign to the agency's roles and the contractor, then lists the envelope's
+		/// recipients. A file goes with the DocuSign template of its own name, whose roles take the
+		/// recipients; with no such template it goes with none. Docusign reports a failed login or
+		/// send itself and gives no envelope.
+		/// </summary>
 		private void uploadDocumentButton_Click(object sender, EventArgs e)
 		{
+			DataTable files = new DataTable();
+			files.Columns.Add("FilePath");
+			files.Columns.Add("TemplateID");
+			Docusign docusign = new Docusign();
+			docusign.GetTemplatesList();
+			using (MemoryStream document = contract.GetFieldAsMemoryStream("DocumentBlob"))
+			{
+				if (document.Length > 0)
+				{
+					string name = contract.GetFieldAsString("DocumentName");
+					string path = Path.Combine(Helper.GetTempDocumentsFolder(), (string.IsNullOrWhiteSpace(name) ? "Contract " + IDOfContract : Path.GetFileNameWithoutExtension(name)) + ".pdf");
+					File.WriteAllBytes(path, document.ToArray());
+					files.Rows.Add(path, null);
+				}
+			}
+			using (Agency agency = new Agency(contract.GetFieldAsInt("AgencyID")))
+			using (Contractor contractor = new Contractor(contract.GetFieldAsInt("ContractorID")))
+			{
+				docusign.GetRolesList(agency, contractor);
+				using (DataObject documents = agency.GetDigitalSignatureDocuments())
+				{
+					for (int i = 0; i < documents.Count; i++)
+					{
+						if (documents.GetFieldAsBool(i, "Automatic"))
+							files.Rows.Add(documents.GetFieldAsString(i, "FilePath"), null);
+					}
+				}
+				foreach (DataRow row in files.Rows)
+				{
+					string name = Path.GetFileNameWithoutExtension(row["FilePath"].ToString());
+					row["TemplateID"] = docusign.templateNames.Where(t => t.Key != "-1" && t.Value == name).Select(t => t.Key).DefaultIfEmpty("-1").First();
+				}
+				string envelopeID = docusign.requestSignatureOnDocument(files, "sent", agency.GetFieldAsString("DigitalSignatureBrandID"),
+					agency.GetFieldAsString("DigitalSignatureEmailSubject"), agency.GetFieldAsString("DigitalSignatureEmailMessage"));
+				if (envelopeID == null)
+					return;
+				contract.SetFieldValue("DigitalSignatureEnvelopeID", envelopeID);
+				digitalSignatureWorkflowControl.Initialize(envelopeID);
+			}
 		}
 
 		private void editButton_Click(object sender, EventArgs e)
 		{
+			QualificationListGrid.Edit();
 		}
 
 		private void removButton_Click(object sender, EventArgs e)
 		{
+			QualificationListGrid.Delete();
 		}
 
 		private void PrintWordButton_Click(object sender, EventArgs e)

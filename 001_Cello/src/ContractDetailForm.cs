@@ -55,6 +55,7 @@ namespace Cello
 		private GroupBox DigitalSignaturesGroupBox;
 		private ButtonControl removButton;
 		private ButtonControl editButton;
+		private DigitalSignatureWorkflowControl digitalSignatureWorkflowControl;
 		private Label ShoreLeaveLabel;
 		private CheckBox ShoreLeaveCheckBox;
 		/// <summary>

@@ -85,11 +85,11 @@ namespace Cello
 					listOfPayrollPayRates.Refresh();
 				}
 
-				// Format the grid to reflect user locale.
-				payrollPayRatesListGrid.RootTable.Columns["Amount"].FormatString = Helper.GetDecimalFormatString();
-
 				// Bind to grid.
 				payrollPayRatesListGrid.SetDataBinding(listOfPayrollPayRates.DataSet, "");
+
+				// Format the grid to reflect user locale.
+				payrollPayRatesListGrid.RootTable.Columns["Amount"].FormatString = Helper.GetDecimalFormatString();
 				// Rebinding loses the grid's selection, so the row whose ID was last added, edited
 				// or removed is selected again. At -1, nothing is selected.
 				UI.SelectGridRowIndexByID(payrollPayRatesListGrid, IDOfSelectedRow);

@@ -104,5 +104,22 @@ namespace Cello.Tests
 			}
 			Assert.Equal(2, Scalar("SELECT count(*) FROM payrollpayrate WHERE name LIKE @p0", prefix + " %"));
 		}
+
+		[Fact]
+		public void StartPageCountsANewAgency()
+		{
+			LogIn();
+			Func<int> agencies = () =>
+			{
+				using (SummaryControl start = new SummaryControl())
+				{
+					string line = Field<Label>(start, "statsLabel").Text.Split('\n')[0];
+					return int.Parse(line.Substring(line.IndexOf(':') + 1).Split('(')[0].Trim());
+				}
+			};
+			int before = agencies();
+			Scalar("INSERT INTO agency (name) VALUES ('Counted') RETURNING id");
+			Assert.Equal(before + 1, agencies());
+		}
 	}
 }

@@ -35,7 +35,17 @@ namespace Cello.Tests
 			form.ValidateChildren();
 		}
 
+		/// <summary>Shows the form on one of its tabs, as a user who opened it and picked the tab.</summary>
+		static void ShowTab(Form form, string tabs, string tab)
+		{
+			form.Show();
+			Field<TabControl>(form, tabs).SelectedTab = Field<TabPage>(form, tab);
+			Application.DoEvents();
+		}
+
 		/// <summary>Runs the answer on the next shown form of type T, inside its modal loop.</summary>
+		static Exception failure;
+
 		static void WhenShown<T>(Action<T> answer) where T : Form
 		{
 			Timer timer = new Timer { Interval = 50 };
@@ -45,7 +55,18 @@ namespace Cello.Tests
 				if (form == null)
 					return;
 				timer.Dispose();
-				answer(form);
+				try
+				{
+					answer(form);
+					if (form.DialogResult == DialogResult.None)
+						throw new InvalidOperationException(typeof(T).Name + " stayed open");
+				}
+				catch (Exception ex)
+				{
+					// Closed, so that the test fails on the fault instead of waiting on the dialog.
+					failure = ex;
+					form.Close();
+				}
 			};
 			timer.Start();
 		}
@@ -53,6 +74,7 @@ namespace Cello.Tests
 		/// <summary>Signs in a user with every right, as the main window asks for them.</summary>
 		static void LogIn()
 		{
+			failure = null;
 			Database.SignIn();
 			User user = new User(-1);
 			user.SetFieldValue("Name", "ScreenTests");
@@ -97,12 +119,41 @@ namespace Cello.Tests
 						});
 						Click(list, "addButton");
 					}
-					list.Close();
+					Click(list, "donelButton");
 				});
 				object command = Field<object>(main, "toolbarGlobalPayRates");
 				command.GetType().GetMethod("RaiseClick", ANY).Invoke(command, new object[] { new Janus.Windows.UI.CommandBars.CommandEventArgs(null) });
 			}
+			Assert.Null(failure);
 			Assert.Equal(2, Scalar("SELECT count(*) FROM payrollpayrate WHERE name LIKE @p0", prefix + " %"));
+		}
+
+		[Fact]
+		public void SchemesTabAddsTwoSchemeTemplates()
+		{
+			string prefix = "Scheme " + Guid.NewGuid().ToString("N").Substring(0, 6);
+			LogIn();
+			CISMessageList messages = new CISMessageList();
+			using (SettingsForm settings = new SettingsForm(ref messages))
+			{
+				ShowTab(settings, "settingsTabControl", "schemesTabPage");
+				Control list = Field<Control>(settings, "schemeTemplateListControl");
+				for (int i = 1; i <= 2; i++)
+				{
+					int n = i;
+					WhenShown<SchemeTemplateDetailsForm>(detail =>
+					{
+						Type(detail, "NameText", prefix + " " + n);
+						Type(detail, "ProviderText", "Provider " + n);
+						Type(detail, "EmployeeContributionNumber", 5 * n);
+						Click(detail, "SaveButton");
+					});
+					Click(list, "AddButton");
+				}
+				settings.Close();
+			}
+			Assert.Null(failure);
+			Assert.Equal(2, Scalar("SELECT count(*) FROM schemetemplate WHERE name LIKE @p0 AND provider LIKE 'Provider _'", prefix + " %"));
 		}
 
 		[Fact]
@@ -120,6 +171,57 @@ namespace Cello.Tests
 			int before = agencies();
 			Scalar("INSERT INTO agency (name) VALUES ('Counted') RETURNING id");
 			Assert.Equal(before + 1, agencies());
+		}
+
+		[Fact]
+		public void PaymentsTabOpensThePayslipExportOfItsContractor()
+		{
+			LogIn();
+			int contractor = Scalar("INSERT INTO contractor (surname, forenames, reference) VALUES ('Slip', 'Pay', @p0) RETURNING id", "SLIP" + Guid.NewGuid().ToString("N").Substring(0, 4));
+			for (int i = 1; i <= 2; i++)
+				Scalar("INSERT INTO contractorpayment (contractorid, net, dateofpayment) VALUES (@p0, @p1, current_date) RETURNING id", contractor, 100m * i);
+			string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+			Directory.CreateDirectory(folder);
+			string title = null;
+
+			using (ContractorDetailForm form = new ContractorDetailForm(contractor, false, DateTime.Now))
+			{
+				ShowTab(form, "fieldsTabControl", "paymentsTabPage");
+				WhenShown<ExportPayslipsForm>(export =>
+				{
+					title = export.Text;
+					Type(export, "SaveToText", folder);
+					Click(export, "ExportButton");
+				});
+				Click(form, "exportPayslipsButton");
+				form.Close();
+			}
+			Assert.Null(failure);
+			Assert.Equal("Export payslips for Pay Slip", title);
+			// The payslip reports (.rpt) are not in the project, so no payslip file is written here.
+		}
+
+		[Fact]
+		public void DocusignWithoutTheUsersLoginSendsNothing()
+		{
+			LogIn();
+			int agency = Scalar("INSERT INTO agency (name) VALUES ('Signing agency') RETURNING id");
+			Scalar("INSERT INTO agencydigitalsignaturerole (agencyid, rolename, email, name) VALUES (@p0, 'Master', 'master@example.com', 'Master'), (@p0, 'Owner', 'owner@example.com', 'Owner') RETURNING id", agency);
+			int contractor = Scalar("INSERT INTO contractor (surname, email, emailpayslip) VALUES ('Signer', 'signer@example.com', true) RETURNING id");
+			byte[] document = System.Text.Encoding.ASCII.GetBytes("%PDF-1.4 contract");
+			int contract = Scalar("INSERT INTO contract (contractorid, agencyid, documentblob) VALUES (@p0, @p1, @p2) RETURNING id", contractor, agency, document);
+			string sent = Path.Combine(Helper.GetTempDocumentsFolder(), "Contract " + contract + ".pdf");
+
+			using (ContractDetailForm form = new ContractDetailForm(contract, contractor))
+			{
+				ShowTab(form, "contractTabControl", "wordTabPage");
+				Click(form, "uploadDocumentButton");
+				// The contract's document was made ready for the envelope; with no login nothing was sent.
+				Assert.Equal(document, File.ReadAllBytes(sent));
+				Assert.False(Field<Control>(form, "digitalSignatureWorkflowControl").Visible);
+				Assert.Equal("", Field<DataObject>(form, "contract").GetFieldAsString("DigitalSignatureEnvelopeID"));
+				form.Close();
+			}
 		}
 	}
 }

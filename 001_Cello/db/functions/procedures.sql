@@ -1586,7 +1586,7 @@ DELETE FROM "payrollpayratepaymententry" WHERE "contractorpaymentid" = "payrollp
 $$;
 
 CREATE OR REPLACE FUNCTION "schemetemplate_add"("id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
-INSERT INTO "schemetemplate" DEFAULT VALUES RETURNING "id";
+INSERT INTO "schemetemplate" ("active") VALUES (true) RETURNING "id";
 $$;
 
 CREATE OR REPLACE FUNCTION "schemetemplate_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "SchemeTemplate" LANGUAGE sql AS $$

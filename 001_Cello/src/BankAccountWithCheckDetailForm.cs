@@ -28,6 +28,7 @@ namespace Cello
             BankCombo.SelectionChanged += (s, e) => ShowSWIFT(BankCombo.SelectedValue);
             ShowSWIFT(bankAccount.GetField("BankID"));
             UI.BindObjectToControl(new CurrencyList(), "Description", "ID", bankAccount, "CurrencyID", CurrencyCombo);
+            CategoryCodeSelect.Bind(bankAccount, "CategoryID");
             UI.BindObjectToControl(bankAccount, "UseAsDefaultAccount", DefaultCheckBox);
             CheckButton.Enabled = Setting.Global.GetFieldAsBool("UseBankValidation");
         }

@@ -737,6 +737,7 @@ namespace Cello
 			this.LoadTemplateButton.Size = new System.Drawing.Size(85, 26);
 			this.LoadTemplateButton.TabIndex = 3;
 			this.LoadTemplateButton.Text = "Load Template";
+			this.LoadTemplateButton.Click += new System.EventHandler(this.LoadTemplateButton_Click);
 			// 
 			// firstPayDate2Label
 			// 

@@ -68,8 +68,9 @@ namespace Cello
 
 		private void ShowAgencyAndClient()
 		{
-			agencyHeaderControl.Text = new Agency(contract.GetFieldAsInt("AgencyID")).GetFieldAsString("Name");
-			endClientHeaderControl.Text = new Client(contract.GetFieldAsInt("ClientID")).GetFieldAsString("Name");
+			int agencyID = contract.GetFieldAsInt("AgencyID"), clientID = contract.GetFieldAsInt("ClientID");
+			agencyHeaderControl.Text = agencyID > 0 ? new Agency(agencyID).GetFieldAsString("Name") : "";
+			endClientHeaderControl.Text = clientID > 0 ? new Client(clientID).GetFieldAsString("Name") : "";
 		}
 
 		private void LoadReportLists()
@@ -135,6 +136,22 @@ namespace Cello
 			}
 			IDOfContract = newID;
 			DialogResult = DialogResult.OK;
+		}
+
+		private void LoadTemplateButton_Click(object sender, EventArgs e)
+		{
+			using (ContractPayRateList payRates = new ContractPayRateList(contract.GetFieldAsInt("ContractorID"), IDOfContract))
+			{
+				if (payRates.Count > 0)
+				{
+					UI.ShowErrorDialog(MESSAGE_ALREADYITEMS);
+					return;
+				}
+			}
+			StringList errorList = new StringList();
+			contract.FillPayRatesFromTemplate(ref errorList);
+			ShowErrors(errorList);
+			contractPayRateListUserControl.Initialize(contract);
 		}
 
 		private void ContractWizardButton_Click(object sender, EventArgs e)

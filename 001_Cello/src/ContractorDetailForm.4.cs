@@ -40,6 +40,7 @@ namespace Cello
                 Text = contractor.GetFieldAsString("Forenames") + " " + contractor.GetFieldAsString("Surname");
                 UI.BindObjectToControl(contractor, "Surname", SurnameText);
                 UI.BindObjectToControl(contractor, "Forenames", ForenameText);
+                UI.BindObjectToControl(contractor, "MiddleNames", MiddleNameText);
                 UI.BindObjectToControl(contractor, "Reference", ReferenceReadOnly);
                 UI.BindObjectToControl(contractor, "DateOfBirth", DateOfBirthDate);
                 UI.BindObjectToControl(contractor, "Telephone", TelephoneText);
@@ -72,6 +73,7 @@ namespace Cello
                 contractorTimesheetsListControl.Initialize(contractor.ID, Convert.ToInt32(timesheetsTaxYearUpDown.Value));
                 contractorsPaymentsListControl.Initialize(contractor.ID, taxYear);
                 qualificationListControl.Initialize(contractor.ID, true, false);
+                contractorReports.Initialize(contractor);
                 contractorCalenderControl1.Initialize(contractor.ID, 0, startDate, !OpenedFromScheduler, false);
                 UpdateScheduleLabel();
                 UpdateTimesheetsTotals();

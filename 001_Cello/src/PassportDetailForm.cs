@@ -8,11 +8,11 @@ namespace Cello
         public PassportDetailForm(ref Contractor contractor)
         {
             InitializeComponent();
-            UI.BindObjectToControl(contractor, "PassportNumber", NumberText);
-            UI.BindObjectToControl(contractor, "PassportIssueDate", IssueDate);
-            UI.BindObjectToControl(contractor, "PassportExpiryDate", ExpiryDate);
-            UI.BindObjectToControl(contractor, "PassportIssuingOffice", IssuingOfficeText);
-            UI.BindObjectToControl(contractor, "PassportCountryOfIssue", CountryText);
+            UI.BindObjectToControl(contractor, "PassPortNumber", NumberText);
+            UI.BindObjectToControl(contractor, "PassPortIssueDate", IssueDate);
+            UI.BindObjectToControl(contractor, "PassPortExpiryDate", ExpiryDate);
+            UI.BindObjectToControl(contractor, "PassPortIssuingOffice", IssuingOfficeText);
+            UI.BindObjectToControl(contractor, "PassPortCountryOfIssue", CountryText);
         }
     }
 }

@@ -5,6 +5,7 @@ namespace Cello
         private System.ComponentModel.IContainer components = null;
         private Cello.StandardControls.TextControl ReferenceText;
         private Cello.StandardControls.DateControl PayDate;
+        private Cello.StandardControls.ComboControl ContractorCombo;
         private Cello.StandardControls.ComboControl ContractCombo;
         private Janus.Windows.GridEX.GridEX ItemsGrid;
         private Cello.StandardControls.ComboControl PayRateCombo;
@@ -30,6 +31,7 @@ namespace Cello
         {
             this.ReferenceText = new Cello.StandardControls.TextControl();
             this.PayDate = new Cello.StandardControls.DateControl();
+            this.ContractorCombo = new Cello.StandardControls.ComboControl();
             this.ContractCombo = new Cello.StandardControls.ComboControl();
             this.ItemsGrid = new Janus.Windows.GridEX.GridEX();
             this.PayRateCombo = new Cello.StandardControls.ComboControl();
@@ -42,9 +44,14 @@ namespace Cello
             this.ReferenceText.Label = "Reference:";
             this.ReferenceText.Required = true;
             this.ReferenceText.ErrorMessage = "Reference Field cannot be blank.";
-            this.ReferenceText.Bounds = new System.Drawing.Rectangle(12, 12, 456, 45);
+            this.ReferenceText.Bounds = new System.Drawing.Rectangle(12, 12, 220, 45);
             this.ReferenceText.Name = "ReferenceText";
             this.ReferenceText.TabIndex = 0;
+            this.ContractorCombo.Label = "Contractor:";
+            this.ContractorCombo.Bounds = new System.Drawing.Rectangle(240, 12, 228, 45);
+            this.ContractorCombo.Name = "ContractorCombo";
+            this.ContractorCombo.TabIndex = 0;
+            this.ContractorCombo.SelectionChanged += new System.EventHandler(this.ContractorCombo_SelectionChanged);
             this.PayDate.Label = "Pay date:";
             this.PayDate.Bounds = new System.Drawing.Rectangle(12, 63, 456, 45);
             this.PayDate.Name = "PayDate";
@@ -93,6 +100,7 @@ namespace Cello
             this.AcceptButton = this.OKButton.DialogButton;
             this.ClientSize = new System.Drawing.Size(480, 462);
             this.Controls.Add(this.ReferenceText);
+            this.Controls.Add(this.ContractorCombo);
             this.Controls.Add(this.PayDate);
             this.Controls.Add(this.ContractCombo);
             this.Controls.Add(this.ItemsGrid);

@@ -32,13 +32,21 @@ namespace Cello
             }
             UI.BindObjectToControl(timesheet, "Reference", ReferenceText);
             UI.BindObjectToControl(timesheet, "PayDate", PayDate);
-            UI.BindObjectToControl(new ContractList(timesheet.GetFieldAsInt("ContractorID"), true, false), "Reference", "ID", timesheet, "ContractID", ContractCombo);
+            // Opened from the timesheet list or the main window, the contractor is picked here.
+            UI.BindObjectToControl(new ContractorList("Active"), "Reference", "ID", timesheet, "ContractorID", ContractorCombo);
+            ContractorCombo.Enabled = timesheet.NewlyCreated;
+            ShowContracts();
             items = new TimesheetItemList(timesheet.ID);
             ItemsGrid.SetDataBinding(items.DataSet, items.QueryName);
             ItemsGrid.RetrieveStructure();
             ShowPayRates();
             if (Timesheet.GetStatusTypeFromOrdinal(timesheet.GetFieldAsInt("Status")) != Timesheet.StatusViewTypes.Unprocessed)
                 OKButton.Enabled = AddItemButton.Enabled = RemoveItemButton.Enabled = false;
+        }
+
+        void ShowContracts()
+        {
+            UI.BindObjectToControl(new ContractList(timesheet.GetFieldAsInt("ContractorID"), true, false), "Reference", "ID", timesheet, "ContractID", ContractCombo);
         }
 
         void ShowPayRates()
@@ -79,6 +87,15 @@ namespace Cello
             // The reference took the contractor's next seed number, so the seed moves on.
             if (timesheet.NewlyCreated) Contractor.IncrementTimesheetReference(timesheet.GetFieldAsInt("ContractorID"));
             return true;
+        }
+
+        private void ContractorCombo_SelectionChanged(object sender, EventArgs e)
+        {
+            if (!timesheet.NewlyCreated || ContractorCombo.SelectedItem.Value == timesheet.GetFieldAsInt("ContractorID")) return;
+            UI.UpdateDataBoundControl(ContractorCombo);
+            timesheet.SetFieldValue("Reference", Timesheet.GenerateReference(ContractorCombo.SelectedItem.Value));
+            ShowContracts();
+            ShowPayRates();
         }
 
         private void ContractCombo_SelectionChanged(object sender, EventArgs e)

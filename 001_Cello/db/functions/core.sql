@@ -44,8 +44,12 @@ WHERE ("auditlog_list"."class" IS NULL OR a."class" = "auditlog_list"."class")
 ORDER BY a."datestamp" DESC;
 $$;
 
-CREATE OR REPLACE FUNCTION "auditlog_itemlist"() RETURNS TABLE("ID" integer, "Name" text) LANGUAGE sql AS $$
-SELECT min("id"), "class" FROM "auditlog" GROUP BY "class" ORDER BY "class";
+-- The audited items, with the reference of the record each is.
+CREATE OR REPLACE FUNCTION "auditlog_itemlist"() RETURNS TABLE("ItemID" integer, "Reference" text) LANGUAGE sql AS $$
+SELECT DISTINCT a."itemid", a."class" || ' ' || coalesce(CASE a."class" WHEN 'Agency' THEN (SELECT "reference" FROM "agency" WHERE "id" = a."itemid")
+    WHEN 'Contract' THEN (SELECT "reference" FROM "contract" WHERE "id" = a."itemid") WHEN 'Contractor' THEN (SELECT "reference" FROM "contractor" WHERE "id" = a."itemid")
+    WHEN 'Bank' THEN (SELECT "reference" FROM "bank" WHERE "id" = a."itemid") WHEN 'BankAccount' THEN (SELECT "reference" FROM "bankaccount" WHERE "id" = a."itemid") END, a."itemid"::text)
+FROM "auditlog" a ORDER BY 2;
 $$;
 
 CREATE OR REPLACE FUNCTION "auditlog_userlist"() RETURNS TABLE("ID" integer, "Name" text) LANGUAGE sql AS $$

@@ -63,7 +63,8 @@ namespace Cello
             get { return IsNullDate ? InitialValue : datePicker.Value; }
             set
             {
-                if (value < DateTimePicker.MinimumDateTime) value = DateTimePicker.MinimumDateTime;
+                // A date at or before the picker's first one (as the designer's zero date) leaves it blank.
+                if (value <= DateTimePicker.MinimumDateTime) { IsNullDate = true; return; }
                 datePicker.Value = value;
                 if (datePicker.ShowCheckBox) datePicker.Checked = true;
             }

@@ -284,7 +284,7 @@ namespace Cello
                 // The first parameter is taken as the primary record ID. For example, a value of
                 // 1234 is shown as ID 1234. A value that is not numeric throws and is reported
                 // through errorList.
-                int primaryID = Convert.ToInt32(this.parameterList[0].CurrentValues[0]);
+                int primaryID = Convert.ToInt32(((ParameterDiscreteValue)this.parameterList[0].CurrentValues[0]).Value);
                 using (ReportPreviewForm rpForm = new ReportPreviewForm())
                 {
                     rpForm.FileName = this.crystalReport.FileName;

@@ -448,7 +448,8 @@ SELECT "id", "name" FROM "chartcust" WHERE NOT coalesce("isagency", false) AND c
 $$;
 
 CREATE OR REPLACE FUNCTION "charterguest_add"("charterid" integer DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
-INSERT INTO "charterguest" ("charterid") VALUES ("charterguest_add"."charterid") RETURNING "id";
+-- A new guest's passport dates default to the day it is added, as the documents form reads them.
+INSERT INTO "charterguest" ("charterid", "passportissuedate", "passportexpirydate") VALUES ("charterguest_add"."charterid", now()::date, now()::date) RETURNING "id";
 $$;
 
 CREATE OR REPLACE FUNCTION "charterguest_getbycharterid"("charterid" integer DEFAULT NULL) RETURNS SETOF "CharterGuest" LANGUAGE sql AS $$
@@ -1334,23 +1335,29 @@ UPDATE "scheduleitem" SET "name" = "scheduleitem_updatebyid"."name", "from" = "s
 $$;
 
 CREATE OR REPLACE FUNCTION "schedule_add"("id" integer DEFAULT NULL, "startdate" timestamp DEFAULT NULL, "enddate" timestamp DEFAULT NULL, "contractorid" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
-INSERT INTO "schedule" ("startdate", "enddate", "contractorid") VALUES ("schedule_add"."startdate", "schedule_add"."enddate", "schedule_add"."contractorid") RETURNING "id";
+-- A new row carries the column defaults the edit form reads: no days, no flags.
+INSERT INTO "schedule" ("startdate", "enddate", "contractorid", "numberofdays", "userflag01", "userflag02", "userflag03", "userflag04", "userflag05", "userflag06", "userflag07", "userflag08", "userflag09", "userflag10")
+VALUES ("schedule_add"."startdate", "schedule_add"."enddate", "schedule_add"."contractorid", 0, false, false, false, false, false, false, false, false, false, false) RETURNING "id";
 $$;
 
 CREATE OR REPLACE FUNCTION "schedule_contractorlist"("contractorid" integer DEFAULT NULL) RETURNS SETOF "Contractor" LANGUAGE sql AS $$
 SELECT * FROM "Contractor" WHERE ("schedule_contractorlist"."contractorid" IS NULL OR "schedule_contractorlist"."contractorid" <= 0 OR "ContractorID" = "schedule_contractorlist"."contractorid");
 $$;
 
-CREATE OR REPLACE FUNCTION "schedule_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "Schedule" LANGUAGE sql AS $$
-SELECT * FROM "Schedule" WHERE "ID" = "schedule_getbyid"."id";
+CREATE OR REPLACE FUNCTION "schedule_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "ScheduleDetail" LANGUAGE sql AS $$
+SELECT * FROM "ScheduleDetail" WHERE "ID" = "schedule_getbyid"."id";
 $$;
 
 CREATE OR REPLACE FUNCTION "schedule_getcrewcount"("past" text DEFAULT NULL, "future" text DEFAULT NULL, "agencyid" integer DEFAULT NULL, "departmentid" integer DEFAULT NULL, "year" integer DEFAULT NULL) RETURNS SETOF "Schedule" LANGUAGE sql AS $$
 SELECT * FROM "Schedule" WHERE ("schedule_getcrewcount"."agencyid" IS NULL OR "schedule_getcrewcount"."agencyid" <= 0 OR "AgencyID" = "schedule_getcrewcount"."agencyid");
 $$;
 
-CREATE OR REPLACE FUNCTION "schedule_getleavebalance"("contractorid" integer DEFAULT NULL, "date" timestamp DEFAULT NULL) RETURNS SETOF "Schedule" LANGUAGE sql AS $$
-SELECT * FROM "Schedule" WHERE ("schedule_getleavebalance"."contractorid" IS NULL OR "schedule_getleavebalance"."contractorid" <= 0 OR "ContractorID" = "schedule_getleavebalance"."contractorid");
+-- The contractor's leave at the date: days accrued at their rate, less days taken, plus adjustments.
+CREATE OR REPLACE FUNCTION "schedule_getleavebalance"("contractorid" integer DEFAULT NULL, "date" timestamp DEFAULT NULL) RETURNS TABLE("Balance" numeric) LANGUAGE sql AS $$
+SELECT coalesce(sum(CASE WHEN i."doesaccrue" THEN coalesce(s."numberofdays", 0) * coalesce(s."holidayaccrualrate", 0) ELSE 0 END
+    - CASE WHEN i."doestake" THEN coalesce(s."numberofdays", 0) ELSE 0 END + coalesce(s."holidayadjustment", 0)), 0)
+FROM "schedule" s LEFT JOIN "scheduleitem" i ON i."id" = s."scheduleitemid"
+WHERE s."contractorid" = "schedule_getleavebalance"."contractorid" AND s."startdate" <= "schedule_getleavebalance"."date";
 $$;
 
 CREATE OR REPLACE FUNCTION "schedule_getresources"("id" integer DEFAULT NULL, "iscontractor" boolean DEFAULT NULL) RETURNS SETOF "Schedule" LANGUAGE sql AS $$

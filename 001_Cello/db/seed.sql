@@ -39,3 +39,7 @@ INSERT INTO "payfrequency" ("description", "defaultstartdate") VALUES ('Weekly',
 
 -- The one row of contract custom names that the settings edit.
 INSERT INTO "contractcustomname" DEFAULT VALUES;
+
+-- The shared application folder is 001_Cello/Shared of this checkout (load.sh runs in db/): it holds the DMLC part II form.
+\set shared `cd .. && pwd`/Shared
+UPDATE "setting" SET "sharedapplicationfolder" = :'shared';

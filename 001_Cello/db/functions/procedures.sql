@@ -1148,6 +1148,12 @@ CREATE OR REPLACE FUNCTION "mlcdocument_updatebyid"("id" integer DEFAULT NULL, "
 UPDATE "mlcdocument" SET "templatepageid" = "mlcdocument_updatebyid"."templatepageid", "name" = "mlcdocument_updatebyid"."name", "documentblob" = "mlcdocument_updatebyid"."documentblob", "fileextension" = "mlcdocument_updatebyid"."fileextension" WHERE "id" = "mlcdocument_updatebyid"."id";
 $$;
 
+-- The agency's text of a template page, one row per page.
+CREATE OR REPLACE FUNCTION "mlcpage_updatebyid"("mlctemplatepageid" integer DEFAULT NULL, "company" bytea DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "mlcpage" WHERE "mlctemplatepageid" = "mlcpage_updatebyid"."mlctemplatepageid";
+INSERT INTO "mlcpage" ("mlctemplatepageid", "company") VALUES ("mlcpage_updatebyid"."mlctemplatepageid", "mlcpage_updatebyid"."company");
+$$;
+
 CREATE OR REPLACE FUNCTION "mlctemplateitem_add"("id" integer DEFAULT NULL, "sourceid" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
 INSERT INTO "mlctemplateitem" ("sourceid") VALUES ("mlctemplateitem_add"."sourceid") RETURNING "id";
 $$;
@@ -1176,8 +1182,8 @@ CREATE OR REPLACE FUNCTION "mlctemplatepage_getbyid"("id" integer DEFAULT NULL) 
 SELECT * FROM "MLCTemplatePage" WHERE "ID" = "mlctemplatepage_getbyid"."id";
 $$;
 
-CREATE OR REPLACE FUNCTION "mlctemplatepage_list"("templateid" integer DEFAULT NULL) RETURNS SETOF "MLCTemplatePage" LANGUAGE sql AS $$
-SELECT * FROM "MLCTemplatePage" WHERE ("mlctemplatepage_list"."templateid" IS NULL OR "mlctemplatepage_list"."templateid" <= 0 OR "TemplateID" = "mlctemplatepage_list"."templateid");
+CREATE OR REPLACE FUNCTION "mlctemplatepage_list"("templateid" integer DEFAULT NULL) RETURNS SETOF "MLCTemplatePageDetail" LANGUAGE sql AS $$
+SELECT * FROM "MLCTemplatePageDetail" WHERE ("mlctemplatepage_list"."templateid" IS NULL OR "mlctemplatepage_list"."templateid" <= 0 OR "TemplateID" = "mlctemplatepage_list"."templateid");
 $$;
 
 CREATE OR REPLACE FUNCTION "mlctemplatepage_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$

@@ -726,6 +726,9 @@ namespace Cello
                 // the contract and bound. Running them earlier would compare the old dates
                 // instead.
                 SetExistingContractDates();
+                // The finish page shows the proposed dates until the first page's dates change.
+                FinishNewStartDateControl.Value = contract.GetFieldAsDateTime("ContractStartDate").Value;
+                FinishNewEarliestPayrollDateControl.Value = contract.GetFieldAsDateTime("StartDate").Value;
                 // This is checked against the new proposed contract dates set above.
                 CheckContractOverlap();
                 // This is checked against the new proposed payroll dates, so it must stay after

@@ -145,17 +145,18 @@ namespace Cello
             object source = (list.DataSet is DataView) ? list.DataSet : list.DataTable.DefaultView;
             if (combo is ComboControl)
             {
+                // The members are set before the rows, so that the text shown is never the row's type name.
                 ComboControl comboControl = (ComboControl)combo;
-                comboControl.DataSource = source;
                 comboControl.DisplayMember = displayMember;
                 comboControl.ValueMember = valueMember;
+                comboControl.DataSource = source;
             }
             else
             {
                 ListControl listControl = (ListControl)combo;
-                listControl.DataSource = source;
                 listControl.DisplayMember = displayMember;
                 listControl.ValueMember = valueMember;
+                listControl.DataSource = source;
             }
 
             ControlBindingsCollection bindings = GetBindings(combo);

@@ -33,8 +33,8 @@ namespace Cello
             UI.BindObjectToControl(timesheet, "Reference", ReferenceText);
             UI.BindObjectToControl(timesheet, "PayDate", PayDate);
             // Opened from the timesheet list or the main window, the contractor is picked here.
+            ContractorCombo.Enabled = timesheet.NewlyCreated && contractorID == -1;
             UI.BindObjectToControl(new ContractorList("Active"), "Reference", "ID", timesheet, "ContractorID", ContractorCombo);
-            ContractorCombo.Enabled = timesheet.NewlyCreated;
             ShowContracts();
             items = new TimesheetItemList(timesheet.ID);
             ItemsGrid.SetDataBinding(items.DataSet, items.QueryName);
@@ -91,7 +91,7 @@ namespace Cello
 
         private void ContractorCombo_SelectionChanged(object sender, EventArgs e)
         {
-            if (!timesheet.NewlyCreated || ContractorCombo.SelectedItem.Value == timesheet.GetFieldAsInt("ContractorID")) return;
+            if (!ContractorCombo.Enabled || ContractorCombo.SelectedItem.Value == timesheet.GetFieldAsInt("ContractorID")) return;
             UI.UpdateDataBoundControl(ContractorCombo);
             timesheet.SetFieldValue("Reference", Timesheet.GenerateReference(ContractorCombo.SelectedItem.Value));
             ShowContracts();

@@ -1,0 +1,187 @@
+using System;
+using System.Data.SqlClient;
+using System.Reflection;
+using System.Windows.Forms;
+using Cello.StandardControls;
+using Xunit;
+
+namespace Cello.Tests
+{
+	/// <summary>
+	/// Jobs run through the detail forms as the program opens them, signed in as admin: a contract
+	/// with its agency's template, a timesheet added from the main window, a contractor's passport
+	/// and bank account, leave and guest documents on new rows, and the DMLC part II form.
+	/// </summary>
+	public class FormTests
+	{
+		const BindingFlags ANY = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+		static int Sql(string sql, params object[] values)
+		{
+			using (SqlConnection connection = new SqlConnection(Helper.GetDatabaseConnectionString()))
+			using (SqlCommand command = new SqlCommand(sql, connection))
+			{
+				for (int i = 0; i < values.Length; i++)
+					command.Parameters.AddWithValue("@p" + i, values[i]);
+				connection.Open();
+				return Convert.ToInt32(command.ExecuteScalar());
+			}
+		}
+
+		static T Field<T>(object form, string name)
+		{
+			return (T)form.GetType().GetField(name, ANY).GetValue(form);
+		}
+
+		static void Click(object form, string handler)
+		{
+			form.GetType().GetMethod(handler, ANY).Invoke(form, new object[] { null, EventArgs.Empty });
+		}
+
+		static void Enter(BaseControl control, string text)
+		{
+			control.Text = text;
+			UI.UpdateDataBoundControl(control);
+		}
+
+		static void Pick(ComboControl combo, int id)
+		{
+			combo.SelectedValue = id;
+			UI.UpdateDataBoundControl(combo);
+		}
+
+		// The rights checks read the signed-in user's LoggedIn flag, as after the login form.
+		static int SignIn(string contractorReference)
+		{
+			Database.SignIn();
+			User admin = new User("admin");
+			Security.Initialize(admin);
+			admin.LogIn();
+			return Sql("INSERT INTO contractor (forenames, surname, reference) VALUES ('Ann', 'Form', @p0) RETURNING id", contractorReference + Guid.NewGuid().ToString("N").Substring(0, 4));
+		}
+
+		[Fact]
+		public void NewContractNamesNoAgencyAndLoadsTheAgencyTemplate()
+		{
+			int contractor = SignIn("CON");
+			int agency = Sql("INSERT INTO agency (name) VALUES ('Template Agency') RETURNING id");
+			Sql("INSERT INTO payratetemplate (agencyid, name, amount) VALUES (@p0, 'Day rate', 200), (@p0, 'Overtime', 30) RETURNING id", agency);
+			int agencies = Sql("SELECT count(*) FROM agency");
+
+			using (ContractDetailForm form = new ContractDetailForm(-1, contractor))
+			{
+				Assert.Equal(agencies, Sql("SELECT count(*) FROM agency"));
+				Contract contract = Field<Contract>(form, "contract");
+				contract.SetFieldValue("AgencyID", agency);
+				contract.SetFieldValue("StartDate", DateTime.Today);
+				Click(form, "LoadTemplateButton_Click");
+				Assert.Equal(2, Sql("SELECT count(*) FROM contractpayrate WHERE contractid = @p0", form.ID));
+			}
+		}
+
+		[Fact]
+		public void TimesheetFromTheMainWindowTakesTheContractorPicked()
+		{
+			int contractor = SignIn("TSM");
+			int contract = Sql("INSERT INTO contract (contractorid, reference, isactive) VALUES (@p0, 'TSM contract', true) RETURNING id", contractor);
+			int payRate = Sql("INSERT INTO contractpayrate (contractorid, contractid, name, amount) VALUES (@p0, @p1, 'Day rate', 100) RETURNING id", contractor, contract);
+			StringList errors = new StringList();
+
+			using (TimesheetDetailForm form = new TimesheetDetailForm(-1))
+			{
+				form.Show();
+				Pick(Field<ComboControl>(form, "ContractorCombo"), contractor);
+				Assert.True(form.AddItem(payRate, "Day rate", 2, 100m, false, ref errors), errors.Text);
+				Assert.True(form.AddItem(payRate, "Day rate", 1, 100m, false, ref errors), errors.Text);
+				Assert.True(form.Save(ref errors), errors.Text);
+				using (Timesheet timesheet = new Timesheet(form.TimesheetID))
+				{
+					Assert.Equal(contractor, timesheet.GetFieldAsInt("ContractorID"));
+					Assert.StartsWith("TSM", timesheet.GetFieldAsString("Reference"));
+				}
+			}
+		}
+
+		[Fact]
+		public void MiddleNamePassportAndBankAccountAreTakenFromTheirForms()
+		{
+			int id = SignIn("PAS");
+			int bank = Sql("INSERT INTO bank (name, sortcode) VALUES ('Form Bank', '20-00-00') RETURNING id");
+			int category = Sql("INSERT INTO code (type, description) VALUES ('CATEGORY', 'Wages') RETURNING id");
+			StringList errors = new StringList();
+
+			using (ContractorDetailForm form = new ContractorDetailForm(id, false, DateTime.Now))
+			{
+				form.Show();
+				Enter(Field<BaseControl>(form, "MiddleNameText"), "Jo");
+				Assert.Equal("Jo", Field<Contractor>(form, "contractor").GetFieldAsString("MiddleNames"));
+				Assert.Equal(id, Field<ContractorReportsControl>(form, "contractorReports").IDOfContractor);
+			}
+
+			Contractor contractor = new Contractor(id);
+			using (PassportDetailForm form = new PassportDetailForm(ref contractor))
+			{
+				form.Show();
+				Enter(Field<BaseControl>(form, "NumberText"), "P1234567");
+				Enter(Field<BaseControl>(form, "IssuingOfficeText"), "Valletta");
+				Enter(Field<BaseControl>(form, "CountryText"), "Malta");
+			}
+			// The contractor's save then stores these fields by their names.
+			Assert.Equal("P1234567", contractor.GetFieldAsString("PassPortNumber"));
+			Assert.Equal("Valletta", contractor.GetFieldAsString("PassPortIssuingOffice"));
+			Assert.Equal("Malta", contractor.GetFieldAsString("PassPortCountryOfIssue"));
+
+			using (BankAccountWithCheckDetailForm form = new BankAccountWithCheckDetailForm(id, -1, -1))
+			{
+				form.Show();
+				Pick(Field<ComboControl>(form, "BankCombo"), bank);
+				Enter(Field<BaseControl>(form, "NameText"), "Form Wages");
+				Enter(Field<BaseControl>(form, "NumberText"), "12345678");
+				Pick(Field<ComboControl>(form, "CurrencyCombo"), Helper.GetDefaultCurrencyID());
+				Pick(Field<ComboControl>(form, "CategoryCodeSelect"), category);
+				BankAccount account = Field<BankAccount>(form, "bankAccount");
+				// The account's save is the generic table save of the SQL Server stand-in.
+				Assert.True(account.Validate(ref errors), errors.Text);
+				Assert.Equal(category, account.GetFieldAsInt("CategoryID"));
+			}
+		}
+
+		[Fact]
+		public void LeaveAndGuestDocumentsOpenOnNewRows()
+		{
+			int contractor = SignIn("LEA");
+			using (new AppointmentEditForm(-1, contractor, -1, DateTime.Today, DateTime.Today, false))
+				Assert.Equal(1, Sql("SELECT count(*) FROM schedule WHERE contractorid = @p0", contractor));
+
+			int charter = Sql("INSERT INTO charter DEFAULT VALUES RETURNING id");
+			int guest = -1;
+			using (DataObject data = new DataObject())
+			{
+				data.AddParameter("CharterID", charter);
+				data.AddParameter("ID", -1, System.Data.ParameterDirection.Output);
+				data.Open("CharterGuest_Add", ref guest);
+			}
+			using (new CharterDocumentsForm(guest)) { }
+		}
+
+		[Fact]
+		public void DmlcPartTwoIsWrittenWithTheTemplateValues()
+		{
+			SignIn("MLC");
+			int template = Sql("INSERT INTO mlctemplate (name) VALUES ('Form DMLC') RETURNING id");
+			for (int i = 0; i < 2; i++)
+			{
+				int page = Sql("INSERT INTO mlctemplatepage (templateid, documentnumber) VALUES (@p0, @p1) RETURNING id", template, i);
+				Assert.True(MLCTemplatePage.SaveAgencyPage(page, "Agency practice " + i));
+			}
+
+			PDF.Output output = new PDF.Output { Path = Helper.GetSharedFolder() + @"\dmlcpart2forwebsite.pdf" };
+			output.SetFieldsToMLCPart2(new MLCTemplatePageList(template));
+			output.WriteToFile();
+
+			iTextSharp.text.pdf.AcroFields fields = new iTextSharp.text.pdf.PdfReader(output.NewFile).AcroFields;
+			Assert.Equal("Agency practice 0", fields.GetField("Minimum age Regulation 11"));
+			Assert.Equal("Agency practice 1", fields.GetField("Medical certification Regulation 12"));
+		}
+	}
+}

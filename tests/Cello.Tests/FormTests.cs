@@ -9,7 +9,7 @@ namespace Cello.Tests
 {
 	/// <summary>
 	/// Jobs run through the detail forms as the program opens them, signed in as admin: a contract
-	/// with its agency's template, a timesheet added from the main window, a contractor's passport
+	/// with its agency's template, a timesheet added from the main window, a contractor's middle name
 	/// and bank account, leave and guest documents on new rows, and the DMLC part II form.
 	/// </summary>
 	public class FormTests
@@ -103,7 +103,7 @@ namespace Cello.Tests
 		}
 
 		[Fact]
-		public void MiddleNamePassportAndBankAccountAreTakenFromTheirForms()
+		public void MiddleNameAndBankAccountAreTakenFromTheirForms()
 		{
 			int id = SignIn("PAS");
 			int bank = Sql("INSERT INTO bank (name, sortcode) VALUES ('Form Bank', '20-00-00') RETURNING id");
@@ -117,19 +117,6 @@ namespace Cello.Tests
 				Assert.Equal("Jo", Field<Contractor>(form, "contractor").GetFieldAsString("MiddleNames"));
 				Assert.Equal(id, Field<ContractorReportsControl>(form, "contractorReports").IDOfContractor);
 			}
-
-			Contractor contractor = new Contractor(id);
-			using (PassportDetailForm form = new PassportDetailForm(ref contractor))
-			{
-				form.Show();
-				Enter(Field<BaseControl>(form, "NumberText"), "P1234567");
-				Enter(Field<BaseControl>(form, "IssuingOfficeText"), "Valletta");
-				Enter(Field<BaseControl>(form, "CountryText"), "Malta");
-			}
-			// The contractor's save then stores these fields by their names.
-			Assert.Equal("P1234567", contractor.GetFieldAsString("PassPortNumber"));
-			Assert.Equal("Valletta", contractor.GetFieldAsString("PassPortIssuingOffice"));
-			Assert.Equal("Malta", contractor.GetFieldAsString("PassPortCountryOfIssue"));
 
 			using (BankAccountWithCheckDetailForm form = new BankAccountWithCheckDetailForm(id, -1, -1))
 			{

@@ -56,3 +56,7 @@ INSERT INTO "code" ("type", "description") VALUES ('STATUS', 'Active'), ('STATUS
 INSERT INTO "mlctemplateitem" ("templateid", "documentnumber", "description") SELECT 0, n, 'Guide document ' || n FROM generate_series(1, 10) n;
 -- The agency status codes, by the names of Agency.StatusViewTypes that the agency list filters on.
 INSERT INTO "code" ("type", "description") VALUES ('ASTATUS', 'Active'), ('ASTATUS', 'Dormant'), ('ASTATUS', 'Inactive'), ('ASTATUS', 'Closed');
+
+-- The shared application folder is 001_Cello/Shared of this checkout (load.sh runs in db/): it holds the DMLC part II form.
+\set shared `cd .. && pwd`/Shared
+UPDATE "setting" SET "sharedapplicationfolder" = :'shared';

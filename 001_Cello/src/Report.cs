@@ -284,7 +284,7 @@ namespace Cello
                 // The first parameter is taken as the primary record ID. For example, a value of
                 // 1234 is shown as ID 1234. A value that is not numeric throws and is reported
                 // through errorList. A report given its data and no parameters has no ID.
-                int primaryID = this.parameterList.Length > 0 ? Convert.ToInt32(this.parameterList[0].CurrentValues[0]) : -1;
+                int primaryID = this.parameterList.Length > 0 ? Convert.ToInt32(((ParameterDiscreteValue)this.parameterList[0].CurrentValues[0]).Value) : -1;
                 using (ReportPreviewForm rpForm = new ReportPreviewForm())
                 {
                     rpForm.FileName = this.crystalReport.FileName;

@@ -484,7 +484,8 @@ SELECT "id", "name" FROM "chartcust" WHERE NOT coalesce("isagency", false) AND c
 $$;
 
 CREATE OR REPLACE FUNCTION "charterguest_add"("charterid" integer DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
-INSERT INTO "charterguest" ("charterid") VALUES ("charterguest_add"."charterid") RETURNING "id";
+-- A new guest's passport dates default to the day it is added, as the documents form reads them.
+INSERT INTO "charterguest" ("charterid", "passportissuedate", "passportexpirydate") VALUES ("charterguest_add"."charterid", now()::date, now()::date) RETURNING "id";
 $$;
 
 CREATE OR REPLACE FUNCTION "charterguest_getbycharterid"("charterid" integer DEFAULT NULL) RETURNS SETOF "CharterGuest" LANGUAGE sql AS $$
@@ -1315,6 +1316,12 @@ CREATE OR REPLACE FUNCTION "mlcdocument_updatebyid"("id" integer DEFAULT NULL, "
 UPDATE "mlcdocument" SET "templatepageid" = "mlcdocument_updatebyid"."templatepageid", "name" = "mlcdocument_updatebyid"."name", "documentblob" = "mlcdocument_updatebyid"."documentblob", "fileextension" = "mlcdocument_updatebyid"."fileextension" WHERE "id" = "mlcdocument_updatebyid"."id";
 $$;
 
+-- The agency's text of a template page, one row per page.
+CREATE OR REPLACE FUNCTION "mlcpage_updatebyid"("mlctemplatepageid" integer DEFAULT NULL, "company" bytea DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+DELETE FROM "mlcpage" WHERE "mlctemplatepageid" = "mlcpage_updatebyid"."mlctemplatepageid";
+INSERT INTO "mlcpage" ("mlctemplatepageid", "company") VALUES ("mlcpage_updatebyid"."mlctemplatepageid", "mlcpage_updatebyid"."company");
+$$;
+
 CREATE OR REPLACE FUNCTION "mlctemplateitem_add"("id" integer DEFAULT NULL, "sourceid" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
 INSERT INTO "mlctemplateitem" ("sourceid") VALUES ("mlctemplateitem_add"."sourceid") RETURNING "id";
 $$;
@@ -1343,8 +1350,8 @@ CREATE OR REPLACE FUNCTION "mlctemplatepage_getbyid"("id" integer DEFAULT NULL) 
 SELECT * FROM "MLCTemplatePage" WHERE "ID" = "mlctemplatepage_getbyid"."id";
 $$;
 
-CREATE OR REPLACE FUNCTION "mlctemplatepage_list"("templateid" integer DEFAULT NULL) RETURNS SETOF "MLCTemplatePage" LANGUAGE sql AS $$
-SELECT * FROM "MLCTemplatePage" WHERE ("mlctemplatepage_list"."templateid" IS NULL OR "mlctemplatepage_list"."templateid" <= 0 OR "TemplateID" = "mlctemplatepage_list"."templateid");
+CREATE OR REPLACE FUNCTION "mlctemplatepage_list"("templateid" integer DEFAULT NULL) RETURNS SETOF "MLCTemplatePageDetail" LANGUAGE sql AS $$
+SELECT * FROM "MLCTemplatePageDetail" WHERE ("mlctemplatepage_list"."templateid" IS NULL OR "mlctemplatepage_list"."templateid" <= 0 OR "TemplateID" = "mlctemplatepage_list"."templateid");
 $$;
 
 CREATE OR REPLACE FUNCTION "mlctemplatepage_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
@@ -1511,15 +1518,17 @@ UPDATE "scheduleitem" SET "name" = "scheduleitem_updatebyid"."name", "from" = "s
 $$;
 
 CREATE OR REPLACE FUNCTION "schedule_add"("id" integer DEFAULT NULL, "startdate" timestamp DEFAULT NULL, "enddate" timestamp DEFAULT NULL, "contractorid" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
-INSERT INTO "schedule" ("startdate", "enddate", "contractorid") VALUES ("schedule_add"."startdate", "schedule_add"."enddate", "schedule_add"."contractorid") RETURNING "id";
+-- A new row carries the column defaults the edit form reads: no days, no flags.
+INSERT INTO "schedule" ("startdate", "enddate", "contractorid", "numberofdays", "userflag01", "userflag02", "userflag03", "userflag04", "userflag05", "userflag06", "userflag07", "userflag08", "userflag09", "userflag10")
+VALUES ("schedule_add"."startdate", "schedule_add"."enddate", "schedule_add"."contractorid", 0, false, false, false, false, false, false, false, false, false, false) RETURNING "id";
 $$;
 
 CREATE OR REPLACE FUNCTION "schedule_contractorlist"("contractorid" integer DEFAULT NULL) RETURNS SETOF "Contractor" LANGUAGE sql AS $$
 SELECT * FROM "Contractor" WHERE ("schedule_contractorlist"."contractorid" IS NULL OR "schedule_contractorlist"."contractorid" <= 0 OR "ContractorID" = "schedule_contractorlist"."contractorid");
 $$;
 
-CREATE OR REPLACE FUNCTION "schedule_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "Schedule" LANGUAGE sql AS $$
-SELECT * FROM "Schedule" WHERE "ID" = "schedule_getbyid"."id";
+CREATE OR REPLACE FUNCTION "schedule_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "ScheduleDetail" LANGUAGE sql AS $$
+SELECT * FROM "ScheduleDetail" WHERE "ID" = "schedule_getbyid"."id";
 $$;
 
 -- Crew booked on each day of the planner's range: the calendar year when year > 0, else from the month Past months

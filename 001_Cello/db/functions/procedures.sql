@@ -1026,8 +1026,8 @@ CREATE OR REPLACE FUNCTION "contractor_getagencyid"("contractorid" integer DEFAU
 SELECT * FROM "Agency" WHERE ("contractor_getagencyid"."contractorid" IS NULL OR "contractor_getagencyid"."contractorid" <= 0 OR "ContractorID" = "contractor_getagencyid"."contractorid");
 $$;
 
-CREATE OR REPLACE FUNCTION "contractor_getagencynamebyid"("id" integer DEFAULT NULL) RETURNS SETOF "Agency" LANGUAGE sql AS $$
-SELECT * FROM "Agency" WHERE "ID" = (SELECT "agencyid" FROM "contractor" WHERE "id" = "contractor_getagencynamebyid"."id");
+CREATE OR REPLACE FUNCTION "contractor_getagencynamebyid"("id" integer DEFAULT NULL) RETURNS TABLE("AgencyName" text) LANGUAGE sql AS $$
+SELECT "name"::text FROM "agency" WHERE "id" = (SELECT "agencyid" FROM "contractor" WHERE "id" = "contractor_getagencynamebyid"."id");
 $$;
 
 CREATE OR REPLACE FUNCTION "contractor_getcalendarbyid"("contractorid" integer DEFAULT NULL) RETURNS SETOF "Calendar" LANGUAGE sql AS $$
@@ -2168,8 +2168,8 @@ $$;
 CREATE OR REPLACE FUNCTION "contractorpayment_listbycontractor"("contractorid" integer DEFAULT NULL, "startdate" timestamp DEFAULT NULL, "enddate" timestamp DEFAULT NULL, "taxyear" integer DEFAULT NULL) RETURNS SETOF "ContractorPayment" LANGUAGE sql AS $$
 SELECT * FROM "ContractorPayment" WHERE "ContractorID" = "contractorpayment_listbycontractor"."contractorid"
   AND (coalesce("contractorpayment_listbycontractor"."taxyear", 0) <= 0 OR "TaxYear" = "contractorpayment_listbycontractor"."taxyear")
-  AND ("contractorpayment_listbycontractor"."startdate" IS NULL OR "PayDate" >= "contractorpayment_listbycontractor"."startdate")
-  AND ("contractorpayment_listbycontractor"."enddate" IS NULL OR "PayDate" < "contractorpayment_listbycontractor"."enddate" + interval '1 day') ORDER BY "PayDate", "ID";
+  AND ("contractorpayment_listbycontractor"."startdate" IS NULL OR coalesce("PayDate", "ValueDate", (SELECT "paydate" FROM "timesheet" WHERE "id" = "TimesheetID")) >= "contractorpayment_listbycontractor"."startdate")
+  AND ("contractorpayment_listbycontractor"."enddate" IS NULL OR coalesce("PayDate", "ValueDate", (SELECT "paydate" FROM "timesheet" WHERE "id" = "TimesheetID")) < "contractorpayment_listbycontractor"."enddate" + interval '1 day') ORDER BY "PayDate", "ID";
 $$;
 
 CREATE OR REPLACE FUNCTION "contractorpayment_listbycontractoranddates"("contractorid" integer DEFAULT NULL, "startdate" timestamp DEFAULT NULL, "enddate" timestamp DEFAULT NULL) RETURNS SETOF "ContractorPayment" LANGUAGE sql AS $$

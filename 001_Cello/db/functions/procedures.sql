@@ -630,7 +630,7 @@ CREATE OR REPLACE FUNCTION "contractorcalendar_computeleave"("contractorid" inte
 RETURNS TABLE("Accrued" numeric, "Taken" numeric, "Adjustment" numeric, "ShoreAccrued" numeric, "ShoreTaken" numeric, "Flights" numeric) LANGUAGE sql AS $$
 SELECT coalesce(sum(d."days" * coalesce(s."holidayaccrualrate", k."holidayaccrual", 0)) FILTER (WHERE i."doesaccrue"), 0),
     coalesce(sum(d."days") FILTER (WHERE i."doestake"), 0),
-    coalesce(sum(coalesce(s."holidayadjustment", 0)) FILTER (WHERE s."startdate" BETWEEN "contractorcalendar_computeleave"."fromdate" AND "contractorcalendar_computeleave"."todate"), 0),
+    coalesce(sum(coalesce(s."holidayadjustment", 0)) FILTER (WHERE (coalesce(i."leaveadjustment", false) OR coalesce(s."isadjustment", false)) AND s."startdate" BETWEEN "contractorcalendar_computeleave"."fromdate" AND "contractorcalendar_computeleave"."todate"), 0),
     coalesce(sum(d."days" * coalesce(s."shoreleaveaccrualrate", k."shoreleaveaccrual", 0)) FILTER (WHERE i."doesaccrueshore"), 0),
     coalesce(sum(d."days") FILTER (WHERE i."doestakeshore"), 0),
     (count(*) FILTER (WHERE i."isflight" AND s."startdate" BETWEEN "contractorcalendar_computeleave"."fromdate" AND "contractorcalendar_computeleave"."todate"))::numeric

@@ -56,3 +56,8 @@ INSERT INTO "code" ("type", "description") VALUES ('STATUS', 'Active'), ('STATUS
 INSERT INTO "mlctemplateitem" ("templateid", "documentnumber", "description") SELECT 0, n, 'Guide document ' || n FROM generate_series(1, 10) n;
 -- The agency status codes, by the names of Agency.StatusViewTypes that the agency list filters on.
 INSERT INTO "code" ("type", "description") VALUES ('ASTATUS', 'Active'), ('ASTATUS', 'Dormant'), ('ASTATUS', 'Inactive'), ('ASTATUS', 'Closed');
+
+-- The contractor charts of the Reports tab (each names the function that gives its rows); the settings' chart list chooses which are displayed.
+INSERT INTO "chartcust" ("name", "title", "charttype", "yaxis", "isagency", "displayed") VALUES
+    ('Chart_Contractor_DaysByBookingType', 'Days by booking type', 1, 'Days', false, false),
+    ('Chart_Contractor_NetPayByMonth', 'Net pay by month', 2, 'Net pay', false, false);

@@ -466,6 +466,19 @@ CREATE OR REPLACE FUNCTION "calendar_updatebyid"("id" integer DEFAULT NULL, "con
 UPDATE "calendar" SET "contractid" = "calendar_updatebyid"."contractid", "startdatetime" = "calendar_updatebyid"."startdatetime", "enddatetime" = "calendar_updatebyid"."enddatetime", "leaveid" = "calendar_updatebyid"."leaveid", "description" = "calendar_updatebyid"."description", "units" = "calendar_updatebyid"."units" WHERE "id" = "calendar_updatebyid"."id";
 $$;
 
+-- A contractor chart's rows (ChartCust names the function): the days of the contractor's bookings by booking type.
+CREATE OR REPLACE FUNCTION "chart_contractor_daysbybookingtype"("contractorid" integer DEFAULT NULL) RETURNS TABLE("Description" text, "Count" integer) LANGUAGE sql AS $$
+SELECT i."name", sum(s."enddate"::date - s."startdate"::date + 1)::integer FROM "schedule" s JOIN "scheduleitem" i ON i."id" = s."scheduleitemid"
+WHERE s."contractorid" = "chart_contractor_daysbybookingtype"."contractorid" GROUP BY i."name" ORDER BY i."name";
+$$;
+
+-- A contractor chart's rows: the contractor's net pay by month of its pay date (else value date, else its timesheet's pay date).
+CREATE OR REPLACE FUNCTION "chart_contractor_netpaybymonth"("contractorid" integer DEFAULT NULL) RETURNS TABLE("Description" text, "Count" integer) LANGUAGE sql AS $$
+SELECT to_char(m."month", 'Mon YYYY'), round(sum(p."net"))::integer FROM "contractorpayment" p LEFT JOIN "timesheet" t ON t."id" = p."timesheetid"
+CROSS JOIN LATERAL (SELECT date_trunc('month', coalesce(p."paydate", p."valuedate", t."paydate")) AS "month") m
+WHERE p."contractorid" = "chart_contractor_netpaybymonth"."contractorid" AND m."month" IS NOT NULL GROUP BY m."month" ORDER BY m."month";
+$$;
+
 CREATE OR REPLACE FUNCTION "chartcust_agency_availlist"() RETURNS TABLE("ID" integer, "Name" text) LANGUAGE sql AS $$
 SELECT "id", "name" FROM "chartcust" WHERE coalesce("isagency", false) AND NOT coalesce("displayed", false) ORDER BY "id";
 $$;

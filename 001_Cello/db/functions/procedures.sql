@@ -1092,7 +1092,7 @@ DELETE FROM "contractor" WHERE "id" = "contractor_removebyid"."id";
 $$;
 
 CREATE OR REPLACE FUNCTION "contractor_restrictedlist"("status" text DEFAULT NULL, "agencyid" integer DEFAULT NULL, "allcontracts" text DEFAULT NULL, "onlycrew" boolean DEFAULT NULL, "departmentid" integer DEFAULT NULL) RETURNS SETOF "ContractorWithNotice" LANGUAGE sql AS $$
-SELECT n.* FROM "contractor_list"("status", "agencyid", "allcontracts", "onlycrew") l JOIN "ContractorWithNotice" n ON n."ID" = l."ID" WHERE coalesce("contractor_restrictedlist"."departmentid", 0) <= 0 OR n."DepartmentID" = "contractor_restrictedlist"."departmentid";
+SELECT n.* FROM "contractor_list"("status", "agencyid", "allcontracts", "onlycrew") l JOIN "ContractorWithNotice" n ON n."ID" = l."ID" WHERE coalesce("contractor_restrictedlist"."departmentid", 0) <= 0 OR coalesce(n."DepartmentID", (SELECT "departmentid" FROM "rank" WHERE "id" = n."RankID")) = "contractor_restrictedlist"."departmentid";
 $$;
 
 CREATE OR REPLACE FUNCTION "country_list"() RETURNS SETOF "Country" LANGUAGE sql AS $$
@@ -1467,8 +1467,10 @@ CREATE OR REPLACE FUNCTION "rankqualification_add"("rankid" integer DEFAULT NULL
 INSERT INTO "rankqualification" ("rankid") VALUES ("rankqualification_add"."rankid") RETURNING "id";
 $$;
 
-CREATE OR REPLACE FUNCTION "rankqualification_listavailabletypes"("id" integer DEFAULT NULL, "typeid" integer DEFAULT NULL) RETURNS SETOF "RankQualification" LANGUAGE sql AS $$
-SELECT * FROM "RankQualification" WHERE ("rankqualification_listavailabletypes"."id" IS NULL OR "rankqualification_listavailabletypes"."id" <= 0 OR "ID" = "rankqualification_listavailabletypes"."id") AND ("rankqualification_listavailabletypes"."typeid" IS NULL OR "rankqualification_listavailabletypes"."typeid" <= 0 OR "TypeID" = "rankqualification_listavailabletypes"."typeid");
+-- The qualification types (CRECORD codes) a requirement of the rank (id) may take: those the rank does not require yet, and its own (typeid).
+CREATE OR REPLACE FUNCTION "rankqualification_listavailabletypes"("id" integer DEFAULT NULL, "typeid" integer DEFAULT NULL) RETURNS TABLE("ID" integer, "Description" text) LANGUAGE sql AS $$
+SELECT c."id", c."description" FROM "code" c WHERE c."type" = 'CRECORD' AND (c."id" = "rankqualification_listavailabletypes"."typeid"
+    OR NOT EXISTS (SELECT 1 FROM "rankqualification" r WHERE r."rankid" = "rankqualification_listavailabletypes"."id" AND r."typeid" = c."id")) ORDER BY c."description";
 $$;
 
 CREATE OR REPLACE FUNCTION "rankqualification_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$

@@ -872,7 +872,7 @@ namespace Cello
             StringBuilder layout = new StringBuilder("<GridEXLayoutData><RootTable><Key>" + table.TableName + "</Key><Columns>");
             foreach (DataColumn column in table.Columns)
             {
-                bool show = (visible.Count == 0 || visible.Contains(column.ColumnName)) && !hidden.Contains(column.ColumnName);
+                bool show = (visible.Count == 0 || visible.Contains(column.ColumnName, StringComparer.OrdinalIgnoreCase)) && !hidden.Contains(column.ColumnName, StringComparer.OrdinalIgnoreCase);
                 layout.Append("<Column Key=\"" + column.ColumnName + "\"><Caption>" + EscapeXMLChars(column.ColumnName) + "</Caption><DataMember>"
                     + column.ColumnName + "</DataMember><Visible>" + show.ToString() + "</Visible></Column>");
             }

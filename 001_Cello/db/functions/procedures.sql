@@ -1445,10 +1445,14 @@ CREATE OR REPLACE FUNCTION "qualification_getidbyfilename"("documentname" text D
 SELECT "id"::integer FROM "qualification" LIMIT 1;
 $$;
 
--- The qualifications of a contractor, an agency or a contract's contractor, of one type when a filter code is given.
+-- The qualifications of a contractor, an agency or a contract's contractor, of one type when a filter code is given, with their type's group,
+-- their status (as the contractor list's notice) and whether the contractor's rank requires their type.
 CREATE OR REPLACE FUNCTION "qualification_list"("contractorid" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "contractid" integer DEFAULT NULL, "filtercodeid" integer DEFAULT NULL, "onlyunrestricted" boolean DEFAULT NULL)
-    RETURNS TABLE("ID" integer, "ContractorID" integer, "AgencyID" integer, "TypeID" integer, "Reference" text, "Provider" text, "Detail" text, "StartDate" timestamp, "EndDate" timestamp, "WarningDate" timestamp, "Document1ID" integer, "DocumentName1" text, "Type" text) LANGUAGE sql AS $$
-SELECT q.*, t."description" FROM "Qualification" q LEFT JOIN "code" t ON t."id" = q."TypeID"
+    RETURNS TABLE("ID" integer, "ContractorID" integer, "AgencyID" integer, "TypeID" integer, "Reference" text, "Provider" text, "Detail" text, "StartDate" timestamp, "EndDate" timestamp, "WarningDate" timestamp, "Document1ID" integer, "DocumentName1" text, "Type" text,
+    "Group" text, "Status" text, "Required ?" text) LANGUAGE sql AS $$
+SELECT q.*, t."description", g."description", CASE WHEN q."EndDate" < now() THEN 'Expired' WHEN q."WarningDate" <= now() THEN 'Warning' ELSE 'Valid' END,
+    CASE WHEN EXISTS (SELECT 1 FROM "rankqualification" r JOIN "contractor" c ON c."rankid" = r."rankid" WHERE c."id" = q."ContractorID" AND r."typeid" = q."TypeID") THEN 'Yes' ELSE 'No' END
+FROM "Qualification" q LEFT JOIN "code" t ON t."id" = q."TypeID" LEFT JOIN "code" g ON g."id" = t."nestedcodeid"
 WHERE (q."ContractorID" = "qualification_list"."contractorid" AND "qualification_list"."contractorid" > 0
     OR q."AgencyID" = "qualification_list"."agencyid" AND "qualification_list"."agencyid" > 0
     OR q."ContractorID" = (SELECT "contractorid" FROM "contract" WHERE "id" = "qualification_list"."contractid"))

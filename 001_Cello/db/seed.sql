@@ -54,6 +54,12 @@ INSERT INTO "code" ("type", "description") VALUES ('STATUS', 'Active'), ('STATUS
 
 -- The reference MLC guide items (the ten lines MLCTemplateDetailForm numbers) that mlctemplate_add gives a new template.
 INSERT INTO "mlctemplateitem" ("templateid", "documentnumber", "description") SELECT 0, n, 'Guide document ' || n FROM generate_series(1, 10) n;
+-- The reference MLC template pages (the fourteen matters of the DMLC, one MLCTemplateDetailForm tab each) that mlctemplate_add gives a new template.
+INSERT INTO "mlctemplatepage" ("templateid", "documentnumber", "name", "regulation") VALUES (0, 1, 'Minimum age', '1.1'), (0, 2, 'Medical certification', '1.2'),
+    (0, 3, 'Qualifications of seafarers', '1.3'), (0, 4, 'Seafarers'' employment agreements', '2.1'), (0, 5, 'Recruitment and placement services', '1.4'),
+    (0, 6, 'Hours of work or rest', '2.3'), (0, 7, 'Manning levels for the ship', '2.7'), (0, 8, 'Accommodation', '3.1'), (0, 9, 'On-board recreational facilities', '3.1'),
+    (0, 10, 'Food and catering', '3.2'), (0, 11, 'Health and safety and accident prevention', '4.3'), (0, 12, 'On-board medical care', '4.1'),
+    (0, 13, 'On-board complaint procedures', '5.1.5'), (0, 14, 'Payment of wages', '2.2');
 -- The agency status codes, by the names of Agency.StatusViewTypes that the agency list filters on.
 INSERT INTO "code" ("type", "description") VALUES ('ASTATUS', 'Active'), ('ASTATUS', 'Dormant'), ('ASTATUS', 'Inactive'), ('ASTATUS', 'Closed');
 

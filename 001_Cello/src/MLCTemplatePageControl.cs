@@ -25,7 +25,7 @@ namespace Cello
         {
             page = new MLCTemplatePage(pageID);
             UI.BindObjectToControl(page, "Name", nameText);
-            UI.BindObjectToControl(page, "Text", pageText);
+            UI.BindObjectToControl(page, "Company", pageText);
         }
 
         public void Save()

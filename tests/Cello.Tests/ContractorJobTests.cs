@@ -1,0 +1,278 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
+using Cello.StandardControls;
+using Xunit;
+
+namespace Cello.Tests
+{
+	/// <summary>
+	/// A contractor's reports, payslips, leave and restricted list, and ranks with their qualifications and MLC
+	/// templates, run through the windows that open them, on data entered as the program enters it.
+	/// </summary>
+	public class ContractorJobTests
+	{
+		const BindingFlags ANY = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+		static int Sql(string sql, params object[] values)
+		{
+			Database.SignIn();
+			using (SqlConnection connection = new SqlConnection(Helper.GetDatabaseConnectionString()))
+			using (SqlCommand command = new SqlCommand(sql, connection))
+			{
+				for (int i = 0; i < values.Length; i++)
+					command.Parameters.AddWithValue("@p" + i, values[i]);
+				connection.Open();
+				return Convert.ToInt32(command.ExecuteScalar());
+			}
+		}
+
+		static T Field<T>(object owner, string name)
+		{
+			return (T)owner.GetType().GetField(name, ANY).GetValue(owner);
+		}
+
+		static void Click(Control button)
+		{
+			if (button is ButtonControl)
+				button = button.Controls.OfType<Button>().First();
+			typeof(Control).GetMethod("OnClick", ANY).Invoke(button, new object[] { EventArgs.Empty });
+		}
+
+		/// <summary>Answers the next file dialog with the file name, as a user who types it and presses Save.</summary>
+		static void AnswerFileDialog(string file)
+		{
+			Timer timer = new Timer { Interval = 200 };
+			timer.Tick += (s, e) =>
+			{
+				Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().FullName.Contains("CommonDialog"));
+				if (dialog == null)
+					return;
+				timer.Dispose();
+				foreach (ComboBox name in Controls(dialog).OfType<ComboBox>().Where(c => c.DropDownStyle == ComboBoxStyle.DropDown))
+					name.Text = file;
+				Controls(dialog).OfType<Button>().First(b => b.Text == "Save").PerformClick();
+			};
+			timer.Start();
+		}
+
+		static Control[] Controls(Control parent)
+		{
+			return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c))).ToArray();
+		}
+
+		static int NewContractor(string surname, int agency, int rank = -1)
+		{
+			using (Contractor contractor = new Contractor(-1))
+			{
+				contractor.SetFieldValue("Surname", surname);
+				contractor.SetFieldValue("Forenames", "Crew");
+				contractor.SetFieldValue("AgencyID", agency);
+				contractor.SetFieldValue("RankID", rank);
+				StringList errors = new StringList();
+				Assert.True(contractor.Save(ref errors), errors.Text);
+				return contractor.ID;
+			}
+		}
+
+		/// <summary>An invoiced timesheet paid today by the umbrella rule, as PaymentTests pays it.</summary>
+		static void Pay(int contractor, int contract, int agency)
+		{
+			Setting.Global.SetFieldValue("EmployerNI", 13.8m);
+			Setting.Global.SetFieldValue("NIThreshold", 8632m);
+			Setting.Global.SetFieldValue("MinimumWageAmount", 8.91m);
+			Setting.Global.SetFieldValue("HolidayRatePercent", 12.07m);
+			int invoice = Sql("INSERT INTO agencyinvoice (agencyid, reference, cost, vat) VALUES (@p0, 'CJT', 1200, 200) RETURNING id", agency);
+			int item = Sql("INSERT INTO agencyinvoiceitem (agencyinvoiceid, contractorid) VALUES (@p0, @p1) RETURNING id", invoice, contractor);
+			int timesheet = Sql("INSERT INTO timesheet (agencyinvoiceitemid, contractid, contractorid, agencyid, period, taxyear, currencyid, paydate) VALUES (@p0, @p1, @p2, @p3, 3, 2024, 1, current_date) RETURNING id",
+				item, contract, contractor, agency);
+			Sql("INSERT INTO timesheetitem (timesheetid, name, units, payratevalue, cost, vat, currencyid) VALUES (@p0, 'Basic', 40, 25, 1200, 200, 1) RETURNING id", timesheet);
+			StringList errors = new StringList();
+			Assert.True(AgencyPaymentAllocation.CreateContractorPayments(new AgencyInvoice(invoice), null, false, ref errors), errors.Text);
+		}
+
+		static void Book(int contractor, int contract, int item, DateTime start, DateTime end, bool saved)
+		{
+			using (Schedule booking = new Schedule(-1))
+			{
+				booking.SetFieldValue("ContractorID", contractor);
+				booking.SetFieldValue("ContractID", contract);
+				booking.SetFieldValue("ScheduleItemID", item);
+				booking.SetFieldValue("StartDate", start);
+				booking.SetFieldValue("EndDate", end);
+				booking.SetFieldValue("NumberOfDays", (end - start).Days + 1);
+				StringList errors = new StringList();
+				Assert.Equal(saved, booking.Save(ref errors));
+			}
+		}
+
+		[Fact]
+		public void PaidContractorsChartsLeaveAndPayslipsComeFromTheirBookingsAndPayments()
+		{
+			Database.SignIn();
+			Security.User.LogIn();
+			string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(folder);
+			File.WriteAllText(Path.Combine(folder, Report.REPORT_UMBRELLARPAYSLIP), "layout");
+			int agency = Sql("INSERT INTO agency (name, reference, agencypayslipfolder) VALUES ('Payslips', 'PSL', @p0) RETURNING id", folder);
+			int contractor = NewContractor("Paid", agency);
+			Assert.Equal("Payslips", new Contractor(contractor).AgencyName);
+			int year = DateTime.Today.Year;
+			int contract = Sql("INSERT INTO contract (contractorid, agencyid, payschemeid, currencyid, holidaydays, holidayaccrual, startdate) VALUES (@p0, @p1, @p2, 1, 20, 0.25, @p3) RETURNING id",
+				contractor, agency, (int)ContractorPaymentScheme.SchemeTypes.Umbrella, new DateTime(year, 1, 1));
+			Pay(contractor, contract, agency);
+			Pay(contractor, contract, agency);
+			int onBoard = Sql("INSERT INTO scheduleitem (name, doesaccrue, onboard) VALUES ('On board', true, true) RETURNING id");
+			int leave = Sql("INSERT INTO scheduleitem (name, doestake) VALUES ('Leave', true) RETURNING id");
+			Book(contractor, contract, onBoard, new DateTime(year, 1, 1), new DateTime(year, 1, 28), true);
+			Book(contractor, contract, leave, new DateTime(year, 2, 1), new DateTime(year, 2, 5), true);
+			Book(contractor, contract, leave, new DateTime(year, 2, 10), new DateTime(year, 2, 8), false);
+
+			// Settings' chart list: both contractor charts displayed.
+			using (ChartCustomEditList charts = new ChartCustomEditList())
+			{
+				ListBox available = Field<ListBox>(charts, "ContractorAvailListBox");
+				while (available.Items.Count > 0 && Field<ListBox>(charts, "ContractorDisplayListBox").Items.Count < 2)
+				{
+					available.SelectedIndex = 0;
+					Click(Field<Control>(charts, "ContractorMakeDispButton"));
+				}
+				Click(Field<Control>(charts, "CloseButton"));
+			}
+			using (ContractorReportsControl reports = new ContractorReportsControl())
+			{
+				reports.Initialize(new Contractor(contractor));
+				Chart days = Field<Chart>(reports, "Chart_1"), pay = Field<Chart>(reports, "Chart_2");
+				Assert.Equal(new[] { "Leave=5", "On board=28" }, days.Series[0].Points.Select(p => p.AxisLabel + "=" + p.YValues[0]));
+				Assert.Equal(new[] { DateTime.Today.ToString("MMM yyyy") + "=2000" }, pay.Series[0].Points.Select(p => p.AxisLabel + "=" + p.YValues[0]));
+			}
+
+			using (ContractorHolidaySummaryForm summary = new ContractorHolidaySummaryForm(contract, year))
+			{
+				Assert.Equal("07.00", Field<Label>(summary, "YearAccruedValueLabel").Text);
+				Assert.Equal("05.00", Field<Label>(summary, "YearTakenValueLabel").Text);
+				Assert.Equal("22.00", Field<Label>(summary, "YearBalanceValueLabel").Text);
+			}
+
+			using (ExportPayslipsForm export = new ExportPayslipsForm(contractor))
+			{
+				Field<TextControl>(export, "SaveToText").Text = folder;
+				Field<DateControl>(export, "StartDate").Value = DateTime.Today.AddMonths(-1);
+				Field<DateControl>(export, "EndDate").Value = DateTime.Today;
+				Click(Field<Control>(export, "ExportButton"));
+			}
+			Assert.Equal(2, Directory.GetFiles(folder, "*.pdf").Length);
+		}
+
+		[Fact]
+		public void RestrictedListShowsItsDepartmentsCrewColouredAndOutputsThem()
+		{
+			Database.SignIn();
+			int deck = Sql("INSERT INTO department (name) VALUES ('Deck') RETURNING id");
+			int engine = Sql("INSERT INTO department (name) VALUES ('Engine') RETURNING id");
+			int agency = Sql("INSERT INTO agency (name, reference) VALUES ('Restricted', 'RES') RETURNING id");
+			int bosun = Sql("INSERT INTO rank (name, departmentid) VALUES ('Bosun', @p0) RETURNING id", deck);
+			int oiler = Sql("INSERT INTO rank (name, departmentid) VALUES ('Oiler', @p0) RETURNING id", engine);
+			int expiring = NewContractor("Expiring", agency, bosun), expired = NewContractor("Expired", agency, bosun);
+			NewContractor("Elsewhere", agency, oiler);
+			Sql("INSERT INTO qualification (contractorid, enddate, warningdate) VALUES (@p0, now() + interval '20 days', now() - interval '1 day') RETURNING id", expiring);
+			Sql("INSERT INTO qualification (contractorid, enddate, warningdate) VALUES (@p0, now() - interval '2 days', now() - interval '30 days') RETURNING id", expired);
+			User user = new User(-1);
+			user.SetFieldValue("Name", "Restricted");
+			user.SetFieldValue("Login", "restricted" + Guid.NewGuid().ToString("N").Substring(0, 6));
+			user.SetFieldValue("DepartmentID", deck);
+			foreach (string area in new[] { "Agencies", "AgencyInvoices", "AgencyPayments", "Introducers", "ContractorPayments", "Contractors", "Timesheets" })
+				user.SetFieldValue("PermissionValueFor" + area, -2);
+			StringList errors = new StringList();
+			Assert.True(user.Save(ref errors), errors.Text);
+			string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".csv");
+			try
+			{
+				Security.Initialize(user);
+				user.LogIn();
+				Assert.True(Security.IsRestricted);
+				using (Form window = new Form())
+				using (ContractorRestrictedListControl list = new ContractorRestrictedListControl())
+				{
+					window.Controls.Add(list);
+					window.Show();
+					list.Initialize();
+					list.RefreshRowColours();
+					var rows = Field<Janus.Windows.GridEX.GridEX>(list, "contractorListGrid").GetDataRows().ToDictionary(r => (string)((DataRowView)r.DataRow)["Surname"], r => r.RowStyle.BackColor);
+					Assert.Equal(2, rows.Count);
+					Assert.Equal(Constants.WarningColour, rows["Expiring"]);
+					Assert.Equal(Constants.ExpiredColour, rows["Expired"]);
+
+					AnswerFileDialog(file);
+					list.GetType().GetMethod("output_Click", ANY).Invoke(list, new object[] { null, null });
+				}
+			}
+			finally
+			{
+				Security.Initialize(new User("admin"));
+				Security.User.LogIn();
+			}
+			Assert.Equal("\"Surname\",\"Forenames\",\"Reference\"", File.ReadAllLines(file)[0]);
+			Assert.Equal(3, File.ReadAllLines(file).Length);
+		}
+
+		[Fact]
+		public void RankRequiresQualificationTypesOnceAndItsCrewSeeWhichTheyHold()
+		{
+			Database.SignIn();
+			Security.User.LogIn();
+			int rank = Sql("INSERT INTO rank (name) VALUES ('Second Mate') RETURNING id");
+			int stcw = Sql("INSERT INTO code (type, description) VALUES ('CRECORD', 'STCW') RETURNING id");
+			int eng1 = Sql("INSERT INTO code (type, description) VALUES ('CRECORD', 'ENG1') RETURNING id");
+			int mandatory = Sql("INSERT INTO code (type, description) VALUES ('REQUIREMENTTYPE', 'Mandatory') RETURNING id");
+			using (RankQualificationControl safety = new RankQualificationControl(-1, rank, "Safety", stcw, mandatory))
+			using (RankQualificationControl medical = new RankQualificationControl(-1, rank, "Medical", -1, mandatory))
+			{
+				ComboControl types = Field<ComboControl>(medical, "QualificationsTypeSelect");
+				Assert.DoesNotContain(types.ItemList, i => i.Value == stcw);
+				Assert.Contains(types.ItemList, i => i.Value == eng1);
+			}
+
+			int contractor = NewContractor("Mate", Sql("INSERT INTO agency (name) VALUES ('Ranks') RETURNING id"), rank);
+			Sql("INSERT INTO qualification (contractorid, typeid, enddate, warningdate) VALUES (@p0, @p1, now() + interval '2 years', now() + interval '1 year') RETURNING id", contractor, stcw);
+			Sql("INSERT INTO qualification (contractorid, typeid, enddate, warningdate) VALUES (@p0, @p1, now() - interval '3 days', now() - interval '1 month') RETURNING id", contractor, eng1);
+			using (QualificationListGridControl grid = new QualificationListGridControl())
+			{
+				grid.InitializeForContractor(contractor, -1, false, false);
+				DataTable rows = Field<DataObject>(grid, "Data").DataTable;
+				Assert.Equal(new[] { "ENG1 Expired No", "STCW Valid Yes" }, rows.Rows.Cast<DataRow>().Select(r => r["Type"] + " " + r["Status"] + " " + r["Required ?"]).OrderBy(r => r));
+			}
+		}
+
+		[Fact]
+		public void MlcTemplateIsSavedWithTheTextOfItsFourteenPages()
+		{
+			Database.SignIn();
+			Security.User.LogIn();
+			int template;
+			using (MLCTemplateDetailForm form = new MLCTemplateDetailForm(-1))
+			{
+				form.Show();
+				Field<TextControl>(form, "NameTextControl").Text = "Panama " + Guid.NewGuid().ToString("N").Substring(0, 6);
+				Field<TextControl>(form, "FlagTextControl").Text = "Panama";
+				for (int n = 1; n <= 14; n++)
+				{
+					Control page = Field<Control>(form, "mlcTemplatePage" + n);
+					((TabControl)page.Parent.Parent).SelectedTab = (TabPage)page.Parent;
+					Field<TextControl>(page, "pageText").Text = "Company action " + n;
+					foreach (Binding binding in Field<Control>(page, "pageText").DataBindings)
+						binding.WriteValue();
+				}
+				Click(Field<Control>(form, "OkButton"));
+				Assert.Equal(DialogResult.OK, form.DialogResult);
+				template = Field<MLCTemplate>(form, "Template").GetFieldAsInt("ID");
+			}
+			Assert.Equal(14, Sql("SELECT count(*) FROM mlctemplatepage WHERE templateid = @p0 AND company = 'Company action ' || documentnumber AND regulation <> ''", template));
+		}
+	}
+}

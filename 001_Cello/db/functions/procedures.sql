@@ -467,6 +467,19 @@ CREATE OR REPLACE FUNCTION "calendar_updatebyid"("id" integer DEFAULT NULL, "con
 UPDATE "calendar" SET "contractid" = "calendar_updatebyid"."contractid", "startdatetime" = "calendar_updatebyid"."startdatetime", "enddatetime" = "calendar_updatebyid"."enddatetime", "leaveid" = "calendar_updatebyid"."leaveid", "description" = "calendar_updatebyid"."description", "units" = "calendar_updatebyid"."units" WHERE "id" = "calendar_updatebyid"."id";
 $$;
 
+-- A contractor chart's rows (ChartCust names the function): the days of the contractor's bookings by booking type.
+CREATE OR REPLACE FUNCTION "chart_contractor_daysbybookingtype"("contractorid" integer DEFAULT NULL) RETURNS TABLE("Description" text, "Count" integer) LANGUAGE sql AS $$
+SELECT i."name", sum(s."enddate"::date - s."startdate"::date + 1)::integer FROM "schedule" s JOIN "scheduleitem" i ON i."id" = s."scheduleitemid"
+WHERE s."contractorid" = "chart_contractor_daysbybookingtype"."contractorid" GROUP BY i."name" ORDER BY i."name";
+$$;
+
+-- A contractor chart's rows: the contractor's net pay by month of its pay date (else value date, else its timesheet's pay date).
+CREATE OR REPLACE FUNCTION "chart_contractor_netpaybymonth"("contractorid" integer DEFAULT NULL) RETURNS TABLE("Description" text, "Count" integer) LANGUAGE sql AS $$
+SELECT to_char(m."month", 'Mon YYYY'), round(sum(p."net"))::integer FROM "contractorpayment" p LEFT JOIN "timesheet" t ON t."id" = p."timesheetid"
+CROSS JOIN LATERAL (SELECT date_trunc('month', coalesce(p."paydate", p."valuedate", t."paydate")) AS "month") m
+WHERE p."contractorid" = "chart_contractor_netpaybymonth"."contractorid" AND m."month" IS NOT NULL GROUP BY m."month" ORDER BY m."month";
+$$;
+
 CREATE OR REPLACE FUNCTION "chartcust_agency_availlist"() RETURNS TABLE("ID" integer, "Name" text) LANGUAGE sql AS $$
 SELECT "id", "name" FROM "chartcust" WHERE coalesce("isagency", false) AND NOT coalesce("displayed", false) ORDER BY "id";
 $$;
@@ -635,7 +648,7 @@ CREATE OR REPLACE FUNCTION "contractorcalendar_computeleave"("contractorid" inte
 RETURNS TABLE("Accrued" numeric, "Taken" numeric, "Adjustment" numeric, "ShoreAccrued" numeric, "ShoreTaken" numeric, "Flights" numeric) LANGUAGE sql AS $$
 SELECT coalesce(sum(d."days" * coalesce(s."holidayaccrualrate", k."holidayaccrual", 0)) FILTER (WHERE i."doesaccrue"), 0),
     coalesce(sum(d."days") FILTER (WHERE i."doestake"), 0),
-    coalesce(sum(coalesce(s."holidayadjustment", 0)) FILTER (WHERE s."startdate" BETWEEN "contractorcalendar_computeleave"."fromdate" AND "contractorcalendar_computeleave"."todate"), 0),
+    coalesce(sum(coalesce(s."holidayadjustment", 0)) FILTER (WHERE (coalesce(i."leaveadjustment", false) OR coalesce(s."isadjustment", false)) AND s."startdate" BETWEEN "contractorcalendar_computeleave"."fromdate" AND "contractorcalendar_computeleave"."todate"), 0),
     coalesce(sum(d."days" * coalesce(s."shoreleaveaccrualrate", k."shoreleaveaccrual", 0)) FILTER (WHERE i."doesaccrueshore"), 0),
     coalesce(sum(d."days") FILTER (WHERE i."doestakeshore"), 0),
     (count(*) FILTER (WHERE i."isflight" AND s."startdate" BETWEEN "contractorcalendar_computeleave"."fromdate" AND "contractorcalendar_computeleave"."todate"))::numeric
@@ -1031,8 +1044,8 @@ CREATE OR REPLACE FUNCTION "contractor_getagencyid"("contractorid" integer DEFAU
 SELECT * FROM "Agency" WHERE ("contractor_getagencyid"."contractorid" IS NULL OR "contractor_getagencyid"."contractorid" <= 0 OR "ContractorID" = "contractor_getagencyid"."contractorid");
 $$;
 
-CREATE OR REPLACE FUNCTION "contractor_getagencynamebyid"("id" integer DEFAULT NULL) RETURNS SETOF "Agency" LANGUAGE sql AS $$
-SELECT * FROM "Agency" WHERE "ID" = (SELECT "agencyid" FROM "contractor" WHERE "id" = "contractor_getagencynamebyid"."id");
+CREATE OR REPLACE FUNCTION "contractor_getagencynamebyid"("id" integer DEFAULT NULL) RETURNS TABLE("AgencyName" text) LANGUAGE sql AS $$
+SELECT "name"::text FROM "agency" WHERE "id" = (SELECT "agencyid" FROM "contractor" WHERE "id" = "contractor_getagencynamebyid"."id");
 $$;
 
 CREATE OR REPLACE FUNCTION "contractor_getcalendarbyid"("contractorid" integer DEFAULT NULL) RETURNS SETOF "Calendar" LANGUAGE sql AS $$
@@ -1084,7 +1097,7 @@ DELETE FROM "contractor" WHERE "id" = "contractor_removebyid"."id";
 $$;
 
 CREATE OR REPLACE FUNCTION "contractor_restrictedlist"("status" text DEFAULT NULL, "agencyid" integer DEFAULT NULL, "allcontracts" text DEFAULT NULL, "onlycrew" boolean DEFAULT NULL, "departmentid" integer DEFAULT NULL) RETURNS SETOF "ContractorWithNotice" LANGUAGE sql AS $$
-SELECT n.* FROM "contractor_list"("status", "agencyid", "allcontracts", "onlycrew") l JOIN "ContractorWithNotice" n ON n."ID" = l."ID" WHERE coalesce("contractor_restrictedlist"."departmentid", 0) <= 0 OR n."DepartmentID" = "contractor_restrictedlist"."departmentid";
+SELECT n.* FROM "contractor_list"("status", "agencyid", "allcontracts", "onlycrew") l JOIN "ContractorWithNotice" n ON n."ID" = l."ID" WHERE coalesce("contractor_restrictedlist"."departmentid", 0) <= 0 OR coalesce(n."DepartmentID", (SELECT "departmentid" FROM "rank" WHERE "id" = n."RankID")) = "contractor_restrictedlist"."departmentid";
 $$;
 
 CREATE OR REPLACE FUNCTION "country_list"() RETURNS SETOF "Country" LANGUAGE sql AS $$
@@ -1443,10 +1456,14 @@ CREATE OR REPLACE FUNCTION "qualification_getidbyfilename"("documentname" text D
 SELECT "id"::integer FROM "qualification" LIMIT 1;
 $$;
 
--- The qualifications of a contractor, an agency or a contract's contractor, of one type when a filter code is given.
+-- The qualifications of a contractor, an agency or a contract's contractor, of one type when a filter code is given, with their type's group,
+-- their status (as the contractor list's notice) and whether the contractor's rank requires their type.
 CREATE OR REPLACE FUNCTION "qualification_list"("contractorid" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "contractid" integer DEFAULT NULL, "filtercodeid" integer DEFAULT NULL, "onlyunrestricted" boolean DEFAULT NULL)
-    RETURNS TABLE("ID" integer, "ContractorID" integer, "AgencyID" integer, "TypeID" integer, "Reference" text, "Provider" text, "Detail" text, "StartDate" timestamp, "EndDate" timestamp, "WarningDate" timestamp, "Document1ID" integer, "DocumentName1" text, "Type" text) LANGUAGE sql AS $$
-SELECT q.*, t."description" FROM "Qualification" q LEFT JOIN "code" t ON t."id" = q."TypeID"
+    RETURNS TABLE("ID" integer, "ContractorID" integer, "AgencyID" integer, "TypeID" integer, "Reference" text, "Provider" text, "Detail" text, "StartDate" timestamp, "EndDate" timestamp, "WarningDate" timestamp, "Document1ID" integer, "DocumentName1" text, "Type" text,
+    "Group" text, "Status" text, "Required ?" text) LANGUAGE sql AS $$
+SELECT q.*, t."description", g."description", CASE WHEN q."EndDate" < now() THEN 'Expired' WHEN q."WarningDate" <= now() THEN 'Warning' ELSE 'Valid' END,
+    CASE WHEN EXISTS (SELECT 1 FROM "rankqualification" r JOIN "contractor" c ON c."rankid" = r."rankid" WHERE c."id" = q."ContractorID" AND r."typeid" = q."TypeID") THEN 'Yes' ELSE 'No' END
+FROM "Qualification" q LEFT JOIN "code" t ON t."id" = q."TypeID" LEFT JOIN "code" g ON g."id" = t."nestedcodeid"
 WHERE (q."ContractorID" = "qualification_list"."contractorid" AND "qualification_list"."contractorid" > 0
     OR q."AgencyID" = "qualification_list"."agencyid" AND "qualification_list"."agencyid" > 0
     OR q."ContractorID" = (SELECT "contractorid" FROM "contract" WHERE "id" = "qualification_list"."contractid"))
@@ -1465,8 +1482,10 @@ CREATE OR REPLACE FUNCTION "rankqualification_add"("rankid" integer DEFAULT NULL
 INSERT INTO "rankqualification" ("rankid") VALUES ("rankqualification_add"."rankid") RETURNING "id";
 $$;
 
-CREATE OR REPLACE FUNCTION "rankqualification_listavailabletypes"("id" integer DEFAULT NULL, "typeid" integer DEFAULT NULL) RETURNS SETOF "RankQualification" LANGUAGE sql AS $$
-SELECT * FROM "RankQualification" WHERE ("rankqualification_listavailabletypes"."id" IS NULL OR "rankqualification_listavailabletypes"."id" <= 0 OR "ID" = "rankqualification_listavailabletypes"."id") AND ("rankqualification_listavailabletypes"."typeid" IS NULL OR "rankqualification_listavailabletypes"."typeid" <= 0 OR "TypeID" = "rankqualification_listavailabletypes"."typeid");
+-- The qualification types (CRECORD codes) a requirement of the rank (id) may take: those the rank does not require yet, and its own (typeid).
+CREATE OR REPLACE FUNCTION "rankqualification_listavailabletypes"("id" integer DEFAULT NULL, "typeid" integer DEFAULT NULL) RETURNS TABLE("ID" integer, "Description" text) LANGUAGE sql AS $$
+SELECT c."id", c."description" FROM "code" c WHERE c."type" = 'CRECORD' AND (c."id" = "rankqualification_listavailabletypes"."typeid"
+    OR NOT EXISTS (SELECT 1 FROM "rankqualification" r WHERE r."rankid" = "rankqualification_listavailabletypes"."id" AND r."typeid" = c."id")) ORDER BY c."description";
 $$;
 
 CREATE OR REPLACE FUNCTION "rankqualification_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
@@ -2182,8 +2201,8 @@ $$;
 CREATE OR REPLACE FUNCTION "contractorpayment_listbycontractor"("contractorid" integer DEFAULT NULL, "startdate" timestamp DEFAULT NULL, "enddate" timestamp DEFAULT NULL, "taxyear" integer DEFAULT NULL) RETURNS SETOF "ContractorPayment" LANGUAGE sql AS $$
 SELECT * FROM "ContractorPayment" WHERE "ContractorID" = "contractorpayment_listbycontractor"."contractorid"
   AND (coalesce("contractorpayment_listbycontractor"."taxyear", 0) <= 0 OR "TaxYear" = "contractorpayment_listbycontractor"."taxyear")
-  AND ("contractorpayment_listbycontractor"."startdate" IS NULL OR "PayDate" >= "contractorpayment_listbycontractor"."startdate")
-  AND ("contractorpayment_listbycontractor"."enddate" IS NULL OR "PayDate" < "contractorpayment_listbycontractor"."enddate" + interval '1 day') ORDER BY "PayDate", "ID";
+  AND ("contractorpayment_listbycontractor"."startdate" IS NULL OR coalesce("PayDate", "ValueDate", (SELECT "paydate" FROM "timesheet" WHERE "id" = "TimesheetID")) >= "contractorpayment_listbycontractor"."startdate")
+  AND ("contractorpayment_listbycontractor"."enddate" IS NULL OR coalesce("PayDate", "ValueDate", (SELECT "paydate" FROM "timesheet" WHERE "id" = "TimesheetID")) < "contractorpayment_listbycontractor"."enddate" + interval '1 day') ORDER BY "PayDate", "ID";
 $$;
 
 CREATE OR REPLACE FUNCTION "contractorpayment_listbycontractoranddates"("contractorid" integer DEFAULT NULL, "startdate" timestamp DEFAULT NULL, "enddate" timestamp DEFAULT NULL) RETURNS SETOF "ContractorPayment" LANGUAGE sql AS $$

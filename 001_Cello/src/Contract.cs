@@ -321,7 +321,8 @@ namespace Cello
 
 			}
 
-			Currency c = new Currency(GetFieldAsInt("CurrencyID"));
+			// A contract with no currency yet (-1) must not make Currency add a blank currency row.
+			Currency c = new Currency(Math.Max(0, GetFieldAsInt("CurrencyID")));
 			// Scheme types are compared by their string names. A MaltaSS scheme requires a
 			// currency whose ISOCode is exactly "EUR".
 			if (ContractorPaymentScheme.SchemeTypes.MaltaSS.ToString() == ContractorPaymentScheme.GetSchemeTypeFromSchemeID(GetFieldAsInt("PaySchemeID")).ToString() && c.GetFieldAsString("ISOCode") != "EUR")

@@ -378,7 +378,8 @@ namespace Cello
 
                     // Recipients are matched on role name only. Every available entry whose role
                     // equals a template role is added, so two entries with the same role both go
-                    // on the envelope. A template role with no matching entry adds nobody. This
+                    // on the envelope, as the kind of recipient (signer, agent...) that the template
+                    // gives the role. A template role with no matching entry adds nobody. This
                     // lookup throws KeyNotFoundException if GetTemplatesList has not run or did
                     // not list this TemplateID.
                     foreach (RecipientContainer recipientContainer in templateRecipients[templateID])
@@ -387,7 +388,7 @@ namespace Cello
                         {
                             if (recipientContainer.role == AvalaibleContainer.role)
                             {
-                                if (AvalaibleContainer.type == RecipientTypes.Agents)
+                                if (recipientContainer.type == RecipientTypes.Agents)
                                 {
                                     CompositeRecipients.Agents.Add(new Agent
                                     {
@@ -397,7 +398,7 @@ namespace Cello
                                         RecipientId = ""
                                     });
                                 }
-                                else if (AvalaibleContainer.type == RecipientTypes.CarbonCopies)
+                                else if (recipientContainer.type == RecipientTypes.CarbonCopies)
                                 {
                                     CompositeRecipients.CarbonCopies.Add(new CarbonCopy
                                     {
@@ -407,7 +408,7 @@ namespace Cello
                                         RecipientId = ""
                                     });
                                 }
-                                else if (AvalaibleContainer.type == RecipientTypes.CertifiedDeliveries)
+                                else if (recipientContainer.type == RecipientTypes.CertifiedDeliveries)
                                 {
                                     CompositeRecipients.CertifiedDeliveries.Add(new CertifiedDelivery
                                     {
@@ -417,7 +418,7 @@ namespace Cello
                                         RecipientId = ""
                                     });
                                 }
-                                else if (AvalaibleContainer.type == RecipientTypes.Editors)
+                                else if (recipientContainer.type == RecipientTypes.Editors)
                                 {
                                     CompositeRecipients.Editors.Add(new Editor
                                     {
@@ -427,7 +428,7 @@ namespace Cello
                                         RecipientId = ""
                                     });
                                 }
-                                else if (AvalaibleContainer.type == RecipientTypes.InPersonSigners)
+                                else if (recipientContainer.type == RecipientTypes.InPersonSigners)
                                 {
                                     CompositeRecipients.InPersonSigners.Add(new InPersonSigner
                                     {
@@ -437,7 +438,7 @@ namespace Cello
                                         RecipientId = ""
                                     });
                                 }
-                                else if (AvalaibleContainer.type == RecipientTypes.Intermediaries)
+                                else if (recipientContainer.type == RecipientTypes.Intermediaries)
                                 {
                                     CompositeRecipients.Intermediaries.Add(new Intermediary
                                     {
@@ -447,7 +448,7 @@ namespace Cello
                                         RecipientId = ""
                                     });
                                 }
-                                else if (AvalaibleContainer.type == RecipientTypes.Signers)
+                                else if (recipientContainer.type == RecipientTypes.Signers)
                                 {
                                     CompositeRecipients.Signers.Add(new Signer
                                     {

@@ -132,6 +132,9 @@ namespace Cello
 
                 // Digital signatures
                 UI.BindObjectToControl(user, "DigitalSignatureUsername", digitalSignatureUsernameControl);
+                // The DocuSign password is stored encrypted, as Docusign.Login reads it; the form shows it as typed.
+                if (user.GetFieldAsString("DigitalSignaturePassword") != string.Empty)
+                    user.SetFieldValue("DigitalSignaturePassword", Helper.DecryptString(user.GetFieldAsString("DigitalSignaturePassword")));
                 UI.BindObjectToControl(user, "DigitalSignaturePassword", digitalSignaturePasswordControl);
                 UI.BindObjectToControl(user, "DigitalSignaturePromptPassword", promptPasswordCheckBox);
 
@@ -223,8 +226,15 @@ namespace Cello
                 return;
             }
 
-            // Save the changes
-            if (user.Save(ref validationMessages) == false) return;
+            // Save the changes, with the DocuSign password encrypted
+            string digitalSignaturePassword = user.GetFieldAsString("DigitalSignaturePassword");
+            if (digitalSignaturePassword != string.Empty)
+                user.SetFieldValue("DigitalSignaturePassword", Helper.EncryptString(digitalSignaturePassword));
+            if (user.Save(ref validationMessages) == false)
+            {
+                user.SetFieldValue("DigitalSignaturePassword", digitalSignaturePassword);
+                return;
+            }
 
             // This form can close
             this.DialogResult = DialogResult.OK;

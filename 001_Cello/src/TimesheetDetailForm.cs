@@ -94,6 +94,7 @@ namespace Cello
             if (!ContractorCombo.Enabled || ContractorCombo.SelectedItem.Value == timesheet.GetFieldAsInt("ContractorID")) return;
             UI.UpdateDataBoundControl(ContractorCombo);
             timesheet.SetFieldValue("Reference", Timesheet.GenerateReference(ContractorCombo.SelectedItem.Value));
+            ReferenceText.DataBindings[0].ReadValue();
             ShowContracts();
             ShowPayRates();
         }

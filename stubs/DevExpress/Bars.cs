@@ -164,7 +164,7 @@ namespace DevExpress.XtraBars.Ribbon
 	}
 	public class RibbonPageCollection : Collection<RibbonPage> { public void AddRange(RibbonPage[] items) { foreach (var i in items) Add(i); } }
 
-	/// <summary>Shows the linked items of every page and group in one strip, groups split by separators.</summary>
+	/// <summary>Shows the linked items of every page and group in one strip, groups split by separators; hidden when no group links an item.</summary>
 	public class RibbonControl : ToolStrip, ISupportInitialize
 	{
 		public RibbonControl() { GripStyle = ToolStripGripStyle.Hidden; ImageScalingSize = new Size(32, 32); }
@@ -189,6 +189,8 @@ namespace DevExpress.XtraBars.Ribbon
 				base.Items.Add(new ToolStripLabel(group.Text) { ForeColor = SystemColors.GrayText });
 				foreach (var item in group.ItemLinks.Where(i => i.Visibility != BarItemVisibility.Never)) base.Items.Add(item.CreateStripItem());
 			}
+			// A ribbon whose pages link no item has nothing to click: it takes no room above the controls docked under it.
+			Visible = Pages.SelectMany(p => p.Groups).Any(g => g.ItemLinks.Count > 0);
 		}
 	}
 }

@@ -49,6 +49,26 @@ namespace Cello.StandardControls
             ClientSize = client;
         }
 
+        /// <summary>
+        /// Mono's ShowDialog disables the open forms through Enabled, and Mono then calls Refresh()
+        /// on each of their controls, which the list views override to reload their lists. Windows
+        /// disables the window alone, and so does this: the modal dialog holds off the input, and
+        /// the controls are only repainted.
+        /// </summary>
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            Repaint(this);
+        }
+
+        private static void Repaint(Control control)
+        {
+            control.Invalidate();
+            foreach (Control child in control.Controls)
+            {
+                Repaint(child);
+            }
+        }
+
         #region ErrorChecking
 
         //Cycles through the controls and their children and collects the error messages

@@ -127,23 +127,16 @@ namespace Cello.StandardControls
             return InnerButton.TextAlign != ContentAlignment.MiddleCenter;
         }
 
+        /// <summary>
+        /// Kept here rather than on the inner button, and given to the form by InnerButton_Click.
+        /// </summary>
         [Description("DialogResult")]
         [Category("Misc")]
-        public System.Windows.Forms.DialogResult DialogResult
-        {
-            get
-            {
-                return InnerButton.DialogResult;
-            }
-            set
-            {
-                InnerButton.DialogResult = value;
-            }
-        }
+        public System.Windows.Forms.DialogResult DialogResult { get; set; }
 
         public bool ShouldSerializeDialogResult()
         {
-            return InnerButton.DialogResult != System.Windows.Forms.DialogResult.None;
+            return DialogResult != System.Windows.Forms.DialogResult.None;
         }
 
         /// <summary>
@@ -279,9 +272,32 @@ namespace Cello.StandardControls
 
         #region Events
 
+        /// <summary>
+        /// The form's DialogResult is set before the Click handlers, which may set it back to None
+        /// to keep the dialog open. Windows closes the dialog after the handlers; Mono closes it as
+        /// soon as the DialogResult is set, so there the handlers run while it closes, and None
+        /// cancels the close.
+        /// </summary>
         private void InnerButton_Click(object sender, EventArgs e)
         {
-            Click?.Invoke(this, e);
+            Form form = FindForm();
+            bool clicked = false;
+            FormClosingEventHandler closing = (s, c) =>
+            {
+                clicked = true;
+                Click?.Invoke(this, e);
+                c.Cancel |= form.DialogResult == System.Windows.Forms.DialogResult.None;
+            };
+            if (form != null && DialogResult != System.Windows.Forms.DialogResult.None)
+            {
+                form.FormClosing += closing;
+                form.DialogResult = DialogResult;
+                form.FormClosing -= closing;
+            }
+            if (!clicked)
+            {
+                Click?.Invoke(this, e);
+            }
         }
 
         private void InnerButton_MouseLeave(object sender, EventArgs e)

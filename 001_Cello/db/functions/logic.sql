@@ -99,12 +99,15 @@ CREATE OR REPLACE FUNCTION "agencyinvoice_unprocessed"("result" integer DEFAULT 
 SELECT count(*)::integer FROM "agencyinvoice" WHERE NOT coalesce("ispaymentscreated", false) AND NOT coalesce("iscreditnoted", false);
 $$;
 
--- Cost and VAT: the items of the invoice's timesheets plus its admin costs.
+-- Cost and VAT: the items of the invoice's timesheets plus its admin costs, or the lines of its direct billing
+-- (units x cost, VAT at the line's rate in per cent).
 CREATE OR REPLACE FUNCTION "agencyinvoice_updatetotals"("agencyinvoiceid" integer DEFAULT NULL, "splitadmin" boolean DEFAULT NULL) RETURNS TABLE("ID" integer, "Cost" numeric, "VAT" numeric) LANGUAGE sql AS $$
 UPDATE "agencyinvoice" i SET "splitadmin" = "agencyinvoice_updatetotals"."splitadmin"::text,
     "cost" = coalesce((SELECT sum(ti."cost") FROM "timesheetitem" ti JOIN "timesheet" t ON t."id" = ti."timesheetid" JOIN "agencyinvoiceitem" ii ON ii."id" = t."agencyinvoiceitemid" WHERE ii."agencyinvoiceid" = i."id"), 0)
-        + coalesce((SELECT sum(coalesce(ac."value", 0) * coalesce(ac."units", 1)) FROM "admincost" ac WHERE ac."agencyinvoiceid" = i."id"), 0),
+        + coalesce((SELECT sum(coalesce(ac."value", 0) * coalesce(ac."units", 1)) FROM "admincost" ac WHERE ac."agencyinvoiceid" = i."id"), 0)
+        + coalesce((SELECT sum(di."units" * di."cost") FROM "directbillingitem" di JOIN "directbilling" d ON d."id" = di."directbillingid" WHERE d."agencyinvoiceid" = i."id"), 0),
     "vat" = coalesce((SELECT sum(ti."vat") FROM "timesheetitem" ti JOIN "timesheet" t ON t."id" = ti."timesheetid" JOIN "agencyinvoiceitem" ii ON ii."id" = t."agencyinvoiceitemid" WHERE ii."agencyinvoiceid" = i."id"), 0)
+        + coalesce((SELECT sum(di."units" * di."cost" * coalesce(di."vatrate", 0) / 100) FROM "directbillingitem" di JOIN "directbilling" d ON d."id" = di."directbillingid" WHERE d."agencyinvoiceid" = i."id"), 0)
 WHERE i."id" = "agencyinvoice_updatetotals"."agencyinvoiceid"
 RETURNING i."id", i."cost", i."vat";
 $$;

@@ -1194,8 +1194,9 @@ CREATE OR REPLACE FUNCTION "directbillingitem_getbyid"("id" integer DEFAULT NULL
 SELECT * FROM "DirectBillingItem" WHERE "ID" = "directbillingitem_getbyid"."id";
 $$;
 
-CREATE OR REPLACE FUNCTION "directbillingitem_list"("directbillingid" integer DEFAULT NULL) RETURNS SETOF "DirectBillingItem" LANGUAGE sql AS $$
-SELECT * FROM "DirectBillingItem" WHERE ("directbillingitem_list"."directbillingid" IS NULL OR "directbillingitem_list"."directbillingid" <= 0 OR "DirectBillingID" = "directbillingitem_list"."directbillingid");
+-- VAT: the line's VAT amount at its rate in per cent (the credit note adds it to the lines' cost).
+CREATE OR REPLACE FUNCTION "directbillingitem_list"("directbillingid" integer DEFAULT NULL) RETURNS TABLE("ID" integer, "DirectBillingID" integer, "Units" numeric, "Cost" numeric, "Description" text, "BatchCodeID" integer, "VatRate" numeric, "SortOrder" integer, "VAT" numeric) LANGUAGE sql AS $$
+SELECT *, "Units" * "Cost" * coalesce("VatRate", 0) / 100 FROM "DirectBillingItem" WHERE ("directbillingitem_list"."directbillingid" IS NULL OR "directbillingitem_list"."directbillingid" <= 0 OR "DirectBillingID" = "directbillingitem_list"."directbillingid");
 $$;
 
 CREATE OR REPLACE FUNCTION "directbillingitem_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
@@ -1218,8 +1219,8 @@ CREATE OR REPLACE FUNCTION "directbilling_getbyid"("id" integer DEFAULT NULL) RE
 SELECT * FROM "DirectBilling" WHERE "ID" = "directbilling_getbyid"."id";
 $$;
 
-CREATE OR REPLACE FUNCTION "directbilling_getitems"("id" integer DEFAULT NULL) RETURNS SETOF "DirectBilling" LANGUAGE sql AS $$
-SELECT * FROM "DirectBilling" WHERE ("directbilling_getitems"."id" IS NULL OR "directbilling_getitems"."id" <= 0 OR "ID" = "directbilling_getitems"."id");
+CREATE OR REPLACE FUNCTION "directbilling_getitems"("id" integer DEFAULT NULL) RETURNS SETOF "DirectBillingItem" LANGUAGE sql AS $$
+SELECT * FROM "DirectBillingItem" WHERE "DirectBillingID" = "directbilling_getitems"."id";
 $$;
 
 CREATE OR REPLACE FUNCTION "directbilling_list"("agencyid" integer DEFAULT NULL) RETURNS SETOF "DirectBilling" LANGUAGE sql AS $$

@@ -65,9 +65,10 @@ namespace Cello.StandardControls
             get { return IsNullDate ? InitialValue : TypedControl.Value; }
             set
             {
+                // A blank control given its InitialValue (as the designer does) stays blank.
+                if (TypedControl.ShowCheckBox) TypedControl.Checked = value != InitialValue;
                 if (value < DateTimePicker.MinimumDateTime) value = DateTimePicker.MinimumDateTime;
                 TypedControl.Value = value;
-                if (TypedControl.ShowCheckBox) TypedControl.Checked = true;
             }
         }
 

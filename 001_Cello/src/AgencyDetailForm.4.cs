@@ -233,9 +233,20 @@ namespace Cello
             EditListofVATRates();
         }
 
+        /// <summary>
+        /// Picks the contractors whose contracts with this agency run today and makes a quick
+        /// timesheet for each, in any currency and payroll, at a rate of 1.
+        /// </summary>
         private void CreateQuickTimesheetButton_Click(object sender, System.EventArgs e)
         {
-
+            using (QuickTimesheetAddItemsForm form = new QuickTimesheetAddItemsForm(agency, System.DateTime.Today, -1, 1, -1, new List<int>()))
+            {
+                if (form.ShowDialog() == DialogResult.OK)
+                {
+                    agency.CreateQuickTimesheetsFromIDs(System.DateTime.Today, -1, 1, -1, form.SelectedIDs, form.BatchID);
+                    quickTimesheetListControl.Initialize(agency);
+                }
+            }
         }
 
         /// <summary>

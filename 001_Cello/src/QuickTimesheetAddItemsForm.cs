@@ -147,6 +147,10 @@ namespace Cello
         {
             ContractorListBox.DataSource = null;
             SelectedListBox.DataSource = null;
+            // The lists' binding managers are told of the new counts, so that an emptied list
+            // does not keep the position of a row it no longer has.
+            ((CurrencyManager)BindingContext[contractors]).Refresh();
+            ((CurrencyManager)BindingContext[selected]).Refresh();
 
             ContractorListBox.DataSource = contractors;
             SelectedListBox.DataSource = selected;

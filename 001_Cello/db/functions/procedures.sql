@@ -293,8 +293,14 @@ SELECT a."email" FROM "agencyaddresslink" l JOIN "address" a ON a."id" = l."addr
 WHERE l."agencyid" = "agency_getinvoiceemailbyid"."id" AND upper(c."description") = 'INVOICE' ORDER BY l."id" LIMIT 1;
 $$;
 
-CREATE OR REPLACE FUNCTION "agency_getquicktimesheetids"("agency" text DEFAULT NULL, "paydate" timestamp DEFAULT NULL, "currencyid" integer DEFAULT NULL, "exrate" numeric DEFAULT NULL, "payrollid" integer DEFAULT NULL, "batchid" integer DEFAULT NULL) RETURNS SETOF "Timesheet" LANGUAGE sql AS $$
-SELECT * FROM "Timesheet" WHERE ("agency_getquicktimesheetids"."currencyid" IS NULL OR "agency_getquicktimesheetids"."currencyid" <= 0 OR "CurrencyID" = "agency_getquicktimesheetids"."currencyid") AND ("agency_getquicktimesheetids"."batchid" IS NULL OR "agency_getquicktimesheetids"."batchid" <= 0 OR "BatchID" = "agency_getquicktimesheetids"."batchid");
+-- The contractors whose contracts with the agency run on the pay date (in the currency and payroll, when given)
+-- and who have no timesheet in the batch yet.
+CREATE OR REPLACE FUNCTION "agency_getquicktimesheetids"("agency" text DEFAULT NULL, "paydate" timestamp DEFAULT NULL, "currencyid" integer DEFAULT NULL, "exrate" numeric DEFAULT NULL, "payrollid" integer DEFAULT NULL, "batchid" integer DEFAULT NULL) RETURNS TABLE("ContractorID" integer) LANGUAGE sql AS $$
+SELECT DISTINCT k."contractorid" FROM "contract" k WHERE k."agencyid" = "agency_getquicktimesheetids"."agency"::integer AND coalesce(k."isactive", true)
+    AND (k."startdate" IS NULL OR k."startdate" <= "agency_getquicktimesheetids"."paydate") AND (k."enddate" IS NULL OR k."enddate" >= "agency_getquicktimesheetids"."paydate")
+    AND (coalesce("agency_getquicktimesheetids"."currencyid", 0) <= 0 OR k."currencyid" = "agency_getquicktimesheetids"."currencyid")
+    AND (coalesce("agency_getquicktimesheetids"."payrollid", 0) <= 0 OR k."payrollid" = "agency_getquicktimesheetids"."payrollid")
+    AND NOT EXISTS (SELECT 1 FROM "timesheet" t WHERE t."contractorid" = k."contractorid" AND t."batchid" = "agency_getquicktimesheetids"."batchid" AND "agency_getquicktimesheetids"."batchid" > 0);
 $$;
 
 CREATE OR REPLACE FUNCTION "agency_getwarningcount"("result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$

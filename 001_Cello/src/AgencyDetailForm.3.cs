@@ -393,6 +393,7 @@ namespace Cello
             // already gone does nothing.
             detailsTabControl.TabPages.Remove(BatchTabPage);
 
+            AgencyBatchListGrid.SetDataBinding(agency.AgencyBatches.DataSet, string.Empty);
             NewStarterBatchListGrid.SetDataBinding(agency.NewStarterBatchs.DataSet, string.Empty);
         }
        

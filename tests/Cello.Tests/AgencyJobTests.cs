@@ -1,0 +1,257 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Cello.StandardControls;
+using Xunit;
+
+namespace Cello.Tests
+{
+	/// <summary>
+	/// Agency jobs run from the control or window the program opens them from, with the dialogs
+	/// they open answered as a user would: direct billing, quick timesheets, the batch grid, new
+	/// starters from PDF forms.
+	/// </summary>
+	public class AgencyJobTests
+	{
+		const BindingFlags ANY = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+		static int Insert(string sql, params object[] values)
+		{
+			Database.SignIn();
+			// The windows check the user's rights, which need the user logged in.
+			Security.User.LogIn();
+			using (SqlConnection connection = new SqlConnection(Helper.GetDatabaseConnectionString()))
+			using (SqlCommand command = new SqlCommand(sql, connection))
+			{
+				for (int i = 0; i < values.Length; i++)
+					command.Parameters.AddWithValue("@p" + i, values[i]);
+				connection.Open();
+				return Convert.ToInt32(command.ExecuteScalar());
+			}
+		}
+
+		static T Field<T>(object owner, string name)
+		{
+			return (T)owner.GetType().GetField(name, ANY).GetValue(owner);
+		}
+
+		static void Click(Control control)
+		{
+			if (control is ButtonControl)
+				control = (Control)typeof(ButtonControl).GetField("InnerButton", ANY).GetValue(control);
+			// As a click does, also on a tab the licence's feature keys leave hidden.
+			typeof(Button).GetMethod("OnClick", ANY).Invoke(control, new object[] { EventArgs.Empty });
+		}
+
+		static Timer answering;
+
+		/// <summary>Answers the modal windows the job opens, in turn, after they show; returns their types.</summary>
+		static List<string> Answer(params Action<Form>[] answers)
+		{
+			List<string> seen = new List<string>();
+			Queue<Action<Form>> queue = new Queue<Action<Form>>(answers);
+			HashSet<Form> done = new HashSet<Form>();
+			if (answering != null)
+				answering.Dispose();
+			Timer timer = answering = new Timer { Interval = 100 };
+			timer.Tick += (s, e) =>
+			{
+				foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !done.Contains(f)).ToList())
+				{
+					done.Add(form);
+					seen.Add(form.GetType().Name);
+					Action<Form> answer = queue.Count > 0 ? queue.Dequeue() : f => f.Close();
+					form.BeginInvoke(new Action(() => answer(form)));
+				}
+			};
+			timer.Start();
+			return seen;
+		}
+
+		static Action<Form> Press(DialogResult result)
+		{
+			return form => form.DialogResult = result;
+		}
+
+		/// <summary>Types a path into the open-file dialog and opens it.</summary>
+		static Action<Form> OpenFile(string path)
+		{
+			return form =>
+			{
+				List<Control> all = new List<Control>();
+				for (int i = 0; i < (all.Count == 0 ? 1 : all.Count); i++)
+					all.AddRange((all.Count == 0 ? form : all[i]).Controls.Cast<Control>());
+				all.First(c => c.GetType() == typeof(ComboBox) && c.Text == "").Text = path;
+				Click(all.First(c => c is Button && c.Text.Replace("&", "") == "Open"));
+			};
+		}
+
+		static string NewAgency(string name, int vatRate = 0)
+		{
+			string suffix = Guid.NewGuid().ToString("N").Substring(0, 4);
+			return Insert("INSERT INTO agency (name, reference, vatrateid) VALUES (@p0, @p1, @p2) RETURNING id", name + " " + suffix, name.Substring(0, 2).ToUpper() + suffix, vatRate).ToString();
+		}
+
+		static void Bill(Agency agency, int batchCode, bool invoice)
+		{
+			using (Form host = new Form())
+			{
+				DirectBillingDetailControl control = new DirectBillingDetailControl();
+				host.Controls.Add(control);
+				host.Show();
+				control.Initialize(ref agency, -1);
+				// The billing is saved when the invoice is made, so that its totals see its lines.
+				control.InvoiceProcessed += control.Save;
+				Field<ComboControl>(control, "BatchCodeComboControl").SelectedValue = batchCode;
+				for (int i = 0; i < 3; i++)
+				{
+					Field<BaseControl>(control, "LinesDescriptionTextControl").Text = "Crew fee *month*";
+					Field<BaseControl>(control, "UnitsNumberControl").Text = (i + 1).ToString();
+					// A line without a cost is refused: its add button stays disabled.
+					Field<BaseControl>(control, "CostNumberControl").Text = i == 2 ? "0" : "100";
+					Control add = Field<Control>(control, "AddLineIconControl");
+					Assert.Equal(i < 2, add.Enabled);
+					if (add.Enabled)
+						Click(add);
+				}
+				Field<RadioButton>(control, invoice ? "invoiceTypeRadioButton" : "creditNoteTypeRadioButton").Checked = true;
+				Click(Field<Control>(control, "createInvoiceButton"));
+			}
+		}
+
+		[Fact]
+		public void DirectBillingMakesAnInvoiceOfItsLinesAndACreditNotePayment()
+		{
+			int agencyID = int.Parse(NewAgency("Billing"));
+			Insert("INSERT INTO bankaccount (name, number, agencyid, useasdefaultaccount, currencyid) VALUES ('Agency GBP', '11112222', @p0, true, (SELECT min(id) FROM currency WHERE code = 'GBP')) RETURNING id", agencyID);
+			int code = Insert("INSERT INTO batchcode (description, code) VALUES ('Fees', 'FEE') RETURNING id");
+			string shared = Setting.Global.GetFieldAsString("SharedApplicationFolder");
+			string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+			Directory.CreateDirectory(Path.Combine(folder, "Reports"));
+			File.WriteAllText(Path.Combine(folder, "Reports", "DirectBillingCreditNote.rpt"), "layout");
+			Setting.Global.SetFieldValue("SharedApplicationFolder", folder);
+			string preview = null;
+			List<string> seen = Answer(form => { preview = form.Controls.OfType<RichTextBox>().Single().Text; form.Close(); }, Press(DialogResult.Yes));
+			try
+			{
+				Agency agency = new Agency(agencyID);
+				Bill(agency, code, true);
+				Bill(agency, code, false);
+			}
+			finally
+			{
+				Setting.Global.SetFieldValue("SharedApplicationFolder", shared);
+			}
+
+			using (AgencyInvoiceList invoices = new AgencyInvoiceList(agencyID, -1))
+			{
+				Assert.Equal(1, invoices.Count);
+				Assert.Equal(300m, invoices.GetFieldAsDecimal(0, "Cost"));
+				Assert.Equal(DateTime.Today, invoices.GetFieldAsDateTime(0, "IssuedDate"));
+			}
+			Assert.Equal(300, Insert("SELECT amount FROM agencypayment WHERE agencyid = @p0", agencyID));
+			Assert.Equal(new[] { "ReportPreviewForm", "MessageBoxForm" }, seen);
+			Assert.StartsWith("DirectBillingCreditNote", preview);
+		}
+
+		[Fact]
+		public void QuickTimesheetsAreMadeForTheContractorsPickedFromTheAgencyWindow()
+		{
+			int vat = Insert("INSERT INTO code (type, description) VALUES ('VATRATE', '20') RETURNING id");
+			int agencyID = int.Parse(NewAgency("Quick", vat));
+			for (int i = 0; i < 3; i++)
+			{
+				int contractor = Insert("INSERT INTO contractor (forenames, surname, reference) VALUES ('Crew', @p0, @p0) RETURNING id", "Quick" + i + agencyID);
+				// The third contract has ended, so its contractor is not offered.
+				Insert("INSERT INTO contract (contractorid, agencyid, currencyid, startdate, enddate) VALUES (@p0, @p1, (SELECT min(id) FROM currency), @p2, @p3) RETURNING id", contractor, agencyID, DateTime.Today.AddDays(-30), DateTime.Today.AddDays(i == 2 ? -1 : 30));
+			}
+			int offered = 0;
+			Answer(form =>
+			{
+				offered = Field<ListBox>(form, "ContractorListBox").Items.Count;
+				Click(Field<Control>(form, "AddAllButton"));
+				Click(Field<Control>(form, "OKButton"));
+			});
+
+			using (AgencyDetailForm form = new AgencyDetailForm(agencyID, false))
+			{
+				form.Show();
+				Click(Field<Control>(form, "CreateQuickTimesheetButton"));
+			}
+
+			Assert.Equal(2, offered);
+			Assert.Equal(2, Insert("SELECT count(*) FROM timesheet WHERE agencyid = @p0 AND paydate = @p1 AND vatrate = 20", agencyID, DateTime.Today));
+		}
+
+		[Fact]
+		public void ABatchPickedInTheAgencyWindowOpensItsItemsAndIsRejected()
+		{
+			int agencyID = int.Parse(NewAgency("Batch"));
+			int batch = Insert("INSERT INTO batch (agencyid, status) VALUES (@p0, 0) RETURNING id", agencyID);
+			Insert("INSERT INTO batchitems (batchid, date, units, cost) VALUES (@p0, @p1, 2, 150) RETURNING id", batch, DateTime.Today);
+			string title = null;
+			Answer(form => { title = form.Text; Click(Field<Control>(form, "Rejectbutton")); }, Press(DialogResult.Yes));
+
+			using (AgencyDetailForm form = new AgencyDetailForm(agencyID, false))
+			{
+				form.Show();
+				Assert.Equal(0, UI.SelectGridRowIndexByID(Field<Janus.Windows.GridEX.GridEX>(form, "AgencyBatchListGrid"), batch));
+				form.GetType().GetMethod("EditBatch", ANY).Invoke(form, null);
+			}
+
+			Assert.Equal("Batch ID: " + batch, title);
+			Assert.Equal(0, Insert("SELECT count(*) FROM batch WHERE id = @p0", batch));
+		}
+
+		static string NewStarterForm(params string[] namesAndValues)
+		{
+			string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".pdf");
+			using (FileStream file = File.Create(path))
+			{
+				var document = new iTextSharp.text.Document();
+				var writer = iTextSharp.text.pdf.PdfWriter.GetInstance(document, file);
+				document.Open();
+				document.Add(new iTextSharp.text.Paragraph("New starter"));
+				for (int i = 0; i < namesAndValues.Length; i += 2)
+				{
+					var field = new iTextSharp.text.pdf.TextField(writer, new iTextSharp.text.Rectangle(50, 780 - i * 10, 300, 790 - i * 10), namesAndValues[i]) { Text = namesAndValues[i + 1] };
+					writer.AddAnnotation(field.GetTextField());
+				}
+				document.Close();
+			}
+			return path;
+		}
+
+		[Fact]
+		public void NewStartersFromPdfFormsAreAcceptedAsContractors()
+		{
+			int agencyID = int.Parse(NewAgency("Starters"));
+			string surname = "Lee" + agencyID;
+			string ann = NewStarterForm("First Name", "Ann", "Last Name", surname, "Date Of Birth", "1990-04-21", "Check Box4", "Yes");
+			string bob = NewStarterForm("First Name", "Bob", "Last Name", surname, "Check Box4", "No");
+			string notPdf = Path.GetTempFileName();
+			Answer(OpenFile(ann), OpenFile(bob), OpenFile(notPdf));
+
+			using (AgencyDetailForm form = new AgencyDetailForm(agencyID, false))
+			{
+				form.Show();
+				Control browse = Field<Control>(form, "browseNewStarterButton");
+				Click(browse);
+				Click(browse);
+				// A file that is no PDF is refused.
+				Assert.IsType<IOException>(Assert.Throws<TargetInvocationException>(() => Click(browse)).InnerException);
+				Janus.Windows.GridEX.GridEX grid = Field<Janus.Windows.GridEX.GridEX>(form, "NewStarterBatchListGrid");
+				foreach (Janus.Windows.GridEX.GridEXRow row in grid.GetRows())
+					row.IsChecked = true;
+				Click(Field<Control>(form, "acceptNewStarterButton"));
+			}
+
+			Assert.Equal(2, Insert("SELECT count(*) FROM contractor WHERE surname = @p0", surname));
+			Assert.Equal(1, Insert("SELECT count(*) FROM contractor WHERE surname = @p0 AND dateofbirth = '1990-04-21'", surname));
+		}
+	}
+}

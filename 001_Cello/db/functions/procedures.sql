@@ -294,8 +294,14 @@ SELECT a."email" FROM "agencyaddresslink" l JOIN "address" a ON a."id" = l."addr
 WHERE l."agencyid" = "agency_getinvoiceemailbyid"."id" AND upper(c."description") = 'INVOICE' ORDER BY l."id" LIMIT 1;
 $$;
 
-CREATE OR REPLACE FUNCTION "agency_getquicktimesheetids"("agency" text DEFAULT NULL, "paydate" timestamp DEFAULT NULL, "currencyid" integer DEFAULT NULL, "exrate" numeric DEFAULT NULL, "payrollid" integer DEFAULT NULL, "batchid" integer DEFAULT NULL) RETURNS SETOF "Timesheet" LANGUAGE sql AS $$
-SELECT * FROM "Timesheet" WHERE ("agency_getquicktimesheetids"."currencyid" IS NULL OR "agency_getquicktimesheetids"."currencyid" <= 0 OR "CurrencyID" = "agency_getquicktimesheetids"."currencyid") AND ("agency_getquicktimesheetids"."batchid" IS NULL OR "agency_getquicktimesheetids"."batchid" <= 0 OR "BatchID" = "agency_getquicktimesheetids"."batchid");
+-- The contractors whose contracts with the agency run on the pay date (in the currency and payroll, when given)
+-- and who have no timesheet in the batch yet.
+CREATE OR REPLACE FUNCTION "agency_getquicktimesheetids"("agency" text DEFAULT NULL, "paydate" timestamp DEFAULT NULL, "currencyid" integer DEFAULT NULL, "exrate" numeric DEFAULT NULL, "payrollid" integer DEFAULT NULL, "batchid" integer DEFAULT NULL) RETURNS TABLE("ContractorID" integer) LANGUAGE sql AS $$
+SELECT DISTINCT k."contractorid" FROM "contract" k WHERE k."agencyid" = "agency_getquicktimesheetids"."agency"::integer AND coalesce(k."isactive", true)
+    AND (k."startdate" IS NULL OR k."startdate" <= "agency_getquicktimesheetids"."paydate") AND (k."enddate" IS NULL OR k."enddate" >= "agency_getquicktimesheetids"."paydate")
+    AND (coalesce("agency_getquicktimesheetids"."currencyid", 0) <= 0 OR k."currencyid" = "agency_getquicktimesheetids"."currencyid")
+    AND (coalesce("agency_getquicktimesheetids"."payrollid", 0) <= 0 OR k."payrollid" = "agency_getquicktimesheetids"."payrollid")
+    AND NOT EXISTS (SELECT 1 FROM "timesheet" t WHERE t."contractorid" = k."contractorid" AND t."batchid" = "agency_getquicktimesheetids"."batchid" AND "agency_getquicktimesheetids"."batchid" > 0);
 $$;
 
 CREATE OR REPLACE FUNCTION "agency_getwarningcount"("result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
@@ -1212,8 +1218,9 @@ CREATE OR REPLACE FUNCTION "directbillingitem_getbyid"("id" integer DEFAULT NULL
 SELECT * FROM "DirectBillingItem" WHERE "ID" = "directbillingitem_getbyid"."id";
 $$;
 
-CREATE OR REPLACE FUNCTION "directbillingitem_list"("directbillingid" integer DEFAULT NULL) RETURNS SETOF "DirectBillingItem" LANGUAGE sql AS $$
-SELECT * FROM "DirectBillingItem" WHERE ("directbillingitem_list"."directbillingid" IS NULL OR "directbillingitem_list"."directbillingid" <= 0 OR "DirectBillingID" = "directbillingitem_list"."directbillingid");
+-- VAT: the line's VAT amount at its rate in per cent (the credit note adds it to the lines' cost).
+CREATE OR REPLACE FUNCTION "directbillingitem_list"("directbillingid" integer DEFAULT NULL) RETURNS TABLE("ID" integer, "DirectBillingID" integer, "Units" numeric, "Cost" numeric, "Description" text, "BatchCodeID" integer, "VatRate" numeric, "SortOrder" integer, "VAT" numeric) LANGUAGE sql AS $$
+SELECT *, "Units" * "Cost" * coalesce("VatRate", 0) / 100 FROM "DirectBillingItem" WHERE ("directbillingitem_list"."directbillingid" IS NULL OR "directbillingitem_list"."directbillingid" <= 0 OR "DirectBillingID" = "directbillingitem_list"."directbillingid");
 $$;
 
 CREATE OR REPLACE FUNCTION "directbillingitem_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
@@ -1236,8 +1243,8 @@ CREATE OR REPLACE FUNCTION "directbilling_getbyid"("id" integer DEFAULT NULL) RE
 SELECT * FROM "DirectBilling" WHERE "ID" = "directbilling_getbyid"."id";
 $$;
 
-CREATE OR REPLACE FUNCTION "directbilling_getitems"("id" integer DEFAULT NULL) RETURNS SETOF "DirectBilling" LANGUAGE sql AS $$
-SELECT * FROM "DirectBilling" WHERE ("directbilling_getitems"."id" IS NULL OR "directbilling_getitems"."id" <= 0 OR "ID" = "directbilling_getitems"."id");
+CREATE OR REPLACE FUNCTION "directbilling_getitems"("id" integer DEFAULT NULL) RETURNS SETOF "DirectBillingItem" LANGUAGE sql AS $$
+SELECT * FROM "DirectBillingItem" WHERE "DirectBillingID" = "directbilling_getitems"."id";
 $$;
 
 CREATE OR REPLACE FUNCTION "directbilling_list"("agencyid" integer DEFAULT NULL) RETURNS SETOF "DirectBilling" LANGUAGE sql AS $$

@@ -26,7 +26,9 @@ namespace Cello
             formHeight = Height;
             _Locked = locked;
             contractor = new Contractor(ID);
-            agency = new Agency(contractor.GetFieldAsInt("AgencyID"));
+            // Only a real agency is opened: an Agency made with no ID is a new row.
+            if (contractor.GetFieldAsInt("AgencyID") > 0)
+                agency = new Agency(contractor.GetFieldAsInt("AgencyID"));
             StatusType = new CISStatusTypeList();
             _CISMessage = new CISMessage();
             ShowStatusOf(_CISMessage);

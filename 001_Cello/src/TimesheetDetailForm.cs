@@ -12,7 +12,9 @@ namespace Cello
         Timesheet timesheet;
         TimesheetItemList items;
 
-        public int TimesheetID { get { return timesheet.ID; } }
+        // -1 once a new timesheet is removed on Cancel, so that a caller has nothing left to remove.
+        public int TimesheetID { get { return removed ? -1 : timesheet.ID; } }
+        bool removed;
 
         public TimesheetDetailForm(int timesheetID) : this(timesheetID, -1)
         {
@@ -138,7 +140,7 @@ namespace Cello
         private void cancelButton_Click(object sender, EventArgs e)
         {
             StringList errors = new StringList();
-            if (timesheet.NewlyCreated) timesheet.Remove(ref errors);
+            if (timesheet.NewlyCreated) removed = timesheet.Remove(ref errors);
         }
     }
 }

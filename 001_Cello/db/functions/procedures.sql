@@ -281,8 +281,9 @@ CREATE OR REPLACE FUNCTION "agency_getcurrencybyid"("id" integer DEFAULT NULL) R
 SELECT * FROM "Currency" WHERE "ID" = coalesce((SELECT "currencyid" FROM "agencyinvoice" WHERE "agencyid" = "agency_getcurrencybyid"."id" ORDER BY "id" DESC LIMIT 1), (SELECT "id" FROM "currency" WHERE "default" ORDER BY "id" LIMIT 1));
 $$;
 
+-- A qualification warns from its warning date and has expired after its end date: the counts of agencies and contractors with one.
 CREATE OR REPLACE FUNCTION "agency_getexpiredcount"("result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
-SELECT count(*)::integer FROM "agency";
+SELECT count(*)::integer FROM "agency" a WHERE EXISTS (SELECT 1 FROM "qualification" q WHERE q."agencyid" = a."id" AND q."enddate" < current_date);
 $$;
 
 CREATE OR REPLACE FUNCTION "agency_getidbyreference"("reference" text DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
@@ -299,7 +300,7 @@ SELECT * FROM "Timesheet" WHERE ("agency_getquicktimesheetids"."currencyid" IS N
 $$;
 
 CREATE OR REPLACE FUNCTION "agency_getwarningcount"("result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
-SELECT count(*)::integer FROM "agency";
+SELECT count(*)::integer FROM "agency" a WHERE EXISTS (SELECT 1 FROM "qualification" q WHERE q."agencyid" = a."id" AND q."warningdate" <= current_date AND NOT coalesce(q."enddate" < current_date, false));
 $$;
 
 -- Status is an Agency.StatusViewTypes name, matched to the agency's status code; an agency with none counts as active.
@@ -1044,15 +1045,15 @@ SELECT count(*)::integer FROM "contractor";
 $$;
 
 CREATE OR REPLACE FUNCTION "contractor_getcountofactive"("result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
-SELECT count(*)::integer FROM "contractor";
+SELECT count(*)::integer FROM "contractor" c WHERE coalesce((SELECT "description" FROM "code" WHERE "id" = c."statusid"), 'Active') ILIKE 'Active';
 $$;
 
 CREATE OR REPLACE FUNCTION "contractor_getcountofinactive"("result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
-SELECT count(*)::integer FROM "contractor";
+SELECT count(*)::integer FROM "contractor" c WHERE NOT coalesce((SELECT "description" FROM "code" WHERE "id" = c."statusid"), 'Active') ILIKE 'Active';
 $$;
 
 CREATE OR REPLACE FUNCTION "contractor_getexpiredcount"("result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
-SELECT count(*)::integer FROM "contractor";
+SELECT count(*)::integer FROM "contractor" c WHERE EXISTS (SELECT 1 FROM "qualification" q WHERE q."contractorid" = c."id" AND q."enddate" < current_date);
 $$;
 
 CREATE OR REPLACE FUNCTION "contractor_getidbyreference"("reference" text DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
@@ -1060,7 +1061,7 @@ SELECT "id"::integer FROM "contractor" WHERE "reference" = "contractor_getidbyre
 $$;
 
 CREATE OR REPLACE FUNCTION "contractor_getwarningcount"("result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
-SELECT count(*)::integer FROM "contractor";
+SELECT count(*)::integer FROM "contractor" c WHERE EXISTS (SELECT 1 FROM "qualification" q WHERE q."contractorid" = c."id" AND q."warningdate" <= current_date AND NOT coalesce(q."enddate" < current_date, false));
 $$;
 
 CREATE OR REPLACE FUNCTION "contractor_isshareclasstaken"("contractorid" integer DEFAULT NULL, "shareclass" integer DEFAULT NULL, "accountsdatabaselinkid" integer DEFAULT NULL, "result" boolean DEFAULT NULL) RETURNS TABLE("Result" boolean) LANGUAGE sql AS $$
@@ -1443,10 +1444,13 @@ CREATE OR REPLACE FUNCTION "qualification_getidbyfilename"("documentname" text D
 SELECT "id"::integer FROM "qualification" LIMIT 1;
 $$;
 
--- The qualifications of a contractor, an agency or a contract's contractor, of one type when a filter code is given.
+-- The qualifications of a contractor, an agency or a contract's contractor, of one type when a filter code is given, with the type's group,
+-- the Status the grid colours by (Expired after the end date, Warning from the warning date) and what the contractor's rank requires of it.
 CREATE OR REPLACE FUNCTION "qualification_list"("contractorid" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "contractid" integer DEFAULT NULL, "filtercodeid" integer DEFAULT NULL, "onlyunrestricted" boolean DEFAULT NULL)
-    RETURNS TABLE("ID" integer, "ContractorID" integer, "AgencyID" integer, "TypeID" integer, "Reference" text, "Provider" text, "Detail" text, "StartDate" timestamp, "EndDate" timestamp, "WarningDate" timestamp, "Document1ID" integer, "DocumentName1" text, "Type" text) LANGUAGE sql AS $$
-SELECT q.*, t."description" FROM "Qualification" q LEFT JOIN "code" t ON t."id" = q."TypeID"
+    RETURNS TABLE("ID" integer, "ContractorID" integer, "AgencyID" integer, "TypeID" integer, "Reference" text, "Provider" text, "Detail" text, "StartDate" timestamp, "EndDate" timestamp, "WarningDate" timestamp, "Document1ID" integer, "DocumentName1" text, "Type" text, "Group" text, "Status" text, "Required ?" text) LANGUAGE sql AS $$
+SELECT q.*, t."description", g."description", CASE WHEN q."EndDate" < current_date THEN 'Expired' WHEN q."WarningDate" <= current_date THEN 'Warning' ELSE 'Active' END,
+    (SELECT r."description" FROM "rankqualification" rq JOIN "contractor" c ON c."rankid" = rq."rankid" LEFT JOIN "code" r ON r."id" = rq."requirementtypeid" WHERE c."id" = q."ContractorID" AND rq."typeid" = q."TypeID" LIMIT 1)
+FROM "Qualification" q LEFT JOIN "code" t ON t."id" = q."TypeID" LEFT JOIN "code" g ON g."id" = t."nestedcodeid"
 WHERE (q."ContractorID" = "qualification_list"."contractorid" AND "qualification_list"."contractorid" > 0
     OR q."AgencyID" = "qualification_list"."agencyid" AND "qualification_list"."agencyid" > 0
     OR q."ContractorID" = (SELECT "contractorid" FROM "contract" WHERE "id" = "qualification_list"."contractid"))
@@ -1457,8 +1461,14 @@ CREATE OR REPLACE FUNCTION "qualification_listdocs"() RETURNS SETOF "Qualificati
 SELECT * FROM "Qualification";
 $$;
 
-CREATE OR REPLACE FUNCTION "qualification_missinglist"("contractorid" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "contractid" integer DEFAULT NULL, "filtercodeid" integer DEFAULT NULL, "onlyunrestricted" boolean DEFAULT NULL) RETURNS SETOF "Qualification" LANGUAGE sql AS $$
-SELECT * FROM "Qualification";
+-- The qualification types the contractor's rank requires that the contractor holds none of, as Required rows shaped like qualification_list's.
+CREATE OR REPLACE FUNCTION "qualification_missinglist"("contractorid" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "contractid" integer DEFAULT NULL, "filtercodeid" integer DEFAULT NULL, "onlyunrestricted" boolean DEFAULT NULL)
+    RETURNS TABLE("ID" integer, "ContractorID" integer, "AgencyID" integer, "TypeID" integer, "Reference" text, "Provider" text, "Detail" text, "StartDate" timestamp, "EndDate" timestamp, "WarningDate" timestamp, "Document1ID" integer, "DocumentName1" text, "Type" text, "Group" text, "Status" text, "Required ?" text) LANGUAGE sql AS $$
+SELECT -1, c."id", NULL::integer, rq."typeid", rq."name", NULL, NULL, NULL::timestamp, NULL::timestamp, NULL::timestamp, NULL::integer, NULL, t."description", g."description", 'Required', r."description"
+FROM "contractor" c JOIN "rankqualification" rq ON rq."rankid" = c."rankid" LEFT JOIN "code" t ON t."id" = rq."typeid" LEFT JOIN "code" g ON g."id" = t."nestedcodeid" LEFT JOIN "code" r ON r."id" = rq."requirementtypeid"
+WHERE c."id" = CASE WHEN "qualification_missinglist"."contractorid" > 0 THEN "qualification_missinglist"."contractorid" ELSE (SELECT "contractorid" FROM "contract" WHERE "id" = "qualification_missinglist"."contractid") END
+    AND (coalesce("qualification_missinglist"."filtercodeid", 0) <= 0 OR rq."typeid" = "qualification_missinglist"."filtercodeid")
+    AND NOT EXISTS (SELECT 1 FROM "qualification" q WHERE q."contractorid" = c."id" AND q."typeid" = rq."typeid");
 $$;
 
 CREATE OR REPLACE FUNCTION "rankqualification_add"("rankid" integer DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$

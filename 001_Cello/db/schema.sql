@@ -495,9 +495,10 @@ CREATE VIEW "CISTaxStatus" AS SELECT "id" AS "ID" FROM "cistaxstatus";
 CREATE TABLE "cabin" (
     "id" serial PRIMARY KEY,
     "name" text,
-    "maxcrew" text
+    "maxcrew" text,
+    "agencyid" integer
 );
-CREATE VIEW "Cabin" AS SELECT "id" AS "ID", "name" AS "Name", "maxcrew" AS "MaxCrew" FROM "cabin";
+CREATE VIEW "Cabin" AS SELECT "id" AS "ID", "name" AS "Name", "maxcrew" AS "MaxCrew", "agencyid" AS "AgencyID" FROM "cabin";
 
 CREATE TABLE "calendar" (
     "id" serial PRIMARY KEY,

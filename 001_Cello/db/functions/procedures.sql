@@ -348,8 +348,9 @@ CREATE OR REPLACE FUNCTION "bankaccount_list"("id" integer DEFAULT NULL, "bankid
 SELECT * FROM "BankAccount" WHERE ("bankaccount_list"."id" IS NULL OR "bankaccount_list"."id" <= 0 OR "ID" = "bankaccount_list"."id") AND ("bankaccount_list"."bankid" IS NULL OR "bankaccount_list"."bankid" <= 0 OR "BankID" = "bankaccount_list"."bankid") AND ("bankaccount_list"."contractorid" IS NULL OR "bankaccount_list"."contractorid" <= 0 OR "ContractorID" = "bankaccount_list"."contractorid") AND ("bankaccount_list"."agencyid" IS NULL OR "bankaccount_list"."agencyid" <= 0 OR "AgencyID" = "bankaccount_list"."agencyid") AND ("bankaccount_list"."currencyid" IS NULL OR "bankaccount_list"."currencyid" <= 0 OR "CurrencyID" = "bankaccount_list"."currencyid") AND ("bankaccount_list"."categoryid" IS NULL OR "bankaccount_list"."categoryid" <= 0 OR "CategoryID" = "bankaccount_list"."categoryid") AND ("bankaccount_list"."formatid" IS NULL OR "bankaccount_list"."formatid" <= 0 OR "FormatID" = "bankaccount_list"."formatid") AND ("bankaccount_list"."batchcodeid" IS NULL OR "bankaccount_list"."batchcodeid" <= 0 OR "BatchCodeID" = "bankaccount_list"."batchcodeid") AND ("bankaccount_list"."paymentprocessingbeneficiaryid" IS NULL OR "bankaccount_list"."paymentprocessingbeneficiaryid" <= 0 OR "PaymentProcessingBeneficiaryID" = "bankaccount_list"."paymentprocessingbeneficiaryid");
 $$;
 
-CREATE OR REPLACE FUNCTION "bankaccount_listall"("contractorid" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "authenticatedonly" text DEFAULT NULL) RETURNS SETOF "BankAccount" LANGUAGE sql AS $$
-SELECT * FROM "BankAccount" WHERE ("bankaccount_listall"."contractorid" IS NULL OR "bankaccount_listall"."contractorid" <= 0 OR "ContractorID" = "bankaccount_listall"."contractorid") AND ("bankaccount_listall"."agencyid" IS NULL OR "bankaccount_listall"."agencyid" <= 0 OR "AgencyID" = "bankaccount_listall"."agencyid");
+CREATE OR REPLACE FUNCTION "bankaccount_listall"("contractorid" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "authenticatedonly" boolean DEFAULT NULL) RETURNS SETOF "BankAccount" LANGUAGE sql AS $$
+SELECT * FROM "BankAccount" WHERE ("bankaccount_listall"."contractorid" IS NULL OR "bankaccount_listall"."contractorid" <= 0 OR "ContractorID" = "bankaccount_listall"."contractorid") AND ("bankaccount_listall"."agencyid" IS NULL OR "bankaccount_listall"."agencyid" <= 0 OR "AgencyID" = "bankaccount_listall"."agencyid")
+    AND (NOT coalesce("bankaccount_listall"."authenticatedonly", false) OR "AuthenticatedBy" > 0);
 $$;
 
 -- The bank accounts of the active contractors (as contractor_list takes them), with the contractor's name.
@@ -432,8 +433,8 @@ CREATE OR REPLACE FUNCTION "batch_listbyagency"("agencyid" integer DEFAULT NULL)
 SELECT * FROM "Batch" WHERE "AgencyID" = "batch_listbyagency"."agencyid" ORDER BY "ID";
 $$;
 
-CREATE OR REPLACE FUNCTION "cabin_getbyagencyid"("agencyid" integer DEFAULT NULL) RETURNS SETOF "Agency" LANGUAGE sql AS $$
-SELECT * FROM "Agency" WHERE ("cabin_getbyagencyid"."agencyid" IS NULL OR "cabin_getbyagencyid"."agencyid" <= 0 OR "AgencyID" = "cabin_getbyagencyid"."agencyid");
+CREATE OR REPLACE FUNCTION "cabin_getbyagencyid"("agencyid" integer DEFAULT NULL) RETURNS SETOF "Cabin" LANGUAGE sql AS $$
+SELECT * FROM "Cabin" WHERE "AgencyID" = "cabin_getbyagencyid"."agencyid" ORDER BY "Name";
 $$;
 
 CREATE OR REPLACE FUNCTION "cabin_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "Cabin" LANGUAGE sql AS $$
@@ -579,7 +580,7 @@ SELECT "id"::integer FROM "code" WHERE "type" = "code_getbydescription"."type" A
 $$;
 
 CREATE OR REPLACE FUNCTION "code_getbysystem"("type" text DEFAULT NULL, "issystem" text DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
-SELECT "id"::integer FROM "code" WHERE "type" = "code_getbysystem"."type" LIMIT 1;
+SELECT "id"::integer FROM "code" WHERE "type" = "code_getbysystem"."type" AND coalesce("issystem", 0) = "code_getbysystem"."issystem"::integer LIMIT 1;
 $$;
 
 CREATE OR REPLACE FUNCTION "code_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
@@ -673,8 +674,8 @@ CREATE OR REPLACE FUNCTION "contractscheme_list"("contractid" integer DEFAULT NU
 SELECT * FROM "ContractScheme" WHERE ("contractscheme_list"."contractid" IS NULL OR "contractscheme_list"."contractid" <= 0 OR "ContractID" = "contractscheme_list"."contractid");
 $$;
 
-CREATE OR REPLACE FUNCTION "contractscheme_listbycontractor"("contractorid" integer DEFAULT NULL) RETURNS SETOF "Contractor" LANGUAGE sql AS $$
-SELECT * FROM "Contractor" WHERE ("contractscheme_listbycontractor"."contractorid" IS NULL OR "contractscheme_listbycontractor"."contractorid" <= 0 OR "ContractorID" = "contractscheme_listbycontractor"."contractorid");
+CREATE OR REPLACE FUNCTION "contractscheme_listbycontractor"("contractorid" integer DEFAULT NULL) RETURNS SETOF "ContractScheme" LANGUAGE sql AS $$
+SELECT s.* FROM "ContractScheme" s JOIN "contract" c ON c."id" = s."ContractID" WHERE c."contractorid" = "contractscheme_listbycontractor"."contractorid";
 $$;
 
 CREATE OR REPLACE FUNCTION "contractscheme_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
@@ -1123,8 +1124,10 @@ CREATE OR REPLACE FUNCTION "currency_listdayrates"("bymonth" text DEFAULT NULL) 
 SELECT "id", "isocode", coalesce("currencydayratevalue", 0), "dayrateid" FROM "currency" ORDER BY "id";
 $$;
 
-CREATE OR REPLACE FUNCTION "currency_listforagency"("agencyid" integer DEFAULT NULL) RETURNS SETOF "Agency" LANGUAGE sql AS $$
-SELECT * FROM "Agency" WHERE ("currency_listforagency"."agencyid" IS NULL OR "currency_listforagency"."agencyid" <= 0 OR "AgencyID" = "currency_listforagency"."agencyid");
+-- The currencies of the agency's contracts and bank accounts.
+CREATE OR REPLACE FUNCTION "currency_listforagency"("agencyid" integer DEFAULT NULL) RETURNS SETOF "Currency" LANGUAGE sql AS $$
+SELECT * FROM "Currency" WHERE "ID" IN (SELECT "currencyid" FROM "contract" WHERE "agencyid" = "currency_listforagency"."agencyid"
+    UNION SELECT "currencyid" FROM "bankaccount" WHERE "agencyid" = "currency_listforagency"."agencyid");
 $$;
 
 CREATE OR REPLACE FUNCTION "currency_listprepaid"() RETURNS SETOF "Currency" LANGUAGE sql AS $$
@@ -1424,8 +1427,11 @@ CREATE OR REPLACE FUNCTION "payrollpayrate_list"() RETURNS SETOF "PayrollPayRate
 SELECT * FROM "PayrollPayRate";
 $$;
 
-CREATE OR REPLACE FUNCTION "prepaidcard_getbybankid"("bankaccountid" integer DEFAULT NULL) RETURNS SETOF "Bank" LANGUAGE sql AS $$
-SELECT * FROM "Bank";
+-- The contractor's prepaid card of the bank account's number, active until it expires.
+CREATE OR REPLACE FUNCTION "prepaidcard_getbybankid"("bankaccountid" integer DEFAULT NULL)
+    RETURNS TABLE("ID" integer, "Name" text, "Number" text, "ExpiryDate" timestamp, "CurrencyID" integer, "ContractorID" integer, "Active" boolean) LANGUAGE sql AS $$
+SELECT p.*, coalesce(p."ExpiryDate" >= current_date, true) FROM "PrepaidCard" p JOIN "bankaccount" b ON b."contractorid" = p."ContractorID" AND b."number" = p."Number"
+WHERE b."id" = "prepaidcard_getbybankid"."bankaccountid";
 $$;
 
 CREATE OR REPLACE FUNCTION "qualificationdocument_addcharterguest"("charterguestid" integer DEFAULT NULL, "documentnumber" integer DEFAULT NULL, "fileextension" text DEFAULT NULL, "documentblob" bytea DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
@@ -1441,7 +1447,9 @@ DELETE FROM "qualificationdocument" WHERE "id" = "qualificationdocument_removeby
 $$;
 
 CREATE OR REPLACE FUNCTION "qualification_getidbyfilename"("documentname" text DEFAULT NULL, "fileextension" text DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
-SELECT "id"::integer FROM "qualification" LIMIT 1;
+-- The qualification whose document has the file's name (0 when none has).
+SELECT coalesce((SELECT "id" FROM "qualification" WHERE lower("documentname1") IN (lower("qualification_getidbyfilename"."documentname"),
+    lower("qualification_getidbyfilename"."documentname" || coalesce("qualification_getidbyfilename"."fileextension", ''))) ORDER BY "id" LIMIT 1), 0);
 $$;
 
 -- The qualifications of a contractor, an agency or a contract's contractor, of one type when a filter code is given, with the type's group,
@@ -1499,12 +1507,18 @@ CREATE OR REPLACE FUNCTION "report_getbyname"("name" text DEFAULT NULL) RETURNS 
 SELECT * FROM "Report" WHERE "Name" = "report_getbyname"."name";
 $$;
 
-CREATE OR REPLACE FUNCTION "report_listbyfolder"("folder" text DEFAULT NULL, "overriderfolder" text DEFAULT NULL) RETURNS SETOF "Report" LANGUAGE sql AS $$
-SELECT * FROM "Report";
+-- Report names are paths (override folder, folder, file, with backslashes): the folder's reports of the override folder, and those of
+-- Default\ that it doesn't override.
+CREATE OR REPLACE FUNCTION "report_listbyfolder"("folder" text DEFAULT NULL, "overriderfolder" text DEFAULT NULL) RETURNS TABLE("Name" text) LANGUAGE sql AS $$
+SELECT r."name" FROM "report" r WHERE left(r."name", length("report_listbyfolder"."overriderfolder" || "report_listbyfolder"."folder")) = "report_listbyfolder"."overriderfolder" || "report_listbyfolder"."folder"
+UNION
+SELECT d."name" FROM "report" d WHERE left(d."name", length('Default\' || "report_listbyfolder"."folder")) = 'Default\' || "report_listbyfolder"."folder"
+    AND NOT EXISTS (SELECT 1 FROM "report" o WHERE o."name" = "report_listbyfolder"."overriderfolder" || substr(d."name", length('Default\') + 1))
+ORDER BY 1;
 $$;
 
-CREATE OR REPLACE FUNCTION "report_listoverridefolder"() RETURNS SETOF "Report" LANGUAGE sql AS $$
-SELECT * FROM "Report";
+CREATE OR REPLACE FUNCTION "report_listoverridefolder"() RETURNS TABLE("Name" text) LANGUAGE sql AS $$
+SELECT DISTINCT split_part("name", '\', 1) || '\' FROM "report" WHERE "name" LIKE '%\\%' ORDER BY 1;
 $$;
 
 CREATE OR REPLACE FUNCTION "scheduleitem_add"("id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
@@ -1609,8 +1623,10 @@ CREATE OR REPLACE FUNCTION "taxentity_getbyid"("id" integer DEFAULT NULL) RETURN
 SELECT * FROM "TaxEntity" WHERE "ID" = "taxentity_getbyid"."id";
 $$;
 
+-- With a tax group, the entities on the side (sales, purchase) that the group matches.
 CREATE OR REPLACE FUNCTION "taxentity_list"("groupid" integer DEFAULT NULL) RETURNS SETOF "TaxEntity" LANGUAGE sql AS $$
-SELECT * FROM "TaxEntity";
+SELECT e.* FROM "TaxEntity" e WHERE coalesce("taxentity_list"."groupid", 0) <= 0
+    OR EXISTS (SELECT 1 FROM "taxgroup" g WHERE g."id" = "taxentity_list"."groupid" AND (g."matchsales" AND e."isSales" OR g."matchpurchase" AND e."isPurchase"));
 $$;
 
 CREATE OR REPLACE FUNCTION "taxentity_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
@@ -1665,8 +1681,9 @@ CREATE OR REPLACE FUNCTION "taxreturn_updatebyid"("id" integer DEFAULT NULL, "ag
 UPDATE "taxreturn" SET "agencyid" = "taxreturn_updatebyid"."agencyid", "taxgroupid" = "taxreturn_updatebyid"."taxgroupid", "invoiceno" = "taxreturn_updatebyid"."invoiceno", "date" = "taxreturn_updatebyid"."date", "nature" = "taxreturn_updatebyid"."nature", "entityid" = "taxreturn_updatebyid"."entityid", "currencyid" = "taxreturn_updatebyid"."currencyid", "currencyamount" = "taxreturn_updatebyid"."currencyamount", "baseamount" = "taxreturn_updatebyid"."baseamount", "exchangerate" = "taxreturn_updatebyid"."exchangerate", "vat" = "taxreturn_updatebyid"."vat", "total" = "taxreturn_updatebyid"."total" WHERE "id" = "taxreturn_updatebyid"."id";
 $$;
 
-CREATE OR REPLACE FUNCTION "timesheetitem_getadminfee"("timesheetid" integer DEFAULT NULL) RETURNS SETOF "Admin" LANGUAGE sql AS $$
-SELECT * FROM "Admin";
+-- The admin fee percent of the timesheet's contract, when the contract's fee is a percentage.
+CREATE OR REPLACE FUNCTION "timesheetitem_getadminfee"("timesheetid" integer DEFAULT NULL) RETURNS TABLE("AdminFeePercent" numeric) LANGUAGE sql AS $$
+SELECT c."adminfee" FROM "timesheet" t JOIN "contract" c ON c."id" = t."contractid" WHERE t."id" = "timesheetitem_getadminfee"."timesheetid" AND NOT coalesce(c."isadminfeefixedvalue", false);
 $$;
 
 CREATE OR REPLACE FUNCTION "timesheetitem_gettotalcost"("timesheetid" integer DEFAULT NULL) RETURNS TABLE("Cost" numeric, "CostInBase" numeric, "NoOfUnits" numeric) LANGUAGE sql AS $$

@@ -25,11 +25,23 @@ namespace Cello
             departmentGrid.DataSource = ((DataSet)departments.DataSet).Tables[0];
         }
 
+        // Each changed row is saved through Department (Department_UpdateByID).
         public void Save()
         {
-            if (departments == null || departments.Count == 0) return;
+            if (departments == null) return;
             departmentGrid.EndEdit();
-            departments.Save();
+            StringList errors = new StringList();
+            foreach (DataRow row in ((DataSet)departments.DataSet).Tables[0].Rows)
+            {
+                if (row.RowState != DataRowState.Modified) continue;
+                using (Department department = new Department(Convert.ToInt32(row["ID"])))
+                {
+                    department.SetFieldValue("Name", Convert.ToString(row["Name"]));
+                    if (!(row["AgencyID"] is DBNull)) department.SetFieldValue("AgencyID", Convert.ToInt32(row["AgencyID"]));
+                    if (!(row["Colour"] is DBNull)) department.SetFieldValue("Colour", Convert.ToInt32(row["Colour"]));
+                    department.Save(ref errors);
+                }
+            }
         }
     }
 }

@@ -1,0 +1,78 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Cello.Tests
+{
+    /// <summary>
+    /// The start page's counts, the qualification grid's status and the settings' department save,
+    /// through the program's own classes.
+    /// </summary>
+    public class DatabaseRestTests
+    {
+        static int Insert(string sql, params object[] values)
+        {
+            Database.SignIn();
+            using (SqlConnection connection = new SqlConnection(Helper.GetDatabaseConnectionString()))
+            using (SqlCommand command = new SqlCommand(sql, connection))
+            {
+                for (int i = 0; i < values.Length; i++)
+                    command.Parameters.AddWithValue("@p" + i, values[i]);
+                connection.Open();
+                return Convert.ToInt32(command.ExecuteScalar());
+            }
+        }
+
+        static int Contractor(DateTime? end, DateTime? warning)
+        {
+            int contractor = Insert("INSERT INTO contractor (surname) VALUES ('Stats') RETURNING id");
+            if (end != null)
+                Insert("INSERT INTO qualification (contractorid, enddate, warningdate) VALUES (@p0, @p1, @p2) RETURNING id", contractor, end, warning);
+            return contractor;
+        }
+
+        [Fact]
+        public void StartPageCountsOnlyTheContractorsWithAWarningOrAnExpiredQualification()
+        {
+            Database.SignIn();
+            AppStats before = new AppStats();
+            Assert.True(before.Open());
+            Contractor(DateTime.Today.AddDays(-1), DateTime.Today.AddDays(-30));
+            Contractor(DateTime.Today.AddDays(20), DateTime.Today.AddDays(-1));
+            Contractor(DateTime.Today.AddYears(1), DateTime.Today.AddMonths(11));
+            Insert("INSERT INTO contractor (surname, statusid) VALUES ('Stats', (SELECT id FROM code WHERE type = 'STATUS' AND description = 'Closed')) RETURNING id");
+            AppStats after = new AppStats();
+            Assert.True(after.Open());
+            Assert.Equal(1, after.CountOfContractorsWithExpired - before.CountOfContractorsWithExpired);
+            Assert.Equal(1, after.CountOfContractorsWithWarning - before.CountOfContractorsWithWarning);
+            Assert.Equal(3, after.CountOfActiveContractors - before.CountOfActiveContractors);
+            Assert.Equal(1, after.CountOfInactiveContractors - before.CountOfInactiveContractors);
+        }
+
+        [Fact]
+        public void QualificationGridShowsEachQualificationsStatus()
+        {
+            int contractor = Contractor(DateTime.Today.AddDays(-1), null);
+            Insert("INSERT INTO qualification (contractorid, enddate, warningdate) VALUES (@p0, @p1, @p2) RETURNING id", contractor, DateTime.Today.AddDays(9), DateTime.Today);
+            using (QualificationList list = new QualificationList(contractor, true, 0, false, false))
+            {
+                Assert.Equal(new[] { "Expired", "Warning" }, Enumerable.Range(0, list.Count).Select(i => list.GetFieldAsString(i, "Status")).OrderBy(x => x));
+            }
+        }
+
+        [Fact]
+        public void SettingsSaveTheDepartmentsChangedInTheGrid()
+        {
+            int department = Insert("INSERT INTO department (name) VALUES ('Engine') RETURNING id");
+            DepartmentControl control = new DepartmentControl();
+            control.Initialize();
+            DataTable table = ((DataGridView)control.Controls["departmentGrid"]).DataSource as DataTable;
+            table.Select("ID = " + department)[0]["Name"] = "Engine room";
+            control.Save();
+            Assert.Equal(1, Insert("SELECT count(*) FROM department WHERE id = @p0 AND name = 'Engine room'", department));
+        }
+    }
+}

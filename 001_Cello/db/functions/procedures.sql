@@ -214,8 +214,11 @@ CREATE OR REPLACE FUNCTION "agencypaymentallocation_getbyid"("id" integer DEFAUL
 SELECT * FROM "AgencyPaymentAllocation" WHERE "ID" = "agencypaymentallocation_getbyid"."id";
 $$;
 
-CREATE OR REPLACE FUNCTION "agencypaymentallocation_getitemsbypaymentid"("agencypaymentid" integer DEFAULT NULL) RETURNS SETOF "AgencyPaymentAllocation" LANGUAGE sql AS $$
-SELECT * FROM "AgencyPaymentAllocation" WHERE ("agencypaymentallocation_getitemsbypaymentid"."agencypaymentid" IS NULL OR "agencypaymentallocation_getitemsbypaymentid"."agencypaymentid" <= 0 OR "AgencyPaymentID" = "agencypaymentallocation_getitemsbypaymentid"."agencypaymentid");
+-- With the accounts database link of each allocation's invoice, which AgencyPayment.Remove posts the reversal to.
+CREATE OR REPLACE FUNCTION "agencypaymentallocation_getitemsbypaymentid"("agencypaymentid" integer DEFAULT NULL)
+    RETURNS TABLE("ID" integer, "AgencyPaymentID" integer, "AgencyInvoiceID" integer, "Amount" numeric, "AccountsDatabaseLinkID" integer) LANGUAGE sql AS $$
+SELECT a.*, i."accountsdatabaselinkid" FROM "AgencyPaymentAllocation" a LEFT JOIN "agencyinvoice" i ON i."id" = a."AgencyInvoiceID"
+WHERE ("agencypaymentallocation_getitemsbypaymentid"."agencypaymentid" IS NULL OR "agencypaymentallocation_getitemsbypaymentid"."agencypaymentid" <= 0 OR a."AgencyPaymentID" = "agencypaymentallocation_getitemsbypaymentid"."agencypaymentid");
 $$;
 
 CREATE OR REPLACE FUNCTION "agencypaymentallocation_listbypaymentid"("agencypaymentid" integer DEFAULT NULL) RETURNS SETOF "AgencyPaymentAllocation" LANGUAGE sql AS $$
@@ -281,9 +284,10 @@ CREATE OR REPLACE FUNCTION "agency_getcurrencybyid"("id" integer DEFAULT NULL) R
 SELECT * FROM "Currency" WHERE "ID" = coalesce((SELECT "currencyid" FROM "agencyinvoice" WHERE "agencyid" = "agency_getcurrencybyid"."id" ORDER BY "id" DESC LIMIT 1), (SELECT "id" FROM "currency" WHERE "default" ORDER BY "id" LIMIT 1));
 $$;
 
--- A qualification warns from its warning date and has expired after its end date: the counts of agencies and contractors with one.
+-- A qualification warns from its warning date and has expired at its end date, as ContractorWithNotice's Notice: the counts of agencies
+-- and contractors with an expired one, and with a warning but none expired.
 CREATE OR REPLACE FUNCTION "agency_getexpiredcount"("result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
-SELECT count(*)::integer FROM "agency" a WHERE EXISTS (SELECT 1 FROM "qualification" q WHERE q."agencyid" = a."id" AND q."enddate" < current_date);
+SELECT count(*)::integer FROM "agency" a WHERE EXISTS (SELECT 1 FROM "qualification" q WHERE q."agencyid" = a."id" AND q."enddate" < now());
 $$;
 
 CREATE OR REPLACE FUNCTION "agency_getidbyreference"("reference" text DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
@@ -300,7 +304,8 @@ SELECT * FROM "Timesheet" WHERE ("agency_getquicktimesheetids"."currencyid" IS N
 $$;
 
 CREATE OR REPLACE FUNCTION "agency_getwarningcount"("result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
-SELECT count(*)::integer FROM "agency" a WHERE EXISTS (SELECT 1 FROM "qualification" q WHERE q."agencyid" = a."id" AND q."warningdate" <= current_date AND NOT coalesce(q."enddate" < current_date, false));
+SELECT count(*)::integer FROM "agency" a WHERE EXISTS (SELECT 1 FROM "qualification" q WHERE q."agencyid" = a."id" AND q."warningdate" <= now())
+    AND NOT EXISTS (SELECT 1 FROM "qualification" q WHERE q."agencyid" = a."id" AND q."enddate" < now());
 $$;
 
 -- Status is an Agency.StatusViewTypes name, matched to the agency's status code; an agency with none counts as active.
@@ -1054,7 +1059,7 @@ SELECT count(*)::integer FROM "contractor" c WHERE NOT coalesce((SELECT "descrip
 $$;
 
 CREATE OR REPLACE FUNCTION "contractor_getexpiredcount"("result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
-SELECT count(*)::integer FROM "contractor" c WHERE EXISTS (SELECT 1 FROM "qualification" q WHERE q."contractorid" = c."id" AND q."enddate" < current_date);
+SELECT count(*)::integer FROM "contractor" c WHERE EXISTS (SELECT 1 FROM "qualification" q WHERE q."contractorid" = c."id" AND q."enddate" < now());
 $$;
 
 CREATE OR REPLACE FUNCTION "contractor_getidbyreference"("reference" text DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
@@ -1062,11 +1067,12 @@ SELECT "id"::integer FROM "contractor" WHERE "reference" = "contractor_getidbyre
 $$;
 
 CREATE OR REPLACE FUNCTION "contractor_getwarningcount"("result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
-SELECT count(*)::integer FROM "contractor" c WHERE EXISTS (SELECT 1 FROM "qualification" q WHERE q."contractorid" = c."id" AND q."warningdate" <= current_date AND NOT coalesce(q."enddate" < current_date, false));
+SELECT count(*)::integer FROM "contractor" c WHERE EXISTS (SELECT 1 FROM "qualification" q WHERE q."contractorid" = c."id" AND q."warningdate" <= now())
+    AND NOT EXISTS (SELECT 1 FROM "qualification" q WHERE q."contractorid" = c."id" AND q."enddate" < now());
 $$;
 
 CREATE OR REPLACE FUNCTION "contractor_isshareclasstaken"("contractorid" integer DEFAULT NULL, "shareclass" integer DEFAULT NULL, "accountsdatabaselinkid" integer DEFAULT NULL, "result" boolean DEFAULT NULL) RETURNS TABLE("Result" boolean) LANGUAGE sql AS $$
-SELECT EXISTS (SELECT 1 FROM "contractor" WHERE "contractorid" = "contractor_isshareclasstaken"."contractorid" AND "shareclass" = "contractor_isshareclasstaken"."shareclass" AND "accountsdatabaselinkid" = "contractor_isshareclasstaken"."accountsdatabaselinkid");
+SELECT EXISTS (SELECT 1 FROM "contractor" WHERE "id" <> "contractor_isshareclasstaken"."contractorid" AND "shareclass" = "contractor_isshareclasstaken"."shareclass" AND "accountsdatabaselinkid" = "contractor_isshareclasstaken"."accountsdatabaselinkid");
 $$;
 
 CREATE OR REPLACE FUNCTION "contractor_list"("status" text DEFAULT NULL, "agencyid" integer DEFAULT NULL, "allcontracts" text DEFAULT NULL, "onlycrew" boolean DEFAULT NULL) RETURNS SETOF "Contractor" LANGUAGE sql AS $$
@@ -1077,8 +1083,9 @@ SELECT * FROM "Contractor" c WHERE ("contractor_list"."agencyid" IS NULL OR "con
     AND (NOT coalesce("contractor_list"."onlycrew", false) OR coalesce(c."RankID", 0) > 0);
 $$;
 
-CREATE OR REPLACE FUNCTION "contractor_listshareclasses"("accountsdatabaselinkid" integer DEFAULT NULL) RETURNS SETOF "Contractor" LANGUAGE sql AS $$
-SELECT * FROM "Contractor" WHERE ("contractor_listshareclasses"."accountsdatabaselinkid" IS NULL OR "contractor_listshareclasses"."accountsdatabaselinkid" <= 0 OR "AccountsDatabaseLinkID" = "contractor_listshareclasses"."accountsdatabaselinkid");
+-- The share classes the contractors of an accounts database link already use.
+CREATE OR REPLACE FUNCTION "contractor_listshareclasses"("accountsdatabaselinkid" integer DEFAULT NULL) RETURNS TABLE("Value" text) LANGUAGE sql AS $$
+SELECT DISTINCT "shareclass"::text FROM "contractor" WHERE "accountsdatabaselinkid" = "contractor_listshareclasses"."accountsdatabaselinkid" AND "shareclass" IS NOT NULL ORDER BY 1;
 $$;
 
 CREATE OR REPLACE FUNCTION "contractor_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
@@ -1453,10 +1460,10 @@ SELECT coalesce((SELECT "id" FROM "qualification" WHERE lower("documentname1") I
 $$;
 
 -- The qualifications of a contractor, an agency or a contract's contractor, of one type when a filter code is given, with the type's group,
--- the Status the grid colours by (Expired after the end date, Warning from the warning date) and what the contractor's rank requires of it.
+-- the Status the grid colours by (Expired at the end date, Warning from the warning date) and what the contractor's rank requires of it.
 CREATE OR REPLACE FUNCTION "qualification_list"("contractorid" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "contractid" integer DEFAULT NULL, "filtercodeid" integer DEFAULT NULL, "onlyunrestricted" boolean DEFAULT NULL)
     RETURNS TABLE("ID" integer, "ContractorID" integer, "AgencyID" integer, "TypeID" integer, "Reference" text, "Provider" text, "Detail" text, "StartDate" timestamp, "EndDate" timestamp, "WarningDate" timestamp, "Document1ID" integer, "DocumentName1" text, "Type" text, "Group" text, "Status" text, "Required ?" text) LANGUAGE sql AS $$
-SELECT q.*, t."description", g."description", CASE WHEN q."EndDate" < current_date THEN 'Expired' WHEN q."WarningDate" <= current_date THEN 'Warning' ELSE 'Active' END,
+SELECT q.*, t."description", g."description", CASE WHEN q."EndDate" < now() THEN 'Expired' WHEN q."WarningDate" <= now() THEN 'Warning' ELSE 'Active' END,
     (SELECT r."description" FROM "rankqualification" rq JOIN "contractor" c ON c."rankid" = rq."rankid" LEFT JOIN "code" r ON r."id" = rq."requirementtypeid" WHERE c."id" = q."ContractorID" AND rq."typeid" = q."TypeID" LIMIT 1)
 FROM "Qualification" q LEFT JOIN "code" t ON t."id" = q."TypeID" LEFT JOIN "code" g ON g."id" = t."nestedcodeid"
 WHERE (q."ContractorID" = "qualification_list"."contractorid" AND "qualification_list"."contractorid" > 0
@@ -2096,8 +2103,8 @@ $$;
 
 -- Invoice-only lists keep the addresses whose type is an invoice address.
 CREATE OR REPLACE FUNCTION "agencyaddresslink_listbyagency"("agencyid" integer DEFAULT NULL, "invoiceonly" boolean DEFAULT NULL)
-RETURNS TABLE("ID" integer, "AgencyID" integer, "AddressID" integer, "Details" text, "Email" text, "TypeID" integer, "Reference" text, "Town" text, "County" text, "Postcode" text, "Country" text, "Telephone" text, "Fax" text) LANGUAGE sql AS $$
-SELECT l."id", l."agencyid", l."addressid", a."details", a."email", a."typeid", a."reference", a."town", a."county", a."postcode", a."country", a."telephone", a."fax"
+RETURNS TABLE("ID" integer, "AgencyID" integer, "AddressID" integer, "Details" text, "Email" text, "TypeID" integer, "Reference" text, "Town" text, "County" text, "Postcode" text, "Country" text, "Telephone" text, "Fax" text, "Type" text) LANGUAGE sql AS $$
+SELECT l."id", l."agencyid", l."addressid", a."details", a."email", a."typeid", a."reference", a."town", a."county", a."postcode", a."country", a."telephone", a."fax", c."description"
 FROM "agencyaddresslink" l JOIN "address" a ON a."id" = l."addressid" LEFT JOIN "code" c ON c."id" = a."typeid"
 WHERE l."agencyid" = "agencyaddresslink_listbyagency"."agencyid" AND (NOT coalesce("agencyaddresslink_listbyagency"."invoiceonly", false) OR c."description" ILIKE '%invoice%') ORDER BY l."id";
 $$;

@@ -1395,9 +1395,10 @@ CREATE TABLE "currency" (
     "payschemeid" integer,
     "ratedate" timestamp,
     "prepaidcardcharge" numeric,
-    "transactioncharge" numeric
+    "transactioncharge" numeric,
+    "analysiscodeextension" text
 );
-CREATE VIEW "Currency" AS SELECT "id" AS "ID", "symbol" AS "Symbol", "description" AS "Description", "isdefault" AS "IsDefault", "code" AS "Code", "bymonth" AS "ByMonth", "currencycode" AS "CurrencyCode", "default" AS "Default", "currencydayratevalue" AS "CurrencyDayRateValue", "dayrateid" AS "DayRateID", "currencyid" AS "CurrencyID", "value" AS "Value", "isocode" AS "ISOCode", "accountsdatabaselinkid" AS "AccountsDatabaseLinkID", "payschemeid" AS "PaySchemeID", "ratedate" AS "RateDate", "prepaidcardcharge" AS "PrepaidCardCharge", "transactioncharge" AS "TransactionCharge" FROM "currency";
+CREATE VIEW "Currency" AS SELECT "id" AS "ID", "symbol" AS "Symbol", "description" AS "Description", "isdefault" AS "IsDefault", "code" AS "Code", "bymonth" AS "ByMonth", "currencycode" AS "CurrencyCode", "default" AS "Default", "currencydayratevalue" AS "CurrencyDayRateValue", "dayrateid" AS "DayRateID", "currencyid" AS "CurrencyID", "value" AS "Value", "isocode" AS "ISOCode", "accountsdatabaselinkid" AS "AccountsDatabaseLinkID", "payschemeid" AS "PaySchemeID", "ratedate" AS "RateDate", "prepaidcardcharge" AS "PrepaidCardCharge", "transactioncharge" AS "TransactionCharge", "analysiscodeextension" AS "AnalysisCodeExtension" FROM "currency";
 
 CREATE TABLE "bankaccountsystem" (
     "id" serial PRIMARY KEY,
@@ -1758,9 +1759,10 @@ CREATE TABLE "prepaidcard" (
     "number" text,
     "expirydate" timestamp,
     "currencyid" integer,
-    "contractorid" integer
+    "contractorid" integer,
+    "amount" numeric
 );
-CREATE VIEW "PrepaidCard" AS SELECT "id" AS "ID", "name" AS "Name", "number" AS "Number", "expirydate" AS "ExpiryDate", "currencyid" AS "CurrencyID", "contractorid" AS "ContractorID" FROM "prepaidcard";
+CREATE VIEW "PrepaidCard" AS SELECT "id" AS "ID", "name" AS "Name", "number" AS "Number", "expirydate" AS "ExpiryDate", "currencyid" AS "CurrencyID", "contractorid" AS "ContractorID", "amount" AS "Amount" FROM "prepaidcard";
 
 CREATE TABLE "presettext" (
     "id" serial PRIMARY KEY,

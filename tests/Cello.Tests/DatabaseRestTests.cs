@@ -64,6 +64,22 @@ namespace Cello.Tests
         }
 
         [Fact]
+        public void DayRatesSetForEveryCurrencyLetPaymentsIn()
+        {
+            int dollar = Insert("INSERT INTO currency (symbol, code, isocode, description) VALUES ('$', 'USD', 'USD', 'Dollar') RETURNING id");
+            Assert.False(Currency.ExchangeRatesSetup);
+            using (DataObject currencies = new DataObject())
+            {
+                currencies.OpenTable("Currency");
+                for (int i = 0; i < currencies.Count; i++)
+                    if (!currencies.GetFieldAsBool(i, "Default"))
+                        Currency.SetRate(currencies.GetFieldAsInt(i, "ID"), currencies.GetFieldAsInt(i, "ID") == dollar ? 1.25m : 1.1m);
+            }
+            Assert.True(Currency.ExchangeRatesSetup);
+            Assert.Equal(1.25m, Currency.GetRate(dollar));
+        }
+
+        [Fact]
         public void ContractorKeepsTheMoneyRetained()
         {
             int contractor = Contractor(null, null);

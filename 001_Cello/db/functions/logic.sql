@@ -448,9 +448,9 @@ CREATE OR REPLACE FUNCTION "contractor_updatecisreturnstatus"("contractorid" int
 UPDATE "contractor" SET "cismessagestatusid" = "contractor_updatecisreturnstatus"."messagestauts" WHERE "id" = "contractor_updatecisreturnstatus"."contractorid" RETURNING "id", "cismessagestatusid";
 $$;
 
--- Currencies (other than the default) with no rate for today, or for this month when ByMonth is set.
+-- Currencies (other than the default) with no rate for today, or for this month when ByMonth is set (the rate Currency_UpdateDayRateByID sets).
 CREATE OR REPLACE FUNCTION "currency_alldayratesetup"("bymonth" boolean DEFAULT NULL) RETURNS TABLE("NoRateCount" integer) LANGUAGE sql AS $$
-SELECT count(*)::integer FROM "currency" c WHERE NOT coalesce(c."isdefault", false) AND (c."value" IS NULL OR c."ratedate" IS NULL
+SELECT count(*)::integer FROM "currency" c WHERE NOT coalesce(c."default", false) AND (c."currencydayratevalue" IS NULL OR c."ratedate" IS NULL
     OR (CASE WHEN coalesce("currency_alldayratesetup"."bymonth", false) THEN date_trunc('month', c."ratedate") <> date_trunc('month', now()) ELSE c."ratedate"::date <> current_date END));
 $$;
 

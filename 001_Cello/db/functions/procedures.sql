@@ -1436,7 +1436,7 @@ $$;
 
 -- The contractor's prepaid card of the bank account's number, active until it expires.
 CREATE OR REPLACE FUNCTION "prepaidcard_getbybankid"("bankaccountid" integer DEFAULT NULL)
-    RETURNS TABLE("ID" integer, "Name" text, "Number" text, "ExpiryDate" timestamp, "CurrencyID" integer, "ContractorID" integer, "Active" boolean) LANGUAGE sql AS $$
+    RETURNS TABLE("ID" integer, "Name" text, "Number" text, "ExpiryDate" timestamp, "CurrencyID" integer, "ContractorID" integer, "Amount" numeric, "Active" boolean) LANGUAGE sql AS $$
 SELECT p.*, coalesce(p."ExpiryDate" >= current_date, true) FROM "PrepaidCard" p JOIN "bankaccount" b ON b."contractorid" = p."ContractorID" AND b."number" = p."Number"
 WHERE b."id" = "prepaidcard_getbybankid"."bankaccountid";
 $$;
@@ -1693,9 +1693,12 @@ CREATE OR REPLACE FUNCTION "timesheetitem_getadminfee"("timesheetid" integer DEF
 SELECT c."adminfee" FROM "timesheet" t JOIN "contract" c ON c."id" = t."contractid" WHERE t."id" = "timesheetitem_getadminfee"."timesheetid" AND NOT coalesce(c."isadminfeefixedvalue", false);
 $$;
 
-CREATE OR REPLACE FUNCTION "timesheetitem_gettotalcost"("timesheetid" integer DEFAULT NULL) RETURNS TABLE("Cost" numeric, "CostInBase" numeric, "NoOfUnits" numeric) LANGUAGE sql AS $$
-SELECT coalesce(sum(i."cost"), 0), coalesce(sum(i."cost" * coalesce(nullif(t."exrate", 0), 1)), 0), coalesce(sum(i."units"), 0)
-FROM "timesheetitem" i JOIN "timesheet" t ON t."id" = i."timesheetid" WHERE i."timesheetid" = "timesheetitem_gettotalcost"."timesheetid";
+-- With the admin fee of the timesheet's contract (no item is an admin fee item, so every item counts as a non-admin-fee one).
+CREATE OR REPLACE FUNCTION "timesheetitem_gettotalcost"("timesheetid" integer DEFAULT NULL)
+    RETURNS TABLE("Cost" numeric, "CostInBase" numeric, "NoOfUnits" numeric, "AdminFee" numeric, "AdminFeeIsFixed" boolean, "NonAdminFeeCount" integer) LANGUAGE sql AS $$
+SELECT coalesce(sum(i."cost"), 0), coalesce(sum(i."cost" * coalesce(nullif(t."exrate", 0), 1)), 0), coalesce(sum(i."units"), 0),
+    max(c."adminfee"), coalesce(bool_or(c."isadminfeefixedvalue"), false), count(i."id")::integer
+FROM "timesheetitem" i JOIN "timesheet" t ON t."id" = i."timesheetid" LEFT JOIN "contract" c ON c."id" = t."contractid" WHERE i."timesheetid" = "timesheetitem_gettotalcost"."timesheetid";
 $$;
 
 -- BatchCodeID, which the accounts link reads per item: no pay rate or item keeps a batch code, so it is empty and the link uses the global code.
@@ -1707,8 +1710,11 @@ CREATE OR REPLACE FUNCTION "timesheet_existsfordateandagency"("agencyid" integer
 SELECT EXISTS (SELECT 1 FROM "timesheet" WHERE "agencyid" = "timesheet_existsfordateandagency"."agencyid" AND "paydate"::date = "timesheet_existsfordateandagency"."paydate"::date);
 $$;
 
-CREATE OR REPLACE FUNCTION "timesheet_getagencyfromtimesheetid"("timesheetid" integer DEFAULT NULL) RETURNS SETOF "Agency" LANGUAGE sql AS $$
-SELECT * FROM "Agency" WHERE "ID" = (SELECT "agencyid" FROM "timesheet" WHERE "id" = "timesheet_getagencyfromtimesheetid"."timesheetid");
+-- The timesheet's agency (its own, else its contract's), currency and batch, and the invoice layout of the agency's accounts link.
+CREATE OR REPLACE FUNCTION "timesheet_getagencyfromtimesheetid"("timesheetid" integer DEFAULT NULL) RETURNS TABLE("AgencyID" integer, "CurrencyID" integer, "BatchID" integer, "InvoiceLayout" text) LANGUAGE sql AS $$
+SELECT a."id", coalesce(t."currencyid", c."currencyid"), t."batchid", l."invoicelayout" FROM "timesheet" t LEFT JOIN "contract" c ON c."id" = t."contractid"
+    LEFT JOIN "agency" a ON a."id" = coalesce(t."agencyid", c."agencyid") LEFT JOIN "accountsdatabaselink" l ON l."id" = a."accountsdatabaselinkid"
+WHERE t."id" = "timesheet_getagencyfromtimesheetid"."timesheetid";
 $$;
 
 CREATE OR REPLACE FUNCTION "timesheet_getcountforcontract"("contractid" integer DEFAULT NULL, "result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
@@ -1894,8 +1900,11 @@ CREATE OR REPLACE FUNCTION "prepaidcard_getbyid"("contractorid" integer DEFAULT 
 SELECT * FROM "PrepaidCard" WHERE "ID" = "prepaidcard_getbyid"."id";
 $$;
 
-CREATE OR REPLACE FUNCTION "prepaidcard_list"("contractorid" integer DEFAULT NULL) RETURNS SETOF "PrepaidCard" LANGUAGE sql AS $$
-SELECT * FROM "PrepaidCard" WHERE "ContractorID" = "prepaidcard_list"."contractorid";
+-- With the currency symbol and the contractor's email that the bank account list shows on each card.
+CREATE OR REPLACE FUNCTION "prepaidcard_list"("contractorid" integer DEFAULT NULL)
+    RETURNS TABLE("ID" integer, "Name" text, "Number" text, "ExpiryDate" timestamp, "CurrencyID" integer, "ContractorID" integer, "Amount" numeric, "CurrencySymbol" text, "Email" text) LANGUAGE sql AS $$
+SELECT p.*, y."symbol", c."email" FROM "PrepaidCard" p LEFT JOIN "currency" y ON y."id" = p."CurrencyID" LEFT JOIN "contractor" c ON c."id" = p."ContractorID"
+WHERE p."ContractorID" = "prepaidcard_list"."contractorid";
 $$;
 
 CREATE OR REPLACE FUNCTION "prepaidcard_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$

@@ -2506,6 +2506,6 @@ CREATE VIEW "mlcpage_viewcontractorwithpayslips" AS SELECT p."id", p."agencyid",
 CREATE VIEW "contract_viewwordwithid" AS SELECT k.* FROM "Contract" k WHERE k."ID" = (SELECT "wordviewcontractid" FROM "setting" ORDER BY "id" LIMIT 1);
 CREATE VIEW "contractor_viewwordwithid" AS SELECT c.* FROM "Contractor" c WHERE c."ID" = (SELECT "wordviewcontractorid" FROM "setting" ORDER BY "id" LIMIT 1);
 -- The restricted contractor list colours each row by the worst state of the contractor's qualifications (Qualification.StatusTypes).
-CREATE VIEW "ContractorWithNotice" AS SELECT c.*, (SELECT CASE WHEN bool_or(q."enddate" < now()) THEN 'Expired' WHEN bool_or(q."warningdate" <= now()) THEN 'Warning' ELSE 'Valid' END FROM "qualification" q WHERE q."contractorid" = c."ID") AS "Notice" FROM "Contractor" c;
+CREATE VIEW "ContractorWithNotice" AS SELECT c.*, (SELECT CASE WHEN bool_or(q."enddate" < now()) THEN 'Expired' WHEN bool_or(q."warningdate" <= now()) THEN 'Warning' ELSE 'Valid' END FROM "qualification" q WHERE q."contractorid" = c."ID") AS "Notice", (SELECT "name" FROM "rank" WHERE "id" = c."RankID") AS "Rank", (SELECT "name" FROM "department" WHERE "id" = c."DepartmentID") AS "Department" FROM "Contractor" c;
 -- Bookings as the calendars draw them: with the colour of their scheduler item, else the setting's default colour.
 CREATE VIEW "ScheduleWithColour" AS SELECT s.*, coalesce(i."colour", (SELECT "defaultcolour" FROM "setting" ORDER BY "id" LIMIT 1), 0) AS "Colour" FROM "Schedule" s LEFT JOIN "scheduleitem" i ON i."id" = s."ScheduleItemID";

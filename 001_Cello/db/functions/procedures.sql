@@ -142,8 +142,9 @@ $$;
 -- The invoices with the reference, agency and pay scheme (of the first timesheet's contract) that the list shows.
 CREATE OR REPLACE FUNCTION "agencyinvoice_list"("agencypaymentid" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "status" integer DEFAULT NULL, "onlyshowunallocated" integer DEFAULT NULL) RETURNS TABLE("ID" integer, "Reference" text, "AgencyID" integer, "InvoiceTypeID" integer, "IssuedDate" timestamp, "Detailed" text, "InvoiceAddress" text, "CurrencyID" integer, "DebtorDays" text, "Cost" numeric,
     "ContractorPaymentID" integer, "IsFullyAllocated" boolean, "IsPaymentsCreated" boolean, "IsPosted" boolean, "AgencyInvoiceID" integer, "Name" text, "ContractorID" integer, "SplitAdmin" text, "AccountsDatabaseLinkID" integer, "PaySchemeID" integer, "InvoiceType" text,
-    "ContractorPaymentsCreated" boolean, "AdminFee" numeric, "VAT" numeric, "IsCreditNoted" boolean, "ContractorName" text, "InvoiceReference" text, "AgencyName" text, "Structure" text) LANGUAGE sql AS $$
-SELECT i.*, i."Reference", a."name", s."name" FROM "AgencyInvoice" i LEFT JOIN "agency" a ON a."id" = i."AgencyID"
+    "ContractorPaymentsCreated" boolean, "AdminFee" numeric, "VAT" numeric, "IsCreditNoted" boolean, "ContractorName" text, "InvoiceReference" text, "AgencyName" text, "Structure" text,
+    "Date" timestamp, "Invoice Ref." text, "Allocated" numeric) LANGUAGE sql AS $$
+SELECT i.*, i."Reference", a."name", s."name", i."IssuedDate", i."Reference", (SELECT coalesce(sum("amount"), 0) FROM "agencypaymentallocation" WHERE "agencyinvoiceid" = i."ID") FROM "AgencyInvoice" i LEFT JOIN "agency" a ON a."id" = i."AgencyID"
 LEFT JOIN "contractorpaymentscheme" s ON s."id" = coalesce(i."PaySchemeID", (SELECT k."payschemeid" FROM "timesheet" t JOIN "agencyinvoiceitem" ii ON ii."id" = t."agencyinvoiceitemid" JOIN "contract" k ON k."id" = t."contractid" WHERE ii."agencyinvoiceid" = i."ID" ORDER BY t."id" LIMIT 1))
 LEFT JOIN "invoicetype" t ON t."id" = i."InvoiceTypeID"
 WHERE ("agencyinvoice_list"."agencyid" IS NULL OR "agencyinvoice_list"."agencyid" <= 0 OR i."AgencyID" = "agencyinvoice_list"."agencyid")
@@ -246,8 +247,14 @@ SELECT count(*)::integer FROM "agencypayment" WHERE NOT coalesce("isfullyallocat
 $$;
 
 -- The filter is the status ordinal the list sends: 0 unallocated, 1 allocated, any other value all.
-CREATE OR REPLACE FUNCTION "agencypayment_list"("onlyshowunallocated" integer DEFAULT NULL) RETURNS SETOF "AgencyPayment" LANGUAGE sql AS $$
-SELECT * FROM "AgencyPayment" WHERE coalesce("agencypayment_list"."onlyshowunallocated", -1) NOT IN (0, 1) OR coalesce("IsFullyAllocated", false) = ("agencypayment_list"."onlyshowunallocated" = 1);
+-- With the agency, date, currency and the amounts allocated and remaining that the payment list and the allocation form show.
+CREATE OR REPLACE FUNCTION "agencypayment_list"("onlyshowunallocated" integer DEFAULT NULL)
+    RETURNS TABLE("ID" integer, "AgencyID" integer, "Amount" numeric, "ReceivedDate" timestamp, "CurrencyID" integer, "Reference" text, "IsFullyAllocated" boolean,
+    "Agency" text, "Date" timestamp, "Currency" text, "Symbol" text, "Allocated" numeric, "Remaining" numeric) LANGUAGE sql AS $$
+SELECT p.*, a."name", p."ReceivedDate", c."description", c."symbol", x."allocated", p."Amount" - x."allocated"
+FROM "AgencyPayment" p LEFT JOIN "agency" a ON a."id" = p."AgencyID" LEFT JOIN "currency" c ON c."id" = p."CurrencyID"
+    CROSS JOIN LATERAL (SELECT coalesce(sum("amount"), 0) AS "allocated" FROM "agencypaymentallocation" WHERE "agencypaymentid" = p."ID") x
+WHERE coalesce("agencypayment_list"."onlyshowunallocated", -1) NOT IN (0, 1) OR coalesce(p."IsFullyAllocated", false) = ("agencypayment_list"."onlyshowunallocated" = 1);
 $$;
 
 CREATE OR REPLACE FUNCTION "agencypayment_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$

@@ -80,6 +80,14 @@ namespace Cello.Tests
         }
 
         [Fact]
+        public void CodeIsFoundByItsTypesNameAsTheMLCPageAsksForIt()
+        {
+            int passport = Insert("INSERT INTO code (type, description) VALUES ('CRECORD', 'Seaman Passport') RETURNING id");
+            using (Code code = new Code(Code.CodeTypes.CRecord, "Seaman Passport"))
+                Assert.Equal(passport, code.ID);
+        }
+
+        [Fact]
         public void ContractorKeepsTheMoneyRetained()
         {
             int contractor = Contractor(null, null);

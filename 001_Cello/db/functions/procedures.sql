@@ -588,11 +588,12 @@ SELECT count(*)::integer FROM "contractor" WHERE "bankid" = "code_getbankcount".
 $$;
 
 CREATE OR REPLACE FUNCTION "code_getbydescription"("type" text DEFAULT NULL, "description" text DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
-SELECT "id"::integer FROM "code" WHERE "type" = "code_getbydescription"."type" AND "description" = "code_getbydescription"."description" LIMIT 1;
+-- Codes are saved with the type in capitals and looked up by the CodeTypes name (CRecord): matched ignoring case, as SQL Server compares.
+SELECT "id"::integer FROM "code" WHERE upper("type") = upper("code_getbydescription"."type") AND lower("description") = lower("code_getbydescription"."description") ORDER BY "id" LIMIT 1;
 $$;
 
 CREATE OR REPLACE FUNCTION "code_getbysystem"("type" text DEFAULT NULL, "issystem" text DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
-SELECT "id"::integer FROM "code" WHERE "type" = "code_getbysystem"."type" AND coalesce("issystem", 0) = "code_getbysystem"."issystem"::integer LIMIT 1;
+SELECT "id"::integer FROM "code" WHERE upper("type") = upper("code_getbysystem"."type") AND coalesce("issystem", 0) = "code_getbysystem"."issystem"::integer LIMIT 1;
 $$;
 
 CREATE OR REPLACE FUNCTION "code_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
@@ -814,7 +815,7 @@ SELECT * FROM "ContractorCommAccAnalysisCode" WHERE "ID" = "contractorcommaccana
 $$;
 
 CREATE OR REPLACE FUNCTION "contractorcommaccanalysiscode_getidbycommissionid"("id" integer DEFAULT NULL, "result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
-SELECT "id"::integer FROM "contractorcommaccanalysiscode" WHERE "id" = "contractorcommaccanalysiscode_getidbycommissionid"."id" LIMIT 1;
+SELECT "id"::integer FROM "contractorcommaccanalysiscode" WHERE "commissionid" = "contractorcommaccanalysiscode_getidbycommissionid"."id" ORDER BY "id" LIMIT 1;
 $$;
 
 CREATE OR REPLACE FUNCTION "contractorcommaccanalysiscode_list"() RETURNS SETOF "ContractorCommAccAnalysisCode" LANGUAGE sql AS $$
@@ -838,7 +839,7 @@ SELECT * FROM "ContractorPaymentAccountsAnalysisCode" WHERE "ID" = "contractorpa
 $$;
 
 CREATE OR REPLACE FUNCTION "contractorpaymentaccountsanalysiscode_getidbypaymentvalueid"("id" integer DEFAULT NULL, "result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
-SELECT "id"::integer FROM "contractorpaymentaccountsanalysiscode" WHERE "id" = "contractorpaymentaccountsanalysiscode_getidbypaymentvalueid"."id" LIMIT 1;
+SELECT "id"::integer FROM "contractorpaymentaccountsanalysiscode" WHERE "paymentvalueid" = "contractorpaymentaccountsanalysiscode_getidbypaymentvalueid"."id" ORDER BY "id" LIMIT 1;
 $$;
 
 CREATE OR REPLACE FUNCTION "contractorpaymentaccountsanalysiscode_list"() RETURNS SETOF "ContractorPaymentAccountsAnalysisCode" LANGUAGE sql AS $$
@@ -1479,8 +1480,9 @@ WHERE (q."ContractorID" = "qualification_list"."contractorid" AND "qualification
 AND (coalesce("qualification_list"."filtercodeid", 0) <= 0 OR q."TypeID" = "qualification_list"."filtercodeid");
 $$;
 
-CREATE OR REPLACE FUNCTION "qualification_listdocs"() RETURNS SETOF "Qualification" LANGUAGE sql AS $$
-SELECT * FROM "Qualification";
+-- The qualifications that hold a document, by the document's name (what the Laserfiche export writes).
+CREATE OR REPLACE FUNCTION "qualification_listdocs"() RETURNS TABLE("ID" integer, "DocumentName" text) LANGUAGE sql AS $$
+SELECT q."id", coalesce(nullif(q."documentname1", ''), d."documentname") FROM "qualification" q JOIN "qualificationdocument" d ON d."id" = q."document1id" ORDER BY q."id";
 $$;
 
 -- The qualification types the contractor's rank requires that the contractor holds none of, as Required rows shaped like qualification_list's.
@@ -2009,8 +2011,13 @@ DELETE FROM "timesheetitem" WHERE "timesheetid" = "timesheet_removebyid"."id";
 DELETE FROM "timesheet" WHERE "id" = "timesheet_removebyid"."id";
 $$;
 
-CREATE OR REPLACE FUNCTION "timesheet_listbycontractor"("contractorid" integer DEFAULT NULL, "taxyear" integer DEFAULT NULL) RETURNS SETOF "Timesheet" LANGUAGE sql AS $$
-SELECT * FROM "Timesheet" WHERE "ContractorID" = "timesheet_listbycontractor"."contractorid" AND ("timesheet_listbycontractor"."taxyear" IS NULL OR "timesheet_listbycontractor"."taxyear" <= 0 OR "TaxYear" = "timesheet_listbycontractor"."taxyear");
+-- With the agency, the cost and the (empty) tax year and status texts that the contractor's timesheet grid fills in.
+CREATE OR REPLACE FUNCTION "timesheet_listbycontractor"("contractorid" integer DEFAULT NULL, "taxyear" integer DEFAULT NULL)
+    RETURNS TABLE("ID" integer, "AgencyInvoiceItemID" integer, "Period" integer, "EmployeeSS" numeric, "EmployerSS" numeric, "ContractID" integer, "Reference" text, "Status" integer, "ContractorID" integer, "TaxYear" integer, "PayDate" timestamp, "CurrencyID" integer, "BatchID" integer, "AgencyID" integer, "AgencyName" text, "ExRate" numeric, "VATRate" numeric,
+    "Agency" text, "Cost" numeric, "TimesheetTaxYear" text, "TimesheetStatus" text) LANGUAGE sql AS $$
+SELECT t.*, coalesce(a."name", t."AgencyName"), (SELECT coalesce(sum(i."cost"), 0) FROM "timesheetitem" i WHERE i."timesheetid" = t."ID"), '', ''
+FROM "Timesheet" t LEFT JOIN "agency" a ON a."id" = t."AgencyID"
+WHERE t."ContractorID" = "timesheet_listbycontractor"."contractorid" AND ("timesheet_listbycontractor"."taxyear" IS NULL OR "timesheet_listbycontractor"."taxyear" <= 0 OR t."TaxYear" = "timesheet_listbycontractor"."taxyear");
 $$;
 
 CREATE OR REPLACE FUNCTION "timesheet_listall"() RETURNS SETOF "Timesheet" LANGUAGE sql AS $$

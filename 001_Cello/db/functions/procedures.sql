@@ -976,8 +976,13 @@ CREATE OR REPLACE FUNCTION "contractorpayment_getsalarybatchcode"("contractorpay
 SELECT * FROM "BatchCode";
 $$;
 
-CREATE OR REPLACE FUNCTION "contractorpayment_gettimesheetitemandpayrate"("contractorpaymentid" integer DEFAULT NULL) RETURNS SETOF "TimesheetItem" LANGUAGE sql AS $$
-SELECT i.* FROM "TimesheetItem" i JOIN "contractorpayment" p ON p."timesheetid" = i."TimesheetID" WHERE p."id" = "contractorpayment_gettimesheetitemandpayrate"."contractorpaymentid" ORDER BY i."ID";
+-- With the pay rate's salary flag and the batch code fields the batch bank export reads: as in timesheetitem_list, no pay rate or item
+-- keeps a batch code, so they are empty and the export keeps its default type.
+CREATE OR REPLACE FUNCTION "contractorpayment_gettimesheetitemandpayrate"("contractorpaymentid" integer DEFAULT NULL)
+    RETURNS TABLE("ID" integer, "Name" text, "Cost" numeric, "VAT" numeric, "ContractPayRateID" integer, "TimesheetID" integer, "Units" numeric, "PayRateValue" numeric,
+    "IsSalary" boolean, "BatchCodeID" integer, "BatchTypeID" integer, "Code" text) LANGUAGE sql AS $$
+SELECT i.*, r."issalary", NULL::integer, NULL::integer, NULL::text FROM "TimesheetItem" i JOIN "contractorpayment" p ON p."timesheetid" = i."TimesheetID" LEFT JOIN "contractpayrate" r ON r."id" = i."ContractPayRateID"
+WHERE p."id" = "contractorpayment_gettimesheetitemandpayrate"."contractorpaymentid" ORDER BY i."ID";
 $$;
 
 -- The list adds the contractor, tax year, scheme (the contract's unless the payment has its own) and currency symbol that the payment list shows.

@@ -534,8 +534,10 @@ CREATE OR REPLACE FUNCTION "charter_getcountbyname"("surname" text DEFAULT NULL,
 SELECT count(*)::integer FROM "charter" WHERE "surname" ILIKE "charter_getcountbyname"."surname" || '%';
 $$;
 
-CREATE OR REPLACE FUNCTION "charter_list"() RETURNS SETOF "Charter" LANGUAGE sql AS $$
-SELECT * FROM "Charter";
+-- With the agency's name, which the charter list shows.
+CREATE OR REPLACE FUNCTION "charter_list"() RETURNS TABLE("ID" integer, "Surname" text, "Charterer" text, "Reference" text, "StartDate" timestamp, "EndDate" timestamp, "AgencyID" integer,
+    "Forename" text, "Address" text, "Town" text, "County" text, "Postcode" text, "Country" text, "Agency" text) LANGUAGE sql AS $$
+SELECT c.*, a."name" FROM "Charter" c LEFT JOIN "agency" a ON a."id" = c."AgencyID";
 $$;
 
 CREATE OR REPLACE FUNCTION "charter_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
@@ -1858,8 +1860,10 @@ CREATE OR REPLACE FUNCTION "schemetemplate_getbyid"("id" integer DEFAULT NULL) R
 SELECT * FROM "SchemeTemplate" WHERE "ID" = "schemetemplate_getbyid"."id";
 $$;
 
-CREATE OR REPLACE FUNCTION "schemetemplate_list"() RETURNS SETOF "SchemeTemplate" LANGUAGE sql AS $$
-SELECT * FROM "SchemeTemplate";
+-- With Archive (not active), which the template list shows.
+CREATE OR REPLACE FUNCTION "schemetemplate_list"() RETURNS TABLE("ID" integer, "Name" text, "Provider" text, "EmployeeContribution" numeric, "EmployeeContributionIsPercentage" boolean,
+    "EmployerContribution" numeric, "EmployerContributionIsPercentage" boolean, "Active" boolean, "Archive" boolean) LANGUAGE sql AS $$
+SELECT t.*, NOT coalesce(t."Active", false) FROM "SchemeTemplate" t;
 $$;
 
 CREATE OR REPLACE FUNCTION "schemetemplate_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$

@@ -88,6 +88,21 @@ namespace Cello.Tests
         }
 
         [Fact]
+        public void AnAgencyWithAContractAndAContractorWithATimesheetAreNotRemoved()
+        {
+            int agency = Insert("INSERT INTO agency (name) VALUES ('Kept Yacht') RETURNING id");
+            int contractor = Contractor(null, null);
+            int contract = Insert("INSERT INTO contract (contractorid, agencyid) VALUES (@p0, @p1) RETURNING id", contractor, agency);
+            Insert("INSERT INTO timesheet (contractorid, contractid) VALUES (@p0, @p1) RETURNING id", contractor, contract);
+            StringList errors = new StringList();
+            using (Agency kept = new Agency(agency))
+                Assert.False(kept.Remove(ref errors));
+            using (Contractor kept = new Contractor(contractor))
+                Assert.False(kept.Remove(ref errors));
+            Assert.Equal(2, Insert("SELECT (SELECT count(*) FROM agency WHERE id = @p0) + (SELECT count(*) FROM contractor WHERE id = @p1)", agency, contractor));
+        }
+
+        [Fact]
         public void ContractorKeepsTheMoneyRetained()
         {
             int contractor = Contractor(null, null);

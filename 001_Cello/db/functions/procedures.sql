@@ -135,8 +135,9 @@ SELECT l."invoicelayout" FROM "agencyinvoice" i LEFT JOIN "agency" a ON a."id" =
 WHERE i."id" = "agencyinvoice_getinvoicelayout"."agencyinvoiceid";
 $$;
 
+-- The agency invoices with one of the contractor's timesheets.
 CREATE OR REPLACE FUNCTION "agencyinvoice_gettotalcountforcontractor"("contractorid" integer DEFAULT NULL, "result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
-SELECT count(*)::integer FROM "contractor" WHERE ("agencyinvoice_gettotalcountforcontractor"."contractorid" IS NULL OR "agencyinvoice_gettotalcountforcontractor"."contractorid" <= 0 OR "contractorid" = "agencyinvoice_gettotalcountforcontractor"."contractorid");
+SELECT count(DISTINCT i."agencyinvoiceid")::integer FROM "agencyinvoiceitem" i JOIN "timesheet" t ON t."agencyinvoiceitemid" = i."id" WHERE t."contractorid" = "agencyinvoice_gettotalcountforcontractor"."contractorid";
 $$;
 
 -- The invoices with the reference, agency and pay scheme (of the first timesheet's contract) that the list shows.
@@ -165,8 +166,11 @@ WHERE ("agencyinvoice_list"."agencyid" IS NULL OR "agencyinvoice_list"."agencyid
 ORDER BY i."ID";
 $$;
 
-CREATE OR REPLACE FUNCTION "agencyinvoice_listallocation"("agencyinvoiceid" integer DEFAULT NULL) RETURNS SETOF "AgencyInvoice" LANGUAGE sql AS $$
-SELECT * FROM "AgencyInvoice" WHERE ("agencyinvoice_listallocation"."agencyinvoiceid" IS NULL OR "agencyinvoice_listallocation"."agencyinvoiceid" <= 0 OR "AgencyInvoiceID" = "agencyinvoice_listallocation"."agencyinvoiceid");
+-- The payments allocated to the invoice (the ID is the payment's, which a double click opens), with the amount allocated.
+CREATE OR REPLACE FUNCTION "agencyinvoice_listallocation"("agencyinvoiceid" integer DEFAULT NULL)
+    RETURNS TABLE("ID" integer, "Reference" text, "ReceivedDate" timestamp, "Amount" numeric, "Allocated" numeric) LANGUAGE sql AS $$
+SELECT p."ID", p."Reference", p."ReceivedDate", p."Amount", a."Amount" FROM "AgencyPaymentAllocation" a JOIN "AgencyPayment" p ON p."ID" = a."AgencyPaymentID"
+WHERE a."AgencyInvoiceID" = "agencyinvoice_listallocation"."agencyinvoiceid" ORDER BY p."ReceivedDate", p."ID";
 $$;
 
 -- With each timesheet's units, which the invoice sums for its contractor payment.
@@ -344,8 +348,9 @@ CREATE OR REPLACE FUNCTION "bankaccount_getcountbybankid"("bankid" integer DEFAU
 SELECT count(*)::integer FROM "bankaccount" WHERE "bankid" = "bankaccount_getcountbybankid"."bankid";
 $$;
 
+-- The contractor's bank accounts (not deleted), which a new timesheet needs.
 CREATE OR REPLACE FUNCTION "bankaccount_getcountforcontractor"("contractorid" integer DEFAULT NULL, "result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
-SELECT count(*)::integer FROM "contractor" WHERE ("bankaccount_getcountforcontractor"."contractorid" IS NULL OR "bankaccount_getcountforcontractor"."contractorid" <= 0 OR "contractorid" = "bankaccount_getcountforcontractor"."contractorid");
+SELECT count(*)::integer FROM "bankaccount" WHERE "contractorid" = "bankaccount_getcountforcontractor"."contractorid" AND NOT coalesce("isdeleted", false);
 $$;
 
 CREATE OR REPLACE FUNCTION "bankaccount_getidbynumber"("contractorid" integer DEFAULT NULL, "number" text DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
@@ -714,7 +719,7 @@ SELECT * FROM "Contract" WHERE "ID" = "contract_getbyid"."id";
 $$;
 
 CREATE OR REPLACE FUNCTION "contract_getcountbyagencyid"("agencyid" integer DEFAULT NULL, "result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
-SELECT count(*)::integer FROM "agency" WHERE ("contract_getcountbyagencyid"."agencyid" IS NULL OR "contract_getcountbyagencyid"."agencyid" <= 0 OR "agencyid" = "contract_getcountbyagencyid"."agencyid");
+SELECT count(*)::integer FROM "contract" WHERE "agencyid" = "contract_getcountbyagencyid"."agencyid";
 $$;
 
 CREATE OR REPLACE FUNCTION "contract_getcountbyclientid"("clientid" integer DEFAULT NULL, "result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
@@ -1042,15 +1047,18 @@ SELECT * FROM "Contract" WHERE "ContractorID" = "contractor_getactivecontractfor
 $$;
 
 CREATE OR REPLACE FUNCTION "contractor_getactivecount"("result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
-SELECT count(*)::integer FROM "contractor";
+SELECT count(*)::integer FROM "contractor" c WHERE coalesce((SELECT "description" FROM "code" WHERE "id" = c."statusid"), 'Active') ILIKE 'Active';
 $$;
 
+-- The (default) bank account of the contractor's agency, whose payment API credentials the FX link uses.
 CREATE OR REPLACE FUNCTION "contractor_getagencybankaccount"("contractorid" integer DEFAULT NULL) RETURNS SETOF "BankAccount" LANGUAGE sql AS $$
-SELECT * FROM "BankAccount" WHERE ("contractor_getagencybankaccount"."contractorid" IS NULL OR "contractor_getagencybankaccount"."contractorid" <= 0 OR "ContractorID" = "contractor_getagencybankaccount"."contractorid");
+SELECT b.* FROM "BankAccount" b JOIN "contractor" c ON c."agencyid" = b."AgencyID" WHERE c."id" = "contractor_getagencybankaccount"."contractorid" AND NOT coalesce(b."isDeleted", false)
+ORDER BY coalesce(b."UseAsDefaultAccount", false) DESC, b."ID" LIMIT 1;
 $$;
 
+-- The contractor's agency.
 CREATE OR REPLACE FUNCTION "contractor_getagencyid"("contractorid" integer DEFAULT NULL) RETURNS SETOF "Agency" LANGUAGE sql AS $$
-SELECT * FROM "Agency" WHERE ("contractor_getagencyid"."contractorid" IS NULL OR "contractor_getagencyid"."contractorid" <= 0 OR "ContractorID" = "contractor_getagencyid"."contractorid");
+SELECT a.* FROM "Agency" a JOIN "contractor" c ON c."agencyid" = a."ID" WHERE c."id" = "contractor_getagencyid"."contractorid";
 $$;
 
 CREATE OR REPLACE FUNCTION "contractor_getagencynamebyid"("id" integer DEFAULT NULL) RETURNS SETOF "Agency" LANGUAGE sql AS $$
@@ -1123,8 +1131,11 @@ CREATE OR REPLACE FUNCTION "currency_getbyidwithrate"("id" integer DEFAULT NULL,
 SELECT * FROM "Currency" WHERE ("currency_getbyidwithrate"."id" IS NULL OR "currency_getbyidwithrate"."id" <= 0 OR "ID" = "currency_getbyidwithrate"."id");
 $$;
 
+-- How often the currency is used by contracts, bank accounts, timesheets, invoices and payments (Currency.Remove refuses a used one).
 CREATE OR REPLACE FUNCTION "currency_getcountbycurrencyid"("currencyid" integer DEFAULT NULL, "result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
-SELECT count(*)::integer FROM "currency" WHERE ("currency_getcountbycurrencyid"."currencyid" IS NULL OR "currency_getcountbycurrencyid"."currencyid" <= 0 OR "currencyid" = "currency_getcountbycurrencyid"."currencyid");
+SELECT ((SELECT count(*) FROM "contract" WHERE "currencyid" = "currency_getcountbycurrencyid"."currencyid") + (SELECT count(*) FROM "bankaccount" WHERE "currencyid" = "currency_getcountbycurrencyid"."currencyid")
+    + (SELECT count(*) FROM "timesheet" WHERE "currencyid" = "currency_getcountbycurrencyid"."currencyid") + (SELECT count(*) FROM "agencyinvoice" WHERE "currencyid" = "currency_getcountbycurrencyid"."currencyid")
+    + (SELECT count(*) FROM "agencypayment" WHERE "currencyid" = "currency_getcountbycurrencyid"."currencyid") + (SELECT count(*) FROM "contractorpayment" WHERE "currencyid" = "currency_getcountbycurrencyid"."currencyid"))::integer;
 $$;
 
 -- The currency's day rate (currency_updatedayratebyid keeps one rate a currency, not one a day): the rate set on or
@@ -1506,8 +1517,10 @@ CREATE OR REPLACE FUNCTION "rankqualification_add"("rankid" integer DEFAULT NULL
 INSERT INTO "rankqualification" ("rankid") VALUES ("rankqualification_add"."rankid") RETURNING "id";
 $$;
 
-CREATE OR REPLACE FUNCTION "rankqualification_listavailabletypes"("id" integer DEFAULT NULL, "typeid" integer DEFAULT NULL) RETURNS SETOF "RankQualification" LANGUAGE sql AS $$
-SELECT * FROM "RankQualification" WHERE ("rankqualification_listavailabletypes"."id" IS NULL OR "rankqualification_listavailabletypes"."id" <= 0 OR "ID" = "rankqualification_listavailabletypes"."id") AND ("rankqualification_listavailabletypes"."typeid" IS NULL OR "rankqualification_listavailabletypes"."typeid" <= 0 OR "TypeID" = "rankqualification_listavailabletypes"."typeid");
+-- The qualification types (CRecord codes) the rank doesn't list yet, and the line's own type.
+CREATE OR REPLACE FUNCTION "rankqualification_listavailabletypes"("id" integer DEFAULT NULL, "typeid" integer DEFAULT NULL) RETURNS SETOF "Code" LANGUAGE sql AS $$
+SELECT c.* FROM "Code" c WHERE upper(c."Type") = 'CRECORD' AND (c."ID" = "rankqualification_listavailabletypes"."typeid"
+    OR NOT EXISTS (SELECT 1 FROM "rankqualification" r WHERE r."rankid" = "rankqualification_listavailabletypes"."id" AND r."typeid" = c."ID"));
 $$;
 
 CREATE OR REPLACE FUNCTION "rankqualification_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
@@ -1518,8 +1531,9 @@ CREATE OR REPLACE FUNCTION "rankqualification_updatebyid"("id" integer DEFAULT N
 UPDATE "rankqualification" SET "name" = "rankqualification_updatebyid"."name", "typeid" = "rankqualification_updatebyid"."typeid", "rankid" = "rankqualification_updatebyid"."rankid", "requirementtypeid" = "rankqualification_updatebyid"."requirementtypeid" WHERE "id" = "rankqualification_updatebyid"."id";
 $$;
 
+-- The contractors holding the rank.
 CREATE OR REPLACE FUNCTION "rank_checkuse"("id" integer DEFAULT NULL, "count" integer DEFAULT NULL) RETURNS TABLE("Count" integer) LANGUAGE sql AS $$
-SELECT count(*)::integer FROM "rank" WHERE ("rank_checkuse"."id" IS NULL OR "rank_checkuse"."id" <= 0 OR "id" = "rank_checkuse"."id");
+SELECT count(*)::integer FROM "contractor" WHERE "rankid" = "rank_checkuse"."id";
 $$;
 
 CREATE OR REPLACE FUNCTION "report_add"("name" text DEFAULT NULL, "file" bytea DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
@@ -1746,7 +1760,7 @@ SELECT count(*)::integer FROM "timesheet" WHERE "agencyinvoiceitemid" IS NULL;
 $$;
 
 CREATE OR REPLACE FUNCTION "timesheet_gettotalcountforcontractor"("contractorid" integer DEFAULT NULL, "result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
-SELECT count(*)::integer FROM "contractor" WHERE ("timesheet_gettotalcountforcontractor"."contractorid" IS NULL OR "timesheet_gettotalcountforcontractor"."contractorid" <= 0 OR "contractorid" = "timesheet_gettotalcountforcontractor"."contractorid");
+SELECT count(*)::integer FROM "timesheet" WHERE "contractorid" = "timesheet_gettotalcountforcontractor"."contractorid";
 $$;
 
 -- The list adds the names, scheme and amounts that the timesheet list shows; the control fills the empty text columns.

@@ -1285,7 +1285,7 @@ SELECT * FROM "DocumentsStatus" WHERE "ContractorID" = "documentsstatus_getbyid"
 $$;
 
 CREATE OR REPLACE FUNCTION "documentsstatus_iscontractordocsexists"("contractorid" integer DEFAULT NULL, "result" boolean DEFAULT NULL) RETURNS TABLE("Result" boolean) LANGUAGE sql AS $$
-SELECT EXISTS (SELECT 1 FROM "contractor" WHERE "contractorid" = "documentsstatus_iscontractordocsexists"."contractorid");
+SELECT EXISTS (SELECT 1 FROM "documentsstatus" WHERE "contractorid" = "documentsstatus_iscontractordocsexists"."contractorid");
 $$;
 
 -- The agency's admin fee on an invoice: its fixed value, or its percentage of the charges of the invoice's timesheets.

@@ -967,8 +967,11 @@ CREATE OR REPLACE FUNCTION "contractorpayment_getniitems"("contractorpaymentid" 
 SELECT * FROM "ContractorPayment";
 $$;
 
-CREATE OR REPLACE FUNCTION "contractorpayment_getoffshorebank"("contractorpaymentid" integer DEFAULT NULL, "currencyid" integer DEFAULT NULL) RETURNS SETOF "Bank" LANGUAGE sql AS $$
-SELECT * FROM "Bank" WHERE ("contractorpayment_getoffshorebank"."currencyid" IS NULL OR "contractorpayment_getoffshorebank"."currencyid" <= 0 OR "CurrencyID" = "contractorpayment_getoffshorebank"."currencyid");
+-- The payment's contractor's offshore bank account in the payment's currency, which the SS scheme pays its line into.
+CREATE OR REPLACE FUNCTION "contractorpayment_getoffshorebank"("contractorpaymentid" integer DEFAULT NULL, "currencyid" integer DEFAULT NULL) RETURNS SETOF "BankAccount" LANGUAGE sql AS $$
+SELECT b.* FROM "BankAccount" b JOIN "contractorpayment" p ON p."contractorid" = b."ContractorID" WHERE p."id" = "contractorpayment_getoffshorebank"."contractorpaymentid"
+    AND coalesce(b."UseAsOffshoreAccount", false) AND NOT coalesce(b."isDeleted", false) AND (coalesce("contractorpayment_getoffshorebank"."currencyid", 0) <= 0 OR b."CurrencyID" = "contractorpayment_getoffshorebank"."currencyid")
+ORDER BY b."ID" LIMIT 1;
 $$;
 
 CREATE OR REPLACE FUNCTION "contractorpayment_getrelatedcontractbyid"("contractorpaymentid" integer DEFAULT NULL) RETURNS SETOF "Contract" LANGUAGE sql AS $$

@@ -1373,9 +1373,10 @@ CREATE TABLE "contractortimesheetreference" (
 CREATE VIEW "ContractorTimesheetReference" AS SELECT "id" AS "ID" FROM "contractortimesheetreference";
 
 CREATE TABLE "country" (
-    "id" serial PRIMARY KEY
+    "id" serial PRIMARY KEY,
+    "countryname" text
 );
-CREATE VIEW "Country" AS SELECT "id" AS "ID" FROM "country";
+CREATE VIEW "Country" AS SELECT "id" AS "ID", "countryname" AS "CountryName" FROM "country";
 
 CREATE TABLE "currency" (
     "id" serial PRIMARY KEY,

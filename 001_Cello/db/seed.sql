@@ -60,3 +60,33 @@ INSERT INTO "code" ("type", "description") VALUES ('ASTATUS', 'Active'), ('ASTAT
 -- The shared application folder is 001_Cello/Shared of this checkout (load.sh runs in db/): it holds the DMLC part II form.
 \set shared `cd .. && pwd`/Shared
 UPDATE "setting" SET "sharedapplicationfolder" = :'shared';
+
+-- The countries the agency and bank forms offer (CountryList), by the English names Helper.GetCountryCodeFromName maps to ISO codes.
+INSERT INTO "country" ("countryname") VALUES ('Afghanistan'), ('Albania'), ('Algeria'), ('American Samoa'), ('Andorra'), ('Angola'), ('Anguilla'), ('Antarctica'), ('Antigua and Barbuda'), ('Argentina'),
+    ('Armenia'), ('Aruba'), ('Australia'), ('Austria'), ('Azerbaijan'), ('Bahamas'), ('Bahrain'), ('Bangladesh'), ('Barbados'), ('Belarus'), ('Belgium'),
+    ('Belize'), ('Benin'), ('Bermuda'), ('Bhutan'), ('Bolivia'), ('Bonaire, Sint Eustatius and Saba'), ('Bosnia & Herzegovina'), ('Botswana'), ('Bouvet Island'),
+    ('Brazil'), ('British Indian Ocean Territory'), ('Brunei'), ('Bulgaria'), ('Burkina Faso'), ('Burundi'), ('Cabo Verde'), ('Cambodia'), ('Cameroon'),
+    ('Canada'), ('Cayman Islands'), ('Central African Republic'), ('Chad'), ('Chile'), ('China'), ('Christmas Island'), ('Cocos (Keeling) Islands'), ('Colombia'),
+    ('Comoros'), ('Congo'), ('Congo - Kinshasa'), ('Cook Islands'), ('Costa Rica'), ('Croatia'), ('Cuba'), ('Curaçao'), ('Cyprus'), ('Czech Republic'),
+    ('Côte d’Ivoire'), ('Denmark'), ('Djibouti'), ('Dominica'), ('Dominican Republic'), ('Ecuador'), ('Egypt'), ('El Salvador'), ('Equatorial Guinea'),
+    ('Eritrea'), ('Estonia'), ('Eswatini'), ('Ethiopia'), ('Falkland Islands (Malvinas)'), ('Faroe Islands'), ('Fiji'), ('Finland'), ('France'), ('French Guiana'),
+    ('French Polynesia'), ('French Southern Territories'), ('Gabon'), ('Gambia'), ('Georgia'), ('Germany'), ('Ghana'), ('Gibraltar'), ('Greece'), ('Greenland'),
+    ('Grenada'), ('Guadeloupe'), ('Guam'), ('Guatemala'), ('Guernsey'), ('Guinea'), ('Guinea-Bissau'), ('Guyana'), ('Haiti'),
+    ('Heard Island and McDonald Islands'), ('Holy See (Vatican City State)'), ('Honduras'), ('Hong Kong SAR China'), ('Hungary'), ('Iceland'), ('India'),
+    ('Indonesia'), ('Iran'), ('Iraq'), ('Ireland'), ('Isle of Man'), ('Israel'), ('Italy'), ('Jamaica'), ('Japan'), ('Jersey'), ('Jordan'), ('Kazakhstan'),
+    ('Kenya'), ('Kiribati'), ('Kuwait'), ('Kyrgyzstan'), ('Laos'), ('Latvia'), ('Lebanon'), ('Lesotho'), ('Liberia'), ('Libya'), ('Liechtenstein'), ('Lithuania'),
+    ('Luxembourg'), ('Macau SAR China'), ('Macedonia'), ('Madagascar'), ('Malawi'), ('Malaysia'), ('Maldives'), ('Mali'), ('Malta'), ('Marshall Islands'),
+    ('Martinique'), ('Mauritania'), ('Mauritius'), ('Mayotte'), ('Mexico'), ('Micronesia, Federated States of'), ('Moldova'), ('Monaco'), ('Mongolia'),
+    ('Montenegro'), ('Montserrat'), ('Morocco'), ('Mozambique'), ('Myanmar (Burma)'), ('Namibia'), ('Nauru'), ('Nepal'), ('Netherlands'), ('New Caledonia'),
+    ('New Zealand'), ('Nicaragua'), ('Niger'), ('Nigeria'), ('Niue'), ('Norfolk Island'), ('North Korea'), ('Northern Mariana Islands'), ('Norway'), ('Oman'),
+    ('Pakistan'), ('Palau'), ('Palestine, State of'), ('Panama'), ('Papua New Guinea'), ('Paraguay'), ('Peru'), ('Philippines'), ('Pitcairn'), ('Poland'),
+    ('Portugal'), ('Puerto Rico'), ('Qatar'), ('Romania'), ('Russia'), ('Rwanda'), ('Réunion'), ('Saint Barthélemy'),
+    ('Saint Helena, Ascension and Tristan da Cunha'), ('Saint Kitts and Nevis'), ('Saint Lucia'), ('Saint Martin (French part)'), ('Saint Pierre and Miquelon'),
+    ('Saint Vincent and the Grenadines'), ('Samoa'), ('San Marino'), ('Sao Tome and Principe'), ('Saudi Arabia'), ('Senegal'), ('Serbia'), ('Seychelles'),
+    ('Sierra Leone'), ('Singapore'), ('Sint Maarten (Dutch part)'), ('Slovakia'), ('Slovenia'), ('Solomon Islands'), ('Somalia'), ('South Africa'),
+    ('South Georgia and the South Sandwich Islands'), ('South Korea'), ('South Sudan'), ('Spain'), ('Sri Lanka'), ('Sudan'), ('Suriname'),
+    ('Svalbard and Jan Mayen'), ('Sweden'), ('Switzerland'), ('Syria'), ('Taiwan'), ('Tajikistan'), ('Tanzania'), ('Thailand'), ('Timor-Leste'), ('Togo'),
+    ('Tokelau'), ('Tonga'), ('Trinidad & Tobago'), ('Tunisia'), ('Turkey'), ('Turkmenistan'), ('Turks and Caicos Islands'), ('Tuvalu'), ('Uganda'), ('Ukraine'),
+    ('United Arab Emirates'), ('United Kingdom'), ('United States'), ('United States Minor Outlying Islands'), ('Uruguay'), ('Uzbekistan'), ('Vanuatu'),
+    ('Venezuela'), ('Vietnam'), ('Virgin Islands, British'), ('Virgin Islands, U.S.'), ('Wallis and Futuna'), ('Western Sahara'), ('Yemen'), ('Zambia'),
+    ('Zimbabwe'), ('Åland Islands');

@@ -103,6 +103,17 @@ namespace Cello.Tests
         }
 
         [Fact]
+        public void AgencyAndBankFormsOfferTheCountries()
+        {
+            Database.SignIn();
+            using (CountryList countries = new CountryList())
+            {
+                Assert.True(countries.Count > 200);
+                Assert.Contains(countries.Items, c => c.CountryName == "Malta");
+            }
+        }
+
+        [Fact]
         public void ContractorKeepsTheMoneyRetained()
         {
             int contractor = Contractor(null, null);

@@ -1123,7 +1123,7 @@ SELECT n.* FROM "contractor_list"("status", "agencyid", "allcontracts", "onlycre
 $$;
 
 CREATE OR REPLACE FUNCTION "country_list"() RETURNS SETOF "Country" LANGUAGE sql AS $$
-SELECT * FROM "Country";
+SELECT * FROM "Country" ORDER BY "CountryName";
 $$;
 
 CREATE OR REPLACE FUNCTION "currency_add"("id" integer DEFAULT NULL, "symbol" text DEFAULT NULL, "description" text DEFAULT NULL, "isdefault" boolean DEFAULT NULL, "code" text DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$

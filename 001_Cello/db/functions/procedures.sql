@@ -135,15 +135,17 @@ SELECT l."invoicelayout" FROM "agencyinvoice" i LEFT JOIN "agency" a ON a."id" =
 WHERE i."id" = "agencyinvoice_getinvoicelayout"."agencyinvoiceid";
 $$;
 
+-- The agency invoices with one of the contractor's timesheets.
 CREATE OR REPLACE FUNCTION "agencyinvoice_gettotalcountforcontractor"("contractorid" integer DEFAULT NULL, "result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
-SELECT count(*)::integer FROM "contractor" WHERE ("agencyinvoice_gettotalcountforcontractor"."contractorid" IS NULL OR "agencyinvoice_gettotalcountforcontractor"."contractorid" <= 0 OR "contractorid" = "agencyinvoice_gettotalcountforcontractor"."contractorid");
+SELECT count(DISTINCT i."agencyinvoiceid")::integer FROM "agencyinvoiceitem" i JOIN "timesheet" t ON t."agencyinvoiceitemid" = i."id" WHERE t."contractorid" = "agencyinvoice_gettotalcountforcontractor"."contractorid";
 $$;
 
 -- The invoices with the reference, agency and pay scheme (of the first timesheet's contract) that the list shows.
 CREATE OR REPLACE FUNCTION "agencyinvoice_list"("agencypaymentid" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "status" integer DEFAULT NULL, "onlyshowunallocated" integer DEFAULT NULL) RETURNS TABLE("ID" integer, "Reference" text, "AgencyID" integer, "InvoiceTypeID" integer, "IssuedDate" timestamp, "Detailed" text, "InvoiceAddress" text, "CurrencyID" integer, "DebtorDays" text, "Cost" numeric,
     "ContractorPaymentID" integer, "IsFullyAllocated" boolean, "IsPaymentsCreated" boolean, "IsPosted" boolean, "AgencyInvoiceID" integer, "Name" text, "ContractorID" integer, "SplitAdmin" text, "AccountsDatabaseLinkID" integer, "PaySchemeID" integer, "InvoiceType" text,
-    "ContractorPaymentsCreated" boolean, "AdminFee" numeric, "VAT" numeric, "IsCreditNoted" boolean, "ContractorName" text, "InvoiceReference" text, "AgencyName" text, "Structure" text) LANGUAGE sql AS $$
-SELECT i.*, i."Reference", a."name", s."name" FROM "AgencyInvoice" i LEFT JOIN "agency" a ON a."id" = i."AgencyID"
+    "ContractorPaymentsCreated" boolean, "AdminFee" numeric, "VAT" numeric, "IsCreditNoted" boolean, "ContractorName" text, "InvoiceReference" text, "AgencyName" text, "Structure" text,
+    "Date" timestamp, "Invoice Ref." text, "Allocated" numeric) LANGUAGE sql AS $$
+SELECT i.*, i."Reference", a."name", s."name", i."IssuedDate", i."Reference", (SELECT coalesce(sum("amount"), 0) FROM "agencypaymentallocation" WHERE "agencyinvoiceid" = i."ID") FROM "AgencyInvoice" i LEFT JOIN "agency" a ON a."id" = i."AgencyID"
 LEFT JOIN "contractorpaymentscheme" s ON s."id" = coalesce(i."PaySchemeID", (SELECT k."payschemeid" FROM "timesheet" t JOIN "agencyinvoiceitem" ii ON ii."id" = t."agencyinvoiceitemid" JOIN "contract" k ON k."id" = t."contractid" WHERE ii."agencyinvoiceid" = i."ID" ORDER BY t."id" LIMIT 1))
 LEFT JOIN "invoicetype" t ON t."id" = i."InvoiceTypeID"
 WHERE ("agencyinvoice_list"."agencyid" IS NULL OR "agencyinvoice_list"."agencyid" <= 0 OR i."AgencyID" = "agencyinvoice_list"."agencyid")
@@ -164,8 +166,11 @@ WHERE ("agencyinvoice_list"."agencyid" IS NULL OR "agencyinvoice_list"."agencyid
 ORDER BY i."ID";
 $$;
 
-CREATE OR REPLACE FUNCTION "agencyinvoice_listallocation"("agencyinvoiceid" integer DEFAULT NULL) RETURNS SETOF "AgencyInvoice" LANGUAGE sql AS $$
-SELECT * FROM "AgencyInvoice" WHERE ("agencyinvoice_listallocation"."agencyinvoiceid" IS NULL OR "agencyinvoice_listallocation"."agencyinvoiceid" <= 0 OR "AgencyInvoiceID" = "agencyinvoice_listallocation"."agencyinvoiceid");
+-- The payments allocated to the invoice (the ID is the payment's, which a double click opens), with the amount allocated.
+CREATE OR REPLACE FUNCTION "agencyinvoice_listallocation"("agencyinvoiceid" integer DEFAULT NULL)
+    RETURNS TABLE("ID" integer, "Reference" text, "ReceivedDate" timestamp, "Amount" numeric, "Allocated" numeric) LANGUAGE sql AS $$
+SELECT p."ID", p."Reference", p."ReceivedDate", p."Amount", a."Amount" FROM "AgencyPaymentAllocation" a JOIN "AgencyPayment" p ON p."ID" = a."AgencyPaymentID"
+WHERE a."AgencyInvoiceID" = "agencyinvoice_listallocation"."agencyinvoiceid" ORDER BY p."ReceivedDate", p."ID";
 $$;
 
 -- With each timesheet's units, which the invoice sums for its contractor payment.
@@ -214,8 +219,11 @@ CREATE OR REPLACE FUNCTION "agencypaymentallocation_getbyid"("id" integer DEFAUL
 SELECT * FROM "AgencyPaymentAllocation" WHERE "ID" = "agencypaymentallocation_getbyid"."id";
 $$;
 
-CREATE OR REPLACE FUNCTION "agencypaymentallocation_getitemsbypaymentid"("agencypaymentid" integer DEFAULT NULL) RETURNS SETOF "AgencyPaymentAllocation" LANGUAGE sql AS $$
-SELECT * FROM "AgencyPaymentAllocation" WHERE ("agencypaymentallocation_getitemsbypaymentid"."agencypaymentid" IS NULL OR "agencypaymentallocation_getitemsbypaymentid"."agencypaymentid" <= 0 OR "AgencyPaymentID" = "agencypaymentallocation_getitemsbypaymentid"."agencypaymentid");
+-- With the accounts database link of each allocation's invoice, which AgencyPayment.Remove posts the reversal to.
+CREATE OR REPLACE FUNCTION "agencypaymentallocation_getitemsbypaymentid"("agencypaymentid" integer DEFAULT NULL)
+    RETURNS TABLE("ID" integer, "AgencyPaymentID" integer, "AgencyInvoiceID" integer, "Amount" numeric, "AccountsDatabaseLinkID" integer) LANGUAGE sql AS $$
+SELECT a.*, i."accountsdatabaselinkid" FROM "AgencyPaymentAllocation" a LEFT JOIN "agencyinvoice" i ON i."id" = a."AgencyInvoiceID"
+WHERE ("agencypaymentallocation_getitemsbypaymentid"."agencypaymentid" IS NULL OR "agencypaymentallocation_getitemsbypaymentid"."agencypaymentid" <= 0 OR a."AgencyPaymentID" = "agencypaymentallocation_getitemsbypaymentid"."agencypaymentid");
 $$;
 
 CREATE OR REPLACE FUNCTION "agencypaymentallocation_listbypaymentid"("agencypaymentid" integer DEFAULT NULL) RETURNS SETOF "AgencyPaymentAllocation" LANGUAGE sql AS $$
@@ -243,8 +251,14 @@ SELECT count(*)::integer FROM "agencypayment" WHERE NOT coalesce("isfullyallocat
 $$;
 
 -- The filter is the status ordinal the list sends: 0 unallocated, 1 allocated, any other value all.
-CREATE OR REPLACE FUNCTION "agencypayment_list"("onlyshowunallocated" integer DEFAULT NULL) RETURNS SETOF "AgencyPayment" LANGUAGE sql AS $$
-SELECT * FROM "AgencyPayment" WHERE coalesce("agencypayment_list"."onlyshowunallocated", -1) NOT IN (0, 1) OR coalesce("IsFullyAllocated", false) = ("agencypayment_list"."onlyshowunallocated" = 1);
+-- With the agency, date, currency and the amounts allocated and remaining that the payment list and the allocation form show.
+CREATE OR REPLACE FUNCTION "agencypayment_list"("onlyshowunallocated" integer DEFAULT NULL)
+    RETURNS TABLE("ID" integer, "AgencyID" integer, "Amount" numeric, "ReceivedDate" timestamp, "CurrencyID" integer, "Reference" text, "IsFullyAllocated" boolean,
+    "Agency" text, "Date" timestamp, "Currency" text, "Symbol" text, "Allocated" numeric, "Remaining" numeric) LANGUAGE sql AS $$
+SELECT p.*, a."name", p."ReceivedDate", c."description", c."symbol", x."allocated", p."Amount" - x."allocated"
+FROM "AgencyPayment" p LEFT JOIN "agency" a ON a."id" = p."AgencyID" LEFT JOIN "currency" c ON c."id" = p."CurrencyID"
+    CROSS JOIN LATERAL (SELECT coalesce(sum("amount"), 0) AS "allocated" FROM "agencypaymentallocation" WHERE "agencypaymentid" = p."ID") x
+WHERE coalesce("agencypayment_list"."onlyshowunallocated", -1) NOT IN (0, 1) OR coalesce(p."IsFullyAllocated", false) = ("agencypayment_list"."onlyshowunallocated" = 1);
 $$;
 
 CREATE OR REPLACE FUNCTION "agencypayment_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
@@ -281,8 +295,10 @@ CREATE OR REPLACE FUNCTION "agency_getcurrencybyid"("id" integer DEFAULT NULL) R
 SELECT * FROM "Currency" WHERE "ID" = coalesce((SELECT "currencyid" FROM "agencyinvoice" WHERE "agencyid" = "agency_getcurrencybyid"."id" ORDER BY "id" DESC LIMIT 1), (SELECT "id" FROM "currency" WHERE "default" ORDER BY "id" LIMIT 1));
 $$;
 
+-- A qualification warns from its warning date and has expired at its end date, as ContractorWithNotice's Notice: the counts of agencies
+-- and contractors with an expired one, and with a warning but none expired.
 CREATE OR REPLACE FUNCTION "agency_getexpiredcount"("result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
-SELECT count(*)::integer FROM "agency";
+SELECT count(*)::integer FROM "agency" a WHERE EXISTS (SELECT 1 FROM "qualification" q WHERE q."agencyid" = a."id" AND q."enddate" < now());
 $$;
 
 CREATE OR REPLACE FUNCTION "agency_getidbyreference"("reference" text DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
@@ -305,7 +321,8 @@ SELECT DISTINCT k."contractorid" FROM "contract" k WHERE k."agencyid" = "agency_
 $$;
 
 CREATE OR REPLACE FUNCTION "agency_getwarningcount"("result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
-SELECT count(*)::integer FROM "agency";
+SELECT count(*)::integer FROM "agency" a WHERE EXISTS (SELECT 1 FROM "qualification" q WHERE q."agencyid" = a."id" AND q."warningdate" <= now())
+    AND NOT EXISTS (SELECT 1 FROM "qualification" q WHERE q."agencyid" = a."id" AND q."enddate" < now());
 $$;
 
 -- Status is an Agency.StatusViewTypes name, matched to the agency's status code; an agency with none counts as active.
@@ -337,8 +354,9 @@ CREATE OR REPLACE FUNCTION "bankaccount_getcountbybankid"("bankid" integer DEFAU
 SELECT count(*)::integer FROM "bankaccount" WHERE "bankid" = "bankaccount_getcountbybankid"."bankid";
 $$;
 
+-- The contractor's bank accounts (not deleted), which a new timesheet needs.
 CREATE OR REPLACE FUNCTION "bankaccount_getcountforcontractor"("contractorid" integer DEFAULT NULL, "result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
-SELECT count(*)::integer FROM "contractor" WHERE ("bankaccount_getcountforcontractor"."contractorid" IS NULL OR "bankaccount_getcountforcontractor"."contractorid" <= 0 OR "contractorid" = "bankaccount_getcountforcontractor"."contractorid");
+SELECT count(*)::integer FROM "bankaccount" WHERE "contractorid" = "bankaccount_getcountforcontractor"."contractorid" AND NOT coalesce("isdeleted", false);
 $$;
 
 CREATE OR REPLACE FUNCTION "bankaccount_getidbynumber"("contractorid" integer DEFAULT NULL, "number" text DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
@@ -353,8 +371,9 @@ CREATE OR REPLACE FUNCTION "bankaccount_list"("id" integer DEFAULT NULL, "bankid
 SELECT * FROM "BankAccountList" WHERE ("bankaccount_list"."id" IS NULL OR "bankaccount_list"."id" <= 0 OR "ID" = "bankaccount_list"."id") AND ("bankaccount_list"."bankid" IS NULL OR "bankaccount_list"."bankid" <= 0 OR "BankID" = "bankaccount_list"."bankid") AND ("bankaccount_list"."contractorid" IS NULL OR "bankaccount_list"."contractorid" <= 0 OR "ContractorID" = "bankaccount_list"."contractorid") AND ("bankaccount_list"."agencyid" IS NULL OR "bankaccount_list"."agencyid" <= 0 OR "AgencyID" = "bankaccount_list"."agencyid") AND ("bankaccount_list"."currencyid" IS NULL OR "bankaccount_list"."currencyid" <= 0 OR "CurrencyID" = "bankaccount_list"."currencyid") AND ("bankaccount_list"."categoryid" IS NULL OR "bankaccount_list"."categoryid" <= 0 OR "CategoryID" = "bankaccount_list"."categoryid") AND ("bankaccount_list"."formatid" IS NULL OR "bankaccount_list"."formatid" <= 0 OR "FormatID" = "bankaccount_list"."formatid") AND ("bankaccount_list"."batchcodeid" IS NULL OR "bankaccount_list"."batchcodeid" <= 0 OR "BatchCodeID" = "bankaccount_list"."batchcodeid") AND ("bankaccount_list"."paymentprocessingbeneficiaryid" IS NULL OR "bankaccount_list"."paymentprocessingbeneficiaryid" <= 0 OR "PaymentProcessingBeneficiaryID" = "bankaccount_list"."paymentprocessingbeneficiaryid");
 $$;
 
-CREATE OR REPLACE FUNCTION "bankaccount_listall"("contractorid" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "authenticatedonly" text DEFAULT NULL) RETURNS SETOF "BankAccountList" LANGUAGE sql AS $$
-SELECT * FROM "BankAccountList" WHERE ("bankaccount_listall"."contractorid" IS NULL OR "bankaccount_listall"."contractorid" <= 0 OR "ContractorID" = "bankaccount_listall"."contractorid") AND ("bankaccount_listall"."agencyid" IS NULL OR "bankaccount_listall"."agencyid" <= 0 OR "AgencyID" = "bankaccount_listall"."agencyid");
+CREATE OR REPLACE FUNCTION "bankaccount_listall"("contractorid" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "authenticatedonly" boolean DEFAULT NULL) RETURNS SETOF "BankAccountList" LANGUAGE sql AS $$
+SELECT * FROM "BankAccountList" WHERE ("bankaccount_listall"."contractorid" IS NULL OR "bankaccount_listall"."contractorid" <= 0 OR "ContractorID" = "bankaccount_listall"."contractorid") AND ("bankaccount_listall"."agencyid" IS NULL OR "bankaccount_listall"."agencyid" <= 0 OR "AgencyID" = "bankaccount_listall"."agencyid")
+    AND (NOT coalesce("bankaccount_listall"."authenticatedonly", false) OR "AuthenticatedBy" > 0);
 $$;
 
 -- The bank accounts of the active contractors (as contractor_list takes them), with the contractor's name.
@@ -437,8 +456,8 @@ CREATE OR REPLACE FUNCTION "batch_listbyagency"("agencyid" integer DEFAULT NULL)
 SELECT * FROM "Batch" WHERE "AgencyID" = "batch_listbyagency"."agencyid" ORDER BY "ID";
 $$;
 
-CREATE OR REPLACE FUNCTION "cabin_getbyagencyid"("agencyid" integer DEFAULT NULL) RETURNS SETOF "Agency" LANGUAGE sql AS $$
-SELECT * FROM "Agency" WHERE ("cabin_getbyagencyid"."agencyid" IS NULL OR "cabin_getbyagencyid"."agencyid" <= 0 OR "AgencyID" = "cabin_getbyagencyid"."agencyid");
+CREATE OR REPLACE FUNCTION "cabin_getbyagencyid"("agencyid" integer DEFAULT NULL) RETURNS SETOF "Cabin" LANGUAGE sql AS $$
+SELECT * FROM "Cabin" WHERE "AgencyID" = "cabin_getbyagencyid"."agencyid" ORDER BY "Name";
 $$;
 
 CREATE OR REPLACE FUNCTION "cabin_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "Cabin" LANGUAGE sql AS $$
@@ -539,8 +558,10 @@ CREATE OR REPLACE FUNCTION "charter_getcountbyname"("surname" text DEFAULT NULL,
 SELECT count(*)::integer FROM "charter" WHERE "surname" ILIKE "charter_getcountbyname"."surname" || '%';
 $$;
 
-CREATE OR REPLACE FUNCTION "charter_list"() RETURNS SETOF "Charter" LANGUAGE sql AS $$
-SELECT * FROM "Charter";
+-- With the agency's name, which the charter list shows.
+CREATE OR REPLACE FUNCTION "charter_list"() RETURNS TABLE("ID" integer, "Surname" text, "Charterer" text, "Reference" text, "StartDate" timestamp, "EndDate" timestamp, "AgencyID" integer,
+    "Forename" text, "Address" text, "Town" text, "County" text, "Postcode" text, "Country" text, "Agency" text) LANGUAGE sql AS $$
+SELECT c.*, a."name" FROM "Charter" c LEFT JOIN "agency" a ON a."id" = c."AgencyID";
 $$;
 
 CREATE OR REPLACE FUNCTION "charter_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
@@ -593,11 +614,12 @@ SELECT count(*)::integer FROM "contractor" WHERE "bankid" = "code_getbankcount".
 $$;
 
 CREATE OR REPLACE FUNCTION "code_getbydescription"("type" text DEFAULT NULL, "description" text DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
-SELECT "id"::integer FROM "code" WHERE "type" = "code_getbydescription"."type" AND "description" = "code_getbydescription"."description" LIMIT 1;
+-- Codes are saved with the type in capitals and looked up by the CodeTypes name (CRecord): matched ignoring case, as SQL Server compares.
+SELECT "id"::integer FROM "code" WHERE upper("type") = upper("code_getbydescription"."type") AND lower("description") = lower("code_getbydescription"."description") ORDER BY "id" LIMIT 1;
 $$;
 
 CREATE OR REPLACE FUNCTION "code_getbysystem"("type" text DEFAULT NULL, "issystem" text DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
-SELECT "id"::integer FROM "code" WHERE "type" = "code_getbysystem"."type" LIMIT 1;
+SELECT "id"::integer FROM "code" WHERE upper("type") = upper("code_getbysystem"."type") AND coalesce("issystem", 0) = "code_getbysystem"."issystem"::integer LIMIT 1;
 $$;
 
 CREATE OR REPLACE FUNCTION "code_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
@@ -691,8 +713,8 @@ CREATE OR REPLACE FUNCTION "contractscheme_list"("contractid" integer DEFAULT NU
 SELECT * FROM "ContractScheme" WHERE ("contractscheme_list"."contractid" IS NULL OR "contractscheme_list"."contractid" <= 0 OR "ContractID" = "contractscheme_list"."contractid");
 $$;
 
-CREATE OR REPLACE FUNCTION "contractscheme_listbycontractor"("contractorid" integer DEFAULT NULL) RETURNS SETOF "Contractor" LANGUAGE sql AS $$
-SELECT * FROM "Contractor" WHERE ("contractscheme_listbycontractor"."contractorid" IS NULL OR "contractscheme_listbycontractor"."contractorid" <= 0 OR "ContractorID" = "contractscheme_listbycontractor"."contractorid");
+CREATE OR REPLACE FUNCTION "contractscheme_listbycontractor"("contractorid" integer DEFAULT NULL) RETURNS SETOF "ContractScheme" LANGUAGE sql AS $$
+SELECT s.* FROM "ContractScheme" s JOIN "contract" c ON c."id" = s."ContractID" WHERE c."contractorid" = "contractscheme_listbycontractor"."contractorid";
 $$;
 
 CREATE OR REPLACE FUNCTION "contractscheme_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
@@ -716,7 +738,7 @@ SELECT * FROM "Contract" WHERE "ID" = "contract_getbyid"."id";
 $$;
 
 CREATE OR REPLACE FUNCTION "contract_getcountbyagencyid"("agencyid" integer DEFAULT NULL, "result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
-SELECT count(*)::integer FROM "agency" WHERE ("contract_getcountbyagencyid"."agencyid" IS NULL OR "contract_getcountbyagencyid"."agencyid" <= 0 OR "agencyid" = "contract_getcountbyagencyid"."agencyid");
+SELECT count(*)::integer FROM "contract" WHERE "agencyid" = "contract_getcountbyagencyid"."agencyid";
 $$;
 
 CREATE OR REPLACE FUNCTION "contract_getcountbyclientid"("clientid" integer DEFAULT NULL, "result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
@@ -819,7 +841,7 @@ SELECT * FROM "ContractorCommAccAnalysisCode" WHERE "ID" = "contractorcommaccana
 $$;
 
 CREATE OR REPLACE FUNCTION "contractorcommaccanalysiscode_getidbycommissionid"("id" integer DEFAULT NULL, "result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
-SELECT "id"::integer FROM "contractorcommaccanalysiscode" WHERE "id" = "contractorcommaccanalysiscode_getidbycommissionid"."id" LIMIT 1;
+SELECT "id"::integer FROM "contractorcommaccanalysiscode" WHERE "commissionid" = "contractorcommaccanalysiscode_getidbycommissionid"."id" ORDER BY "id" LIMIT 1;
 $$;
 
 CREATE OR REPLACE FUNCTION "contractorcommaccanalysiscode_list"() RETURNS SETOF "ContractorCommAccAnalysisCode" LANGUAGE sql AS $$
@@ -843,7 +865,7 @@ SELECT * FROM "ContractorPaymentAccountsAnalysisCode" WHERE "ID" = "contractorpa
 $$;
 
 CREATE OR REPLACE FUNCTION "contractorpaymentaccountsanalysiscode_getidbypaymentvalueid"("id" integer DEFAULT NULL, "result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
-SELECT "id"::integer FROM "contractorpaymentaccountsanalysiscode" WHERE "id" = "contractorpaymentaccountsanalysiscode_getidbypaymentvalueid"."id" LIMIT 1;
+SELECT "id"::integer FROM "contractorpaymentaccountsanalysiscode" WHERE "paymentvalueid" = "contractorpaymentaccountsanalysiscode_getidbypaymentvalueid"."id" ORDER BY "id" LIMIT 1;
 $$;
 
 CREATE OR REPLACE FUNCTION "contractorpaymentaccountsanalysiscode_list"() RETURNS SETOF "ContractorPaymentAccountsAnalysisCode" LANGUAGE sql AS $$
@@ -964,8 +986,11 @@ CREATE OR REPLACE FUNCTION "contractorpayment_getniitems"("contractorpaymentid" 
 SELECT * FROM "ContractorPayment";
 $$;
 
-CREATE OR REPLACE FUNCTION "contractorpayment_getoffshorebank"("contractorpaymentid" integer DEFAULT NULL, "currencyid" integer DEFAULT NULL) RETURNS SETOF "Bank" LANGUAGE sql AS $$
-SELECT * FROM "Bank" WHERE ("contractorpayment_getoffshorebank"."currencyid" IS NULL OR "contractorpayment_getoffshorebank"."currencyid" <= 0 OR "CurrencyID" = "contractorpayment_getoffshorebank"."currencyid");
+-- The payment's contractor's offshore bank account in the payment's currency, which the SS scheme pays its line into.
+CREATE OR REPLACE FUNCTION "contractorpayment_getoffshorebank"("contractorpaymentid" integer DEFAULT NULL, "currencyid" integer DEFAULT NULL) RETURNS SETOF "BankAccount" LANGUAGE sql AS $$
+SELECT b.* FROM "BankAccount" b JOIN "contractorpayment" p ON p."contractorid" = b."ContractorID" WHERE p."id" = "contractorpayment_getoffshorebank"."contractorpaymentid"
+    AND coalesce(b."UseAsOffshoreAccount", false) AND NOT coalesce(b."isDeleted", false) AND (coalesce("contractorpayment_getoffshorebank"."currencyid", 0) <= 0 OR b."CurrencyID" = "contractorpayment_getoffshorebank"."currencyid")
+ORDER BY b."ID" LIMIT 1;
 $$;
 
 CREATE OR REPLACE FUNCTION "contractorpayment_getrelatedcontractbyid"("contractorpaymentid" integer DEFAULT NULL) RETURNS SETOF "Contract" LANGUAGE sql AS $$
@@ -980,8 +1005,13 @@ CREATE OR REPLACE FUNCTION "contractorpayment_getsalarybatchcode"("contractorpay
 SELECT * FROM "BatchCode";
 $$;
 
-CREATE OR REPLACE FUNCTION "contractorpayment_gettimesheetitemandpayrate"("contractorpaymentid" integer DEFAULT NULL) RETURNS SETOF "TimesheetItem" LANGUAGE sql AS $$
-SELECT i.* FROM "TimesheetItem" i JOIN "contractorpayment" p ON p."timesheetid" = i."TimesheetID" WHERE p."id" = "contractorpayment_gettimesheetitemandpayrate"."contractorpaymentid" ORDER BY i."ID";
+-- With the pay rate's salary flag and the batch code fields the batch bank export reads: as in timesheetitem_list, no pay rate or item
+-- keeps a batch code, so they are empty and the export keeps its default type.
+CREATE OR REPLACE FUNCTION "contractorpayment_gettimesheetitemandpayrate"("contractorpaymentid" integer DEFAULT NULL)
+    RETURNS TABLE("ID" integer, "Name" text, "Cost" numeric, "VAT" numeric, "ContractPayRateID" integer, "TimesheetID" integer, "Units" numeric, "PayRateValue" numeric,
+    "IsSalary" boolean, "BatchCodeID" integer, "BatchTypeID" integer, "Code" text) LANGUAGE sql AS $$
+SELECT i.*, r."issalary", NULL::integer, NULL::integer, NULL::text FROM "TimesheetItem" i JOIN "contractorpayment" p ON p."timesheetid" = i."TimesheetID" LEFT JOIN "contractpayrate" r ON r."id" = i."ContractPayRateID"
+WHERE p."id" = "contractorpayment_gettimesheetitemandpayrate"."contractorpaymentid" ORDER BY i."ID";
 $$;
 
 -- The list adds the contractor, tax year, scheme (the contract's unless the payment has its own) and currency symbol that the payment list shows.
@@ -1039,15 +1069,18 @@ SELECT * FROM "Contract" WHERE "ContractorID" = "contractor_getactivecontractfor
 $$;
 
 CREATE OR REPLACE FUNCTION "contractor_getactivecount"("result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
-SELECT count(*)::integer FROM "contractor";
+SELECT count(*)::integer FROM "contractor" c WHERE coalesce((SELECT "description" FROM "code" WHERE "id" = c."statusid"), 'Active') ILIKE 'Active';
 $$;
 
+-- The (default) bank account of the contractor's agency, whose payment API credentials the FX link uses.
 CREATE OR REPLACE FUNCTION "contractor_getagencybankaccount"("contractorid" integer DEFAULT NULL) RETURNS SETOF "BankAccount" LANGUAGE sql AS $$
-SELECT * FROM "BankAccount" WHERE ("contractor_getagencybankaccount"."contractorid" IS NULL OR "contractor_getagencybankaccount"."contractorid" <= 0 OR "ContractorID" = "contractor_getagencybankaccount"."contractorid");
+SELECT b.* FROM "BankAccount" b JOIN "contractor" c ON c."agencyid" = b."AgencyID" WHERE c."id" = "contractor_getagencybankaccount"."contractorid" AND NOT coalesce(b."isDeleted", false)
+ORDER BY coalesce(b."UseAsDefaultAccount", false) DESC, b."ID" LIMIT 1;
 $$;
 
+-- The contractor's agency.
 CREATE OR REPLACE FUNCTION "contractor_getagencyid"("contractorid" integer DEFAULT NULL) RETURNS SETOF "Agency" LANGUAGE sql AS $$
-SELECT * FROM "Agency" WHERE ("contractor_getagencyid"."contractorid" IS NULL OR "contractor_getagencyid"."contractorid" <= 0 OR "ContractorID" = "contractor_getagencyid"."contractorid");
+SELECT a.* FROM "Agency" a JOIN "contractor" c ON c."agencyid" = a."ID" WHERE c."id" = "contractor_getagencyid"."contractorid";
 $$;
 
 CREATE OR REPLACE FUNCTION "contractor_getagencynamebyid"("id" integer DEFAULT NULL) RETURNS TABLE("AgencyName" text) LANGUAGE sql AS $$
@@ -1063,15 +1096,15 @@ SELECT count(*)::integer FROM "contractor";
 $$;
 
 CREATE OR REPLACE FUNCTION "contractor_getcountofactive"("result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
-SELECT count(*)::integer FROM "contractor";
+SELECT count(*)::integer FROM "contractor" c WHERE coalesce((SELECT "description" FROM "code" WHERE "id" = c."statusid"), 'Active') ILIKE 'Active';
 $$;
 
 CREATE OR REPLACE FUNCTION "contractor_getcountofinactive"("result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
-SELECT count(*)::integer FROM "contractor";
+SELECT count(*)::integer FROM "contractor" c WHERE NOT coalesce((SELECT "description" FROM "code" WHERE "id" = c."statusid"), 'Active') ILIKE 'Active';
 $$;
 
 CREATE OR REPLACE FUNCTION "contractor_getexpiredcount"("result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
-SELECT count(*)::integer FROM "contractor";
+SELECT count(*)::integer FROM "contractor" c WHERE EXISTS (SELECT 1 FROM "qualification" q WHERE q."contractorid" = c."id" AND q."enddate" < now());
 $$;
 
 CREATE OR REPLACE FUNCTION "contractor_getidbyreference"("reference" text DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
@@ -1079,11 +1112,12 @@ SELECT "id"::integer FROM "contractor" WHERE "reference" = "contractor_getidbyre
 $$;
 
 CREATE OR REPLACE FUNCTION "contractor_getwarningcount"("result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
-SELECT count(*)::integer FROM "contractor";
+SELECT count(*)::integer FROM "contractor" c WHERE EXISTS (SELECT 1 FROM "qualification" q WHERE q."contractorid" = c."id" AND q."warningdate" <= now())
+    AND NOT EXISTS (SELECT 1 FROM "qualification" q WHERE q."contractorid" = c."id" AND q."enddate" < now());
 $$;
 
 CREATE OR REPLACE FUNCTION "contractor_isshareclasstaken"("contractorid" integer DEFAULT NULL, "shareclass" integer DEFAULT NULL, "accountsdatabaselinkid" integer DEFAULT NULL, "result" boolean DEFAULT NULL) RETURNS TABLE("Result" boolean) LANGUAGE sql AS $$
-SELECT EXISTS (SELECT 1 FROM "contractor" WHERE "contractorid" = "contractor_isshareclasstaken"."contractorid" AND "shareclass" = "contractor_isshareclasstaken"."shareclass" AND "accountsdatabaselinkid" = "contractor_isshareclasstaken"."accountsdatabaselinkid");
+SELECT EXISTS (SELECT 1 FROM "contractor" WHERE "id" <> "contractor_isshareclasstaken"."contractorid" AND "shareclass" = "contractor_isshareclasstaken"."shareclass" AND "accountsdatabaselinkid" = "contractor_isshareclasstaken"."accountsdatabaselinkid");
 $$;
 
 CREATE OR REPLACE FUNCTION "contractor_list"("status" text DEFAULT NULL, "agencyid" integer DEFAULT NULL, "allcontracts" text DEFAULT NULL, "onlycrew" boolean DEFAULT NULL) RETURNS SETOF "Contractor" LANGUAGE sql AS $$
@@ -1094,8 +1128,9 @@ SELECT * FROM "Contractor" c WHERE ("contractor_list"."agencyid" IS NULL OR "con
     AND (NOT coalesce("contractor_list"."onlycrew", false) OR coalesce(c."RankID", 0) > 0);
 $$;
 
-CREATE OR REPLACE FUNCTION "contractor_listshareclasses"("accountsdatabaselinkid" integer DEFAULT NULL) RETURNS SETOF "Contractor" LANGUAGE sql AS $$
-SELECT * FROM "Contractor" WHERE ("contractor_listshareclasses"."accountsdatabaselinkid" IS NULL OR "contractor_listshareclasses"."accountsdatabaselinkid" <= 0 OR "AccountsDatabaseLinkID" = "contractor_listshareclasses"."accountsdatabaselinkid");
+-- The share classes the contractors of an accounts database link already use.
+CREATE OR REPLACE FUNCTION "contractor_listshareclasses"("accountsdatabaselinkid" integer DEFAULT NULL) RETURNS TABLE("Value" text) LANGUAGE sql AS $$
+SELECT DISTINCT "shareclass"::text FROM "contractor" WHERE "accountsdatabaselinkid" = "contractor_listshareclasses"."accountsdatabaselinkid" AND "shareclass" IS NOT NULL ORDER BY 1;
 $$;
 
 CREATE OR REPLACE FUNCTION "contractor_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
@@ -1107,7 +1142,7 @@ SELECT n.* FROM "contractor_list"("status", "agencyid", "allcontracts", "onlycre
 $$;
 
 CREATE OR REPLACE FUNCTION "country_list"() RETURNS SETOF "Country" LANGUAGE sql AS $$
-SELECT * FROM "Country";
+SELECT * FROM "Country" ORDER BY "CountryName";
 $$;
 
 CREATE OR REPLACE FUNCTION "currency_add"("id" integer DEFAULT NULL, "symbol" text DEFAULT NULL, "description" text DEFAULT NULL, "isdefault" boolean DEFAULT NULL, "code" text DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
@@ -1118,8 +1153,11 @@ CREATE OR REPLACE FUNCTION "currency_getbyidwithrate"("id" integer DEFAULT NULL,
 SELECT * FROM "Currency" WHERE ("currency_getbyidwithrate"."id" IS NULL OR "currency_getbyidwithrate"."id" <= 0 OR "ID" = "currency_getbyidwithrate"."id");
 $$;
 
+-- How often the currency is used by contracts, bank accounts, timesheets, invoices and payments (Currency.Remove refuses a used one).
 CREATE OR REPLACE FUNCTION "currency_getcountbycurrencyid"("currencyid" integer DEFAULT NULL, "result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
-SELECT count(*)::integer FROM "currency" WHERE ("currency_getcountbycurrencyid"."currencyid" IS NULL OR "currency_getcountbycurrencyid"."currencyid" <= 0 OR "currencyid" = "currency_getcountbycurrencyid"."currencyid");
+SELECT ((SELECT count(*) FROM "contract" WHERE "currencyid" = "currency_getcountbycurrencyid"."currencyid") + (SELECT count(*) FROM "bankaccount" WHERE "currencyid" = "currency_getcountbycurrencyid"."currencyid")
+    + (SELECT count(*) FROM "timesheet" WHERE "currencyid" = "currency_getcountbycurrencyid"."currencyid") + (SELECT count(*) FROM "agencyinvoice" WHERE "currencyid" = "currency_getcountbycurrencyid"."currencyid")
+    + (SELECT count(*) FROM "agencypayment" WHERE "currencyid" = "currency_getcountbycurrencyid"."currencyid") + (SELECT count(*) FROM "contractorpayment" WHERE "currencyid" = "currency_getcountbycurrencyid"."currencyid"))::integer;
 $$;
 
 -- The currency's day rate (currency_updatedayratebyid keeps one rate a currency, not one a day): the rate set on or
@@ -1141,8 +1179,10 @@ CREATE OR REPLACE FUNCTION "currency_listdayrates"("bymonth" text DEFAULT NULL) 
 SELECT "id", "isocode", coalesce("currencydayratevalue", 0), "dayrateid" FROM "currency" ORDER BY "id";
 $$;
 
-CREATE OR REPLACE FUNCTION "currency_listforagency"("agencyid" integer DEFAULT NULL) RETURNS SETOF "Agency" LANGUAGE sql AS $$
-SELECT * FROM "Agency" WHERE ("currency_listforagency"."agencyid" IS NULL OR "currency_listforagency"."agencyid" <= 0 OR "AgencyID" = "currency_listforagency"."agencyid");
+-- The currencies of the agency's contracts and bank accounts.
+CREATE OR REPLACE FUNCTION "currency_listforagency"("agencyid" integer DEFAULT NULL) RETURNS SETOF "Currency" LANGUAGE sql AS $$
+SELECT * FROM "Currency" WHERE "ID" IN (SELECT "currencyid" FROM "contract" WHERE "agencyid" = "currency_listforagency"."agencyid"
+    UNION SELECT "currencyid" FROM "bankaccount" WHERE "agencyid" = "currency_listforagency"."agencyid");
 $$;
 
 CREATE OR REPLACE FUNCTION "currency_listprepaid"() RETURNS SETOF "Currency" LANGUAGE sql AS $$
@@ -1268,7 +1308,7 @@ SELECT * FROM "DocumentsStatus" WHERE "ContractorID" = "documentsstatus_getbyid"
 $$;
 
 CREATE OR REPLACE FUNCTION "documentsstatus_iscontractordocsexists"("contractorid" integer DEFAULT NULL, "result" boolean DEFAULT NULL) RETURNS TABLE("Result" boolean) LANGUAGE sql AS $$
-SELECT EXISTS (SELECT 1 FROM "contractor" WHERE "contractorid" = "documentsstatus_iscontractordocsexists"."contractorid");
+SELECT EXISTS (SELECT 1 FROM "documentsstatus" WHERE "contractorid" = "documentsstatus_iscontractordocsexists"."contractorid");
 $$;
 
 -- The agency's admin fee on an invoice: its fixed value, or its percentage of the charges of the invoice's timesheets.
@@ -1443,8 +1483,11 @@ CREATE OR REPLACE FUNCTION "payrollpayrate_list"() RETURNS SETOF "PayrollPayRate
 SELECT * FROM "PayrollPayRate";
 $$;
 
-CREATE OR REPLACE FUNCTION "prepaidcard_getbybankid"("bankaccountid" integer DEFAULT NULL) RETURNS SETOF "Bank" LANGUAGE sql AS $$
-SELECT * FROM "Bank";
+-- The contractor's prepaid card of the bank account's number, active until it expires.
+CREATE OR REPLACE FUNCTION "prepaidcard_getbybankid"("bankaccountid" integer DEFAULT NULL)
+    RETURNS TABLE("ID" integer, "Name" text, "Number" text, "ExpiryDate" timestamp, "CurrencyID" integer, "ContractorID" integer, "Amount" numeric, "Active" boolean) LANGUAGE sql AS $$
+SELECT p.*, coalesce(p."ExpiryDate" >= current_date, true) FROM "PrepaidCard" p JOIN "bankaccount" b ON b."contractorid" = p."ContractorID" AND b."number" = p."Number"
+WHERE b."id" = "prepaidcard_getbybankid"."bankaccountid";
 $$;
 
 CREATE OR REPLACE FUNCTION "qualificationdocument_addcharterguest"("charterguestid" integer DEFAULT NULL, "documentnumber" integer DEFAULT NULL, "fileextension" text DEFAULT NULL, "documentblob" bytea DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
@@ -1460,7 +1503,9 @@ DELETE FROM "qualificationdocument" WHERE "id" = "qualificationdocument_removeby
 $$;
 
 CREATE OR REPLACE FUNCTION "qualification_getidbyfilename"("documentname" text DEFAULT NULL, "fileextension" text DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
-SELECT "id"::integer FROM "qualification" LIMIT 1;
+-- The qualification whose document has the file's name (0 when none has).
+SELECT coalesce((SELECT "id" FROM "qualification" WHERE lower("documentname1") IN (lower("qualification_getidbyfilename"."documentname"),
+    lower("qualification_getidbyfilename"."documentname" || coalesce("qualification_getidbyfilename"."fileextension", ''))) ORDER BY "id" LIMIT 1), 0);
 $$;
 
 -- The qualifications of a contractor, an agency or a contract's contractor, of one type when a filter code is given, with their type's group,
@@ -1477,12 +1522,19 @@ WHERE (q."ContractorID" = "qualification_list"."contractorid" AND "qualification
 AND (coalesce("qualification_list"."filtercodeid", 0) <= 0 OR q."TypeID" = "qualification_list"."filtercodeid");
 $$;
 
-CREATE OR REPLACE FUNCTION "qualification_listdocs"() RETURNS SETOF "Qualification" LANGUAGE sql AS $$
-SELECT * FROM "Qualification";
+-- The qualifications that hold a document, by the document's name (what the Laserfiche export writes).
+CREATE OR REPLACE FUNCTION "qualification_listdocs"() RETURNS TABLE("ID" integer, "DocumentName" text) LANGUAGE sql AS $$
+SELECT q."id", coalesce(nullif(q."documentname1", ''), d."documentname") FROM "qualification" q JOIN "qualificationdocument" d ON d."id" = q."document1id" ORDER BY q."id";
 $$;
 
-CREATE OR REPLACE FUNCTION "qualification_missinglist"("contractorid" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "contractid" integer DEFAULT NULL, "filtercodeid" integer DEFAULT NULL, "onlyunrestricted" boolean DEFAULT NULL) RETURNS SETOF "Qualification" LANGUAGE sql AS $$
-SELECT * FROM "Qualification";
+-- The qualification types the contractor's rank requires that the contractor holds none of, as Required rows shaped like qualification_list's.
+CREATE OR REPLACE FUNCTION "qualification_missinglist"("contractorid" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "contractid" integer DEFAULT NULL, "filtercodeid" integer DEFAULT NULL, "onlyunrestricted" boolean DEFAULT NULL)
+    RETURNS TABLE("ID" integer, "ContractorID" integer, "AgencyID" integer, "TypeID" integer, "Reference" text, "Provider" text, "Detail" text, "StartDate" timestamp, "EndDate" timestamp, "WarningDate" timestamp, "Document1ID" integer, "DocumentName1" text, "Type" text, "Group" text, "Status" text, "Required ?" text) LANGUAGE sql AS $$
+SELECT -1, c."id", NULL::integer, rq."typeid", rq."name", NULL, NULL, NULL::timestamp, NULL::timestamp, NULL::timestamp, NULL::integer, NULL, t."description", g."description", 'Required', r."description"
+FROM "contractor" c JOIN "rankqualification" rq ON rq."rankid" = c."rankid" LEFT JOIN "code" t ON t."id" = rq."typeid" LEFT JOIN "code" g ON g."id" = t."nestedcodeid" LEFT JOIN "code" r ON r."id" = rq."requirementtypeid"
+WHERE c."id" = CASE WHEN "qualification_missinglist"."contractorid" > 0 THEN "qualification_missinglist"."contractorid" ELSE (SELECT "contractorid" FROM "contract" WHERE "id" = "qualification_missinglist"."contractid") END
+    AND (coalesce("qualification_missinglist"."filtercodeid", 0) <= 0 OR rq."typeid" = "qualification_missinglist"."filtercodeid")
+    AND NOT EXISTS (SELECT 1 FROM "qualification" q WHERE q."contractorid" = c."id" AND q."typeid" = rq."typeid");
 $$;
 
 CREATE OR REPLACE FUNCTION "rankqualification_add"("rankid" integer DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
@@ -1503,8 +1555,9 @@ CREATE OR REPLACE FUNCTION "rankqualification_updatebyid"("id" integer DEFAULT N
 UPDATE "rankqualification" SET "name" = "rankqualification_updatebyid"."name", "typeid" = "rankqualification_updatebyid"."typeid", "rankid" = "rankqualification_updatebyid"."rankid", "requirementtypeid" = "rankqualification_updatebyid"."requirementtypeid" WHERE "id" = "rankqualification_updatebyid"."id";
 $$;
 
+-- The contractors holding the rank.
 CREATE OR REPLACE FUNCTION "rank_checkuse"("id" integer DEFAULT NULL, "count" integer DEFAULT NULL) RETURNS TABLE("Count" integer) LANGUAGE sql AS $$
-SELECT count(*)::integer FROM "rank" WHERE ("rank_checkuse"."id" IS NULL OR "rank_checkuse"."id" <= 0 OR "id" = "rank_checkuse"."id");
+SELECT count(*)::integer FROM "contractor" WHERE "rankid" = "rank_checkuse"."id";
 $$;
 
 CREATE OR REPLACE FUNCTION "report_add"("name" text DEFAULT NULL, "file" bytea DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
@@ -1515,12 +1568,18 @@ CREATE OR REPLACE FUNCTION "report_getbyname"("name" text DEFAULT NULL) RETURNS 
 SELECT * FROM "Report" WHERE "Name" = "report_getbyname"."name";
 $$;
 
-CREATE OR REPLACE FUNCTION "report_listbyfolder"("folder" text DEFAULT NULL, "overriderfolder" text DEFAULT NULL) RETURNS SETOF "Report" LANGUAGE sql AS $$
-SELECT * FROM "Report";
+-- Report names are paths (override folder, folder, file, with backslashes): the folder's reports of the override folder, and those of
+-- Default\ that it doesn't override.
+CREATE OR REPLACE FUNCTION "report_listbyfolder"("folder" text DEFAULT NULL, "overriderfolder" text DEFAULT NULL) RETURNS TABLE("Name" text) LANGUAGE sql AS $$
+SELECT r."name" FROM "report" r WHERE left(r."name", length("report_listbyfolder"."overriderfolder" || "report_listbyfolder"."folder")) = "report_listbyfolder"."overriderfolder" || "report_listbyfolder"."folder"
+UNION
+SELECT d."name" FROM "report" d WHERE left(d."name", length('Default\' || "report_listbyfolder"."folder")) = 'Default\' || "report_listbyfolder"."folder"
+    AND NOT EXISTS (SELECT 1 FROM "report" o WHERE o."name" = "report_listbyfolder"."overriderfolder" || substr(d."name", length('Default\') + 1))
+ORDER BY 1;
 $$;
 
-CREATE OR REPLACE FUNCTION "report_listoverridefolder"() RETURNS SETOF "Report" LANGUAGE sql AS $$
-SELECT * FROM "Report";
+CREATE OR REPLACE FUNCTION "report_listoverridefolder"() RETURNS TABLE("Name" text) LANGUAGE sql AS $$
+SELECT DISTINCT split_part("name", '\', 1) || '\' FROM "report" WHERE "name" LIKE '%\\%' ORDER BY 1;
 $$;
 
 CREATE OR REPLACE FUNCTION "scheduleitem_add"("id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
@@ -1625,8 +1684,10 @@ CREATE OR REPLACE FUNCTION "taxentity_getbyid"("id" integer DEFAULT NULL) RETURN
 SELECT * FROM "TaxEntity" WHERE "ID" = "taxentity_getbyid"."id";
 $$;
 
+-- With a tax group, the entities on the side (sales, purchase) that the group matches.
 CREATE OR REPLACE FUNCTION "taxentity_list"("groupid" integer DEFAULT NULL) RETURNS SETOF "TaxEntity" LANGUAGE sql AS $$
-SELECT * FROM "TaxEntity";
+SELECT e.* FROM "TaxEntity" e WHERE coalesce("taxentity_list"."groupid", 0) <= 0
+    OR EXISTS (SELECT 1 FROM "taxgroup" g WHERE g."id" = "taxentity_list"."groupid" AND (g."matchsales" AND e."isSales" OR g."matchpurchase" AND e."isPurchase"));
 $$;
 
 CREATE OR REPLACE FUNCTION "taxentity_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
@@ -1681,13 +1742,17 @@ CREATE OR REPLACE FUNCTION "taxreturn_updatebyid"("id" integer DEFAULT NULL, "ag
 UPDATE "taxreturn" SET "agencyid" = "taxreturn_updatebyid"."agencyid", "taxgroupid" = "taxreturn_updatebyid"."taxgroupid", "invoiceno" = "taxreturn_updatebyid"."invoiceno", "date" = "taxreturn_updatebyid"."date", "nature" = "taxreturn_updatebyid"."nature", "entityid" = "taxreturn_updatebyid"."entityid", "currencyid" = "taxreturn_updatebyid"."currencyid", "currencyamount" = "taxreturn_updatebyid"."currencyamount", "baseamount" = "taxreturn_updatebyid"."baseamount", "exchangerate" = "taxreturn_updatebyid"."exchangerate", "vat" = "taxreturn_updatebyid"."vat", "total" = "taxreturn_updatebyid"."total" WHERE "id" = "taxreturn_updatebyid"."id";
 $$;
 
-CREATE OR REPLACE FUNCTION "timesheetitem_getadminfee"("timesheetid" integer DEFAULT NULL) RETURNS SETOF "Admin" LANGUAGE sql AS $$
-SELECT * FROM "Admin";
+-- The admin fee percent of the timesheet's contract, when the contract's fee is a percentage.
+CREATE OR REPLACE FUNCTION "timesheetitem_getadminfee"("timesheetid" integer DEFAULT NULL) RETURNS TABLE("AdminFeePercent" numeric) LANGUAGE sql AS $$
+SELECT c."adminfee" FROM "timesheet" t JOIN "contract" c ON c."id" = t."contractid" WHERE t."id" = "timesheetitem_getadminfee"."timesheetid" AND NOT coalesce(c."isadminfeefixedvalue", false);
 $$;
 
-CREATE OR REPLACE FUNCTION "timesheetitem_gettotalcost"("timesheetid" integer DEFAULT NULL) RETURNS TABLE("Cost" numeric, "CostInBase" numeric, "NoOfUnits" numeric) LANGUAGE sql AS $$
-SELECT coalesce(sum(i."cost"), 0), coalesce(sum(i."cost" * coalesce(nullif(t."exrate", 0), 1)), 0), coalesce(sum(i."units"), 0)
-FROM "timesheetitem" i JOIN "timesheet" t ON t."id" = i."timesheetid" WHERE i."timesheetid" = "timesheetitem_gettotalcost"."timesheetid";
+-- With the admin fee of the timesheet's contract (no item is an admin fee item, so every item counts as a non-admin-fee one).
+CREATE OR REPLACE FUNCTION "timesheetitem_gettotalcost"("timesheetid" integer DEFAULT NULL)
+    RETURNS TABLE("Cost" numeric, "CostInBase" numeric, "NoOfUnits" numeric, "AdminFee" numeric, "AdminFeeIsFixed" boolean, "NonAdminFeeCount" integer) LANGUAGE sql AS $$
+SELECT coalesce(sum(i."cost"), 0), coalesce(sum(i."cost" * coalesce(nullif(t."exrate", 0), 1)), 0), coalesce(sum(i."units"), 0),
+    max(c."adminfee"), coalesce(bool_or(c."isadminfeefixedvalue"), false), count(i."id")::integer
+FROM "timesheetitem" i JOIN "timesheet" t ON t."id" = i."timesheetid" LEFT JOIN "contract" c ON c."id" = t."contractid" WHERE i."timesheetid" = "timesheetitem_gettotalcost"."timesheetid";
 $$;
 
 -- BatchCodeID, which the accounts link reads per item: no pay rate or item keeps a batch code, so it is empty and the link uses the global code.
@@ -1699,8 +1764,11 @@ CREATE OR REPLACE FUNCTION "timesheet_existsfordateandagency"("agencyid" integer
 SELECT EXISTS (SELECT 1 FROM "timesheet" WHERE "agencyid" = "timesheet_existsfordateandagency"."agencyid" AND "paydate"::date = "timesheet_existsfordateandagency"."paydate"::date);
 $$;
 
-CREATE OR REPLACE FUNCTION "timesheet_getagencyfromtimesheetid"("timesheetid" integer DEFAULT NULL) RETURNS SETOF "Agency" LANGUAGE sql AS $$
-SELECT * FROM "Agency" WHERE "ID" = (SELECT "agencyid" FROM "timesheet" WHERE "id" = "timesheet_getagencyfromtimesheetid"."timesheetid");
+-- The timesheet's agency (its own, else its contract's), currency and batch, and the invoice layout of the agency's accounts link.
+CREATE OR REPLACE FUNCTION "timesheet_getagencyfromtimesheetid"("timesheetid" integer DEFAULT NULL) RETURNS TABLE("AgencyID" integer, "CurrencyID" integer, "BatchID" integer, "InvoiceLayout" text) LANGUAGE sql AS $$
+SELECT a."id", coalesce(t."currencyid", c."currencyid"), t."batchid", l."invoicelayout" FROM "timesheet" t LEFT JOIN "contract" c ON c."id" = t."contractid"
+    LEFT JOIN "agency" a ON a."id" = coalesce(t."agencyid", c."agencyid") LEFT JOIN "accountsdatabaselink" l ON l."id" = a."accountsdatabaselinkid"
+WHERE t."id" = "timesheet_getagencyfromtimesheetid"."timesheetid";
 $$;
 
 CREATE OR REPLACE FUNCTION "timesheet_getcountforcontract"("contractid" integer DEFAULT NULL, "result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
@@ -1716,7 +1784,7 @@ SELECT count(*)::integer FROM "timesheet" WHERE "agencyinvoiceitemid" IS NULL;
 $$;
 
 CREATE OR REPLACE FUNCTION "timesheet_gettotalcountforcontractor"("contractorid" integer DEFAULT NULL, "result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
-SELECT count(*)::integer FROM "contractor" WHERE ("timesheet_gettotalcountforcontractor"."contractorid" IS NULL OR "timesheet_gettotalcountforcontractor"."contractorid" <= 0 OR "contractorid" = "timesheet_gettotalcountforcontractor"."contractorid");
+SELECT count(*)::integer FROM "timesheet" WHERE "contractorid" = "timesheet_gettotalcountforcontractor"."contractorid";
 $$;
 
 -- The list adds the names, scheme and amounts that the timesheet list shows; the control fills the empty text columns.
@@ -1830,8 +1898,10 @@ CREATE OR REPLACE FUNCTION "schemetemplate_getbyid"("id" integer DEFAULT NULL) R
 SELECT * FROM "SchemeTemplate" WHERE "ID" = "schemetemplate_getbyid"."id";
 $$;
 
-CREATE OR REPLACE FUNCTION "schemetemplate_list"() RETURNS SETOF "SchemeTemplate" LANGUAGE sql AS $$
-SELECT * FROM "SchemeTemplate";
+-- With Archive (not active), which the template list shows.
+CREATE OR REPLACE FUNCTION "schemetemplate_list"() RETURNS TABLE("ID" integer, "Name" text, "Provider" text, "EmployeeContribution" numeric, "EmployeeContributionIsPercentage" boolean,
+    "EmployerContribution" numeric, "EmployerContributionIsPercentage" boolean, "Active" boolean, "Archive" boolean) LANGUAGE sql AS $$
+SELECT t.*, NOT coalesce(t."Active", false) FROM "SchemeTemplate" t;
 $$;
 
 CREATE OR REPLACE FUNCTION "schemetemplate_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
@@ -1886,8 +1956,11 @@ CREATE OR REPLACE FUNCTION "prepaidcard_getbyid"("contractorid" integer DEFAULT 
 SELECT * FROM "PrepaidCard" WHERE "ID" = "prepaidcard_getbyid"."id";
 $$;
 
-CREATE OR REPLACE FUNCTION "prepaidcard_list"("contractorid" integer DEFAULT NULL) RETURNS SETOF "PrepaidCard" LANGUAGE sql AS $$
-SELECT * FROM "PrepaidCard" WHERE "ContractorID" = "prepaidcard_list"."contractorid";
+-- With the currency symbol and the contractor's email that the bank account list shows on each card.
+CREATE OR REPLACE FUNCTION "prepaidcard_list"("contractorid" integer DEFAULT NULL)
+    RETURNS TABLE("ID" integer, "Name" text, "Number" text, "ExpiryDate" timestamp, "CurrencyID" integer, "ContractorID" integer, "Amount" numeric, "CurrencySymbol" text, "Email" text) LANGUAGE sql AS $$
+SELECT p.*, y."symbol", c."email" FROM "PrepaidCard" p LEFT JOIN "currency" y ON y."id" = p."CurrencyID" LEFT JOIN "contractor" c ON c."id" = p."ContractorID"
+WHERE p."ContractorID" = "prepaidcard_list"."contractorid";
 $$;
 
 CREATE OR REPLACE FUNCTION "prepaidcard_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
@@ -1985,8 +2058,13 @@ DELETE FROM "timesheetitem" WHERE "timesheetid" = "timesheet_removebyid"."id";
 DELETE FROM "timesheet" WHERE "id" = "timesheet_removebyid"."id";
 $$;
 
-CREATE OR REPLACE FUNCTION "timesheet_listbycontractor"("contractorid" integer DEFAULT NULL, "taxyear" integer DEFAULT NULL) RETURNS SETOF "Timesheet" LANGUAGE sql AS $$
-SELECT * FROM "Timesheet" WHERE "ContractorID" = "timesheet_listbycontractor"."contractorid" AND ("timesheet_listbycontractor"."taxyear" IS NULL OR "timesheet_listbycontractor"."taxyear" <= 0 OR "TaxYear" = "timesheet_listbycontractor"."taxyear");
+-- With the agency, the cost and the (empty) tax year and status texts that the contractor's timesheet grid fills in.
+CREATE OR REPLACE FUNCTION "timesheet_listbycontractor"("contractorid" integer DEFAULT NULL, "taxyear" integer DEFAULT NULL)
+    RETURNS TABLE("ID" integer, "AgencyInvoiceItemID" integer, "Period" integer, "EmployeeSS" numeric, "EmployerSS" numeric, "ContractID" integer, "Reference" text, "Status" integer, "ContractorID" integer, "TaxYear" integer, "PayDate" timestamp, "CurrencyID" integer, "BatchID" integer, "AgencyID" integer, "AgencyName" text, "ExRate" numeric, "VATRate" numeric,
+    "Agency" text, "Cost" numeric, "TimesheetTaxYear" text, "TimesheetStatus" text) LANGUAGE sql AS $$
+SELECT t.*, coalesce(a."name", t."AgencyName"), (SELECT coalesce(sum(i."cost"), 0) FROM "timesheetitem" i WHERE i."timesheetid" = t."ID"), '', ''
+FROM "Timesheet" t LEFT JOIN "agency" a ON a."id" = t."AgencyID"
+WHERE t."ContractorID" = "timesheet_listbycontractor"."contractorid" AND ("timesheet_listbycontractor"."taxyear" IS NULL OR "timesheet_listbycontractor"."taxyear" <= 0 OR t."TaxYear" = "timesheet_listbycontractor"."taxyear");
 $$;
 
 CREATE OR REPLACE FUNCTION "timesheet_listall"() RETURNS SETOF "Timesheet" LANGUAGE sql AS $$
@@ -2095,8 +2173,8 @@ $$;
 
 -- Invoice-only lists keep the addresses whose type is an invoice address.
 CREATE OR REPLACE FUNCTION "agencyaddresslink_listbyagency"("agencyid" integer DEFAULT NULL, "invoiceonly" boolean DEFAULT NULL)
-RETURNS TABLE("ID" integer, "AgencyID" integer, "AddressID" integer, "Details" text, "Email" text, "TypeID" integer, "Reference" text, "Town" text, "County" text, "Postcode" text, "Country" text, "Telephone" text, "Fax" text) LANGUAGE sql AS $$
-SELECT l."id", l."agencyid", l."addressid", a."details", a."email", a."typeid", a."reference", a."town", a."county", a."postcode", a."country", a."telephone", a."fax"
+RETURNS TABLE("ID" integer, "AgencyID" integer, "AddressID" integer, "Details" text, "Email" text, "TypeID" integer, "Reference" text, "Town" text, "County" text, "Postcode" text, "Country" text, "Telephone" text, "Fax" text, "Type" text) LANGUAGE sql AS $$
+SELECT l."id", l."agencyid", l."addressid", a."details", a."email", a."typeid", a."reference", a."town", a."county", a."postcode", a."country", a."telephone", a."fax", c."description"
 FROM "agencyaddresslink" l JOIN "address" a ON a."id" = l."addressid" LEFT JOIN "code" c ON c."id" = a."typeid"
 WHERE l."agencyid" = "agencyaddresslink_listbyagency"."agencyid" AND (NOT coalesce("agencyaddresslink_listbyagency"."invoiceonly", false) OR c."description" ILIKE '%invoice%') ORDER BY l."id";
 $$;

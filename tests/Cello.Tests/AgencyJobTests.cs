@@ -15,8 +15,16 @@ namespace Cello.Tests
 	/// they open answered as a user would: direct billing, quick timesheets, the batch grid, new
 	/// starters from PDF forms.
 	/// </summary>
-	public class AgencyJobTests
+	public class AgencyJobTests : IDisposable
 	{
+		// The answering timer ends with its test, so that it closes no window of a later test.
+		public void Dispose()
+		{
+			if (answering != null)
+				answering.Dispose();
+			answering = null;
+		}
+
 		const BindingFlags ANY = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
 
 		static int Insert(string sql, params object[] values)

@@ -1748,7 +1748,7 @@ CREATE TABLE "payrollpayratepaymententry" (
     "amount" numeric,
     "units" numeric
 );
-CREATE VIEW "PayrollPayRatePaymentEntry" AS SELECT "id" AS "ID", "contractorpaymentid" AS "ContractorPaymentID", "payrollpayrateid" AS "PayrollPayRateID", "amount" AS "Amount", "units" AS "Units" FROM "payrollpayratepaymententry";
+CREATE VIEW "PayrollPayRatePaymentEntry" AS SELECT e."id" AS "ID", e."contractorpaymentid" AS "ContractorPaymentID", e."payrollpayrateid" AS "PayrollPayRateID", e."amount" AS "Amount", e."units" AS "Units", r."name" AS "Name", r."isexpense" AS "IsExpense" FROM "payrollpayratepaymententry" e LEFT JOIN "payrollpayrate" r ON r."id" = e."payrollpayrateid";
 
 CREATE TABLE "prepaidcard" (
     "id" serial PRIMARY KEY,

@@ -969,6 +969,10 @@ namespace Cello
 			else
 				pageOneCalculatetPanel.Visible = true;
 
+			// As after an import, the values entered go straight to the calculation on page 3.
+			this.currentPage = 3;
+			this.ShowPage();
+
 			return true;
 		}
 		#endregion

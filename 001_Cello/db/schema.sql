@@ -1336,9 +1336,32 @@ CREATE TABLE "contractorpaymentaccountsanalysiscode" (
 CREATE VIEW "ContractorPaymentAccountsAnalysisCode" AS SELECT "id" AS "ID", "paymentvalueid" AS "PaymentValueID", "analysiscode" AS "AnalysisCode", "description" AS "Description", "isnegative" AS "IsNegative" FROM "contractorpaymentaccountsanalysiscode";
 
 CREATE TABLE "contractorpaymentchangesaudit" (
-    "id" serial PRIMARY KEY
+    "id" serial PRIMARY KEY,
+    "contractorpaymentid" integer,
+    "grossnew" numeric,
+    "employeeninew" numeric,
+    "employerninew" numeric,
+    "netnew" numeric,
+    "totalsalarynew" text,
+    "nivalueinbasenew" text,
+    "niadmininbasenew" numeric,
+    "niinbasenew" numeric,
+    "grossinbasenew" numeric,
+    "grossold" numeric,
+    "employeeniold" numeric,
+    "employerniold" numeric,
+    "netold" numeric,
+    "totalsalaryold" text,
+    "nivalueinbaseold" text,
+    "niadmininbaseold" numeric,
+    "niinbaseold" numeric,
+    "grossinbaseold" numeric,
+    "userid" integer,
+    "eventtime" text,
+    "qualificationdocdeleted" boolean,
+    "affectedcontractorpayments" text
 );
-CREATE VIEW "ContractorPaymentChangesAudit" AS SELECT "id" AS "ID" FROM "contractorpaymentchangesaudit";
+CREATE VIEW "ContractorPaymentChangesAudit" AS SELECT "id" AS "ID", "contractorpaymentid" AS "ContractorPaymentID", "grossnew" AS "GrossNew", "employeeninew" AS "EmployeeNINew", "employerninew" AS "EmployerNINew", "netnew" AS "NetNew", "totalsalarynew" AS "TotalSalaryNew", "nivalueinbasenew" AS "NIValueInBaseNew", "niadmininbasenew" AS "NIAdminInBaseNew", "niinbasenew" AS "NIInBaseNew", "grossinbasenew" AS "GrossInBaseNew", "grossold" AS "GrossOld", "employeeniold" AS "EmployeeNIOld", "employerniold" AS "EmployerNIOld", "netold" AS "NetOld", "totalsalaryold" AS "TotalSalaryOld", "nivalueinbaseold" AS "NIValueInBaseOld", "niadmininbaseold" AS "NIAdminInBaseOld", "niinbaseold" AS "NIInBaseOld", "grossinbaseold" AS "GrossInBaseOld", "userid" AS "UserID", "eventtime" AS "EventTime", "qualificationdocdeleted" AS "QualificationDocDeleted", "affectedcontractorpayments" AS "AffectedContractorPayments" FROM "contractorpaymentchangesaudit";
 
 CREATE TABLE "contractorpaymentline" (
     "id" serial PRIMARY KEY,

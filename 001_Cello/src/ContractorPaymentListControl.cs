@@ -371,6 +371,7 @@ namespace Cello
 
                 // Setup the controls to the currently selected filter
                 this.ToggleControls();
+                this.SetContractorPaymentAdminMenu();
             }
             finally
             {

@@ -834,8 +834,14 @@ CREATE OR REPLACE FUNCTION "contractorpaymentaccountsanalysiscode_updatebyid"("i
 UPDATE "contractorpaymentaccountsanalysiscode" SET "paymentvalueid" = "contractorpaymentaccountsanalysiscode_updatebyid"."paymentvalueid", "analysiscode" = "contractorpaymentaccountsanalysiscode_updatebyid"."analysiscode", "isnegative" = "contractorpaymentaccountsanalysiscode_updatebyid"."isnegative" WHERE "id" = "contractorpaymentaccountsanalysiscode_updatebyid"."id";
 $$;
 
-CREATE OR REPLACE FUNCTION "contractorpaymentchangesaudit_add"() RETURNS void LANGUAGE sql AS $$
-INSERT INTO "contractorpaymentchangesaudit" DEFAULT VALUES;
+-- An admin edit of a payment: its values before and after, who made it and when, and the payments whose year to date
+-- values were run again.
+CREATE OR REPLACE FUNCTION "contractorpaymentchangesaudit_add"("id" integer DEFAULT NULL, "grossnew" numeric DEFAULT NULL, "employeeninew" numeric DEFAULT NULL, "employerninew" numeric DEFAULT NULL, "netnew" numeric DEFAULT NULL, "totalsalarynew" text DEFAULT NULL, "nivalueinbasenew" text DEFAULT NULL, "niadmininbasenew" numeric DEFAULT NULL, "niinbasenew" numeric DEFAULT NULL, "grossinbasenew" numeric DEFAULT NULL,
+    "grossold" numeric DEFAULT NULL, "employeeniold" numeric DEFAULT NULL, "employerniold" numeric DEFAULT NULL, "netold" numeric DEFAULT NULL, "totalsalaryold" text DEFAULT NULL, "nivalueinbaseold" text DEFAULT NULL, "niadmininbaseold" numeric DEFAULT NULL, "niinbaseold" numeric DEFAULT NULL, "grossinbaseold" numeric DEFAULT NULL,
+    "userid" integer DEFAULT NULL, "eventtime" text DEFAULT NULL, "qualificationdocdeleted" boolean DEFAULT NULL, "affectedcontractorpayments" text DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+INSERT INTO "contractorpaymentchangesaudit" ("contractorpaymentid", "grossnew", "employeeninew", "employerninew", "netnew", "totalsalarynew", "nivalueinbasenew", "niadmininbasenew", "niinbasenew", "grossinbasenew",
+    "grossold", "employeeniold", "employerniold", "netold", "totalsalaryold", "nivalueinbaseold", "niadmininbaseold", "niinbaseold", "grossinbaseold", "userid", "eventtime", "qualificationdocdeleted", "affectedcontractorpayments")
+VALUES ($1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $13, $14, $15, $16, $17, $18, $19, $20, $21, $22, $23);
 $$;
 
 CREATE OR REPLACE FUNCTION "contractorpaymentline_add"("contractorpaymentid" integer DEFAULT NULL, "retainedvalue" numeric DEFAULT NULL, "bankaccountid" integer DEFAULT NULL, "value" numeric DEFAULT NULL, "chapsline" boolean DEFAULT NULL, "fasterline" boolean DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
@@ -920,8 +926,8 @@ CREATE OR REPLACE FUNCTION "contractorpayment_getbyid"("id" integer DEFAULT NULL
 SELECT * FROM "ContractorPayment" WHERE "ID" = "contractorpayment_getbyid"."id";
 $$;
 
-CREATE OR REPLACE FUNCTION "contractorpayment_getbyidadmin"("id" integer DEFAULT NULL) RETURNS SETOF "Admin" LANGUAGE sql AS $$
-SELECT * FROM "Admin";
+CREATE OR REPLACE FUNCTION "contractorpayment_getbyidadmin"("id" integer DEFAULT NULL) RETURNS SETOF "ContractorPayment" LANGUAGE sql AS $$
+SELECT * FROM "ContractorPayment" WHERE "ID" = "contractorpayment_getbyidadmin"."id";
 $$;
 
 CREATE OR REPLACE FUNCTION "contractorpayment_getcurrencyfromid"("contractorpaymentid" integer DEFAULT NULL) RETURNS SETOF "Currency" LANGUAGE sql AS $$
@@ -935,8 +941,9 @@ WHERE r."isexpense" AND i."timesheetid" IN (SELECT t."id" FROM "timesheet" t JOI
     UNION SELECT "timesheetid" FROM "contractorpayment" WHERE "id" = "contractorpayment_getexpenses"."contractorpaymentid");
 $$;
 
+-- The payments of the same contractor after the given one.
 CREATE OR REPLACE FUNCTION "contractorpayment_getidlist"("id" integer DEFAULT NULL) RETURNS SETOF "ContractorPayment" LANGUAGE sql AS $$
-SELECT * FROM "ContractorPayment" WHERE ("contractorpayment_getidlist"."id" IS NULL OR "contractorpayment_getidlist"."id" <= 0 OR "ID" = "contractorpayment_getidlist"."id");
+SELECT * FROM "ContractorPayment" WHERE "ContractorID" = (SELECT "contractorid" FROM "contractorpayment" WHERE "id" = "contractorpayment_getidlist"."id") AND "ID" > "contractorpayment_getidlist"."id" ORDER BY "ID";
 $$;
 
 CREATE OR REPLACE FUNCTION "contractorpayment_getniitems"("contractorpaymentid" integer DEFAULT NULL) RETURNS SETOF "ContractorPayment" LANGUAGE sql AS $$

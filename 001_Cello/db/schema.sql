@@ -418,7 +418,7 @@ CREATE TABLE "bankaccount" (
     "paymentprocessingclientcode" text,
     "paymentprocessingclientsecret" text,
     "paymentprocessingusername" text,
-    "paymentprocessingbeneficiaryid" integer,
+    "paymentprocessingbeneficiaryid" text,
     "authenticatedby" integer,
     "editedby" integer,
     "bacs" text,

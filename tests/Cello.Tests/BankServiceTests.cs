@@ -62,7 +62,7 @@ namespace Cello.Tests
 			LinkEbury link = new SignedInEbury();
 			Assert.True(link.AddBeneficiary(new BankAccount(account), new Bank(bank)));
 			using (BankAccount stored = new BankAccount(account))
-				Assert.StartsWith("BEN", stored.GetFieldAsString("BeneficiaryID"));
+				Assert.StartsWith("BEN", stored.GetFieldAsString("PaymentProcessingBeneficiaryID"));
 			Assert.False(link.AddBeneficiary(new BankAccount(noNumber), new Bank(bank)));
 		}
 	}

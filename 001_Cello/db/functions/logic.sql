@@ -194,7 +194,7 @@ SELECT "id" FROM "bankaccount" WHERE "contractorid" = "bankaccount_gettrustforco
 $$;
 
 CREATE OR REPLACE FUNCTION "bankaccount_setbeneficiaryid"("bankaccountid" integer DEFAULT NULL, "beneficiaryid" text DEFAULT NULL, "accountid" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
-UPDATE "bankaccount" SET "beneficiaryid" = "bankaccount_setbeneficiaryid"."beneficiaryid",
+UPDATE "bankaccount" SET "paymentprocessingbeneficiaryid" = "bankaccount_setbeneficiaryid"."beneficiaryid",
     "accountid" = "bankaccount_setbeneficiaryid"."accountid" WHERE "id" = "bankaccount_setbeneficiaryid"."bankaccountid";
 $$;
 

@@ -1,0 +1,152 @@
+using System;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Cello.Tests
+{
+	/// <summary>
+	/// A payment carried through its forms: the payroll wizard from a paid invoice to the saved payment, and the admin
+	/// edit of a stored payment.
+	/// </summary>
+	public class PaymentFlowTests
+	{
+		static int Insert(string sql, params object[] values)
+		{
+			using (SqlConnection connection = new SqlConnection(Helper.GetDatabaseConnectionString()))
+			using (SqlCommand command = new SqlCommand(sql + " RETURNING id", connection))
+			{
+				for (int i = 0; i < values.Length; i++)
+					command.Parameters.AddWithValue("@p" + i, values[i]);
+				connection.Open();
+				return Convert.ToInt32(command.ExecuteScalar());
+			}
+		}
+
+		static T Field<T>(object form, string name)
+		{
+			return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+		}
+
+		static void Click(object button)
+		{
+			((StandardControls.ButtonControl)button).DialogButton.PerformClick();
+		}
+
+		/// <summary>Answers No (or OK) to any message box, so that a failing path ends the test instead of waiting.</summary>
+		static Timer DismissMessages()
+		{
+			Timer timer = new Timer { Interval = 300 };
+			timer.Tick += (s, e) =>
+			{
+				foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name.Contains("MessageBox")).ToList())
+				{
+					Button[] buttons = box.Controls.OfType<Button>().ToArray();
+					(buttons.FirstOrDefault(b => b.Text.Contains("No")) ?? buttons.First()).PerformClick();
+				}
+			};
+			timer.Start();
+			return timer;
+		}
+
+		[Fact]
+		public void PayrollWizardSavesTheManualPayrollValuesOfAPaidInvoice()
+		{
+			Database.SignIn();
+			string payroll = Setting.Global.GetFieldAsString("PayrollAppCode");
+			foreach (string[] value in new[] { new[] { "VATRatePercent", "20" }, new[] { "CorporationTaxPerent", "19" }, new[] { "AccessVATCode", "1" }, new[] { "AccessZeroVATCode", "2" }, new[] { "PayrollAppCode", "MANUAL" } })
+				Setting.Global.SetFieldValue(value[0], value[1]);
+			Setting.Global.SetFieldValue("EmployerNI", 13.8m);
+			Setting.Global.SetFieldValue("NIThreshold", 8632m);
+			Setting.Global.SetFieldValue("MinimumWageAmount", 8.91m);
+			Setting.Global.SetFieldValue("HolidayRatePercent", 12.07m);
+			int agency = Insert("INSERT INTO agency (name, reference) VALUES ('Wizard', 'WIZ')");
+			int contractor = Insert("INSERT INTO contractor (surname, forenames, agencyid, reference) VALUES ('Wise', 'Will', @p0, 'WISE01')", agency);
+			int contract = Insert("INSERT INTO contract (contractorid, agencyid, payschemeid, currencyid) VALUES (@p0, @p1, @p2, 1)",
+				contractor, agency, (int)ContractorPaymentScheme.SchemeTypes.Umbrella);
+			int invoice = Insert("INSERT INTO agencyinvoice (agencyid, reference, cost, vat, isfullyallocated, contractorid) VALUES (@p0, 'WIZ_1', 1200, 200, true, @p1)", agency, contractor);
+			int item = Insert("INSERT INTO agencyinvoiceitem (agencyinvoiceid, contractorid) VALUES (@p0, @p1)", invoice, contractor);
+			int timesheet = Insert("INSERT INTO timesheet (agencyinvoiceitemid, contractid, contractorid, agencyid, period, taxyear, currencyid) VALUES (@p0, @p1, @p2, @p3, 3, 2024, 1)",
+				item, contract, contractor, agency);
+			Insert("INSERT INTO timesheetitem (timesheetid, name, units, payratevalue, cost, vat, currencyid) VALUES (@p0, 'Basic', 40, 25, 1200, 200, 1)", timesheet);
+
+			// The payroll values dialog the wizard opens modally: gross, tax and NI typed in, the net worked out, OK.
+			Timer values = new Timer { Interval = 200 };
+			values.Tick += (s, e) =>
+			{
+				PayrollValuesDetailForm form = Application.OpenForms.OfType<PayrollValuesDetailForm>().FirstOrDefault(f => f.Visible);
+				if (form == null) return;
+				values.Stop();
+				Field<Control>(form, "grossEditBox").Text = "1000";
+				Field<Control>(form, "taxEditBox").Text = "150";
+				Field<Control>(form, "employeeNIEditBox").Text = "60";
+				Field<Control>(form, "netPayEditBox").Text = "";
+				form.GetType().GetMethod("netPayEditBox_Enter", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+				Click(Field<object>(form, "OKButton"));
+			};
+			int paymentID;
+			Timer messages = DismissMessages();
+			try
+			{
+				using (ContractorPaymentForm wizard = new ContractorPaymentForm(invoice))
+				{
+					wizard.Show();
+					Field<Control>(wizard, "allowableExpensesTextBox").Text = "25";
+					values.Start();
+					Click(Field<object>(wizard, "nextButton"));
+					Assert.Equal("Finish", Field<Control>(wizard, "nextButton").Text);
+					Click(Field<object>(wizard, "nextButton"));
+					Assert.Equal(DialogResult.OK, wizard.DialogResult);
+					paymentID = Field<ContractorPayment>(wizard, "contractorPayment").ID;
+				}
+			}
+			finally
+			{
+				values.Dispose();
+				messages.Dispose();
+				Setting.Global.SetFieldValue("PayrollAppCode", payroll);
+			}
+			using (ContractorPayment payment = new ContractorPayment(paymentID))
+			{
+				Assert.Equal(contractor, payment.GetFieldAsInt("ContractorID"));
+				Assert.Equal(1000m, payment.GetFieldAsDecimal("Gross"));
+				Assert.Equal(1000m - 150m - 60m + 25m, payment.GetFieldAsDecimal("Net"));
+			}
+		}
+
+		[Fact]
+		public void AdminEditStoresTheNewValuesAndAuditsTheOldOnes()
+		{
+			Database.SignIn();
+			int agency = Insert("INSERT INTO agency (name, reference) VALUES ('Admin', 'ADM')");
+			int contractor = Insert("INSERT INTO contractor (surname, forenames, agencyid) VALUES ('Fixer', 'Fay', @p0)", agency);
+			int invoice = Insert("INSERT INTO agencyinvoice (agencyid, reference, cost) VALUES (@p0, 'ADM_1', 1200)", agency);
+			int payment = Insert("INSERT INTO contractorpayment (agencyinvoiceid, contractorid, gross, employeeni, employerni, net, totalsalary, nivalueinbase, niadmininbase, niinbase, grossinbase, status) VALUES (@p0, @p1, 1000, 60, 70, 790, '790', '60', 0, 60, 1000, -1)", invoice, contractor);
+
+			using (DismissMessages())
+			using (ContractorPaymentAdminEditForm form = new ContractorPaymentAdminEditForm(payment))
+			{
+				form.Show();
+				Field<StandardControls.TextControl>(form, "GrossNewTextControl").Text = "1050";
+				Field<StandardControls.TextControl>(form, "NetNewTextControl").Text = "840";
+				Assert.True((bool)form.GetType().GetMethod("Save", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null));
+			}
+
+			using (ContractorPayment stored = new ContractorPayment(payment))
+				Assert.Equal(new[] { 1050m, 840m }, new[] { stored.GetFieldAsDecimal("Gross"), stored.GetFieldAsDecimal("Net") });
+			using (SqlConnection connection = new SqlConnection(Helper.GetDatabaseConnectionString()))
+			using (SqlCommand command = new SqlCommand("SELECT grossold, grossnew, affectedcontractorpayments FROM contractorpaymentchangesaudit WHERE contractorpaymentid = @p0", connection))
+			{
+				command.Parameters.AddWithValue("@p0", payment);
+				connection.Open();
+				using (SqlDataReader reader = command.ExecuteReader())
+				{
+					Assert.True(reader.Read());
+					Assert.Equal(new object[] { 1000m, 1050m, payment.ToString() }, new object[] { reader.GetDecimal(0), reader.GetDecimal(1), reader.GetString(2) });
+				}
+			}
+		}
+	}
+}

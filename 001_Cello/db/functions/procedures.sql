@@ -367,13 +367,12 @@ CREATE OR REPLACE FUNCTION "bankaccount_hasbeenused"("id" integer DEFAULT NULL, 
 SELECT EXISTS (SELECT 1 FROM "bankaccount" WHERE "id" = "bankaccount_hasbeenused"."id");
 $$;
 
-CREATE OR REPLACE FUNCTION "bankaccount_list"("id" integer DEFAULT NULL, "bankid" integer DEFAULT NULL, "contractorid" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "name" text DEFAULT NULL, "number" text DEFAULT NULL, "reference" text DEFAULT NULL, "currencyid" integer DEFAULT NULL, "categoryid" integer DEFAULT NULL, "iban" text DEFAULT NULL, "useasdefaultaccount" boolean DEFAULT NULL, "useasoffshoreaccount" boolean DEFAULT NULL, "chapsnextpayment" boolean DEFAULT NULL, "chapsvalue" numeric DEFAULT NULL, "chapspayment" boolean DEFAULT NULL, "fasterpayment" boolean DEFAULT NULL, "customformat" text DEFAULT NULL, "usecustomformatstring" boolean DEFAULT NULL, "formatid" integer DEFAULT NULL, "batchcodeid" integer DEFAULT NULL, "chargepayer" text DEFAULT NULL, "validatedon" timestamp DEFAULT NULL, "custtocust" text DEFAULT NULL, "useintermediarybank" boolean DEFAULT NULL, "intnumberiban" text DEFAULT NULL, "intaddress" text DEFAULT NULL, "intcountry" text DEFAULT NULL, "intbankname" text DEFAULT NULL, "intstate" text DEFAULT NULL, "intswiftsortcode" text DEFAULT NULL, "intzip" text DEFAULT NULL, "paymentprocessingclientcode" text DEFAULT NULL, "paymentprocessingclientsecret" text DEFAULT NULL, "paymentprocessingusername" text DEFAULT NULL, "paymentprocessingbeneficiaryid" integer DEFAULT NULL, "editedby" integer DEFAULT NULL, "authenticatedby" integer DEFAULT NULL) RETURNS SETOF "BankAccountList" LANGUAGE sql AS $$
-SELECT * FROM "BankAccountList" WHERE ("bankaccount_list"."id" IS NULL OR "bankaccount_list"."id" <= 0 OR "ID" = "bankaccount_list"."id") AND ("bankaccount_list"."bankid" IS NULL OR "bankaccount_list"."bankid" <= 0 OR "BankID" = "bankaccount_list"."bankid") AND ("bankaccount_list"."contractorid" IS NULL OR "bankaccount_list"."contractorid" <= 0 OR "ContractorID" = "bankaccount_list"."contractorid") AND ("bankaccount_list"."agencyid" IS NULL OR "bankaccount_list"."agencyid" <= 0 OR "AgencyID" = "bankaccount_list"."agencyid") AND ("bankaccount_list"."currencyid" IS NULL OR "bankaccount_list"."currencyid" <= 0 OR "CurrencyID" = "bankaccount_list"."currencyid") AND ("bankaccount_list"."categoryid" IS NULL OR "bankaccount_list"."categoryid" <= 0 OR "CategoryID" = "bankaccount_list"."categoryid") AND ("bankaccount_list"."formatid" IS NULL OR "bankaccount_list"."formatid" <= 0 OR "FormatID" = "bankaccount_list"."formatid") AND ("bankaccount_list"."batchcodeid" IS NULL OR "bankaccount_list"."batchcodeid" <= 0 OR "BatchCodeID" = "bankaccount_list"."batchcodeid") AND ("bankaccount_list"."paymentprocessingbeneficiaryid" IS NULL OR "bankaccount_list"."paymentprocessingbeneficiaryid" <= 0 OR "PaymentProcessingBeneficiaryID" = "bankaccount_list"."paymentprocessingbeneficiaryid");
+CREATE OR REPLACE FUNCTION "bankaccount_list"("id" integer DEFAULT NULL, "bankid" integer DEFAULT NULL, "contractorid" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "name" text DEFAULT NULL, "number" text DEFAULT NULL, "reference" text DEFAULT NULL, "currencyid" integer DEFAULT NULL, "categoryid" integer DEFAULT NULL, "iban" text DEFAULT NULL, "useasdefaultaccount" boolean DEFAULT NULL, "useasoffshoreaccount" boolean DEFAULT NULL, "chapsnextpayment" boolean DEFAULT NULL, "chapsvalue" numeric DEFAULT NULL, "chapspayment" boolean DEFAULT NULL, "fasterpayment" boolean DEFAULT NULL, "customformat" text DEFAULT NULL, "usecustomformatstring" boolean DEFAULT NULL, "formatid" integer DEFAULT NULL, "batchcodeid" integer DEFAULT NULL, "chargepayer" text DEFAULT NULL, "validatedon" timestamp DEFAULT NULL, "custtocust" text DEFAULT NULL, "useintermediarybank" boolean DEFAULT NULL, "intnumberiban" text DEFAULT NULL, "intaddress" text DEFAULT NULL, "intcountry" text DEFAULT NULL, "intbankname" text DEFAULT NULL, "intstate" text DEFAULT NULL, "intswiftsortcode" text DEFAULT NULL, "intzip" text DEFAULT NULL, "paymentprocessingclientcode" text DEFAULT NULL, "paymentprocessingclientsecret" text DEFAULT NULL, "paymentprocessingusername" text DEFAULT NULL, "paymentprocessingbeneficiaryid" text DEFAULT NULL, "editedby" integer DEFAULT NULL, "authenticatedby" integer DEFAULT NULL) RETURNS SETOF "BankAccountList" LANGUAGE sql AS $$
+SELECT * FROM "BankAccountList" WHERE ("bankaccount_list"."id" IS NULL OR "bankaccount_list"."id" <= 0 OR "ID" = "bankaccount_list"."id") AND ("bankaccount_list"."bankid" IS NULL OR "bankaccount_list"."bankid" <= 0 OR "BankID" = "bankaccount_list"."bankid") AND ("bankaccount_list"."contractorid" IS NULL OR "bankaccount_list"."contractorid" <= 0 OR "ContractorID" = "bankaccount_list"."contractorid") AND ("bankaccount_list"."agencyid" IS NULL OR "bankaccount_list"."agencyid" <= 0 OR "AgencyID" = "bankaccount_list"."agencyid") AND ("bankaccount_list"."currencyid" IS NULL OR "bankaccount_list"."currencyid" <= 0 OR "CurrencyID" = "bankaccount_list"."currencyid") AND ("bankaccount_list"."categoryid" IS NULL OR "bankaccount_list"."categoryid" <= 0 OR "CategoryID" = "bankaccount_list"."categoryid") AND ("bankaccount_list"."formatid" IS NULL OR "bankaccount_list"."formatid" <= 0 OR "FormatID" = "bankaccount_list"."formatid") AND ("bankaccount_list"."batchcodeid" IS NULL OR "bankaccount_list"."batchcodeid" <= 0 OR "BatchCodeID" = "bankaccount_list"."batchcodeid") AND ("bankaccount_list"."paymentprocessingbeneficiaryid" IS NULL OR "bankaccount_list"."paymentprocessingbeneficiaryid" = '' OR "PaymentProcessingBeneficiaryID" = "bankaccount_list"."paymentprocessingbeneficiaryid");
 $$;
 
-CREATE OR REPLACE FUNCTION "bankaccount_listall"("contractorid" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "authenticatedonly" boolean DEFAULT NULL) RETURNS SETOF "BankAccountList" LANGUAGE sql AS $$
-SELECT * FROM "BankAccountList" WHERE ("bankaccount_listall"."contractorid" IS NULL OR "bankaccount_listall"."contractorid" <= 0 OR "ContractorID" = "bankaccount_listall"."contractorid") AND ("bankaccount_listall"."agencyid" IS NULL OR "bankaccount_listall"."agencyid" <= 0 OR "AgencyID" = "bankaccount_listall"."agencyid")
-    AND (NOT coalesce("bankaccount_listall"."authenticatedonly", false) OR "AuthenticatedBy" > 0);
+CREATE OR REPLACE FUNCTION "bankaccount_listall"("contractorid" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "authenticatedonly" text DEFAULT NULL) RETURNS SETOF "BankAccountList" LANGUAGE sql AS $$
+SELECT * FROM "BankAccountList" WHERE ("bankaccount_listall"."contractorid" IS NULL OR "bankaccount_listall"."contractorid" <= 0 OR "ContractorID" = "bankaccount_listall"."contractorid") AND ("bankaccount_listall"."agencyid" IS NULL OR "bankaccount_listall"."agencyid" <= 0 OR "AgencyID" = "bankaccount_listall"."agencyid");
 $$;
 
 -- The bank accounts of the active contractors (as contractor_list takes them), with the contractor's name.
@@ -880,8 +879,14 @@ CREATE OR REPLACE FUNCTION "contractorpaymentaccountsanalysiscode_updatebyid"("i
 UPDATE "contractorpaymentaccountsanalysiscode" SET "paymentvalueid" = "contractorpaymentaccountsanalysiscode_updatebyid"."paymentvalueid", "analysiscode" = "contractorpaymentaccountsanalysiscode_updatebyid"."analysiscode", "isnegative" = "contractorpaymentaccountsanalysiscode_updatebyid"."isnegative" WHERE "id" = "contractorpaymentaccountsanalysiscode_updatebyid"."id";
 $$;
 
-CREATE OR REPLACE FUNCTION "contractorpaymentchangesaudit_add"() RETURNS void LANGUAGE sql AS $$
-INSERT INTO "contractorpaymentchangesaudit" DEFAULT VALUES;
+-- An admin edit of a payment: its values before and after, who made it and when, and the payments whose year to date
+-- values were run again.
+CREATE OR REPLACE FUNCTION "contractorpaymentchangesaudit_add"("id" integer DEFAULT NULL, "grossnew" numeric DEFAULT NULL, "employeeninew" numeric DEFAULT NULL, "employerninew" numeric DEFAULT NULL, "netnew" numeric DEFAULT NULL, "totalsalarynew" text DEFAULT NULL, "nivalueinbasenew" text DEFAULT NULL, "niadmininbasenew" numeric DEFAULT NULL, "niinbasenew" numeric DEFAULT NULL, "grossinbasenew" numeric DEFAULT NULL,
+    "grossold" numeric DEFAULT NULL, "employeeniold" numeric DEFAULT NULL, "employerniold" numeric DEFAULT NULL, "netold" numeric DEFAULT NULL, "totalsalaryold" text DEFAULT NULL, "nivalueinbaseold" text DEFAULT NULL, "niadmininbaseold" numeric DEFAULT NULL, "niinbaseold" numeric DEFAULT NULL, "grossinbaseold" numeric DEFAULT NULL,
+    "userid" integer DEFAULT NULL, "eventtime" text DEFAULT NULL, "qualificationdocdeleted" boolean DEFAULT NULL, "affectedcontractorpayments" text DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+INSERT INTO "contractorpaymentchangesaudit" ("contractorpaymentid", "grossnew", "employeeninew", "employerninew", "netnew", "totalsalarynew", "nivalueinbasenew", "niadmininbasenew", "niinbasenew", "grossinbasenew",
+    "grossold", "employeeniold", "employerniold", "netold", "totalsalaryold", "nivalueinbaseold", "niadmininbaseold", "niinbaseold", "grossinbaseold", "userid", "eventtime", "qualificationdocdeleted", "affectedcontractorpayments")
+VALUES ($1, $2, $3, $4, $5, $6, $7, $8, $9, $10, $11, $12, $13, $14, $15, $16, $17, $18, $19, $20, $21, $22, $23);
 $$;
 
 CREATE OR REPLACE FUNCTION "contractorpaymentline_add"("contractorpaymentid" integer DEFAULT NULL, "retainedvalue" numeric DEFAULT NULL, "bankaccountid" integer DEFAULT NULL, "value" numeric DEFAULT NULL, "chapsline" boolean DEFAULT NULL, "fasterline" boolean DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
@@ -919,7 +924,10 @@ SELECT * FROM "ContractorPaymentScheme";
 $$;
 
 CREATE OR REPLACE FUNCTION "contractorpayment_add"("id" integer DEFAULT NULL, "agencyinvoiceid" integer DEFAULT NULL, "createdbyuserid" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
-INSERT INTO "contractorpayment" ("agencyinvoiceid", "createdbyuserid") VALUES ("contractorpayment_add"."agencyinvoiceid", "contractorpayment_add"."createdbyuserid") RETURNING "id";
+INSERT INTO "contractorpayment" ("agencyinvoiceid", "createdbyuserid", "agencyid", "contractorid", "contractid", "currencyid", "invoicecost", "vat")
+SELECT "contractorpayment_add"."agencyinvoiceid", "contractorpayment_add"."createdbyuserid", i."agencyid", t."contractorid", t."contractid", t."currencyid", i."cost", i."vat"
+FROM (SELECT 1) one LEFT JOIN "agencyinvoice" i ON i."id" = "contractorpayment_add"."agencyinvoiceid"
+LEFT JOIN LATERAL (SELECT t.* FROM "agencyinvoiceitem" ii JOIN "timesheet" t ON t."agencyinvoiceitemid" = ii."id" WHERE ii."agencyinvoiceid" = i."id" ORDER BY t."id" LIMIT 1) t ON true RETURNING "id";
 $$;
 
 CREATE OR REPLACE FUNCTION "contractorpayment_addsunjournalnumber"("listofids" text DEFAULT NULL, "journalnumber" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
@@ -963,8 +971,8 @@ CREATE OR REPLACE FUNCTION "contractorpayment_getbyid"("id" integer DEFAULT NULL
 SELECT * FROM "ContractorPayment" WHERE "ID" = "contractorpayment_getbyid"."id";
 $$;
 
-CREATE OR REPLACE FUNCTION "contractorpayment_getbyidadmin"("id" integer DEFAULT NULL) RETURNS SETOF "Admin" LANGUAGE sql AS $$
-SELECT * FROM "Admin";
+CREATE OR REPLACE FUNCTION "contractorpayment_getbyidadmin"("id" integer DEFAULT NULL) RETURNS SETOF "ContractorPayment" LANGUAGE sql AS $$
+SELECT * FROM "ContractorPayment" WHERE "ID" = "contractorpayment_getbyidadmin"."id";
 $$;
 
 CREATE OR REPLACE FUNCTION "contractorpayment_getcurrencyfromid"("contractorpaymentid" integer DEFAULT NULL) RETURNS SETOF "Currency" LANGUAGE sql AS $$
@@ -978,8 +986,9 @@ WHERE r."isexpense" AND i."timesheetid" IN (SELECT t."id" FROM "timesheet" t JOI
     UNION SELECT "timesheetid" FROM "contractorpayment" WHERE "id" = "contractorpayment_getexpenses"."contractorpaymentid");
 $$;
 
+-- The payments of the same contractor after the given one.
 CREATE OR REPLACE FUNCTION "contractorpayment_getidlist"("id" integer DEFAULT NULL) RETURNS SETOF "ContractorPayment" LANGUAGE sql AS $$
-SELECT * FROM "ContractorPayment" WHERE ("contractorpayment_getidlist"."id" IS NULL OR "contractorpayment_getidlist"."id" <= 0 OR "ID" = "contractorpayment_getidlist"."id");
+SELECT * FROM "ContractorPayment" WHERE "ContractorID" = (SELECT "contractorid" FROM "contractorpayment" WHERE "id" = "contractorpayment_getidlist"."id") AND "ID" > "contractorpayment_getidlist"."id" ORDER BY "ID";
 $$;
 
 CREATE OR REPLACE FUNCTION "contractorpayment_getniitems"("contractorpaymentid" integer DEFAULT NULL) RETURNS SETOF "ContractorPayment" LANGUAGE sql AS $$

@@ -12,12 +12,20 @@ namespace BrimeTro
     {
         public static string Main
         {
-            get { return ConfigurationManager.AppSettings["BrimeTroServiceURL"] ?? "https://www.primary-checks.example/services/"; }
+            get { return Setting ?? "https://www.primary-checks.example/services/"; }
         }
 
         public static string Backup
         {
-            get { return ConfigurationManager.AppSettings["BrimeTroServiceURL"] ?? "https://www.backup-checks.example/services/"; }
+            get { return Setting ?? "https://www.backup-checks.example/services/"; }
+        }
+
+        // Read from the program's config file itself: under Mono, once System.Web's configuration is touched (a SOAP
+        // client, e.g. the SMS one), ConfigurationManager.AppSettings reads "<entry exe>.config" in the application
+        // folder instead, which in an AppDomain with a config file of its own (a test runner's) is another file.
+        static string Setting
+        {
+            get { return ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings["BrimeTroServiceURL"]?.Value; }
         }
     }
 }

@@ -82,8 +82,9 @@ namespace Cello.Tests
         [Fact]
         public void CodeIsFoundByItsTypesNameAsTheMLCPageAsksForIt()
         {
-            int passport = Insert("INSERT INTO code (type, description) VALUES ('CRECORD', 'Seaman Passport') RETURNING id");
-            using (Code code = new Code(Code.CodeTypes.CRecord, "Seaman Passport"))
+            string name = "Seaman Passport " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            int passport = Insert("INSERT INTO code (type, description) VALUES ('CRECORD', @p0) RETURNING id", name);
+            using (Code code = new Code(Code.CodeTypes.CRecord, name))
                 Assert.Equal(passport, code.ID);
         }
 

@@ -20,7 +20,7 @@ namespace SqlServerStandIn
 {
     internal class TdsSession
     {
-        const byte SqlBatch = 0x01, Rpc = 0x03, Attention = 0x06, Login7 = 0x10, PreLogin = 0x12;
+        const byte SqlBatch = 0x01, Rpc = 0x03, Attention = 0x06, TransactionManager = 0x0E, Login7 = 0x10, PreLogin = 0x12;
         const byte Done = 0xFD, DoneProc = 0xFE, DoneInProc = 0xFF;
         const ushort DoneMore = 0x01, DoneError = 0x02, DoneCount = 0x10, DoneAttn = 0x20;
         const byte CmdSelect = 0xC1;
@@ -29,6 +29,8 @@ namespace SqlServerStandIn
         static readonly string[] ClientSetOptions = { " SET FMTONLY OFF;", " SET NO_BROWSETABLE ON;", " SET NO_BROWSETABLE OFF;", " SET FMTONLY ON;" };
         static readonly Dictionary<string, Dictionary<string, string>> FunctionArgs = new Dictionary<string, Dictionary<string, string>>();
         static readonly string[] IntegerTypes = { "smallint", "integer", "bigint" };
+        // A transaction manager request's isolation level: unspecified, read uncommitted, read committed, repeatable read, serializable, snapshot.
+        static readonly string[] IsolationLevels = { "", " ISOLATION LEVEL READ UNCOMMITTED", " ISOLATION LEVEL READ COMMITTED", " ISOLATION LEVEL REPEATABLE READ", " ISOLATION LEVEL SERIALIZABLE", " ISOLATION LEVEL REPEATABLE READ" };
         // EXEC name [@p =] value, ...
         static readonly Regex ExecStatement = new Regex(@"^\s*EXEC(?:UTE)?\s+([\w.\[\]""]+)\s*(.*?)\s*;?\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
         static readonly Regex NamedArgument = new Regex(@"^@(\w+)\s*=\s*(.*)$", RegexOptions.Singleline);
@@ -71,6 +73,8 @@ namespace SqlServerStandIn
         readonly Dictionary<uint, Dictionary<short, string>> declaredNames = new Dictionary<uint, Dictionary<short, string>>();
         int packetSize = 4096;
         long lastDone = -1;
+        // The open transaction's descriptor, which the client sends back with each request; 0: none.
+        long transaction, transactions;
 
         public TdsSession(TcpClient client, string pgConnectionString, X509Certificate2 certificate)
         {
@@ -112,6 +116,7 @@ namespace SqlServerStandIn
                         if (type == SqlBatch) RunBatch(msg, w);
                         else if (type == Rpc) RunRpc(msg, w);
                         else if (type == Attention) WriteDone(w, Done, DoneAttn, 0, 0);
+                        else if (type == TransactionManager) RunTransactionRequest(msg, w);
                         else throw new NotSupportedException("TDS message type 0x" + type.ToString("X2") + " is not supported.");
                     }
                     catch (Exception ex) when (!(ex is IOException))
@@ -283,6 +288,42 @@ namespace SqlServerStandIn
                 }
             }
             WriteDone(w, Done, affected >= 0 ? DoneCount : (ushort)0, 0, Math.Max(affected, 0));
+        }
+
+        // Begin (5), commit (7) or roll back (8) the session's transaction, as SqlClient asks for a TransactionScope and
+        // SqlConnection.BeginTransaction; the ENVCHANGE hands the client the descriptor (8) or ends it (9, 10).
+        void RunTransactionRequest(byte[] msg, BinaryWriter w)
+        {
+            BinaryReader r = new BinaryReader(new MemoryStream(msg), Encoding.Unicode);
+            r.BaseStream.Position = BitConverter.ToInt32(msg, 0);
+            ushort request = r.ReadUInt16();
+            if (request == 5)
+            {
+                byte isolation = r.ReadByte();
+                using (NpgsqlCommand cmd = new NpgsqlCommand("BEGIN" + (isolation < IsolationLevels.Length ? IsolationLevels[isolation] : string.Empty), pg)) cmd.ExecuteNonQuery();
+                transaction = ++transactions;
+                WriteTransactionChange(w, 8, transaction, 0);
+            }
+            else if (request == 7 || request == 8)
+            {
+                using (NpgsqlCommand cmd = new NpgsqlCommand(request == 7 ? "COMMIT" : "ROLLBACK", pg)) cmd.ExecuteNonQuery();
+                WriteTransactionChange(w, request == 7 ? (byte)9 : (byte)10, 0, transaction);
+                transaction = 0;
+            }
+            else throw new NotSupportedException("Transaction manager request " + request + " is not supported.");
+            WriteDone(w, Done, 0, 0, 0);
+        }
+
+        static void WriteTransactionChange(BinaryWriter w, byte type, long newValue, long oldValue)
+        {
+            w.Write((byte)0xE3);
+            w.Write((ushort)(1 + (newValue != 0 ? 9 : 1) + (oldValue != 0 ? 9 : 1)));
+            w.Write(type);
+            foreach (long value in new[] { newValue, oldValue })
+            {
+                w.Write((byte)(value != 0 ? 8 : 0));
+                if (value != 0) w.Write(value);
+            }
         }
 
         void RunRpc(byte[] msg, BinaryWriter w)

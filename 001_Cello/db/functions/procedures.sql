@@ -2093,6 +2093,25 @@ CREATE OR REPLACE FUNCTION "batchitem_listbyagencyid"("agencyid" integer DEFAULT
 SELECT i.* FROM "BatchItems" i JOIN "batch" b ON b."id" = i."BatchID" WHERE b."agencyid" = "batchitem_listbyagencyid"."agencyid" ORDER BY i."ID";
 $$;
 
+-- The rows an approved batch writes (TableAdapterBase.Update: TABLE_Insert/_Update with a parameter per column).
+-- The contractor row comes whole, as Contractor_ListLive filled it (over 100 columns: one jsonb object); the typed table's own columns are written.
+CREATE OR REPLACE FUNCTION "contractor_update"("params" jsonb DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+UPDATE "contractor" SET "reference" = "contractor_update"."params"->>'reference', "timesheetrefseed" = ("contractor_update"."params"->>'timesheetrefseed')::integer WHERE "id" = ("contractor_update"."params"->>'id')::integer;
+$$;
+
+-- The timesheet takes the key the batch gave it, and the sequence moves past it; agency and currency are its contract's.
+CREATE OR REPLACE FUNCTION "timesheet_insert"("id" integer DEFAULT NULL, "reference" text DEFAULT NULL, "contractorid" integer DEFAULT NULL, "contractid" integer DEFAULT NULL, "taxyear" integer DEFAULT NULL, "paydate" timestamp DEFAULT NULL, "status" integer DEFAULT NULL, "batchid" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+INSERT INTO "timesheet" ("id", "reference", "contractorid", "contractid", "taxyear", "paydate", "status", "batchid", "agencyid", "agencyname", "currencyid")
+SELECT "timesheet_insert"."id", "timesheet_insert"."reference", "timesheet_insert"."contractorid", "timesheet_insert"."contractid", "timesheet_insert"."taxyear", "timesheet_insert"."paydate", "timesheet_insert"."status", "timesheet_insert"."batchid", k."agencyid", a."name", k."currencyid"
+FROM (SELECT 1) x LEFT JOIN "contract" k ON k."id" = "timesheet_insert"."contractid" LEFT JOIN "agency" a ON a."id" = k."agencyid";
+SELECT setval('"timesheet_id_seq"', greatest("timesheet_insert"."id", (SELECT "last_value" FROM "timesheet_id_seq")));
+$$;
+
+CREATE OR REPLACE FUNCTION "timesheetitem_insert"("id" integer DEFAULT NULL, "timesheetid" integer DEFAULT NULL, "contractpayrateid" integer DEFAULT NULL, "cost" numeric DEFAULT NULL, "units" numeric DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+INSERT INTO "timesheetitem" ("timesheetid", "contractpayrateid", "cost", "units", "currencyid")
+VALUES ("timesheetitem_insert"."timesheetid", "timesheetitem_insert"."contractpayrateid", "timesheetitem_insert"."cost", "timesheetitem_insert"."units", (SELECT "currencyid" FROM "timesheet" WHERE "id" = "timesheetitem_insert"."timesheetid"));
+$$;
+
 -- Invoice-only lists keep the addresses whose type is an invoice address.
 CREATE OR REPLACE FUNCTION "agencyaddresslink_listbyagency"("agencyid" integer DEFAULT NULL, "invoiceonly" boolean DEFAULT NULL)
 RETURNS TABLE("ID" integer, "AgencyID" integer, "AddressID" integer, "Details" text, "Email" text, "TypeID" integer, "Reference" text, "Town" text, "County" text, "Postcode" text, "Country" text, "Telephone" text, "Fax" text) LANGUAGE sql AS $$

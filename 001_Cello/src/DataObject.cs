@@ -1255,6 +1255,8 @@ namespace Cello
             {
                 dataSet.Tables[nameOfQuery].Clear();
             }
+            // The rows read as Items go with the rows they were read from.
+            _Items = null;
         }
 
         public virtual bool Refresh()

@@ -392,9 +392,10 @@ namespace Cello
 
         #region Dates
 
+        // SQL Server's own range, both ends in it: a blank date control gives 1 Jan 1753, which the forms save.
         public static bool IsValidDate(DateTime date)
         {
-            return date > (DateTime)SqlDateTime.MinValue && date < (DateTime)SqlDateTime.MaxValue;
+            return date >= (DateTime)SqlDateTime.MinValue && date <= (DateTime)SqlDateTime.MaxValue;
         }
 
         public static bool IsValidDate(SqlDateTime date)

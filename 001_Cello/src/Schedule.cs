@@ -301,7 +301,9 @@ namespace Cello
                 {
                     // The notification is sent only after the update succeeds, so a failed save
                     // never e-mails the agency. An exception thrown while sending is caught inside
-                    // SendNotificationEmail and does not turn the save into a failure.
+                    // SendNotificationEmail and does not turn the save into a failure. The entry is
+                    // read back first, so the mail names the type just saved.
+                    Refresh();
                     SendNotificationEmail();
 
                     return (true);

@@ -18,7 +18,7 @@ namespace Cello
 		public bool Location { get; set; }
 		public bool Cabin { get; set; }
 		public bool Days { get; set; }
-		public int Type { get; set; }
+		public bool Type { get; set; }
 		public bool Contract { get; set; }
 		public Color Colour { get; set; }
 		public bool IsSystem { get; set; }

@@ -145,9 +145,10 @@ namespace Cello
             bool selected = (e.State & DrawItemState.Selected) == DrawItemState.Selected;
 
             int index = e.Index;
-            // DrawItem can fire with index -1, such as when the list is empty. Only the default
-            // background and focus rectangle are drawn then.
-            if (index >= 0 && index < ScheduleListBox.Items.Count)
+            // DrawItem can fire with index -1, such as when the list is empty, or while the list is
+            // rebound before Items is refilled. Only the default background and focus rectangle
+            // are drawn then.
+            if (index >= 0 && index < ScheduleListBox.Items.Count && index < Items.Count)
             {
                 string text = Items[index].Name;
                 Graphics g = e.Graphics;

@@ -1023,7 +1023,8 @@ SELECT * FROM "BankAccount" WHERE ("contractor_getagencybankaccount"."contractor
 $$;
 
 CREATE OR REPLACE FUNCTION "contractor_getagencyid"("contractorid" integer DEFAULT NULL) RETURNS SETOF "Agency" LANGUAGE sql AS $$
-SELECT * FROM "Agency" WHERE ("contractor_getagencyid"."contractorid" IS NULL OR "contractor_getagencyid"."contractorid" <= 0 OR "ContractorID" = "contractor_getagencyid"."contractorid");
+-- The agency the contractor belongs to.
+SELECT * FROM "Agency" WHERE "ID" = (SELECT "agencyid" FROM "contractor" WHERE "id" = "contractor_getagencyid"."contractorid");
 $$;
 
 CREATE OR REPLACE FUNCTION "contractor_getagencynamebyid"("id" integer DEFAULT NULL) RETURNS SETOF "Agency" LANGUAGE sql AS $$
@@ -1507,15 +1508,17 @@ UPDATE "scheduleitem" SET "name" = "scheduleitem_updatebyid"."name", "from" = "s
 $$;
 
 CREATE OR REPLACE FUNCTION "schedule_add"("id" integer DEFAULT NULL, "startdate" timestamp DEFAULT NULL, "enddate" timestamp DEFAULT NULL, "contractorid" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
-INSERT INTO "schedule" ("startdate", "enddate", "contractorid") VALUES ("schedule_add"."startdate", "schedule_add"."enddate", "schedule_add"."contractorid") RETURNING "id";
+-- A new row carries the column defaults the edit form reads: no days, no flags.
+INSERT INTO "schedule" ("startdate", "enddate", "contractorid", "numberofdays", "userflag01", "userflag02", "userflag03", "userflag04", "userflag05", "userflag06", "userflag07", "userflag08", "userflag09", "userflag10")
+VALUES ("schedule_add"."startdate", "schedule_add"."enddate", "schedule_add"."contractorid", 0, false, false, false, false, false, false, false, false, false, false) RETURNING "id";
 $$;
 
 CREATE OR REPLACE FUNCTION "schedule_contractorlist"("contractorid" integer DEFAULT NULL) RETURNS SETOF "Contractor" LANGUAGE sql AS $$
 SELECT * FROM "Contractor" WHERE ("schedule_contractorlist"."contractorid" IS NULL OR "schedule_contractorlist"."contractorid" <= 0 OR "ContractorID" = "schedule_contractorlist"."contractorid");
 $$;
 
-CREATE OR REPLACE FUNCTION "schedule_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "Schedule" LANGUAGE sql AS $$
-SELECT * FROM "Schedule" WHERE "ID" = "schedule_getbyid"."id";
+CREATE OR REPLACE FUNCTION "schedule_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "ScheduleDetail" LANGUAGE sql AS $$
+SELECT * FROM "ScheduleDetail" WHERE "ID" = "schedule_getbyid"."id";
 $$;
 
 -- Crew booked on each day of the planner's range: the calendar year when year > 0, else from the month Past months

@@ -95,9 +95,10 @@ namespace Cello
             InitializeComponent();
             departments = new DataObject();
             departments.Open("Department_ListWithActiveCrew");
-            departmentComboBox.DataSource = departments.DataSet;
-            departmentComboBox.DisplayMember = departments.GetDataBindingName("Name");
-            departmentComboBox.ValueMember = departments.GetDataBindingName("ID");
+            // Bound to the table itself: Mono's SelectedValue does not follow a "table.column" member of a data set.
+            departmentComboBox.DataSource = departments.DataTable;
+            departmentComboBox.DisplayMember = "Name";
+            departmentComboBox.ValueMember = "ID";
             this.PastUpDown.Value = Past;
             this.FutureUpDown.Value = Future;
             this.startFastDate.Value = DateTime.Now;

@@ -1,0 +1,170 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Cello.Tests
+{
+	/// <summary>
+	/// The schedule jobs run from their windows, as a user runs them: entry types, leave and flight entries, the
+	/// flights summary, the crew planner and the schedule overview.
+	/// </summary>
+	public class ScheduleJobTests
+	{
+		static int Insert(string sql, params object[] values)
+		{
+			Database.SignIn();
+			using (SqlConnection connection = new SqlConnection(Helper.GetDatabaseConnectionString()))
+			using (SqlCommand command = new SqlCommand(sql, connection))
+			{
+				for (int i = 0; i < values.Length; i++)
+					command.Parameters.AddWithValue("@p" + i, values[i]);
+				connection.Open();
+				return Convert.ToInt32(command.ExecuteScalar());
+			}
+		}
+
+		static T Field<T>(object owner, string name)
+		{
+			for (Type type = owner.GetType(); type != null; type = type.BaseType)
+			{
+				FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+				if (field != null)
+					return (T)field.GetValue(owner);
+			}
+			throw new MissingFieldException(owner.GetType().Name, name);
+		}
+
+		/// <summary>Clicks the button (or the standard button control's own button) named on the window.</summary>
+		static void Click(object owner, string name)
+		{
+			object button = Field<object>(owner, name);
+			if (button is StandardControls.ButtonControl)
+				button = Field<Button>(button, "InnerButton");
+			// As a mouse click: Button.PerformClick does nothing while the window is still disabled behind a closing dialog.
+			typeof(Button).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, new object[] { EventArgs.Empty });
+		}
+
+		/// <summary>Runs each step on the next window the program opens (a dialog or a message box).</summary>
+		static void Answer(params Action<Form>[] steps)
+		{
+			Answer(new HashSet<Form>(Application.OpenForms.Cast<Form>()), steps);
+		}
+
+		// A timer whose tick is running (a step waiting on its own dialog) does not tick again, so each step has its own.
+		static void Answer(HashSet<Form> seen, Action<Form>[] steps)
+		{
+			Timer timer = new Timer { Interval = 200 };
+			timer.Tick += (s, e) =>
+			{
+				Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => !seen.Contains(f) && f.Visible);
+				if (form == null)
+					return;
+				seen.Add(form);
+				timer.Stop();
+				if (steps.Length > 1)
+					Answer(seen, steps.Skip(1).ToArray());
+				// Run from the message loop, not from inside the timer's tick.
+				form.BeginInvoke(steps[0], form);
+			};
+			timer.Start();
+		}
+
+		static void AddType(Action<Form> fill)
+		{
+			Answer(list => { Click(list, "addButton"); list.DialogResult = DialogResult.Cancel; }, form => { fill(form); Click(form, "SaveButton"); });
+			using (ScheduleListForm list = new ScheduleListForm(-1, true))
+				list.ShowDialog();
+		}
+
+		/// <summary>Types the file name into the program's Save As dialog and saves.</summary>
+		static void SaveAs(Form dialog, string path)
+		{
+			Control[] controls = dialog.Controls.Cast<Control>().ToArray();
+			controls.OfType<ComboBox>().First(c => c.Text == "").Text = path;
+			Button save = controls.OfType<Button>().First(c => c.Text == "Save");
+			typeof(Button).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(save, new object[] { EventArgs.Empty });
+		}
+
+		[Fact]
+		public void AFlightEntrySavedInItsFormEMailsTheAgency()
+		{
+			Database.SignIn();
+			string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+			// The entry type, as the form's type button adds it: a flight, mailed on every save.
+			AddType(form =>
+			{
+				Field<TextBox>(form, "NameTextBox").Text = "Flight " + tag;
+				Field<CheckBox>(form, "FromCheckBox").Checked = true;
+				Field<CheckBox>(form, "ToCheckBox").Checked = true;
+				Field<CheckBox>(form, "IsFlightCheckBox").Checked = true;
+				Field<CheckBox>(form, "OnUpdateCheckBox").Checked = true;
+				Field<RadioButton>(form, "MandatoryRadioButton").Checked = true;
+			});
+			int smtp = 14325 - (int.Parse(Environment.GetEnvironmentVariable("SERVICES_PORT") ?? "14340") - 14340);
+			Insert("UPDATE \"user\" SET smtpserver = '127.0.0.1', smtpport = @p0, smtpfromaddress = 'office@example.org', loggedin = true WHERE id = @p1 RETURNING id", smtp, Security.User.ID);
+			int agency = Insert("INSERT INTO agency (name, notificationemail) VALUES (@p0, 'crewing@example.org') RETURNING id", "Yacht " + tag);
+			int contractor = Insert("INSERT INTO contractor (forenames, surname, agencyid) VALUES ('Ann', @p0, @p1) RETURNING id", "Crew " + tag, agency);
+			string mail = System.IO.Path.Combine(Environment.GetEnvironmentVariable("SERVICES_DATA") ?? "/tmp/cello-services", "mail");
+			int mails = System.IO.Directory.Exists(mail) ? System.IO.Directory.GetFiles(mail, "*.eml").Length : 0;
+
+			// A new entry from the contractor's calendar: a flight from Nice to Palma.
+			ContractorCalenderControl calendar = new ContractorCalenderControl();
+			calendar.Initialize(contractor, agency, DateTime.Today.AddDays(10), true, false);
+			Answer(form =>
+			{
+				StandardControls.ComboControl type = Field<StandardControls.ComboControl>(form, "DescriptionCombo");
+				type.SelectedValue = type.ItemList.First(i => i.Text == "Flight " + tag).Value;
+				Field<StandardControls.TextControl>(form, "FromText").Text = "Nice";
+				Field<StandardControls.TextControl>(form, "ToText").Text = "Palma";
+				Click(form, "SaveButton");
+			});
+			typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Field<ListBox>(calendar, "bookingsListBox"), new object[] { EventArgs.Empty });
+
+			for (int i = 0; i < 20 && (!System.IO.Directory.Exists(mail) || System.IO.Directory.GetFiles(mail, "*.eml").Length == mails); i++)
+				System.Threading.Thread.Sleep(100);
+			string sent = System.IO.File.ReadAllText(System.IO.Directory.GetFiles(mail, "*.eml").OrderBy(f => f).Last());
+			Assert.Contains("To: crewing@example.org", sent);
+			Assert.Contains("Ann Crew " + tag + " - Flight " + tag, sent);
+			Assert.Contains("From: Nice<br/>To: Palma", sent);
+		}
+
+		[Fact]
+		public void TheCrewPlannerShowsADepartmentsCrewAndSavesAScreenshot()
+		{
+			Database.SignIn();
+			string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+			int agency = Insert("INSERT INTO agency (name) VALUES (@p0) RETURNING id", "Yacht " + tag);
+			int deck = Insert("INSERT INTO department (name, agencyid) VALUES ('Deck', @p0) RETURNING id", agency);
+			DateTime month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+			foreach (string name in new[] { "Ann", "Bob" })
+			{
+				int contractor = Insert("INSERT INTO contractor (forenames, surname, agencyid, departmentid) VALUES (@p0, @p1, @p2, @p3) RETURNING id", name, "Crew " + tag, agency, deck);
+				Insert("INSERT INTO schedule (contractorid, agencyid, startdate, enddate) VALUES (@p0, @p1, @p2, @p3) RETURNING id", contractor, agency, month.AddDays(2), month.AddDays(12));
+				Insert("INSERT INTO schedule (contractorid, agencyid, startdate, enddate) VALUES (@p0, @p1, @p2, @p3) RETURNING id", contractor, agency, month.AddDays(10), month.AddDays(14));
+			}
+			string png = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "planner-" + tag + ".png");
+			using (Form host = new Form { Width = 1400, Height = 800 })
+			{
+				ContractorScheduleListControl planner = new ContractorScheduleListControl { Dock = DockStyle.Fill };
+				host.Controls.Add(planner);
+				host.Show();
+				// The department picked from code: under Mono this threw while the combo was bound to the data set.
+				planner.Initialize(agency, month, false, deck);
+				Answer(dialog => SaveAs(dialog, png));
+				Click(planner, "screenShotButton");
+			}
+			Assert.True(System.IO.File.Exists(png));
+
+			// Both of the department's crew are booked twice at once: the agency's calendar names them.
+			AgencyCalendarControl calendar = new AgencyCalendarControl();
+			calendar.Initialize(agency, false);
+			string conflicts = Field<RichTextBox>(calendar, "ScheduleConflictTextBox").Text;
+			Assert.Contains("Ann Crew " + tag + " - " + month.AddDays(10).ToString("dd/MM/yyyy"), conflicts);
+			Assert.Contains("Bob Crew " + tag, conflicts);
+		}
+	}
+}

@@ -140,11 +140,12 @@ namespace Cello.Tests
 			int agency = Insert("INSERT INTO agency (name) VALUES (@p0) RETURNING id", "Yacht " + tag);
 			int deck = Insert("INSERT INTO department (name, agencyid) VALUES ('Deck', @p0) RETURNING id", agency);
 			DateTime month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+			int entry = 0;
 			foreach (string name in new[] { "Ann", "Bob" })
 			{
 				int contractor = Insert("INSERT INTO contractor (forenames, surname, agencyid, departmentid) VALUES (@p0, @p1, @p2, @p3) RETURNING id", name, "Crew " + tag, agency, deck);
 				Insert("INSERT INTO schedule (contractorid, agencyid, startdate, enddate) VALUES (@p0, @p1, @p2, @p3) RETURNING id", contractor, agency, month.AddDays(2), month.AddDays(12));
-				Insert("INSERT INTO schedule (contractorid, agencyid, startdate, enddate) VALUES (@p0, @p1, @p2, @p3) RETURNING id", contractor, agency, month.AddDays(10), month.AddDays(14));
+				entry = Insert("INSERT INTO schedule (contractorid, agencyid, startdate, enddate) VALUES (@p0, @p1, @p2, @p3) RETURNING id", contractor, agency, month.AddDays(10), month.AddDays(14));
 			}
 			string png = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "planner-" + tag + ".png");
 			using (Form host = new Form { Width = 1400, Height = 800 })
@@ -165,6 +166,24 @@ namespace Cello.Tests
 			string conflicts = Field<RichTextBox>(calendar, "ScheduleConflictTextBox").Text;
 			Assert.Contains("Ann Crew " + tag + " - " + month.AddDays(10).ToString("dd/MM/yyyy"), conflicts);
 			Assert.Contains("Bob Crew " + tag, conflicts);
+
+			// View Crew: the department's crew on the timeline (the crew list read with its colours and ranks); a booking
+			// moved a day on and saved.
+			Answer(display =>
+			{
+				SchedulerOverviewControl overview = Field<SchedulerOverviewControl>(display, "OverviewControl");
+				DevExpress.XtraScheduler.SchedulerDataStorage storage = Field<DevExpress.XtraScheduler.SchedulerDataStorage>(overview, "DataStorage");
+				var bookings = (List<DevExpress.XtraScheduler.Appointment>)typeof(DevExpress.XtraScheduler.AppointmentDataStorage).GetProperty("Items", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(storage.Appointments);
+				DevExpress.XtraScheduler.Appointment booking = bookings.First(b => Convert.ToInt32(b.Id) == entry);
+				booking.Start = booking.Start.AddDays(1);
+				booking.End = booking.End.AddDays(1);
+				// As a drag on the timeline ends.
+				typeof(DevExpress.XtraScheduler.SchedulerDataStorage).GetMethod("OnChanged", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(storage, new object[] { booking });
+				typeof(SchedulerOverviewControl).GetMethod("Save", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(overview, null);
+				display.Close();
+			});
+			Click(calendar, "ViewButton");
+			Assert.Equal(month.AddDays(11).Day, Insert("SELECT extract(day FROM startdate)::int FROM schedule WHERE id = @p0", entry));
 		}
 	}
 }

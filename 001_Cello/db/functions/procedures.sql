@@ -262,8 +262,8 @@ CREATE OR REPLACE FUNCTION "agency_add"("name" text DEFAULT NULL, "id" integer D
 INSERT INTO "agency" ("name") VALUES ("agency_add"."name") RETURNING "id";
 $$;
 
-CREATE OR REPLACE FUNCTION "agency_getactivecontractorlist"("agencyid" integer DEFAULT NULL, "departmentid" integer DEFAULT NULL, "forenames" text DEFAULT NULL, "surname" text DEFAULT NULL) RETURNS SETOF "Contractor" LANGUAGE sql AS $$
-SELECT * FROM "Contractor" WHERE ("agency_getactivecontractorlist"."agencyid" IS NULL OR "agency_getactivecontractorlist"."agencyid" <= 0 OR "AgencyID" = "agency_getactivecontractorlist"."agencyid")
+CREATE OR REPLACE FUNCTION "agency_getactivecontractorlist"("agencyid" integer DEFAULT NULL, "departmentid" integer DEFAULT NULL, "forenames" text DEFAULT NULL, "surname" text DEFAULT NULL) RETURNS SETOF "ActiveContractor" LANGUAGE sql AS $$
+SELECT * FROM "ActiveContractor" WHERE ("agency_getactivecontractorlist"."agencyid" IS NULL OR "agency_getactivecontractorlist"."agencyid" <= 0 OR "AgencyID" = "agency_getactivecontractorlist"."agencyid")
     AND (coalesce("agency_getactivecontractorlist"."departmentid", 0) <= 0 OR "DepartmentID" = "agency_getactivecontractorlist"."departmentid")
     AND coalesce("Forenames", '') ILIKE coalesce("agency_getactivecontractorlist"."forenames", '') || '%' AND coalesce("Surname", '') ILIKE coalesce("agency_getactivecontractorlist"."surname", '') || '%';
 $$;

@@ -482,6 +482,12 @@ CREATE TABLE "batchitems" (
 );
 CREATE VIEW "BatchItems" AS SELECT "id" AS "ID", "batchid" AS "BatchID", "contractorid" AS "ContractorID", "contractid" AS "ContractID", "contractpayrateid" AS "ContractPayRateID", "date" AS "Date", "units" AS "Units", "cost" AS "Cost" FROM "batchitems";
 
+CREATE TABLE "cismessagestatus" (
+    "id" integer PRIMARY KEY,
+    "description" text
+);
+CREATE VIEW "CISMessageStatus" AS SELECT "id" AS "ID", "description" AS "Description" FROM "cismessagestatus";
+
 CREATE TABLE "cisstatustype" (
     "id" serial PRIMARY KEY
 );

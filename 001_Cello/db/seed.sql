@@ -56,3 +56,5 @@ INSERT INTO "code" ("type", "description") VALUES ('STATUS', 'Active'), ('STATUS
 INSERT INTO "mlctemplateitem" ("templateid", "documentnumber", "description") SELECT 0, n, 'Guide document ' || n FROM generate_series(1, 10) n;
 -- The agency status codes, by the names of Agency.StatusViewTypes that the agency list filters on.
 INSERT INTO "code" ("type", "description") VALUES ('ASTATUS', 'Active'), ('ASTATUS', 'Dormant'), ('ASTATUS', 'Inactive'), ('ASTATUS', 'Closed');
+-- The CIS message statuses a contractor's return goes through, by Contractor.CISMessageStatus.
+INSERT INTO "cismessagestatus" ("id", "description") VALUES (1, 'Not Sent'), (2, 'Sent'), (3, 'Receipt Confirmed'), (4, 'Validated');

@@ -17,7 +17,8 @@ namespace Cello
 
         public override bool Open()
         {
-            return OpenTable("CISStatusType");
+            // The statuses of the contractor's CIS message (CISMessageStatusID), as the contractor form shows them.
+            return OpenTable("CISMessageStatus");
         }
 
         /// <summary>

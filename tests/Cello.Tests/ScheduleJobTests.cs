@@ -89,6 +89,28 @@ namespace Cello.Tests
 			typeof(Button).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(save, new object[] { EventArgs.Empty });
 		}
 
+		/// <summary>
+		/// Runs the job as the user signed in (the forms check it on every right) with the mail server of the services'
+		/// stand-in; the user's row is put back after.
+		/// </summary>
+		static void SignedIn(Action job)
+		{
+			Database.SignIn();
+			User user = Security.User;
+			user.Refresh();
+			object[] before = { user.GetFieldAsString("SMTPServer"), user.GetFieldAsInt("SMTPPort"), user.GetFieldAsString("SMTPFromAddress"), user.GetFieldAsBool("LoggedIn"), user.ID };
+			int smtp = 14325 - (int.Parse(Environment.GetEnvironmentVariable("SERVICES_PORT") ?? "14340") - 14340);
+			Insert("UPDATE \"user\" SET smtpserver = '127.0.0.1', smtpport = @p0, smtpfromaddress = 'office@example.org', loggedin = true WHERE id = @p1 RETURNING id", smtp, user.ID);
+			try
+			{
+				job();
+			}
+			finally
+			{
+				Insert("UPDATE \"user\" SET smtpserver = @p0, smtpport = @p1, smtpfromaddress = @p2, loggedin = @p3 WHERE id = @p4 RETURNING id", before);
+			}
+		}
+
 		[Fact]
 		public void AFlightEntrySavedInItsFormEMailsTheAgency()
 		{
@@ -104,32 +126,33 @@ namespace Cello.Tests
 				Field<CheckBox>(form, "OnUpdateCheckBox").Checked = true;
 				Field<RadioButton>(form, "MandatoryRadioButton").Checked = true;
 			});
-			int smtp = 14325 - (int.Parse(Environment.GetEnvironmentVariable("SERVICES_PORT") ?? "14340") - 14340);
-			Insert("UPDATE \"user\" SET smtpserver = '127.0.0.1', smtpport = @p0, smtpfromaddress = 'office@example.org', loggedin = true WHERE id = @p1 RETURNING id", smtp, Security.User.ID);
-			int agency = Insert("INSERT INTO agency (name, notificationemail) VALUES (@p0, 'crewing@example.org') RETURNING id", "Yacht " + tag);
-			int contractor = Insert("INSERT INTO contractor (forenames, surname, agencyid) VALUES ('Ann', @p0, @p1) RETURNING id", "Crew " + tag, agency);
-			string mail = System.IO.Path.Combine(Environment.GetEnvironmentVariable("SERVICES_DATA") ?? "/tmp/cello-services", "mail");
-			int mails = System.IO.Directory.Exists(mail) ? System.IO.Directory.GetFiles(mail, "*.eml").Length : 0;
-
-			// A new entry from the contractor's calendar: a flight from Nice to Palma.
-			ContractorCalenderControl calendar = new ContractorCalenderControl();
-			calendar.Initialize(contractor, agency, DateTime.Today.AddDays(10), true, false);
-			Answer(form =>
+			SignedIn(() =>
 			{
-				StandardControls.ComboControl type = Field<StandardControls.ComboControl>(form, "DescriptionCombo");
-				type.SelectedValue = type.ItemList.First(i => i.Text == "Flight " + tag).Value;
-				Field<StandardControls.TextControl>(form, "FromText").Text = "Nice";
-				Field<StandardControls.TextControl>(form, "ToText").Text = "Palma";
-				Click(form, "SaveButton");
-			});
-			typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Field<ListBox>(calendar, "bookingsListBox"), new object[] { EventArgs.Empty });
+				int agency = Insert("INSERT INTO agency (name, notificationemail) VALUES (@p0, 'crewing@example.org') RETURNING id", "Yacht " + tag);
+				int contractor = Insert("INSERT INTO contractor (forenames, surname, agencyid) VALUES ('Ann', @p0, @p1) RETURNING id", "Crew " + tag, agency);
+				string mail = System.IO.Path.Combine(Environment.GetEnvironmentVariable("SERVICES_DATA") ?? "/tmp/cello-services", "mail");
+				int mails = System.IO.Directory.Exists(mail) ? System.IO.Directory.GetFiles(mail, "*.eml").Length : 0;
 
-			for (int i = 0; i < 20 && (!System.IO.Directory.Exists(mail) || System.IO.Directory.GetFiles(mail, "*.eml").Length == mails); i++)
-				System.Threading.Thread.Sleep(100);
-			string sent = System.IO.File.ReadAllText(System.IO.Directory.GetFiles(mail, "*.eml").OrderBy(f => f).Last());
-			Assert.Contains("To: crewing@example.org", sent);
-			Assert.Contains("Ann Crew " + tag + " - Flight " + tag, sent);
-			Assert.Contains("From: Nice<br/>To: Palma", sent);
+				// A new entry from the contractor's calendar: a flight from Nice to Palma.
+				ContractorCalenderControl calendar = new ContractorCalenderControl();
+				calendar.Initialize(contractor, agency, DateTime.Today.AddDays(10), true, false);
+				Answer(form =>
+				{
+					StandardControls.ComboControl type = Field<StandardControls.ComboControl>(form, "DescriptionCombo");
+					type.SelectedValue = type.ItemList.First(i => i.Text == "Flight " + tag).Value;
+					Field<StandardControls.TextControl>(form, "FromText").Text = "Nice";
+					Field<StandardControls.TextControl>(form, "ToText").Text = "Palma";
+					Click(form, "SaveButton");
+				});
+				typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Field<ListBox>(calendar, "bookingsListBox"), new object[] { EventArgs.Empty });
+
+				for (int i = 0; i < 20 && (!System.IO.Directory.Exists(mail) || System.IO.Directory.GetFiles(mail, "*.eml").Length == mails); i++)
+					System.Threading.Thread.Sleep(100);
+				string sent = System.IO.File.ReadAllText(System.IO.Directory.GetFiles(mail, "*.eml").OrderBy(f => f).Last());
+				Assert.Contains("To: crewing@example.org", sent);
+				Assert.Contains("Ann Crew " + tag + " - Flight " + tag, sent);
+				Assert.Contains("From: Nice<br/>To: Palma", sent);
+			});
 		}
 
 		[Fact]
@@ -147,43 +170,49 @@ namespace Cello.Tests
 				Insert("INSERT INTO schedule (contractorid, agencyid, startdate, enddate) VALUES (@p0, @p1, @p2, @p3) RETURNING id", contractor, agency, month.AddDays(2), month.AddDays(12));
 				entry = Insert("INSERT INTO schedule (contractorid, agencyid, startdate, enddate) VALUES (@p0, @p1, @p2, @p3) RETURNING id", contractor, agency, month.AddDays(10), month.AddDays(14));
 			}
-			string png = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "planner-" + tag + ".png");
-			using (Form host = new Form { Width = 1400, Height = 800 })
+			SignedIn(() =>
 			{
-				ContractorScheduleListControl planner = new ContractorScheduleListControl { Dock = DockStyle.Fill };
-				host.Controls.Add(planner);
-				host.Show();
-				// The department picked from code: under Mono this threw while the combo was bound to the data set.
-				planner.Initialize(agency, month, false, deck);
-				Answer(dialog => SaveAs(dialog, png));
-				Click(planner, "screenShotButton");
-			}
-			Assert.True(System.IO.File.Exists(png));
+				string png = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "planner-" + tag + ".png");
+				using (Form host = new Form { Width = 1400, Height = 800 })
+				{
+					ContractorScheduleListControl planner = new ContractorScheduleListControl { Dock = DockStyle.Fill };
+					host.Controls.Add(planner);
+					host.Show();
+					// The department picked from code: under Mono this threw while the combo was bound to the data set.
+					planner.Initialize(agency, month, false, deck);
+					// The Save As dialog moves the working folder to the file's, as it does for a user: put it back for the other tests.
+					string folder = Environment.CurrentDirectory;
+					Answer(dialog => SaveAs(dialog, png));
+					Click(planner, "screenShotButton");
+					Environment.CurrentDirectory = folder;
+				}
+				Assert.True(System.IO.File.Exists(png));
 
-			// Both of the department's crew are booked twice at once: the agency's calendar names them.
-			AgencyCalendarControl calendar = new AgencyCalendarControl();
-			calendar.Initialize(agency, false);
-			string conflicts = Field<RichTextBox>(calendar, "ScheduleConflictTextBox").Text;
-			Assert.Contains("Ann Crew " + tag + " - " + month.AddDays(10).ToString("dd/MM/yyyy"), conflicts);
-			Assert.Contains("Bob Crew " + tag, conflicts);
+				// Both of the department's crew are booked twice at once: the agency's calendar names them.
+				AgencyCalendarControl calendar = new AgencyCalendarControl();
+				calendar.Initialize(agency, false);
+				string conflicts = Field<RichTextBox>(calendar, "ScheduleConflictTextBox").Text;
+				Assert.Contains("Ann Crew " + tag + " - " + month.AddDays(10).ToString("dd/MM/yyyy"), conflicts);
+				Assert.Contains("Bob Crew " + tag, conflicts);
 
-			// View Crew: the department's crew on the timeline (the crew list read with its colours and ranks); a booking
-			// moved a day on and saved.
-			Answer(display =>
-			{
-				SchedulerOverviewControl overview = Field<SchedulerOverviewControl>(display, "OverviewControl");
-				DevExpress.XtraScheduler.SchedulerDataStorage storage = Field<DevExpress.XtraScheduler.SchedulerDataStorage>(overview, "DataStorage");
-				var bookings = (List<DevExpress.XtraScheduler.Appointment>)typeof(DevExpress.XtraScheduler.AppointmentDataStorage).GetProperty("Items", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(storage.Appointments);
-				DevExpress.XtraScheduler.Appointment booking = bookings.First(b => Convert.ToInt32(b.Id) == entry);
-				booking.Start = booking.Start.AddDays(1);
-				booking.End = booking.End.AddDays(1);
-				// As a drag on the timeline ends.
-				typeof(DevExpress.XtraScheduler.SchedulerDataStorage).GetMethod("OnChanged", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(storage, new object[] { booking });
-				typeof(SchedulerOverviewControl).GetMethod("Save", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(overview, null);
-				display.Close();
+				// View Crew: the department's crew on the timeline (the crew list read with its colours and ranks); a booking
+				// moved a day on and saved.
+				Answer(display =>
+				{
+					SchedulerOverviewControl overview = Field<SchedulerOverviewControl>(display, "OverviewControl");
+					DevExpress.XtraScheduler.SchedulerDataStorage storage = Field<DevExpress.XtraScheduler.SchedulerDataStorage>(overview, "DataStorage");
+					var bookings = (List<DevExpress.XtraScheduler.Appointment>)typeof(DevExpress.XtraScheduler.AppointmentDataStorage).GetProperty("Items", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(storage.Appointments);
+					DevExpress.XtraScheduler.Appointment booking = bookings.First(b => Convert.ToInt32(b.Id) == entry);
+					booking.Start = booking.Start.AddDays(1);
+					booking.End = booking.End.AddDays(1);
+					// As a drag on the timeline ends.
+					typeof(DevExpress.XtraScheduler.SchedulerDataStorage).GetMethod("OnChanged", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(storage, new object[] { booking });
+					typeof(SchedulerOverviewControl).GetMethod("Save", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(overview, null);
+					display.Close();
+				});
+				Click(calendar, "ViewButton");
+				Assert.Equal(month.AddDays(11).Day, Insert("SELECT extract(day FROM startdate)::int FROM schedule WHERE id = @p0", entry));
 			});
-			Click(calendar, "ViewButton");
-			Assert.Equal(month.AddDays(11).Day, Insert("SELECT extract(day FROM startdate)::int FROM schedule WHERE id = @p0", entry));
 		}
 	}
 }

@@ -101,3 +101,6 @@ INSERT INTO "country" ("countryname") VALUES ('Afghanistan'), ('Albania'), ('Alg
     ('United Arab Emirates'), ('United Kingdom'), ('United States'), ('United States Minor Outlying Islands'), ('Uruguay'), ('Uzbekistan'), ('Vanuatu'),
     ('Venezuela'), ('Vietnam'), ('Virgin Islands, British'), ('Virgin Islands, U.S.'), ('Wallis and Futuna'), ('Western Sahara'), ('Yemen'), ('Zambia'),
     ('Zimbabwe'), ('Åland Islands');
+
+-- The CIS message statuses a contractor's return goes through, by Contractor.CISMessageStatus.
+INSERT INTO "cismessagestatus" ("id", "description") VALUES (1, 'Not Sent'), (2, 'Sent'), (3, 'Receipt Confirmed'), (4, 'Validated');

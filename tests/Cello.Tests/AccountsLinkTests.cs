@@ -1,0 +1,197 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Cello.StandardControls;
+using Xunit;
+
+namespace Cello.Tests
+{
+	/// <summary>
+	/// The ACCESS accounts link, set as Settings › Linked Data sets it, with the accounts database's stand-in
+	/// (stubs/AccountsDatabase, database Accounts): payments allocated in the agency payment allocation window.
+	/// </summary>
+	public class AccountsLinkTests
+	{
+		const BindingFlags ANY = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+		static object Scalar(string database, string sql, params object[] values)
+		{
+			Database.SignIn();
+			using (SqlConnection connection = new SqlConnection(Setting.Application.GetDatabaseConnectionString(database)))
+			using (SqlCommand command = new SqlCommand(sql, connection))
+			{
+				for (int i = 0; i < values.Length; i++)
+					command.Parameters.AddWithValue("@p" + i, values[i]);
+				connection.Open();
+				return command.ExecuteScalar();
+			}
+		}
+
+		static int Insert(string sql, params object[] values)
+		{
+			return Convert.ToInt32(Scalar("Cello", sql, values));
+		}
+
+		static T Field<T>(object owner, string name)
+		{
+			return (T)owner.GetType().GetField(name, ANY).GetValue(owner);
+		}
+
+		static void Click(Control button)
+		{
+			if (button is ButtonControl)
+				button = button.Controls.OfType<Button>().First();
+			typeof(Control).GetMethod("OnClick", ANY).Invoke(button, new object[] { EventArgs.Empty });
+		}
+
+		/// <summary>Clicks the grid's row holding the ID, as a user's single click on it.</summary>
+		static void ClickRow(GridControl grid, int id)
+		{
+			DataGridView view = grid.Controls.OfType<DataGridView>().Concat(grid.Controls.Cast<Control>().SelectMany(c => c.Controls.OfType<DataGridView>())).First();
+			int row = Enumerable.Range(0, view.Rows.Count).First(r => Convert.ToInt32(grid.GridMainView.GetRowCellValue(r, "ID")) == id);
+			typeof(DataGridView).GetMethod("OnCellMouseClick", ANY).Invoke(view, new object[] {
+				new DataGridViewCellMouseEventArgs(0, row, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)) });
+		}
+
+		/// <summary>
+		/// Answers the allocation windows as they open, typing each amount in turn and pressing OK, and closes the
+		/// program's message boxes, keeping their text.
+		/// </summary>
+		static Timer Answer(Queue<decimal> amounts, List<string> messages)
+		{
+			Timer timer = new Timer { Interval = 200 };
+			HashSet<Form> seen = new HashSet<Form>();
+			Form answered = null;
+			int answeredAfter = 0;
+			timer.Tick += (s, e) =>
+			{
+				foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().FullName.Contains("MessageBox")).ToArray())
+				{
+					if (seen.Add(box))
+					{
+						FieldInfo text = box.GetType().GetField("msgbox_text", ANY);
+						messages.Add(text != null ? Convert.ToString(text.GetValue(box)) : box.Text);
+						box.Controls.OfType<Button>().First().PerformClick();
+					}
+					return;
+				}
+				AgencyPaymentAllocationDetailForm detail = Application.OpenForms.OfType<AgencyPaymentAllocationDetailForm>().FirstOrDefault();
+				if (detail == null || amounts.Count == 0 || (detail == answered && messages.Count == answeredAfter))
+					return;
+				answered = detail;
+				answeredAfter = messages.Count;
+				NumberControl amount = Field<NumberControl>(detail, "AllocationAmountNumber");
+				amount.Value = amounts.Dequeue();
+				UI.UpdateDataBoundControl(amount);
+				// Posted, so that the tick ends and the timer answers the message boxes the click opens.
+				detail.BeginInvoke((Action)(() => Click(Field<Control>(detail, "OKButton"))));
+			};
+			timer.Start();
+			return timer;
+		}
+
+		[Fact]
+		public void PaymentAllocatedInTheAllocationWindowReachesTheSalesLedger()
+		{
+			Database.SignIn();
+			Setting.Global.SetFieldValue("EmployerNI", 13.8m);
+			Setting.Global.SetFieldValue("NIThreshold", 8632m);
+			Setting.Global.SetFieldValue("MinimumWageAmount", 8.91m);
+			Setting.Global.SetFieldValue("HolidayRatePercent", 12.07m);
+			int link = Insert("INSERT INTO accountsdatabaselink (description, databasename) VALUES (@p0, @p1) RETURNING id", "Accounts stand-in", "Accounts");
+			string code = "A" + Guid.NewGuid().ToString("N").Substring(0, 7).ToUpper();
+			int currency = Insert("SELECT min(id) FROM currency");
+			int agency = Insert("INSERT INTO agency (name, reference, accountsdatabaselinkid, isadminfeefixedvalue, adminfee, forcefullyallocatedinvoice) VALUES (@p0, @p1, @p2, true, 40, false) RETURNING id", "Quay Yachting", code, link);
+			int batch = Insert("INSERT INTO batchcode (description, code, analysiscode) VALUES ('Receipts', 'REC', '1200') RETURNING id");
+			Insert("INSERT INTO bankaccount (agencyid, currencyid, useasdefaultaccount, number, sort, batchcodeid) VALUES (@p0, @p1, true, '11112222', '200000', @p2) RETURNING id", agency, currency, batch);
+			int contractor = Insert("INSERT INTO contractor (surname, forenames, reference, agencyid, accountsdatabaselinkid) VALUES ('Halyard', 'Jack', @p0, @p1, @p2) RETURNING id", code + "C", agency, link);
+			Insert("INSERT INTO bankaccount (contractorid, useasdefaultaccount, number, sort) VALUES (@p0, true, '12345678', '112233') RETURNING id", contractor);
+			int contract = Insert("INSERT INTO contract (contractorid, agencyid, currencyid, payschemeid) VALUES (@p0, @p1, @p2, @p3) RETURNING id",
+				contractor, agency, currency, (int)ContractorPaymentScheme.SchemeTypes.Umbrella);
+			int payRate = Insert("INSERT INTO contractpayrate (contractorid, contractid, name, amount) VALUES (@p0, @p1, @p2, @p3) RETURNING id", contractor, contract, "Day rate", 200m);
+			StringList errors = new StringList();
+			// Two timesheets of 5 and 3 days, each invoiced on its own.
+			foreach (int days in new[] { 5, 3 })
+			{
+				int timesheet;
+				using (Timesheet sheet = new Timesheet(-1))
+				{
+					sheet.SetFieldValue("ContractorID", contractor);
+					sheet.SetFieldValue("ContractID", contract);
+					sheet.SetFieldValue("Reference", code + "C_" + days);
+					sheet.SetFieldValue("PayDate", DateTime.Today);
+					Assert.True(sheet.Save(ref errors), errors.Text);
+					timesheet = sheet.ID;
+				}
+				using (TimesheetDetailForm form = new TimesheetDetailForm(timesheet))
+					Assert.True(form.AddItem(payRate, "Day rate", days, 200m, false, ref errors), errors.Text);
+				using (AgencyInvoiceDetailForm form = new AgencyInvoiceDetailForm(new[] { timesheet }))
+					Assert.True(form.CreateInvoices(new[] { timesheet }, "Consolidate", DateTime.Today, 30, false, ref errors), errors.Text);
+			}
+			Insert("UPDATE agencyinvoice SET accountsdatabaselinkid = @p0 WHERE agencyid = @p1 RETURNING id", link, agency);
+			int first = Insert("SELECT min(id) FROM agencyinvoice WHERE agencyid = @p0", agency);
+			int second = Insert("SELECT max(id) FROM agencyinvoice WHERE agencyid = @p0", agency);
+			int payment = Insert("INSERT INTO agencypayment (agencyid, amount, receiveddate, currencyid, reference, isfullyallocated) VALUES (@p0, 1500, @p1, @p2, @p3, false) RETURNING id",
+				agency, DateTime.Today, currency, code + "P");
+
+			System.Data.DataRow row = Setting.Global.DataTable.Rows[0];
+			object[] settings = { "AccountsAppCode", "ACCESS", "AccessNominalCode", "4000", "AccessVATCode", 1, "AccessZeroVATCode", 0 };
+			object[] kept = new object[settings.Length];
+			List<string> messages = new List<string>();
+			Queue<decimal> amounts = null;
+			try
+			{
+				for (int i = 0; i < settings.Length; i += 2)
+				{
+					kept[i] = row[(string)settings[i]];
+					row[(string)settings[i]] = settings[i + 1];
+				}
+				using (AccountsDatabaseLink accounts = AccountsDatabaseLinkFactory.GetClass(link))
+					Assert.True(accounts.SynchronizeAgency(agency, ref errors), errors.Text);
+				foreach (int invoice in new[] { first, second })
+				{
+					Assert.True(AgencyInvoice.PostInvoiceToAccess(invoice, ref errors), errors.Text);
+					Assert.True(AgencyInvoice.ConfirmDocument(invoice, ref errors), errors.Text);
+				}
+
+				// The first invoice (1000) takes its whole cost; the second (600) is offered 600 first, more than is
+				// left of the payment (500), which the window refuses, then 500.
+				amounts = new Queue<decimal>(new[] { 1000m, 600m, 500m });
+				using (AgencyPaymentAllocationForm form = new AgencyPaymentAllocationForm())
+				using (Timer timer = Answer(amounts, messages))
+				{
+					form.Show();
+					GridControl payments = Field<GridControl>(form, "agencyPaymentListGrid");
+					GridControl invoices = Field<GridControl>(form, "agencyInvociesListGrid");
+					foreach (int invoice in new[] { first, second })
+						do
+						{
+							ClickRow(payments, payment);
+							ClickRow(invoices, invoice);
+							Click(Field<Control>(form, "allocateButton"));
+						}
+						while (invoice == second && amounts.Count > 0);
+				}
+			}
+			finally
+			{
+				for (int i = 0; i < settings.Length; i += 2)
+					row[(string)settings[i]] = kept[i];
+			}
+			Assert.Contains(messages, m => m.Contains(AgencyPaymentAllocation.ERROR_PAYMENTEXCEEDSREMAININGAMT));
+			Assert.Empty(amounts);
+
+			// In the stand-in: the payment posted once per allocation under its reference, each allocated in full
+			// against its invoice, the invoice's admin fee (and the rest of the second) left unallocated.
+			foreach (object[] expected in new[] { new object[] { first, 1000m, 40m }, new object[] { second, 500m, 140m } })
+			{
+				string reference = Convert.ToString(Scalar("Cello", "SELECT reference FROM agencyinvoice WHERE id = @p0", expected[0]));
+				Assert.Equal(expected[1], Convert.ToDecimal(Scalar("Accounts", "SELECT sum(al_value) FROM sl_allocation_history JOIN sl_transactions ON st_primary = al_tran_primary WHERE st_copycust = @p0 AND st_description = @p1 AND st_trantype = 'PAY' AND st_header_ref = @p2 AND st_unallocated = 0", code, reference, code + "P")));
+				Assert.Equal(expected[2], Convert.ToDecimal(Scalar("Accounts", "SELECT st_unallocated FROM sl_transactions JOIN sl_allocation_history ON st_primary = al_tran_primary WHERE st_copycust = @p0 AND st_header_ref = @p1 AND st_trantype = 'INV'", code, reference)));
+			}
+		}
+	}
+}

@@ -4076,7 +4076,7 @@ namespace Cello
             Contractor contractor = contractorPayment.GetContractor();
             string contractorReference = contractor.GetFieldAsString("Reference");
             string agencyReference = contractorReference;
-            DateTime date = Convert.ToDateTime(contractorPayment.GetFieldAsDateTime("DateOfPayment"));
+            DateTime date = (DateTime)contractorPayment.GetFieldAsDateTime("DateOfPayment");
             string headerDetail = agencyInvoiceReference;
             #endregion
             try
@@ -4213,7 +4213,7 @@ namespace Cello
             Contractor contractor = contractorPayment.GetContractor();
             string contractorReference = contractor.GetFieldAsString("Reference");
             string agencyReference = contractorReference;
-            DateTime date = Convert.ToDateTime(contractorPayment.GetFieldAsDateTime("DateOfPayment"));
+            DateTime date = (DateTime)contractorPayment.GetFieldAsDateTime("DateOfPayment");
             #endregion
             try
             {

@@ -5,6 +5,7 @@ INSERT INTO sys_comp_address (coad_name, coad_usersort1) VALUES ('Harbour Crew A
 INSERT INTO sys_currency (currency_code, currency_symbol, currency_name) VALUES ('GBP', '£', 'Pound Sterling'), ('USD', '$', 'US Dollar'), ('EUR', '€', 'Euro');
 INSERT INTO sys_vatcontrol (vat_code, vat_rate) VALUES ('0', 0), ('1', 20);
 INSERT INTO sl_analysis (sacode, saname) VALUES ('4000', 'Crew services'), ('4000USD', 'Crew services in USD'), ('1200', 'Bank current account');
+INSERT INTO pl_analysis (pacode, paname) VALUES ('5000', 'Contractor salaries'), ('2100', 'Contractor payments');
 INSERT INTO sl_accounts (cucode, cuname, cuaddress, cupostcode, cu_country, cu_address_user1, cu_address_user2, cuphone, cucontact, cu_email)
 VALUES ('BLUEWAT', 'Blue Water Yachting', '1 Marina Walk', 'SO14 3AB', 'United Kingdom', 'Southampton', 'Hampshire', '023 8000 0001', 'Rita Shore', 'accounts@bluewater.test'),
        ('NORTHSEA', 'North Sea Marine', '9 Dock Road', 'AB11 5PQ', 'United Kingdom', 'Aberdeen', 'Aberdeenshire', '01224 000002', 'Ian Keel', 'ap@northsea.test');

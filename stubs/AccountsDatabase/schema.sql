@@ -50,7 +50,7 @@ CREATE TABLE sl_trn_temp (sl_tran_id integer, sl_detail_line_no integer, sl_stat
     sl_currencysymbol text, sl_currency_rate numeric, sl_detail_curr_gross numeric, sl_currency_rate_chnged integer);
 CREATE TABLE pl_trn_temp (pl_tran_id integer, pl_detail_line_no integer, pl_status_temp integer, pl_user_id text, pl_transaction_type text,
     pl_supplier_code text, pl_tran_reference text, pl_tran_date timestamp, pl_tran_description text, pl_detail_analysis_code text,
-    pl_detail_home_value numeric, pl_currencysymbol text, pl_currency_rate numeric, pl_detail_curr_gross numeric, pl_currency_entry_mode integer,
+    pl_detail_home_value numeric, pl_currencysymbol text, pl_currency_rate numeric, pl_detail_curr_gross numeric, pl_currency_entry_mode text,
     pl_detail_description text, pl_order_number text, pl_do_not_batch integer);
 CREATE TABLE nl_trn_temp (nl_tran_id integer, nl_detail_line_no integer, nl_status_temp integer, nl_user_id text, nl_module text,
     nl_transaction_type text, nl_gross_contra integer, nl_tran_reference text, nl_currencysymbol text, nl_currencycode text, nl_currency_type text,

@@ -11,7 +11,8 @@ namespace Cello.Tests
 {
 	/// <summary>
 	/// The ACCESS accounts link, set as Settings › Linked Data sets it, with the accounts database's stand-in
-	/// (stubs/AccountsDatabase, database Accounts): payments allocated in the agency payment allocation window.
+	/// (stubs/AccountsDatabase, database Accounts): a payment allocated in the agency payment allocation window, and the
+	/// contractor payment that allocation makes, processed from its window.
 	/// </summary>
 	public class AccountsLinkTests
 	{
@@ -74,7 +75,7 @@ namespace Cello.Tests
 					{
 						FieldInfo text = box.GetType().GetField("msgbox_text", ANY);
 						messages.Add(text != null ? Convert.ToString(text.GetValue(box)) : box.Text);
-						box.Controls.OfType<Button>().First().PerformClick();
+						box.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Yes" || b.Text.Replace("&", "") == "OK").PerformClick();
 					}
 					return;
 				}
@@ -94,9 +95,13 @@ namespace Cello.Tests
 		}
 
 		[Fact]
-		public void PaymentAllocatedInTheAllocationWindowReachesTheSalesLedger()
+		public void AllocatedPaymentAndProcessedContractorPaymentReachTheLedgers()
 		{
 			Database.SignIn();
+			// Signed in as after the login form, which the rights checks read.
+			User admin = new User("admin");
+			Security.Initialize(admin);
+			admin.LogIn();
 			Setting.Global.SetFieldValue("EmployerNI", 13.8m);
 			Setting.Global.SetFieldValue("NIThreshold", 8632m);
 			Setting.Global.SetFieldValue("MinimumWageAmount", 8.91m);
@@ -134,6 +139,9 @@ namespace Cello.Tests
 			Insert("UPDATE agencyinvoice SET accountsdatabaselinkid = @p0 WHERE agencyid = @p1 RETURNING id", link, agency);
 			int first = Insert("SELECT min(id) FROM agencyinvoice WHERE agencyid = @p0", agency);
 			int second = Insert("SELECT max(id) FROM agencyinvoice WHERE agencyid = @p0", agency);
+			// The purchase ledger codes of Settings › Linked Data: the salary as an invoice, the net paid as a payment.
+			Scalar("Cello", "INSERT INTO contractorpaymentaccountsanalysiscode (paymentvalueid, analysiscode, description, isnegative) SELECT * FROM (VALUES (5, '5000', 'Salary', false), (4, '2100', 'Payment', true)) c " +
+				"WHERE NOT EXISTS (SELECT 1 FROM contractorpaymentaccountsanalysiscode)");
 			int payment = Insert("INSERT INTO agencypayment (agencyid, amount, receiveddate, currencyid, reference, isfullyallocated) VALUES (@p0, 1500, @p1, @p2, @p3, false) RETURNING id",
 				agency, DateTime.Today, currency, code + "P");
 
@@ -175,6 +183,17 @@ namespace Cello.Tests
 						}
 						while (invoice == second && amounts.Count > 0);
 				}
+
+				// The contractor payment the first allocation made, processed from its window.
+				int contractorPayment = Insert("SELECT id FROM contractorpayment WHERE timesheetid = (SELECT min(id) FROM timesheet WHERE contractorid = @p0)", contractor);
+				using (ContractorPaymentDetailForm form = new ContractorPaymentDetailForm(contractorPayment))
+				using (Timer timer = Answer(amounts, messages))
+				{
+					form.Show();
+					Control process = Field<Control>(form, "markAsProcessedButton");
+					Assert.True(process.Enabled);
+					Click(process);
+				}
 			}
 			finally
 			{
@@ -186,6 +205,11 @@ namespace Cello.Tests
 
 			// In the stand-in: the payment posted once per allocation under its reference, each allocated in full
 			// against its invoice, the invoice's admin fee (and the rest of the second) left unallocated.
+			Assert.Contains("The task has completed.", messages);
+			string firstReference = Convert.ToString(Scalar("Cello", "SELECT reference FROM agencyinvoice WHERE id = @p0", first));
+			// The processed contractor payment in the purchase ledger: its salary invoiced, its net paid.
+			Assert.Equal("INV 1000, PAY -1000", Convert.ToString(Scalar("Accounts", "SELECT string_agg(pt_trantype || ' ' || trim_scale(pt_gross), ', ' ORDER BY pt_trantype) FROM pl_transactions WHERE pt_copysupp = @p0 AND pt_header_ref = @p1", code + "C", firstReference)));
+
 			foreach (object[] expected in new[] { new object[] { first, 1000m, 40m }, new object[] { second, 500m, 140m } })
 			{
 				string reference = Convert.ToString(Scalar("Cello", "SELECT reference FROM agencyinvoice WHERE id = @p0", expected[0]));

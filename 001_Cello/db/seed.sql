@@ -71,3 +71,8 @@ UPDATE "setting" SET "sharedapplicationfolder" = :'shared';
 INSERT INTO "chartcust" ("name", "title", "charttype", "yaxis", "isagency", "displayed") VALUES
     ('Chart_Contractor_DaysByBookingType', 'Days by booking type', 1, 'Days', false, false),
     ('Chart_Contractor_NetPayByMonth', 'Net pay by month', 2, 'Net pay', false, false);
+
+-- The contractor payment values that the accounts link's analysis codes are kept against, by the names of
+-- ContractorPaymentAccountsAnalysisCode.ContractorPaymentValueTypes.
+INSERT INTO "code" ("type", "description", "issystem") VALUES ('PaymentValue', 'BankCharge', 1), ('PaymentValue', 'CorporationTax', 1),
+    ('PaymentValue', 'Dividend', 1), ('PaymentValue', 'PAYE', 1), ('PaymentValue', 'Payment', 1), ('PaymentValue', 'Salary', 1), ('PaymentValue', 'ShareValue', 1);

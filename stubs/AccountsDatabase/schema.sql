@@ -51,7 +51,7 @@ CREATE TABLE sl_trn_temp (sl_tran_id integer, sl_detail_line_no integer, sl_stat
 CREATE TABLE pl_trn_temp (pl_tran_id integer, pl_detail_line_no integer, pl_status_temp integer, pl_user_id text, pl_transaction_type text,
     pl_supplier_code text, pl_tran_reference text, pl_tran_date timestamp, pl_tran_description text, pl_detail_analysis_code text,
     pl_detail_home_value numeric, pl_currencysymbol text, pl_currency_rate numeric, pl_detail_curr_gross numeric, pl_currency_entry_mode text,
-    pl_detail_description text, pl_order_number text, pl_do_not_batch integer);
+    pl_detail_description text, pl_order_number integer, pl_do_not_batch integer);
 CREATE TABLE nl_trn_temp (nl_tran_id integer, nl_detail_line_no integer, nl_status_temp integer, nl_user_id text, nl_module text,
     nl_transaction_type text, nl_gross_contra integer, nl_tran_reference text, nl_currencysymbol text, nl_currencycode text, nl_currency_type text,
     nl_currency_rate numeric, nl_transaction_date timestamp, nl_description text, nl_credit_debit_transaction text, nl_journal_account text,
@@ -65,11 +65,11 @@ CREATE TABLE pl_analysis (pacode text PRIMARY KEY, paname text);
 CREATE TABLE prc_price_recs (prcode text PRIMARY KEY, prdescription text);
 CREATE TABLE cst_costcentre (cc_code text PRIMARY KEY, cc_name text);
 CREATE TABLE pl_transactions (pt_primary serial PRIMARY KEY, pt_copysupp text, pt_trantype text, pt_header_ref text, pt_date timestamp,
-    pt_description text, pt_gross numeric, pt_unallocated numeric, pt_currencycode text, pt_alloc_user1 text, pt_user_id text);
+    pt_description text, pt_gross numeric, pt_unallocated numeric, pt_currencycode text, pt_alloc_user1 text, pt_user_id text, pt_order_number integer);
 CREATE TABLE sl_allocation_temp (sl_al_id integer, sl_al_line_number integer, sl_al_status integer, sl_al_primary integer, sl_al_user_id text,
     sl_al_currency_symbol text, sl_al_value numeric, sl_al_dispute integer);
 CREATE TABLE pl_allocation_temp (pl_al_id integer, pl_al_line_number integer, pl_al_status integer, pl_al_primary integer, pl_al_user_id text,
-    pl_al_currency_symbol text, pl_al_value numeric);
+    pl_al_currency_symbol text, pl_al_value numeric, pl_al_dispute integer);
 CREATE TABLE nl_transactions (nt_primary serial PRIMARY KEY, nt_header_primary integer, nt_tran_id integer, nt_line_no integer, nt_module text,
     nt_transaction_type text, nt_reference text, nt_date timestamp, nt_description text, nt_credit_debit text, nt_account text, nt_value numeric,
     nt_currency_gross numeric, nt_currencycode text, nt_user_id text);
@@ -129,12 +129,15 @@ RETURN NULL;
 END $$;
 CREATE TRIGGER sl_trn_temp_import AFTER UPDATE OF sl_status_temp ON sl_trn_temp FOR EACH STATEMENT EXECUTE FUNCTION sl_trn_temp_import();
 
+-- The purchase ledger's: each temp transaction (PL_TRAN_ID) becomes one, keeping its order number, which the link's
+-- allocation lines are matched on.
 CREATE FUNCTION pl_trn_temp_import() RETURNS trigger LANGUAGE plpgsql AS $$
 BEGIN
-INSERT INTO pl_transactions (pt_copysupp, pt_trantype, pt_header_ref, pt_date, pt_description, pt_gross, pt_unallocated, pt_currencycode, pt_alloc_user1, pt_user_id)
-SELECT min(pl_supplier_code), min(pl_transaction_type), pl_tran_reference, min(pl_tran_date), min(pl_tran_description), sum(pl_detail_home_value),
-    sum(pl_detail_home_value), min(pl_currencysymbol), min(pl_user_id), min(pl_user_id)
-FROM pl_trn_temp WHERE pl_status_temp = 2 GROUP BY pl_tran_reference;
+INSERT INTO pl_transactions (pt_copysupp, pt_trantype, pt_header_ref, pt_date, pt_description, pt_gross, pt_unallocated, pt_currencycode, pt_alloc_user1, pt_user_id,
+    pt_order_number)
+SELECT min(pl_supplier_code), min(pl_transaction_type), min(pl_tran_reference), min(pl_tran_date), min(pl_tran_description), sum(pl_detail_home_value),
+    sum(pl_detail_home_value), min(pl_currencysymbol), min(pl_user_id), min(pl_user_id), min(pl_order_number)
+FROM pl_trn_temp WHERE pl_status_temp = 2 GROUP BY pl_tran_id ORDER BY pl_tran_id;
 DELETE FROM pl_trn_temp WHERE pl_status_temp = 2;
 RETURN NULL;
 END $$;

@@ -37,6 +37,8 @@ namespace SqlServerStandIn
         static readonly Regex AsBefore = new Regex(@"\bAS\s+$", RegexOptions.IgnoreCase);
         // SELECT name = column FROM ...
         static readonly Regex AliasAssignment = new Regex(@"^(\s*SELECT\s+)(\w+)\s*=\s*([\w.""]+)(\s+FROM\b)", RegexOptions.IgnoreCase);
+        // SELECT TOP n: PostgreSQL's LIMIT n, at the end of the (sub)query it heads.
+        static readonly Regex Top = new Regex(@"\bSELECT\s+TOP\s+(\d+)\s+", RegexOptions.IgnoreCase);
         // INSERT INTO t ... SELECT SCOPE_IDENTITY() [AS name]
         static readonly Regex ScopeIdentity = new Regex(@"^(\s*INSERT\s+INTO\s+(""?[\w.]+""?)[\s\S]*?)\s*;?\s*SELECT\s+SCOPE_IDENTITY\s*\(\s*\)(?:\s+AS\s+(\w+))?\s*;?\s*$", RegexOptions.IgnoreCase);
 
@@ -500,9 +502,9 @@ namespace SqlServerStandIn
 
         // T-SQL that the program's own code writes, as PostgreSQL takes it with SQL Server's result: bracket quoting [name]
         // becomes "name", lower-cased; a 0x binary literal becomes bytea; the dbo. schema is dropped (the functions are in
-        // public); SELECT name = column becomes column AS name, AS 'name' AS "name", and a DECLAREd variable set from a
-        // subquery that subquery; an INSERT followed by SELECT SCOPE_IDENTITY() returns the new row's identity instead.
-        // String literals stay as they are.
+        // public); SELECT name = column becomes column AS name, AS 'name' AS "name", SELECT TOP n ... LIMIT n, and a
+        // DECLAREd variable set from a subquery that subquery; an INSERT followed by SELECT SCOPE_IDENTITY() returns the new
+        // row's identity instead. String literals stay as they are.
         string Translate(string sql)
         {
             for (Match declare = Declare.Match(sql); declare.Success; declare = Declare.Match(sql))
@@ -559,6 +561,19 @@ namespace SqlServerStandIn
                 i = end;
             }
             sql = AliasAssignment.Replace(s.ToString(), "$1$3 AS \"$2\"$4");
+            for (Match top = Top.Match(sql); top.Success; top = Top.Match(sql))
+            {
+                int end = top.Index + top.Length, depth = 0;
+                for (bool quoted = false; end < sql.Length && depth >= 0; end++)
+                {
+                    if (sql[end] == '\'') quoted = !quoted;
+                    else if (!quoted && sql[end] == '(') depth++;
+                    else if (!quoted && sql[end] == ')') depth--;
+                }
+                if (depth < 0) end--;
+                string body = sql.Substring(top.Index + top.Length, end - top.Index - top.Length).TrimEnd().TrimEnd(';');
+                sql = sql.Substring(0, top.Index) + "SELECT " + body + " LIMIT " + top.Groups[1].Value + sql.Substring(end);
+            }
             Match insert = ScopeIdentity.Match(sql);
             if (insert.Success)
             {

@@ -94,14 +94,27 @@ namespace Cello.Tests
 			return timer;
 		}
 
-		[Fact]
-		public void AllocatedPaymentAndProcessedContractorPaymentReachTheLedgers()
+		/// <summary>Signed in as after the login form, whose LoggedIn flag the rights checks read.</summary>
+		static void SignIn()
 		{
 			Database.SignIn();
-			// Signed in as after the login form, which the rights checks read.
 			User admin = new User("admin");
 			Security.Initialize(admin);
 			admin.LogIn();
+		}
+
+		/// <summary>The purchase ledger analysis codes: the salary as an invoice, the net paid as a payment.</summary>
+		static void AnalysisCodes()
+		{
+			Scalar("Cello", "INSERT INTO contractorpaymentaccountsanalysiscode (paymentvalueid, analysiscode, description, isnegative) " +
+				"SELECT id, CASE description WHEN 'Salary' THEN '5000' ELSE '2100' END, description, description = 'Payment' FROM code WHERE type = 'PaymentValue' AND description IN ('Salary', 'Payment') " +
+				"AND NOT EXISTS (SELECT 1 FROM contractorpaymentaccountsanalysiscode)");
+		}
+
+		[Fact]
+		public void AllocatedPaymentAndProcessedContractorPaymentReachTheLedgers()
+		{
+			SignIn();
 			Setting.Global.SetFieldValue("EmployerNI", 13.8m);
 			Setting.Global.SetFieldValue("NIThreshold", 8632m);
 			Setting.Global.SetFieldValue("MinimumWageAmount", 8.91m);
@@ -139,9 +152,7 @@ namespace Cello.Tests
 			Insert("UPDATE agencyinvoice SET accountsdatabaselinkid = @p0 WHERE agencyid = @p1 RETURNING id", link, agency);
 			int first = Insert("SELECT min(id) FROM agencyinvoice WHERE agencyid = @p0", agency);
 			int second = Insert("SELECT max(id) FROM agencyinvoice WHERE agencyid = @p0", agency);
-			// The purchase ledger codes of Settings › Linked Data: the salary as an invoice, the net paid as a payment.
-			Scalar("Cello", "INSERT INTO contractorpaymentaccountsanalysiscode (paymentvalueid, analysiscode, description, isnegative) SELECT * FROM (VALUES (5, '5000', 'Salary', false), (4, '2100', 'Payment', true)) c " +
-				"WHERE NOT EXISTS (SELECT 1 FROM contractorpaymentaccountsanalysiscode)");
+			AnalysisCodes();
 			int payment = Insert("INSERT INTO agencypayment (agencyid, amount, receiveddate, currencyid, reference, isfullyallocated) VALUES (@p0, 1500, @p1, @p2, @p3, false) RETURNING id",
 				agency, DateTime.Today, currency, code + "P");
 
@@ -216,6 +227,47 @@ namespace Cello.Tests
 				Assert.Equal(expected[1], Convert.ToDecimal(Scalar("Accounts", "SELECT sum(al_value) FROM sl_allocation_history JOIN sl_transactions ON st_primary = al_tran_primary WHERE st_copycust = @p0 AND st_description = @p1 AND st_trantype = 'PAY' AND st_header_ref = @p2 AND st_unallocated = 0", code, reference, code + "P")));
 				Assert.Equal(expected[2], Convert.ToDecimal(Scalar("Accounts", "SELECT st_unallocated FROM sl_transactions JOIN sl_allocation_history ON st_primary = al_tran_primary WHERE st_copycust = @p0 AND st_header_ref = @p1 AND st_trantype = 'INV'", code, reference)));
 			}
+		}
+
+		[Fact]
+		public void ProcessedOffshorePaymentIsAllocatedAgainstItsInvoiceInThePurchaseLedger()
+		{
+			SignIn();
+			int link = Insert("INSERT INTO accountsdatabaselink (description, databasename) VALUES (@p0, @p1) RETURNING id", "Accounts stand-in", "Accounts");
+			string code = "O" + Guid.NewGuid().ToString("N").Substring(0, 7).ToUpper();
+			int currency = Insert("SELECT id FROM currency WHERE \"default\"");
+			AnalysisCodes();
+			int agency = Insert("INSERT INTO agency (name, reference, accountsdatabaselinkid) VALUES ('Offshore Yachting', @p0, @p1) RETURNING id", code, link);
+			int contractor = Insert("INSERT INTO contractor (surname, forenames, reference, agencyid, accountsdatabaselinkid) VALUES ('Keel', 'Ian', @p0, @p1, @p2) RETURNING id", code + "C", agency, link);
+			int account = Insert("INSERT INTO bankaccount (contractorid, currencyid, useasdefaultaccount, number, sort) VALUES (@p0, @p1, true, '12345678', '112233') RETURNING id", contractor, currency);
+			int contract = Insert("INSERT INTO contract (contractorid, agencyid, currencyid, payschemeid) VALUES (@p0, @p1, @p2, @p3) RETURNING id",
+				contractor, agency, currency, (int)ContractorPaymentScheme.SchemeTypes.OffShore);
+			int invoice = Insert("INSERT INTO agencyinvoice (agencyid, reference, cost, vat, accountsdatabaselinkid) VALUES (@p0, @p1, 800, 0, @p2) RETURNING id", agency, code + "_1", link);
+			int payment = Insert("INSERT INTO contractorpayment (agencyinvoiceid, agencyid, contractorid, contractid, currencyid, gross, net, status, dateofpayment) VALUES (@p0, @p1, @p2, @p3, @p4, 800, 800, -1, @p5) RETURNING id",
+				invoice, agency, contractor, contract, currency, DateTime.Today);
+			Insert("INSERT INTO contractorpaymentline (contractorpaymentid, bankaccountid, value, chapsline) VALUES (@p0, @p1, 800, false) RETURNING id", payment, account);
+
+			System.Data.DataRow row = Setting.Global.DataTable.Rows[0];
+			object kept = row["AccountsAppCode"];
+			try
+			{
+				row["AccountsAppCode"] = "ACCESS";
+				// As the payment window's Process does it, after the user agrees (the window itself does not open on a
+				// payment with bank lines here: ContractorPaymentLine_Get gives no APIRate).
+				using (ContractorPayment contractorPayment = new ContractorPayment(payment))
+				{
+					StringList errors = new StringList();
+					Assert.True(contractorPayment.MarkOffshoreAsProcessed(ref errors, true), errors.Text);
+				}
+			}
+			finally
+			{
+				row["AccountsAppCode"] = kept;
+			}
+			// Per analysis code, the bank line paid and the offshore invoice for the gross, allocated against each other.
+			Assert.Equal("INV 800 0, PAY 800 0", Convert.ToString(Scalar("Accounts", "SELECT string_agg(DISTINCT pt_trantype || ' ' || trim_scale(pt_gross) || ' ' || trim_scale(pt_unallocated), ', ') " +
+				"FROM pl_transactions WHERE pt_copysupp = @p0 AND pt_header_ref = @p1", code + "C", code + "_1")));
+			Assert.Equal(0L, Scalar("Accounts", "SELECT count(*) FROM pl_transactions WHERE pt_copysupp = @p0 AND NOT EXISTS (SELECT 1 FROM sl_allocation_history WHERE al_ledger = 'P' AND al_tran_primary = pt_primary)", code + "C"));
 		}
 	}
 }

@@ -837,7 +837,7 @@ SELECT * FROM "ContractorPaymentAccountsAnalysisCode" WHERE "ID" = "contractorpa
 $$;
 
 CREATE OR REPLACE FUNCTION "contractorpaymentaccountsanalysiscode_getidbypaymentvalueid"("id" integer DEFAULT NULL, "result" integer DEFAULT NULL) RETURNS TABLE("Result" integer) LANGUAGE sql AS $$
-SELECT "id"::integer FROM "contractorpaymentaccountsanalysiscode" WHERE "id" = "contractorpaymentaccountsanalysiscode_getidbypaymentvalueid"."id" LIMIT 1;
+SELECT "id"::integer FROM "contractorpaymentaccountsanalysiscode" WHERE "paymentvalueid" = "contractorpaymentaccountsanalysiscode_getidbypaymentvalueid"."id" LIMIT 1;
 $$;
 
 CREATE OR REPLACE FUNCTION "contractorpaymentaccountsanalysiscode_list"() RETURNS SETOF "ContractorPaymentAccountsAnalysisCode" LANGUAGE sql AS $$

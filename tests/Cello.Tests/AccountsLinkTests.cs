@@ -153,6 +153,8 @@ namespace Cello.Tests
 			int first = Insert("SELECT min(id) FROM agencyinvoice WHERE agencyid = @p0", agency);
 			int second = Insert("SELECT max(id) FROM agencyinvoice WHERE agencyid = @p0", agency);
 			AnalysisCodes();
+			// The day's exchange rates, which the allocation window asks for first.
+			Scalar("Cello", "UPDATE currency SET value = coalesce(value, 1), ratedate = @p0 WHERE NOT coalesce(isdefault, false)", DateTime.Now);
 			int payment = Insert("INSERT INTO agencypayment (agencyid, amount, receiveddate, currencyid, reference, isfullyallocated) VALUES (@p0, 1500, @p1, @p2, @p3, false) RETURNING id",
 				agency, DateTime.Today, currency, code + "P");
 
@@ -185,14 +187,14 @@ namespace Cello.Tests
 					form.Show();
 					GridControl payments = Field<GridControl>(form, "agencyPaymentListGrid");
 					GridControl invoices = Field<GridControl>(form, "agencyInvociesListGrid");
-					foreach (int invoice in new[] { first, second })
-						do
+					// The second invoice is opened again if Mono closed its window on the refusal.
+					foreach (int invoice in new[] { first, second, second })
+						if (amounts.Count > 0)
 						{
 							ClickRow(payments, payment);
 							ClickRow(invoices, invoice);
 							Click(Field<Control>(form, "allocateButton"));
 						}
-						while (invoice == second && amounts.Count > 0);
 				}
 
 				// The contractor payment the first allocation made, processed from its window.

@@ -104,3 +104,8 @@ INSERT INTO "country" ("countryname") VALUES ('Afghanistan'), ('Albania'), ('Alg
 
 -- The CIS message statuses a contractor's return goes through, by Contractor.CISMessageStatus.
 INSERT INTO "cismessagestatus" ("id", "description") VALUES (1, 'Not Sent'), (2, 'Sent'), (3, 'Receipt Confirmed'), (4, 'Validated');
+
+-- The contractor payment values that the accounts link's analysis codes are kept against, by the names of
+-- ContractorPaymentAccountsAnalysisCode.ContractorPaymentValueTypes.
+INSERT INTO "code" ("type", "description", "issystem") VALUES ('PaymentValue', 'BankCharge', 1), ('PaymentValue', 'CorporationTax', 1),
+    ('PaymentValue', 'Dividend', 1), ('PaymentValue', 'PAYE', 1), ('PaymentValue', 'Payment', 1), ('PaymentValue', 'Salary', 1), ('PaymentValue', 'ShareValue', 1);

@@ -1387,7 +1387,7 @@ CREATE TABLE "contractorpaymentline" (
     "multipaymentid" text,
     "paymentreference" text
 );
-CREATE VIEW "ContractorPaymentLine" AS SELECT "id" AS "ID", "contractorpaymentid" AS "ContractorPaymentID", "retainedvalue" AS "RetainedValue", "bankaccountid" AS "BankAccountID", "value" AS "Value", "chapsline" AS "CHAPSLine", "fasterline" AS "FasterLine", "line" AS "Line", "senttoapi" AS "SentToAPI", "apierror" AS "APIError", "apireference" AS "APIReference", "amount" AS "Amount", "exchangerate" AS "ExchangeRate", "multipaymentid" AS "MultipaymentID", "paymentreference" AS "PaymentReference" FROM "contractorpaymentline";
+CREATE VIEW "ContractorPaymentLine" AS SELECT "id" AS "ID", "contractorpaymentid" AS "ContractorPaymentID", "retainedvalue" AS "RetainedValue", "bankaccountid" AS "BankAccountID", "value" AS "Value", "chapsline" AS "CHAPSLine", "fasterline" AS "FasterLine", "line" AS "Line", "senttoapi" AS "SentToAPI", "apierror" AS "APIError", "apireference" AS "APIReference", "amount" AS "Amount", "exchangerate" AS "ExchangeRate", "multipaymentid" AS "MultipaymentID", "paymentreference" AS "PaymentReference", "exchangerate" AS "APIRate" FROM "contractorpaymentline";
 
 CREATE TABLE "contractorpaymentscheme" (
     "id" serial PRIMARY KEY,

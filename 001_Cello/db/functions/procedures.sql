@@ -897,7 +897,7 @@ $$;
 CREATE OR REPLACE FUNCTION "contractorpaymentline_get"("contractorpaymentid" integer DEFAULT NULL, "line" text DEFAULT NULL) RETURNS SETOF "ContractorPaymentLine" LANGUAGE sql AS $$
 SELECT * FROM "ContractorPaymentLine" WHERE "ContractorPaymentID" = "contractorpaymentline_get"."contractorpaymentid" AND ("Line" = "contractorpaymentline_get"."line" OR "contractorpaymentline_get"."line" = '-1')
 UNION ALL
-SELECT -1, "contractorpaymentline_get"."contractorpaymentid", 0, 0, 0, false, false, "contractorpaymentline_get"."line", NULL, NULL, NULL, NULL, NULL, NULL, NULL
+SELECT -1, "contractorpaymentline_get"."contractorpaymentid", 0, 0, 0, false, false, "contractorpaymentline_get"."line", NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL
 WHERE "contractorpaymentline_get"."line" <> '-1' AND NOT EXISTS (SELECT 1 FROM "contractorpaymentline" WHERE "contractorpaymentid" = "contractorpaymentline_get"."contractorpaymentid" AND "line" = "contractorpaymentline_get"."line");
 $$;
 

@@ -127,8 +127,8 @@ namespace Cello.Tests
 				contractor, agency, (int)ContractorPaymentScheme.SchemeTypes.Umbrella, new DateTime(year, 1, 1));
 			Pay(contractor, contract, agency);
 			Pay(contractor, contract, agency);
-			int onBoard = Sql("INSERT INTO scheduleitem (name, doesaccrue, onboard) VALUES ('On board', true, true) RETURNING id");
-			int leave = Sql("INSERT INTO scheduleitem (name, doestake) VALUES ('Leave', true) RETURNING id");
+			int onBoard = Sql("INSERT INTO scheduleitem (name, doesaccrue, onboard, colour) VALUES ('On board', true, true, -16776961) RETURNING id");
+			int leave = Sql("INSERT INTO scheduleitem (name, doestake, colour) VALUES ('Leave', true, -65536) RETURNING id");
 			Book(contractor, contract, onBoard, new DateTime(year, 1, 1), new DateTime(year, 1, 28), true);
 			Book(contractor, contract, leave, new DateTime(year, 2, 1), new DateTime(year, 2, 5), true);
 			Book(contractor, contract, leave, new DateTime(year, 2, 10), new DateTime(year, 2, 8), false);

@@ -11,8 +11,22 @@ namespace Cello.Tests
 	/// A payment carried through its forms: the payroll wizard from a paid invoice to the saved payment, and the admin
 	/// edit of a stored payment.
 	/// </summary>
-	public class PaymentFlowTests
+	public class PaymentFlowTests : IDisposable
 	{
+		readonly object[] settings;
+
+		// The wizard's test sets VAT, NI and payroll settings; the tests after it get the settings back.
+		public PaymentFlowTests()
+		{
+			Database.SignIn();
+			settings = ((System.Data.DataSet)Setting.Global.DataSet).Tables[0].Rows[0].ItemArray;
+		}
+
+		public void Dispose()
+		{
+			((System.Data.DataSet)Setting.Global.DataSet).Tables[0].Rows[0].ItemArray = settings;
+		}
+
 		static int Insert(string sql, params object[] values)
 		{
 			using (SqlConnection connection = new SqlConnection(Helper.GetDatabaseConnectionString()))

@@ -15,7 +15,8 @@ namespace Cello.Tests
 	{
 		readonly object[] settings;
 
-		// The wizard's test sets VAT, NI and payroll settings; the tests after it get the settings back.
+		// The wizard's test sets VAT, NI and payroll settings, which the wizard saves; the tests after it get the
+		// settings back, in the database too.
 		public PaymentFlowTests()
 		{
 			Database.SignIn();
@@ -25,6 +26,7 @@ namespace Cello.Tests
 		public void Dispose()
 		{
 			((System.Data.DataSet)Setting.Global.DataSet).Tables[0].Rows[0].ItemArray = settings;
+			Setting.Global.Update();
 		}
 
 		static int Insert(string sql, params object[] values)

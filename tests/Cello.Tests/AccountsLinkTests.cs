@@ -226,8 +226,8 @@ namespace Cello.Tests
 			foreach (object[] expected in new[] { new object[] { first, 1000m, 40m }, new object[] { second, 500m, 140m } })
 			{
 				string reference = Convert.ToString(Scalar("Cello", "SELECT reference FROM agencyinvoice WHERE id = @p0", expected[0]));
-				Assert.Equal(expected[1], Convert.ToDecimal(Scalar("Accounts", "SELECT sum(al_value) FROM sl_allocation_history JOIN sl_transactions ON st_primary = al_tran_primary WHERE st_copycust = @p0 AND st_description = @p1 AND st_trantype = 'PAY' AND st_header_ref = @p2 AND st_unallocated = 0", code, reference, code + "P")));
-				Assert.Equal(expected[2], Convert.ToDecimal(Scalar("Accounts", "SELECT st_unallocated FROM sl_transactions JOIN sl_allocation_history ON st_primary = al_tran_primary WHERE st_copycust = @p0 AND st_header_ref = @p1 AND st_trantype = 'INV'", code, reference)));
+				Assert.Equal(expected[1], Convert.ToDecimal(Scalar("Accounts", "SELECT sum(al_value) FROM sl_allocation_history JOIN sl_transactions ON st_primary = al_tran_primary WHERE al_ledger = 'S' AND st_copycust = @p0 AND st_description = @p1 AND st_trantype = 'PAY' AND st_header_ref = @p2 AND st_unallocated = 0", code, reference, code + "P")));
+				Assert.Equal(expected[2], Convert.ToDecimal(Scalar("Accounts", "SELECT st_unallocated FROM sl_transactions JOIN sl_allocation_history ON st_primary = al_tran_primary WHERE al_ledger = 'S' AND st_copycust = @p0 AND st_header_ref = @p1 AND st_trantype = 'INV'", code, reference)));
 			}
 		}
 

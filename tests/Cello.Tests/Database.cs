@@ -1,3 +1,5 @@
+using System;
+using System.Data.SqlClient;
 using System.Reflection;
 using Xunit;
 
@@ -31,6 +33,20 @@ namespace Cello.Tests
 			typeof(Setting).GetField("global", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, global);
 			Security.Initialize(new User("admin"));
 			signedIn = true;
+		}
+
+		/// <summary>Runs SQL with the values as @p0, @p1...; gives back the first column of its first row.</summary>
+		public static int Insert(string sql, params object[] values)
+		{
+			SignIn();
+			using (SqlConnection connection = new SqlConnection(Helper.GetDatabaseConnectionString()))
+			using (SqlCommand command = new SqlCommand(sql, connection))
+			{
+				for (int i = 0; i < values.Length; i++)
+					command.Parameters.AddWithValue("@p" + i, values[i]);
+				connection.Open();
+				return Convert.ToInt32(command.ExecuteScalar());
+			}
 		}
 	}
 }

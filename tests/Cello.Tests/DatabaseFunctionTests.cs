@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 using Xunit;
+using static Cello.Tests.Database;
 
 namespace Cello.Tests
 {
@@ -12,18 +13,6 @@ namespace Cello.Tests
     /// </summary>
     public class DatabaseFunctionTests
     {
-        static int Insert(string sql, params object[] values)
-        {
-            Database.SignIn();
-            using (SqlConnection connection = new SqlConnection(Helper.GetDatabaseConnectionString()))
-            using (SqlCommand command = new SqlCommand(sql, connection))
-            {
-                for (int i = 0; i < values.Length; i++)
-                    command.Parameters.AddWithValue("@p" + i, values[i]);
-                connection.Open();
-                return Convert.ToInt32(command.ExecuteScalar());
-            }
-        }
 
         /// <summary>An agency (first) and unprocessed timesheets of a day rate for it.</summary>
         static int[] AgencyWithTimesheets(string reference, int count)

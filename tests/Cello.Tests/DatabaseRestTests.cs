@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using static Cello.Tests.Database;
 
 namespace Cello.Tests
 {
@@ -13,18 +14,6 @@ namespace Cello.Tests
     /// </summary>
     public class DatabaseRestTests
     {
-        static int Insert(string sql, params object[] values)
-        {
-            Database.SignIn();
-            using (SqlConnection connection = new SqlConnection(Helper.GetDatabaseConnectionString()))
-            using (SqlCommand command = new SqlCommand(sql, connection))
-            {
-                for (int i = 0; i < values.Length; i++)
-                    command.Parameters.AddWithValue("@p" + i, values[i]);
-                connection.Open();
-                return Convert.ToInt32(command.ExecuteScalar());
-            }
-        }
 
         static int Contractor(DateTime? end, DateTime? warning)
         {

@@ -1,6 +1,7 @@
 using System;
 using System.Data.SqlClient;
 using Xunit;
+using static Cello.Tests.Database;
 
 namespace Cello.Tests
 {
@@ -9,18 +10,6 @@ namespace Cello.Tests
     /// </summary>
     public class InvoiceTests
     {
-        static int Insert(string sql, params object[] values)
-        {
-            Database.SignIn();
-            using (SqlConnection connection = new SqlConnection(Helper.GetDatabaseConnectionString()))
-            using (SqlCommand command = new SqlCommand(sql, connection))
-            {
-                for (int i = 0; i < values.Length; i++)
-                    command.Parameters.AddWithValue("@p" + i, values[i]);
-                connection.Open();
-                return Convert.ToInt32(command.ExecuteScalar());
-            }
-        }
 
         [Fact]
         public void TwoTimesheetsOfOneAgencyMakeOneInvoiceOfTheirItems()

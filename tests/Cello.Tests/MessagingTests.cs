@@ -9,6 +9,7 @@ using System.Net;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static Cello.Tests.Database;
 
 namespace Cello.Tests
 {
@@ -21,18 +22,6 @@ namespace Cello.Tests
 		static readonly string Services = "http://127.0.0.1:" + (Environment.GetEnvironmentVariable("SERVICES_PORT") ?? "14340");
 		static readonly string Data = Environment.GetEnvironmentVariable("SERVICES_DATA") ?? "/tmp/cello-services";
 
-		static int Insert(string sql, params object[] values)
-		{
-			Database.SignIn();
-			using (SqlConnection connection = new SqlConnection(Helper.GetDatabaseConnectionString()))
-			using (SqlCommand command = new SqlCommand(sql, connection))
-			{
-				for (int i = 0; i < values.Length; i++)
-					command.Parameters.AddWithValue("@p" + i, values[i]);
-				connection.Open();
-				return Convert.ToInt32(command.ExecuteScalar());
-			}
-		}
 
 		/// <summary>The files the stand-in keeps in a folder of its data folder, newest last.</summary>
 		static string[] Kept(string folder, string pattern)

@@ -2539,3 +2539,5 @@ CREATE VIEW "contractor_viewwordwithid" AS SELECT c.* FROM "Contractor" c WHERE 
 CREATE VIEW "ContractorWithNotice" AS SELECT c.*, (SELECT CASE WHEN bool_or(q."enddate" < now()) THEN 'Expired' WHEN bool_or(q."warningdate" <= now()) THEN 'Warning' ELSE 'Valid' END FROM "qualification" q WHERE q."contractorid" = c."ID") AS "Notice", (SELECT "name" FROM "rank" WHERE "id" = c."RankID") AS "Rank", (SELECT "name" FROM "department" WHERE "id" = c."DepartmentID") AS "Department" FROM "Contractor" c;
 -- Bookings as the calendars draw them: with the colour of their scheduler item, else the setting's default colour.
 CREATE VIEW "ScheduleWithColour" AS SELECT s.*, coalesce(i."colour", (SELECT "defaultcolour" FROM "setting" ORDER BY "id" LIMIT 1), 0) AS "Colour" FROM "Schedule" s LEFT JOIN "scheduleitem" i ON i."id" = s."ScheduleItemID";
+-- The flights summary: each flight with its crew member's name and whether they are on board (the grid's first columns).
+CREATE VIEW "FlightSummary" AS SELECT s.*, c."surname" AS "Surname", c."forenames" AS "Forenames", c."onboard" AS "On Board" FROM "ScheduleWithColour" s LEFT JOIN "contractor" c ON c."id" = s."ContractorID";

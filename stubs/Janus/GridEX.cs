@@ -22,10 +22,11 @@ namespace Janus.Windows.GridEX
 		object dataSource, currentItem;
 		string dataMember = string.Empty;
 		IList list;
+		CurrencyManager currency;
 		PropertyDescriptorCollection properties;
 		GridEXLayout designTimeLayout, currentLayout;
 		GridEXColumn sortColumn;
-		bool sortDescending, initializing, building, syncing, dirty, refreshPending, columnAutoResize, alternatingColors, columnsPending, rebuildQueued;
+		bool sortDescending, initializing, building, syncing, dirty, refreshPending, columnAutoResize, alternatingColors, columnsPending, rebuildQueued, formatting;
 		int position = -1;
 		BorderStyle borderStyle = BorderStyle.FixedSingle;
 		GridLines gridLines = GridLines.Both;
@@ -51,7 +52,8 @@ namespace Janus.Windows.GridEX
 			view.CellValueNeeded += View_CellValueNeeded;
 			view.CellValuePushed += View_CellValuePushed;
 			view.CellFormatting += View_CellFormatting;
-			view.RowPrePaint += (s, e) => { if (e.RowIndex >= 0 && e.RowIndex < items.Count) OnFormattingRow(new RowLoadEventArgs(RowFor(items[e.RowIndex]))); };
+			// A style set while a row is formatted is painted in the same pass; invalidating again would repaint without end.
+			view.RowPrePaint += (s, e) => { if (e.RowIndex >= 0 && e.RowIndex < items.Count) { formatting = true; OnFormattingRow(new RowLoadEventArgs(RowFor(items[e.RowIndex]))); formatting = false; } };
 			view.CurrentCellChanged += (s, e) => { if (!syncing && view.CurrentCell != null) MoveTo(view.CurrentCell.RowIndex); };
 			view.CellContentClick += View_CellContentClick;
 			view.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0 && e.RowIndex < items.Count) OnRowDoubleClick(new RowActionEventArgs(RowFor(items[e.RowIndex]))); };
@@ -320,7 +322,7 @@ namespace Janus.Windows.GridEX
 			return rowView != null && rowView.Row.Table.Columns.Contains(member) ? rowView.Row[member] : null;
 		}
 
-		internal void InvalidateGrid() { view.Invalidate(); }
+		internal void InvalidateGrid() { if (!formatting) view.Invalidate(); }
 
 		/// <summary>Shows a changed caption, visibility, width or format in the column's view column.</summary>
 		internal void ColumnChanged(GridEXColumn c)
@@ -402,6 +404,11 @@ namespace Janus.Windows.GridEX
 			properties = list == null ? null : ListBindingHelper.GetListItemProperties(list);
 			IBindingList bindingList = list as IBindingList;
 			if (bindingList != null) bindingList.ListChanged += List_ListChanged;
+			// As a bound grid does, the current row follows the form's position in the same data (another grid's click).
+			if (currency != null) currency.PositionChanged -= Currency_PositionChanged;
+			DataSet set = dataSource as DataSet;
+			currency = set == null || !set.Tables.Contains(dataMember) || BindingContext == null ? null : BindingContext[set, dataMember] as CurrencyManager;
+			if (currency != null) currency.PositionChanged += Currency_PositionChanged;
 			rows.Clear();
 			currentItem = null;
 			position = -1;
@@ -427,6 +434,13 @@ namespace Janus.Windows.GridEX
 				return member.Length > 0 && ListBindingHelper.GetListItemProperties(list).Find(member, true) != null ? (IList)ListBindingHelper.GetList(list, member) : list;
 			if (source is IEnumerable) return new ArrayList(new List<object>(System.Linq.Enumerable.Cast<object>((IEnumerable)source)));
 			return source == null ? null : new ArrayList { source };
+		}
+
+		void Currency_PositionChanged(object sender, EventArgs e)
+		{
+			EnsureItems();
+			int index = currency.Position < 0 || currency.Position >= currency.Count ? -1 : IndexOfItemLoaded(currency.Current);
+			if (index >= 0) MoveTo(index);
 		}
 
 		void List_ListChanged(object sender, ListChangedEventArgs e)

@@ -203,5 +203,44 @@ namespace Cello.Tests
 				Assert.Equal(month.AddDays(11).Day, Insert("SELECT extract(day FROM startdate)::int FROM schedule WHERE id = @p0", entry));
 			});
 		}
+
+		[Fact]
+		public void TheFlightsSummaryEditsAFlightEntry()
+		{
+			string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+			int type = Insert("INSERT INTO scheduleitem (name, \"from\", \"to\", isflight, isagency, colour) VALUES (@p0, true, true, true, true, -16776961) RETURNING id", "Flight " + tag);
+			int agency = Insert("INSERT INTO agency (name) VALUES (@p0) RETURNING id", "Yacht " + tag);
+			int contractor = Insert("INSERT INTO contractor (forenames, surname, agencyid) VALUES ('Ann', @p0, @p1) RETURNING id", "Crew " + tag, agency);
+			// Entries as the contractor's calendar makes them, then their flights: Nice to Palma, and back (first in the list).
+			int entry = -1;
+			foreach (int day in new[] { 3, 30 })
+			{
+				int id = Schedule.CreateNew(DateTime.Today.AddDays(day), DateTime.Today.AddDays(day), contractor);
+				Insert("UPDATE schedule SET scheduleitemid = @p0, agencyid = @p1, flightfrom = @p2, flightto = @p3 WHERE id = @p4 RETURNING id", type, agency, day == 3 ? "Nice" : "Palma", day == 3 ? "Palma" : "Nice", id);
+				entry = entry < 0 ? id : entry;
+			}
+			SignedIn(() =>
+			{
+				using (Form host = new Form { Width = 1200, Height = 700 })
+				{
+					FlightSummaryControl summary = new FlightSummaryControl { Dock = DockStyle.Fill };
+					host.Controls.Add(summary);
+					host.Show();
+					summary.Initialize();
+					// The crew member's flight picked in the grid the user sees, then double-clicked: the entry opens in
+					// summary mode, its destination changed and saved.
+					StandardControls.GridControl flights = Field<StandardControls.GridControl>(summary, "FlightGridControl");
+					flights.SelectRowByID(entry);
+					Assert.Equal("Crew " + tag, flights.GridMainView.GetRowCellValue(flights.GridMainView.FocusedRowHandle, "Surname"));
+					Answer(form =>
+					{
+						Field<StandardControls.TextControl>(form, "ToText").Text = "Ibiza";
+						Click(form, "SaveButton");
+					});
+					typeof(FlightSummaryControl).GetMethod("FlightGridControl_RowDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(summary, new object[] { flights, EventArgs.Empty });
+				}
+			});
+			Assert.Equal(1, Insert("SELECT count(*)::int FROM schedule WHERE id = @p0 AND flightto = 'Ibiza' AND flightfrom = 'Nice' AND contractid IS NULL", entry));
+		}
 	}
 }

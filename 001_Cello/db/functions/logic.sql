@@ -512,9 +512,9 @@ DELETE FROM "report";
 $$;
 
 -- Flights in the scheduler, for one department's crew or all (-1).
--- The flights, with the colour of their type that the flight grid paints each row in.
-CREATE OR REPLACE FUNCTION "summary_viewschedulechange"("departmentid" integer DEFAULT NULL) RETURNS SETOF "ScheduleWithColour" LANGUAGE sql AS $$
-SELECT s.* FROM "ScheduleWithColour" s JOIN "scheduleitem" i ON i."id" = s."ScheduleItemID" LEFT JOIN "contractor" c ON c."id" = s."ContractorID"
+-- The flights, with the colour of their type that the flight grid paints each row in, and their crew member.
+CREATE OR REPLACE FUNCTION "summary_viewschedulechange"("departmentid" integer DEFAULT NULL) RETURNS SETOF "FlightSummary" LANGUAGE sql AS $$
+SELECT s.* FROM "FlightSummary" s JOIN "scheduleitem" i ON i."id" = s."ScheduleItemID" LEFT JOIN "contractor" c ON c."id" = s."ContractorID"
 WHERE coalesce(i."isflight", false) AND (coalesce("summary_viewschedulechange"."departmentid", -1) <= 0 OR c."departmentid" = "summary_viewschedulechange"."departmentid")
 ORDER BY s."StartDate" DESC;
 $$;

@@ -153,8 +153,9 @@ namespace Cello.Tests
 			int first = Insert("SELECT min(id) FROM agencyinvoice WHERE agencyid = @p0", agency);
 			int second = Insert("SELECT max(id) FROM agencyinvoice WHERE agencyid = @p0", agency);
 			AnalysisCodes();
-			// The day's exchange rates, which the allocation window asks for first.
-			Scalar("Cello", "UPDATE currency SET value = coalesce(value, 1), ratedate = @p0 WHERE NOT coalesce(isdefault, false)", DateTime.Now);
+			// The day's exchange rates, which the allocation window asks for first: every currency's, as Currency_UpdateDayRateByID
+			// sets them (BankFileTests adds a currency with none).
+			Scalar("Cello", "UPDATE currency SET currencydayratevalue = coalesce(currencydayratevalue, 1), ratedate = @p0 WHERE NOT coalesce(\"default\", false)", DateTime.Now);
 			int payment = Insert("INSERT INTO agencypayment (agencyid, amount, receiveddate, currencyid, reference, isfullyallocated) VALUES (@p0, 1500, @p1, @p2, @p3, false) RETURNING id",
 				agency, DateTime.Today, currency, code + "P");
 

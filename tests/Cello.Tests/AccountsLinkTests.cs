@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Cello.StandardControls;
 using Xunit;
+using static Cello.Tests.Database;
 
 namespace Cello.Tests
 {
@@ -17,29 +17,6 @@ namespace Cello.Tests
 	public class AccountsLinkTests
 	{
 		const BindingFlags ANY = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
-
-		static object Scalar(string database, string sql, params object[] values)
-		{
-			Database.SignIn();
-			using (SqlConnection connection = new SqlConnection(Setting.Application.GetDatabaseConnectionString(database)))
-			using (SqlCommand command = new SqlCommand(sql, connection))
-			{
-				for (int i = 0; i < values.Length; i++)
-					command.Parameters.AddWithValue("@p" + i, values[i]);
-				connection.Open();
-				return command.ExecuteScalar();
-			}
-		}
-
-		static int Insert(string sql, params object[] values)
-		{
-			return Convert.ToInt32(Scalar("Cello", sql, values));
-		}
-
-		static T Field<T>(object owner, string name)
-		{
-			return (T)owner.GetType().GetField(name, ANY).GetValue(owner);
-		}
 
 		static void Click(Control button)
 		{

@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Cello.StandardControls;
 using Xunit;
+using static Cello.Tests.Database;
 
 namespace Cello.Tests
 {
@@ -32,19 +32,7 @@ namespace Cello.Tests
 			Database.SignIn();
 			// The windows check the user's rights, which need the user logged in.
 			Security.User.LogIn();
-			using (SqlConnection connection = new SqlConnection(Helper.GetDatabaseConnectionString()))
-			using (SqlCommand command = new SqlCommand(sql, connection))
-			{
-				for (int i = 0; i < values.Length; i++)
-					command.Parameters.AddWithValue("@p" + i, values[i]);
-				connection.Open();
-				return Convert.ToInt32(command.ExecuteScalar());
-			}
-		}
-
-		static T Field<T>(object owner, string name)
-		{
-			return (T)owner.GetType().GetField(name, ANY).GetValue(owner);
+			return Database.Insert(sql, values);
 		}
 
 		static void Click(Control control)

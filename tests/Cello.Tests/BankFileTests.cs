@@ -1,8 +1,8 @@
 using System;
-using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using Xunit;
+using static Cello.Tests.Database;
 
 namespace Cello.Tests
 {
@@ -27,18 +27,6 @@ namespace Cello.Tests
 			Setting.Global.SetFieldValue("FileFormatType", formatType);
 		}
 
-		static int Insert(string sql, params object[] values)
-		{
-			using (SqlConnection connection = new SqlConnection(Helper.GetDatabaseConnectionString()))
-			using (SqlCommand command = new SqlCommand(sql + " RETURNING id", connection))
-			{
-				for (int i = 0; i < values.Length; i++)
-					command.Parameters.AddWithValue("@p" + i, values[i]);
-				connection.Open();
-				return Convert.ToInt32(command.ExecuteScalar());
-			}
-		}
-
 		/// <summary>
 		/// Batches the two payments in the format and export type given and returns the files written.
 		/// </summary>
@@ -46,22 +34,22 @@ namespace Cello.Tests
 		{
 			Database.SignIn();
 			string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
-			int euro = Insert("INSERT INTO currency (symbol, code, isocode, description) VALUES ('EUR', 'EUR', 'EUR', 'Euro')");
-			int agency = Insert("INSERT INTO agency (name, reference, yachtname, accountno, address, town, country) VALUES (@p0, @p1, 'Sea Star', 'ACC9', '1 Quay', 'Cowes', 'United Kingdom')", "Harbour " + tag, "HB" + tag);
-			int payerBank = Insert("INSERT INTO bank (name, sortcode, swift) VALUES ('Payer Bank', '40-11-22', 'PAYRGB2L')");
-			int payer = Insert("INSERT INTO bankaccount (name, number, bankid, agencyid, currencyid) VALUES ('Harbour Ltd', '99887766', @p0, @p1, 1)", payerBank, agency);
-			int ukBank = Insert("INSERT INTO bank (name, sortcode, country) VALUES ('UK Bank', '20-30-40', 'United Kingdom')");
-			int euBank = Insert("INSERT INTO bank (name, swift, address, city, country) VALUES ('Euro Bank', 'EUROFRPP', '2 Rue', 'Paris', 'France')");
+			int euro = Insert("INSERT INTO currency (symbol, code, isocode, description) VALUES ('EUR', 'EUR', 'EUR', 'Euro') RETURNING id");
+			int agency = Insert("INSERT INTO agency (name, reference, yachtname, accountno, address, town, country) VALUES (@p0, @p1, 'Sea Star', 'ACC9', '1 Quay', 'Cowes', 'United Kingdom') RETURNING id", "Harbour " + tag, "HB" + tag);
+			int payerBank = Insert("INSERT INTO bank (name, sortcode, swift) VALUES ('Payer Bank', '40-11-22', 'PAYRGB2L') RETURNING id");
+			int payer = Insert("INSERT INTO bankaccount (name, number, bankid, agencyid, currencyid) VALUES ('Harbour Ltd', '99887766', @p0, @p1, 1) RETURNING id", payerBank, agency);
+			int ukBank = Insert("INSERT INTO bank (name, sortcode, country) VALUES ('UK Bank', '20-30-40', 'United Kingdom') RETURNING id");
+			int euBank = Insert("INSERT INTO bank (name, swift, address, city, country) VALUES ('Euro Bank', 'EUROFRPP', '2 Rue', 'Paris', 'France') RETURNING id");
 			object[,] payees = { { "Smith", "Jane", ukBank, "12345678", "", 1, 1250.50m }, { "Dubois", "Marc", euBank, "11223344", "FR7630006000011234567890189", euro, 980.00m } };
 			payments = new int[2];
 			for (int i = 0; i < 2; i++)
 			{
-				int contractor = Insert("INSERT INTO contractor (surname, forenames, address, town, country, agencyid) VALUES (@p0, @p1, '3 Lane', 'Town', 'France', @p2)", payees[i, 0], payees[i, 1], agency);
-				int account = Insert("INSERT INTO bankaccount (name, number, iban, bankid, contractorid, useasdefaultaccount, currencyid, reference) VALUES (@p0, @p1, @p2, @p3, @p4, true, @p5, @p6)",
+				int contractor = Insert("INSERT INTO contractor (surname, forenames, address, town, country, agencyid) VALUES (@p0, @p1, '3 Lane', 'Town', 'France', @p2) RETURNING id", payees[i, 0], payees[i, 1], agency);
+				int account = Insert("INSERT INTO bankaccount (name, number, iban, bankid, contractorid, useasdefaultaccount, currencyid, reference) VALUES (@p0, @p1, @p2, @p3, @p4, true, @p5, @p6) RETURNING id",
 					payees[i, 1] + " " + payees[i, 0], payees[i, 3], payees[i, 4], payees[i, 2], contractor, payees[i, 5], "PAY" + i);
-				payments[i] = Insert("INSERT INTO contractorpayment (contractorid, agencyid, agencybankaccountid, net, gross, currencyid, status) VALUES (@p0, @p1, @p2, @p3, @p3, @p4, -1)",
+				payments[i] = Insert("INSERT INTO contractorpayment (contractorid, agencyid, agencybankaccountid, net, gross, currencyid, status) VALUES (@p0, @p1, @p2, @p3, @p3, @p4, -1) RETURNING id",
 					contractor, agency, payer, payees[i, 6], payees[i, 5]);
-				Insert("INSERT INTO contractorpaymentline (contractorpaymentid, bankaccountid, value) VALUES (@p0, @p1, @p2)", payments[i], account, payees[i, 6]);
+				Insert("INSERT INTO contractorpaymentline (contractorpaymentid, bankaccountid, value) VALUES (@p0, @p1, @p2) RETURNING id", payments[i], account, payees[i, 6]);
 			}
 			Setting.Global.SetFieldValue("FileFormatType", (int)format);
 			string folder = Path.Combine(Path.GetTempPath(), "bankfiles", format + "-" + type + "-" + tag);
@@ -126,7 +114,7 @@ namespace Cello.Tests
 		public void PayslipPreviewShowsThePaymentsOwnValues()
 		{
 			Database.SignIn();
-			int payment = Insert("INSERT INTO contractorpayment (net, gross, status) VALUES (1234.56, 1500, -1)");
+			int payment = Insert("INSERT INTO contractorpayment (net, gross, status) VALUES (1234.56, 1500, -1) RETURNING id");
 			string shared = Setting.Global.GetFieldAsString("SharedApplicationFolder");
 			string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
 			Directory.CreateDirectory(Path.Combine(folder, "Reports"));

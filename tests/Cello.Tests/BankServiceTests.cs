@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
 using Cello.FxAPI;
 using Xunit;
+using static Cello.Tests.Database;
 
 namespace Cello.Tests
 {
@@ -18,18 +18,6 @@ namespace Cello.Tests
 		class SignedInEbury : LinkEbury
 		{
 			public SignedInEbury() { _OverRidePassword = "password"; }
-		}
-
-		static int Insert(string sql, params object[] values)
-		{
-			using (SqlConnection connection = new SqlConnection(Helper.GetDatabaseConnectionString()))
-			using (SqlCommand command = new SqlCommand(sql + " RETURNING id", connection))
-			{
-				for (int i = 0; i < values.Length; i++)
-					command.Parameters.AddWithValue("@p" + i, values[i]);
-				connection.Open();
-				return Convert.ToInt32(command.ExecuteScalar());
-			}
 		}
 
 		[Fact]
@@ -54,10 +42,10 @@ namespace Cello.Tests
 			Database.SignIn();
 			Setting.Global.SetFieldValue("PaymentProcessingAuthURL", Services + "ebury/auth");
 			Setting.Global.SetFieldValue("PaymentProcessingURL", Services + "ebury/");
-			int contractor = Insert("INSERT INTO contractor (surname, forenames, address, postcode, country) VALUES ('Ware', 'Ben', '1 High Street', 'EX1 1AA', 'United Kingdom')");
-			int bank = Insert("INSERT INTO bank (name, sortcode, swift, country) VALUES ('Example Bank', '200415', 'EXMPGB2L', 'United Kingdom')");
-			int account = Insert("INSERT INTO bankaccount (contractorid, bankid, currencyid, name, number) VALUES (@p0, @p1, 1, 'B Ware', '12345679')", contractor, bank);
-			int noNumber = Insert("INSERT INTO bankaccount (contractorid, bankid, currencyid, name) VALUES (@p0, @p1, 1, 'B Ware')", contractor, bank);
+			int contractor = Insert("INSERT INTO contractor (surname, forenames, address, postcode, country) VALUES ('Ware', 'Ben', '1 High Street', 'EX1 1AA', 'United Kingdom') RETURNING id");
+			int bank = Insert("INSERT INTO bank (name, sortcode, swift, country) VALUES ('Example Bank', '200415', 'EXMPGB2L', 'United Kingdom') RETURNING id");
+			int account = Insert("INSERT INTO bankaccount (contractorid, bankid, currencyid, name, number) VALUES (@p0, @p1, 1, 'B Ware', '12345679') RETURNING id", contractor, bank);
+			int noNumber = Insert("INSERT INTO bankaccount (contractorid, bankid, currencyid, name) VALUES (@p0, @p1, 1, 'B Ware') RETURNING id", contractor, bank);
 
 			LinkEbury link = new SignedInEbury();
 			Assert.True(link.AddBeneficiary(new BankAccount(account), new Bank(bank)));

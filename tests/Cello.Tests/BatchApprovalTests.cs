@@ -1,8 +1,8 @@
 using System;
-using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using static Cello.Tests.Database;
 
 namespace Cello.Tests
 {
@@ -12,29 +12,16 @@ namespace Cello.Tests
 	/// </summary>
 	public class BatchApprovalTests
 	{
-		static int Query(string sql, params object[] values)
-		{
-			Database.SignIn();
-			using (SqlConnection connection = new SqlConnection(Helper.GetDatabaseConnectionString()))
-			using (SqlCommand command = new SqlCommand(sql, connection))
-			{
-				for (int i = 0; i < values.Length; i++)
-					command.Parameters.AddWithValue("@p" + i, values[i]);
-				connection.Open();
-				return Convert.ToInt32(command.ExecuteScalar());
-			}
-		}
-
 		[Fact]
 		public void AnApprovedBatchMakesATimesheetOfItsItems()
 		{
-			int agency = Query("INSERT INTO agency (name, reference) VALUES ('Batch approval', 'BA') RETURNING id");
-			int contractor = Query("INSERT INTO contractor (forenames, surname, reference) VALUES ('Crew', 'Approved', @p0) RETURNING id", "BA" + agency);
-			int contract = Query("INSERT INTO contract (contractorid, agencyid, currencyid, startdate, enddate) VALUES (@p0, @p1, (SELECT min(id) FROM currency), @p2, @p3) RETURNING id", contractor, agency, DateTime.Today.AddDays(-30), DateTime.Today.AddDays(30));
-			int rate = Query("INSERT INTO contractpayrate (name, amount, contractid, contractorid, startdate, isactive) VALUES ('Day rate', 150, @p0, @p1, @p2, true) RETURNING id", contract, contractor, DateTime.Today.AddDays(-30));
-			int batch = Query("INSERT INTO batch (agencyid, status) VALUES (@p0, 0) RETURNING id", agency);
+			int agency = Insert("INSERT INTO agency (name, reference) VALUES ('Batch approval', 'BA') RETURNING id");
+			int contractor = Insert("INSERT INTO contractor (forenames, surname, reference) VALUES ('Crew', 'Approved', @p0) RETURNING id", "BA" + agency);
+			int contract = Insert("INSERT INTO contract (contractorid, agencyid, currencyid, startdate, enddate) VALUES (@p0, @p1, (SELECT min(id) FROM currency), @p2, @p3) RETURNING id", contractor, agency, DateTime.Today.AddDays(-30), DateTime.Today.AddDays(30));
+			int rate = Insert("INSERT INTO contractpayrate (name, amount, contractid, contractorid, startdate, isactive) VALUES ('Day rate', 150, @p0, @p1, @p2, true) RETURNING id", contract, contractor, DateTime.Today.AddDays(-30));
+			int batch = Insert("INSERT INTO batch (agencyid, status) VALUES (@p0, 0) RETURNING id", agency);
 			for (int units = 1; units <= 2; units++)
-				Query("INSERT INTO batchitems (batchid, contractorid, contractid, contractpayrateid, date, units, cost) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, 150) RETURNING id", batch, contractor, contract, rate, DateTime.Today, units);
+				Insert("INSERT INTO batchitems (batchid, contractorid, contractid, contractpayrateid, date, units, cost) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, 150) RETURNING id", batch, contractor, contract, rate, DateTime.Today, units);
 
 			// The counts dialog that follows the approval is closed as it shows.
 			using (Timer close = new Timer { Interval = 100 })
@@ -44,10 +31,10 @@ namespace Cello.Tests
 				Batch.Approve(batch);
 			}
 
-			Assert.Equal(1, Query("SELECT count(*) FROM timesheet WHERE batchid = @p0 AND contractid = @p1 AND reference = @p2", batch, contract, "BA" + agency + "_1"));
-			Assert.Equal(3, Query("SELECT sum(units) FROM timesheetitem i JOIN timesheet t ON t.id = i.timesheetid WHERE t.batchid = @p0 AND i.contractpayrateid = @p1", batch, rate));
-			Assert.Equal(0, Query("SELECT count(*) FROM batchitems WHERE batchid = @p0", batch));
-			Assert.Equal((int)BatchBLL.Status.Approved, Query("SELECT status FROM batch WHERE id = @p0", batch));
+			Assert.Equal(1, Insert("SELECT count(*) FROM timesheet WHERE batchid = @p0 AND contractid = @p1 AND reference = @p2", batch, contract, "BA" + agency + "_1"));
+			Assert.Equal(3, Insert("SELECT sum(units) FROM timesheetitem i JOIN timesheet t ON t.id = i.timesheetid WHERE t.batchid = @p0 AND i.contractpayrateid = @p1", batch, rate));
+			Assert.Equal(0, Insert("SELECT count(*) FROM batchitems WHERE batchid = @p0", batch));
+			Assert.Equal((int)BatchBLL.Status.Approved, Insert("SELECT status FROM batch WHERE id = @p0", batch));
 		}
 	}
 }

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Cello.StandardControls;
 using Xunit;
+using static Cello.Tests.Database;
 
 namespace Cello.Tests
 {
@@ -30,11 +31,6 @@ namespace Cello.Tests
 				connection.Open();
 				return Convert.ToInt32(command.ExecuteScalar());
 			}
-		}
-
-		static T Field<T>(object owner, string name)
-		{
-			return (T)owner.GetType().GetField(name, ANY).GetValue(owner);
 		}
 
 		static void Click(Control button)

@@ -35,18 +35,36 @@ namespace Cello.Tests
 			signedIn = true;
 		}
 
-		/// <summary>Runs SQL with the values as @p0, @p1...; gives back the first column of its first row.</summary>
-		public static int Insert(string sql, params object[] values)
+		/// <summary>Runs SQL in the named database with the values as @p0, @p1...; gives back the first column of its first row.</summary>
+		public static object Scalar(string database, string sql, params object[] values)
 		{
 			SignIn();
-			using (SqlConnection connection = new SqlConnection(Helper.GetDatabaseConnectionString()))
+			using (SqlConnection connection = new SqlConnection(Setting.Application.GetDatabaseConnectionString(database)))
 			using (SqlCommand command = new SqlCommand(sql, connection))
 			{
 				for (int i = 0; i < values.Length; i++)
 					command.Parameters.AddWithValue("@p" + i, values[i]);
 				connection.Open();
-				return Convert.ToInt32(command.ExecuteScalar());
+				return command.ExecuteScalar();
 			}
+		}
+
+		/// <summary>Runs SQL in the program's database with the values as @p0, @p1...; gives back the first column of its first row.</summary>
+		public static int Insert(string sql, params object[] values)
+		{
+			return Convert.ToInt32(Scalar("Cello", sql, values));
+		}
+
+		/// <summary>A field of the object's type or of a type it derives from, private or not.</summary>
+		public static T Field<T>(object owner, string name)
+		{
+			for (Type type = owner.GetType(); type != null; type = type.BaseType)
+			{
+				FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+				if (field != null)
+					return (T)field.GetValue(owner);
+			}
+			throw new MissingFieldException(owner.GetType().Name, name);
 		}
 	}
 }

@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Cello.StandardControls;
 using Xunit;
+using static Cello.Tests.Database;
 
 namespace Cello.Tests
 {
@@ -26,11 +27,6 @@ namespace Cello.Tests
 				connection.Open();
 				return Convert.ToInt32(command.ExecuteScalar());
 			}
-		}
-
-		static T Field<T>(object form, string name)
-		{
-			return (T)form.GetType().GetField(name, ANY).GetValue(form);
 		}
 
 		static void Click(object form, string handler)

@@ -1,5 +1,4 @@
 using System;
-using System.Data.SqlClient;
 using Xunit;
 using static Cello.Tests.Database;
 

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static Cello.Tests.Database;
 
 namespace Cello.Tests
 {
@@ -27,23 +28,6 @@ namespace Cello.Tests
 		{
 			((System.Data.DataSet)Setting.Global.DataSet).Tables[0].Rows[0].ItemArray = settings;
 			Setting.Global.Update();
-		}
-
-		static int Insert(string sql, params object[] values)
-		{
-			using (SqlConnection connection = new SqlConnection(Helper.GetDatabaseConnectionString()))
-			using (SqlCommand command = new SqlCommand(sql + " RETURNING id", connection))
-			{
-				for (int i = 0; i < values.Length; i++)
-					command.Parameters.AddWithValue("@p" + i, values[i]);
-				connection.Open();
-				return Convert.ToInt32(command.ExecuteScalar());
-			}
-		}
-
-		static T Field<T>(object form, string name)
-		{
-			return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
 		}
 
 		static void Click(object button)
@@ -78,15 +62,15 @@ namespace Cello.Tests
 			Setting.Global.SetFieldValue("NIThreshold", 8632m);
 			Setting.Global.SetFieldValue("MinimumWageAmount", 8.91m);
 			Setting.Global.SetFieldValue("HolidayRatePercent", 12.07m);
-			int agency = Insert("INSERT INTO agency (name, reference) VALUES ('Wizard', 'WIZ')");
-			int contractor = Insert("INSERT INTO contractor (surname, forenames, agencyid, reference) VALUES ('Wise', 'Will', @p0, 'WISE01')", agency);
-			int contract = Insert("INSERT INTO contract (contractorid, agencyid, payschemeid, currencyid) VALUES (@p0, @p1, @p2, 1)",
+			int agency = Insert("INSERT INTO agency (name, reference) VALUES ('Wizard', 'WIZ') RETURNING id");
+			int contractor = Insert("INSERT INTO contractor (surname, forenames, agencyid, reference) VALUES ('Wise', 'Will', @p0, 'WISE01') RETURNING id", agency);
+			int contract = Insert("INSERT INTO contract (contractorid, agencyid, payschemeid, currencyid) VALUES (@p0, @p1, @p2, 1) RETURNING id",
 				contractor, agency, (int)ContractorPaymentScheme.SchemeTypes.Umbrella);
-			int invoice = Insert("INSERT INTO agencyinvoice (agencyid, reference, cost, vat, isfullyallocated, contractorid) VALUES (@p0, 'WIZ_1', 1200, 200, true, @p1)", agency, contractor);
-			int item = Insert("INSERT INTO agencyinvoiceitem (agencyinvoiceid, contractorid) VALUES (@p0, @p1)", invoice, contractor);
-			int timesheet = Insert("INSERT INTO timesheet (agencyinvoiceitemid, contractid, contractorid, agencyid, period, taxyear, currencyid) VALUES (@p0, @p1, @p2, @p3, 3, 2024, 1)",
+			int invoice = Insert("INSERT INTO agencyinvoice (agencyid, reference, cost, vat, isfullyallocated, contractorid) VALUES (@p0, 'WIZ_1', 1200, 200, true, @p1) RETURNING id", agency, contractor);
+			int item = Insert("INSERT INTO agencyinvoiceitem (agencyinvoiceid, contractorid) VALUES (@p0, @p1) RETURNING id", invoice, contractor);
+			int timesheet = Insert("INSERT INTO timesheet (agencyinvoiceitemid, contractid, contractorid, agencyid, period, taxyear, currencyid) VALUES (@p0, @p1, @p2, @p3, 3, 2024, 1) RETURNING id",
 				item, contract, contractor, agency);
-			Insert("INSERT INTO timesheetitem (timesheetid, name, units, payratevalue, cost, vat, currencyid) VALUES (@p0, 'Basic', 40, 25, 1200, 200, 1)", timesheet);
+			Insert("INSERT INTO timesheetitem (timesheetid, name, units, payratevalue, cost, vat, currencyid) VALUES (@p0, 'Basic', 40, 25, 1200, 200, 1) RETURNING id", timesheet);
 
 			// The payroll values dialog the wizard opens modally: gross, tax and NI typed in, the net worked out, OK.
 			Timer values = new Timer { Interval = 200 };
@@ -136,10 +120,10 @@ namespace Cello.Tests
 		public void AdminEditStoresTheNewValuesAndAuditsTheOldOnes()
 		{
 			Database.SignIn();
-			int agency = Insert("INSERT INTO agency (name, reference) VALUES ('Admin', 'ADM')");
-			int contractor = Insert("INSERT INTO contractor (surname, forenames, agencyid) VALUES ('Fixer', 'Fay', @p0)", agency);
-			int invoice = Insert("INSERT INTO agencyinvoice (agencyid, reference, cost) VALUES (@p0, 'ADM_1', 1200)", agency);
-			int payment = Insert("INSERT INTO contractorpayment (agencyinvoiceid, contractorid, gross, employeeni, employerni, net, totalsalary, nivalueinbase, niadmininbase, niinbase, grossinbase, status) VALUES (@p0, @p1, 1000, 60, 70, 790, '790', '60', 0, 60, 1000, -1)", invoice, contractor);
+			int agency = Insert("INSERT INTO agency (name, reference) VALUES ('Admin', 'ADM') RETURNING id");
+			int contractor = Insert("INSERT INTO contractor (surname, forenames, agencyid) VALUES ('Fixer', 'Fay', @p0) RETURNING id", agency);
+			int invoice = Insert("INSERT INTO agencyinvoice (agencyid, reference, cost) VALUES (@p0, 'ADM_1', 1200) RETURNING id", agency);
+			int payment = Insert("INSERT INTO contractorpayment (agencyinvoiceid, contractorid, gross, employeeni, employerni, net, totalsalary, nivalueinbase, niadmininbase, niinbase, grossinbase, status) VALUES (@p0, @p1, 1000, 60, 70, 790, '790', '60', 0, 60, 1000, -1) RETURNING id", invoice, contractor);
 
 			using (DismissMessages())
 			using (ContractorPaymentAdminEditForm form = new ContractorPaymentAdminEditForm(payment))

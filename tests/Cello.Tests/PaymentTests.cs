@@ -1,6 +1,6 @@
 using System;
-using System.Data.SqlClient;
 using Xunit;
+using static Cello.Tests.Database;
 
 namespace Cello.Tests
 {
@@ -9,18 +9,6 @@ namespace Cello.Tests
 	/// </summary>
 	public class PaymentTests
 	{
-		static int Insert(string sql, params object[] values)
-		{
-			using (SqlConnection connection = new SqlConnection(Helper.GetDatabaseConnectionString()))
-			using (SqlCommand command = new SqlCommand(sql + " RETURNING id", connection))
-			{
-				for (int i = 0; i < values.Length; i++)
-					command.Parameters.AddWithValue("@p" + i, values[i]);
-				connection.Open();
-				return Convert.ToInt32(command.ExecuteScalar());
-			}
-		}
-
 		[Fact]
 		public void AnInvoicedTimesheetIsPaidByTheUmbrellaRule()
 		{
@@ -29,16 +17,16 @@ namespace Cello.Tests
 			Setting.Global.SetFieldValue("NIThreshold", 8632m);
 			Setting.Global.SetFieldValue("MinimumWageAmount", 8.91m);
 			Setting.Global.SetFieldValue("HolidayRatePercent", 12.07m);
-			int agency = Insert("INSERT INTO agency (name, reference, forcefullyallocatedinvoice) VALUES ('Payments', 'PAY', false)");
-			int contractor = Insert("INSERT INTO contractor (surname, forenames, agencyid) VALUES ('Payne', 'Pat', @p0)", agency);
-			Insert("INSERT INTO bankaccount (contractorid, useasdefaultaccount, number, sort) VALUES (@p0, true, '12345678', '112233')", contractor);
-			int contract = Insert("INSERT INTO contract (contractorid, agencyid, payschemeid, currencyid) VALUES (@p0, @p1, @p2, 1)",
+			int agency = Insert("INSERT INTO agency (name, reference, forcefullyallocatedinvoice) VALUES ('Payments', 'PAY', false) RETURNING id");
+			int contractor = Insert("INSERT INTO contractor (surname, forenames, agencyid) VALUES ('Payne', 'Pat', @p0) RETURNING id", agency);
+			Insert("INSERT INTO bankaccount (contractorid, useasdefaultaccount, number, sort) VALUES (@p0, true, '12345678', '112233') RETURNING id", contractor);
+			int contract = Insert("INSERT INTO contract (contractorid, agencyid, payschemeid, currencyid) VALUES (@p0, @p1, @p2, 1) RETURNING id",
 				contractor, agency, (int)ContractorPaymentScheme.SchemeTypes.Umbrella);
-			int invoice = Insert("INSERT INTO agencyinvoice (agencyid, reference, cost, vat) VALUES (@p0, 'PAY_1', 1200, 200)", agency);
-			int item = Insert("INSERT INTO agencyinvoiceitem (agencyinvoiceid, contractorid) VALUES (@p0, @p1)", invoice, contractor);
-			int timesheet = Insert("INSERT INTO timesheet (agencyinvoiceitemid, contractid, contractorid, agencyid, period, taxyear, currencyid) VALUES (@p0, @p1, @p2, @p3, 3, 2024, 1)",
+			int invoice = Insert("INSERT INTO agencyinvoice (agencyid, reference, cost, vat) VALUES (@p0, 'PAY_1', 1200, 200) RETURNING id", agency);
+			int item = Insert("INSERT INTO agencyinvoiceitem (agencyinvoiceid, contractorid) VALUES (@p0, @p1) RETURNING id", invoice, contractor);
+			int timesheet = Insert("INSERT INTO timesheet (agencyinvoiceitemid, contractid, contractorid, agencyid, period, taxyear, currencyid) VALUES (@p0, @p1, @p2, @p3, 3, 2024, 1) RETURNING id",
 				item, contract, contractor, agency);
-			Insert("INSERT INTO timesheetitem (timesheetid, name, units, payratevalue, cost, vat, currencyid) VALUES (@p0, 'Basic', 40, 25, 1200, 200, 1)", timesheet);
+			Insert("INSERT INTO timesheetitem (timesheetid, name, units, payratevalue, cost, vat, currencyid) VALUES (@p0, 'Basic', 40, 25, 1200, 200, 1) RETURNING id", timesheet);
 
 			StringList errors = new StringList();
 			Assert.True(AgencyPaymentAllocation.CreateContractorPayments(new AgencyInvoice(invoice), null, false, ref errors));

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -15,17 +14,6 @@ namespace Cello.Tests
 	/// </summary>
 	public class ScheduleJobTests
 	{
-
-		static T Field<T>(object owner, string name)
-		{
-			for (Type type = owner.GetType(); type != null; type = type.BaseType)
-			{
-				FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-				if (field != null)
-					return (T)field.GetValue(owner);
-			}
-			throw new MissingFieldException(owner.GetType().Name, name);
-		}
 
 		/// <summary>Clicks the button (or the standard button control's own button) named on the window.</summary>
 		static void Click(object owner, string name)

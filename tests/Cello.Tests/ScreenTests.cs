@@ -1,10 +1,10 @@
 using System;
-using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static Cello.Tests.Database;
 
 namespace Cello.Tests
 {
@@ -15,11 +15,6 @@ namespace Cello.Tests
 	public class ScreenTests
 	{
 		const BindingFlags ANY = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
-
-		static T Field<T>(object owner, string name)
-		{
-			return (T)owner.GetType().GetField(name, ANY).GetValue(owner);
-		}
 
 		/// <summary>Clicks a button, or the inner button of the program's ButtonControl.</summary>
 		static void Click(object owner, string button)
@@ -87,19 +82,6 @@ namespace Cello.Tests
 			Security.Initialize(user);
 		}
 
-		static int Scalar(string sql, params object[] values)
-		{
-			Database.SignIn();
-			using (SqlConnection connection = new SqlConnection(Helper.GetDatabaseConnectionString()))
-			using (SqlCommand command = new SqlCommand(sql, connection))
-			{
-				for (int i = 0; i < values.Length; i++)
-					command.Parameters.AddWithValue("@p" + i, values[i]);
-				connection.Open();
-				return Convert.ToInt32(command.ExecuteScalar());
-			}
-		}
-
 		[Fact]
 		public void GlobalPayRatesCommandAddsTwoPayrollPayRates()
 		{
@@ -125,7 +107,7 @@ namespace Cello.Tests
 				command.GetType().GetMethod("RaiseClick", ANY).Invoke(command, new object[] { new Janus.Windows.UI.CommandBars.CommandEventArgs(null) });
 			}
 			Assert.Null(failure);
-			Assert.Equal(2, Scalar("SELECT count(*) FROM payrollpayrate WHERE name LIKE @p0", prefix + " %"));
+			Assert.Equal(2, Insert("SELECT count(*) FROM payrollpayrate WHERE name LIKE @p0", prefix + " %"));
 		}
 
 		[Fact]
@@ -153,7 +135,7 @@ namespace Cello.Tests
 				settings.Close();
 			}
 			Assert.Null(failure);
-			Assert.Equal(2, Scalar("SELECT count(*) FROM schemetemplate WHERE name LIKE @p0 AND provider LIKE 'Provider _'", prefix + " %"));
+			Assert.Equal(2, Insert("SELECT count(*) FROM schemetemplate WHERE name LIKE @p0 AND provider LIKE 'Provider _'", prefix + " %"));
 		}
 
 		[Fact]
@@ -169,7 +151,7 @@ namespace Cello.Tests
 				}
 			};
 			int before = agencies();
-			Scalar("INSERT INTO agency (name) VALUES ('Counted') RETURNING id");
+			Insert("INSERT INTO agency (name) VALUES ('Counted') RETURNING id");
 			Assert.Equal(before + 1, agencies());
 		}
 
@@ -177,9 +159,9 @@ namespace Cello.Tests
 		public void PaymentsTabOpensThePayslipExportOfItsContractor()
 		{
 			LogIn();
-			int contractor = Scalar("INSERT INTO contractor (surname, forenames, reference) VALUES ('Slip', 'Pay', @p0) RETURNING id", "SLIP" + Guid.NewGuid().ToString("N").Substring(0, 4));
+			int contractor = Insert("INSERT INTO contractor (surname, forenames, reference) VALUES ('Slip', 'Pay', @p0) RETURNING id", "SLIP" + Guid.NewGuid().ToString("N").Substring(0, 4));
 			for (int i = 1; i <= 2; i++)
-				Scalar("INSERT INTO contractorpayment (contractorid, net, dateofpayment) VALUES (@p0, @p1, current_date) RETURNING id", contractor, 100m * i);
+				Insert("INSERT INTO contractorpayment (contractorid, net, dateofpayment) VALUES (@p0, @p1, current_date) RETURNING id", contractor, 100m * i);
 			string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
 			Directory.CreateDirectory(folder);
 			string title = null;
@@ -205,11 +187,11 @@ namespace Cello.Tests
 		public void DocusignWithoutTheUsersLoginSendsNothing()
 		{
 			LogIn();
-			int agency = Scalar("INSERT INTO agency (name) VALUES ('Signing agency') RETURNING id");
-			Scalar("INSERT INTO agencydigitalsignaturerole (agencyid, rolename, email, name) VALUES (@p0, 'Master', 'master@example.com', 'Master'), (@p0, 'Owner', 'owner@example.com', 'Owner') RETURNING id", agency);
-			int contractor = Scalar("INSERT INTO contractor (surname, email, emailpayslip) VALUES ('Signer', 'signer@example.com', true) RETURNING id");
+			int agency = Insert("INSERT INTO agency (name) VALUES ('Signing agency') RETURNING id");
+			Insert("INSERT INTO agencydigitalsignaturerole (agencyid, rolename, email, name) VALUES (@p0, 'Master', 'master@example.com', 'Master'), (@p0, 'Owner', 'owner@example.com', 'Owner') RETURNING id", agency);
+			int contractor = Insert("INSERT INTO contractor (surname, email, emailpayslip) VALUES ('Signer', 'signer@example.com', true) RETURNING id");
 			byte[] document = System.Text.Encoding.ASCII.GetBytes("%PDF-1.4 contract");
-			int contract = Scalar("INSERT INTO contract (contractorid, agencyid, documentblob) VALUES (@p0, @p1, @p2) RETURNING id", contractor, agency, document);
+			int contract = Insert("INSERT INTO contract (contractorid, agencyid, documentblob) VALUES (@p0, @p1, @p2) RETURNING id", contractor, agency, document);
 			string sent = Path.Combine(Helper.GetTempDocumentsFolder(), "Contract " + contract + ".pdf");
 
 			using (ContractDetailForm form = new ContractDetailForm(contract, contractor))

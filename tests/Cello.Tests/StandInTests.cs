@@ -1,7 +1,7 @@
 using System;
-using System.Data.SqlClient;
 using System.IO;
 using Xunit;
+using static Cello.Tests.Database;
 
 namespace Cello.Tests
 {
@@ -12,24 +12,6 @@ namespace Cello.Tests
 	/// </summary>
 	public class StandInTests
 	{
-		static object Scalar(string database, string sql, params object[] values)
-		{
-			Database.SignIn();
-			using (SqlConnection connection = new SqlConnection(Setting.Application.GetDatabaseConnectionString(database)))
-			using (SqlCommand command = new SqlCommand(sql, connection))
-			{
-				for (int i = 0; i < values.Length; i++)
-					command.Parameters.AddWithValue("@p" + i, values[i]);
-				connection.Open();
-				return command.ExecuteScalar();
-			}
-		}
-
-		static int Insert(string sql, params object[] values)
-		{
-			return Convert.ToInt32(Scalar("Cello", sql, values));
-		}
-
 		[Fact]
 		public void InvoicePostedThroughTheAccessLinkReachesTheSalesLedger()
 		{

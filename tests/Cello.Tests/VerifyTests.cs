@@ -1,8 +1,8 @@
 using System;
-using System.Data.SqlClient;
 using System.Reflection;
 using Cello.StandardControls;
 using Xunit;
+using static Cello.Tests.Database;
 
 namespace Cello.Tests
 {
@@ -14,23 +14,6 @@ namespace Cello.Tests
 	public class VerifyTests
 	{
 		const BindingFlags ANY = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
-
-		static object Scalar(string sql, params object[] values)
-		{
-			using (SqlConnection connection = new SqlConnection(Helper.GetDatabaseConnectionString()))
-			using (SqlCommand command = new SqlCommand(sql, connection))
-			{
-				for (int i = 0; i < values.Length; i++)
-					command.Parameters.AddWithValue("@p" + i, values[i]);
-				connection.Open();
-				return command.ExecuteScalar();
-			}
-		}
-
-		static T Field<T>(object form, string name)
-		{
-			return (T)form.GetType().GetField(name, ANY).GetValue(form);
-		}
 
 		static void Enter(object form, string field, string text)
 		{
@@ -46,7 +29,7 @@ namespace Cello.Tests
 			User admin = new User("admin");
 			Security.Initialize(admin);
 			admin.LogIn();
-			int id = Convert.ToInt32(Scalar("INSERT INTO contractor (forenames, surname, reference) VALUES ('Ann', 'Passport', @p0) RETURNING id", "PASS" + Guid.NewGuid().ToString("N").Substring(0, 4)));
+			int id = Convert.ToInt32(Scalar("Cello", "INSERT INTO contractor (forenames, surname, reference) VALUES ('Ann', 'Passport', @p0) RETURNING id", "PASS" + Guid.NewGuid().ToString("N").Substring(0, 4)));
 
 			using (ContractorDetailForm form = new ContractorDetailForm(id, false, DateTime.Now))
 			{
@@ -68,7 +51,7 @@ namespace Cello.Tests
 				Assert.Equal("HMPO", contractor.GetFieldAsString("PassPortIssuingOffice"));
 				Assert.Equal("United Kingdom", contractor.GetFieldAsString("PassPortCountryOfIssue"));
 			}
-			Assert.Contains("PassPortNumber", (string)Scalar("SELECT string_agg(fields, ',') FROM contractoraudit WHERE contractorid = @p0", id));
+			Assert.Contains("PassPortNumber", (string)Scalar("Cello", "SELECT string_agg(fields, ',') FROM contractoraudit WHERE contractorid = @p0", id));
 		}
 	}
 }

@@ -275,10 +275,21 @@ namespace Cello
 
 			try
 			{
-				// The payment's scheme loads its payslip report with the payment's data and previews it.
-				StringList errorList = new StringList();
-				if (!contractorPayment.PrintPayslip(string.Empty, true, ref errorList))
-					UI.ShowErrorDialog(errorList.Text);
+				string reportFileName = contractorPayment.GetPaymentSchemeForPayment().GetReportName();
+
+				using (ReportPreviewForm reportPreviewForm = new ReportPreviewForm())
+				{
+					// The agency's own payslip folder wins when it holds non-whitespace text.
+					// Otherwise the global reports folder is used. The report name comes from the
+					// payment's scheme.
+					if (!string.IsNullOrWhiteSpace(contractorPayment.GetAgency().GetFieldAsString("AgencyPayslipFolder")))
+						reportPreviewForm.FileName = contractorPayment.GetAgency().GetFieldAsString("AgencyPayslipFolder") + @"\" + reportFileName;
+					else
+						reportPreviewForm.FileName = Helper.GetReportsFolder() + @"\" + reportFileName;
+					reportPreviewForm.ID = contractorPayment.ID;
+
+					reportPreviewForm.ShowDialog();
+				}
 			}
 			finally
 			{

@@ -272,8 +272,8 @@ namespace Cello
             }
         }
         /// <summary>
-        /// Needs both a loaded document and a parameter list. The preview form shows this document
-        /// with the data it was given.
+        /// Needs both a loaded document and a parameter list. The preview form reopens the same
+        /// .rpt file by name rather than reusing this document.
         /// </summary>
         public bool Preview(ref StringList errorList)
         {
@@ -283,13 +283,12 @@ namespace Cello
             {
                 // The first parameter is taken as the primary record ID. For example, a value of
                 // 1234 is shown as ID 1234. A value that is not numeric throws and is reported
-                // through errorList. A report given its data and no parameters has no ID.
-                int primaryID = this.parameterList.Length > 0 ? Convert.ToInt32(((ParameterDiscreteValue)this.parameterList[0].CurrentValues[0]).Value) : -1;
+                // through errorList.
+                int primaryID = Convert.ToInt32(((ParameterDiscreteValue)this.parameterList[0].CurrentValues[0]).Value);
                 using (ReportPreviewForm rpForm = new ReportPreviewForm())
                 {
                     rpForm.FileName = this.crystalReport.FileName;
                     rpForm.ID = primaryID;
-                    rpForm.Report = this;
                     rpForm.ShowDialog();
                 }
                 return true;

@@ -5,8 +5,7 @@ using CrystalDecisions.Shared;
 namespace Cello
 {
     /// <summary>
-    /// Previews a report file for one record (invoice, direct billing or payment), or a report already loaded with
-    /// its data, and prints it.
+    /// Previews a report file for one record (invoice, direct billing or payment) and prints it.
     /// </summary>
     public partial class ReportPreviewForm : StandardControls.FormControl
     {
@@ -15,8 +14,6 @@ namespace Cello
 
         public string FileName { get; set; }
         public int ID { get; set; }
-        /// <summary>A report loaded with its data (Report.Preview); without it the file is loaded for the ID.</summary>
-        public Report Report { get { return report; } set { report = value; } }
 
         public ReportPreviewForm()
         {
@@ -30,7 +27,7 @@ namespace Cello
             ParameterField parameter = new ParameterField { Name = "ID" };
             parameter.CurrentValues.Add(new ParameterDiscreteValue { Value = ID });
             previewFile = Path.Combine(Path.GetTempPath(), Path.GetFileNameWithoutExtension(FileName) + "_" + ID + ".rtf");
-            if ((report.CrystalReport != null || report.LoadReport(FileName, parameter, ref errors)) && report.Export(previewFile, Report.ReportExportTypes.RichText, ref errors))
+            if (report.LoadReport(FileName, parameter, ref errors) && report.Export(previewFile, Report.ReportExportTypes.RichText, ref errors))
                 PreviewText.LoadFile(previewFile);
             else
                 UI.ShowErrorDialog(errors.Text);

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 using static Cello.Tests.Database;
 
@@ -8,8 +9,8 @@ namespace Cello.Tests
 {
 	/// <summary>
 	/// Bank files of a payment batch of two payments, one in GBP to a UK sort code and one in EUR to an IBAN/BIC,
-	/// written through the payment batch form in the formats the EQ test (DialogTests) doesn't cover; and the preview of
-	/// a payslip report loaded with its payment's data.
+	/// written through the payment batch form in the formats the EQ test (DialogTests) doesn't cover; and a payment's
+	/// payslip preview.
 	/// </summary>
 	public class BankFileTests : IDisposable
 	{
@@ -111,32 +112,37 @@ namespace Cello.Tests
 		}
 
 		[Fact]
-		public void PayslipPreviewShowsThePaymentsOwnValues()
+		public void PayslipButtonPreviewsThePaymentsLayoutForItsID()
 		{
 			Database.SignIn();
-			int payment = Insert("INSERT INTO contractorpayment (net, gross, status) VALUES (1234.56, 1500, -1) RETURNING id");
-			string shared = Setting.Global.GetFieldAsString("SharedApplicationFolder");
+			// The agency's own payslip folder holds the layout of the contract's scheme.
 			string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-			Directory.CreateDirectory(Path.Combine(folder, "Reports"));
-			File.WriteAllText(Path.Combine(folder, "Reports", Report.REPORT_CONTRACTORPAYSLIP), "layout");
-			Setting.Global.SetFieldValue("SharedApplicationFolder", folder);
-			try
+			Directory.CreateDirectory(folder);
+			File.WriteAllText(Path.Combine(folder, Report.REPORT_UMBRELLARPAYSLIP), "layout");
+			int agency = Insert("INSERT INTO agency (name, agencypayslipfolder) VALUES ('Payslip folder', @p0) RETURNING id", folder);
+			int contract = Insert("INSERT INTO contract (agencyid, payschemeid) VALUES (@p0, @p1) RETURNING id", agency, (int)ContractorPaymentScheme.SchemeTypes.Umbrella);
+			int invoice = Insert("INSERT INTO agencyinvoice (agencyid) VALUES (@p0) RETURNING id", agency);
+			int payment = Insert("INSERT INTO contractorpayment (contractid, agencyinvoiceid, status, dateofpayment) VALUES (@p0, @p1, -1, current_date) RETURNING id", contract, invoice);
+			string text = null;
+			using (ContractorPaymentDetailForm form = new ContractorPaymentDetailForm(payment))
+			using (Timer timer = new Timer { Interval = 100 })
 			{
-				StringList errors = new StringList();
-				ContractorPayslip payslip = new ContractorPayslip(payment);
-				Assert.True(payslip.Load(errors), errors.Text);
-				using (ReportPreviewForm preview = new ReportPreviewForm { Report = payslip })
+				// The print question is answered Yes; the preview is read and closed.
+				timer.Tick += (s, e) =>
 				{
-					preview.Show();
-					string text = preview.Controls.OfType<System.Windows.Forms.RichTextBox>().Single().Text;
-					Assert.StartsWith("ContractorPayslip", text);
-					Assert.Contains("1234.56", text);
-				}
+					foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+					{
+						if (open is ReportPreviewForm)
+							text = open.Controls.OfType<RichTextBox>().Single().Text;
+						open.DialogResult = DialogResult.Yes;
+					}
+				};
+				timer.Start();
+				form.Show();
+				Field<StandardControls.ButtonControl>(form, "payslipButton").DialogButton.PerformClick();
 			}
-			finally
-			{
-				Setting.Global.SetFieldValue("SharedApplicationFolder", shared);
-			}
+			// The layout gets only the payment's ID (its values come from the layout's own query).
+			Assert.Equal("UmbrellaPayslip\nParameter 0\t" + payment + "\n", text);
 		}
 	}
 }

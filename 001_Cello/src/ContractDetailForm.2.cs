@@ -119,7 +119,6 @@ namespace Cello
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.DigitalSignaturesGroupBox.BackColor = System.Drawing.SystemColors.Control;
             this.DigitalSignaturesGroupBox.Controls.Add(this.QualificationListGrid);
-            this.DigitalSignaturesGroupBox.Controls.Add(this.digitalSignatureWorkflowControl);
             this.DigitalSignaturesGroupBox.Controls.Add(this.removButton);
             this.DigitalSignaturesGroupBox.Controls.Add(this.editButton);
             this.DigitalSignaturesGroupBox.Controls.Add(this.uploadDocumentButton);
@@ -157,13 +156,6 @@ namespace Cello
             this.uploadDocumentButton.Text = "Docusign ®";
             this.uploadDocumentButton.UseVisualStyleBackColor = true;
             this.uploadDocumentButton.Click += new System.EventHandler(this.uploadDocumentButton_Click);
-            this.digitalSignatureWorkflowControl.Anchor = (System.Windows.Forms.AnchorStyles)(((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
-                        | System.Windows.Forms.AnchorStyles.Left)
-                        | System.Windows.Forms.AnchorStyles.Right)));
-            this.digitalSignatureWorkflowControl.Location = new System.Drawing.Point(127, 110);
-            this.digitalSignatureWorkflowControl.Name = "digitalSignatureWorkflowControl";
-            this.digitalSignatureWorkflowControl.Size = new System.Drawing.Size(817, 95);
-            this.digitalSignatureWorkflowControl.Visible = false;
             this.ViewActiveButton.Anchor = (System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.ViewActiveButton.Location = new System.Drawing.Point(878, 225);
             this.ViewActiveButton.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);

@@ -49,7 +49,6 @@ namespace Cello
 			this.DigitalSignaturesGroupBox = new GroupBox();
 			this.removButton = new ButtonControl();
 			this.editButton = new ButtonControl();
-			this.digitalSignatureWorkflowControl = new DigitalSignatureWorkflowControl();
 			this.ShoreLeaveLabel = new Label();
 			this.ShoreLeaveCheckBox = new CheckBox();
 			this.ReferenceText = new TextControl();

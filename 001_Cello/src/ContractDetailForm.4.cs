@@ -60,9 +60,6 @@ namespace Cello
 				contractPayRateListUserControl.Initialize(contract);
 				CalendarItemsGrid.Initialize(contract);
 				QualificationListGrid.InitializeForContract(contract.ID, contract.GetFieldAsInt("ContractorID"), true);
-				// Asking DocuSign may prompt for the user's password, so it is asked only for a contract that was sent.
-				if (!string.IsNullOrWhiteSpace(contract.GetFieldAsString("DigitalSignatureEnvelopeID")))
-					digitalSignatureWorkflowControl.Initialize(contract.GetFieldAsString("DigitalSignatureEnvelopeID"));
 				LoadReportLists();
 				Setting.Global.ChangeColours(this);
 			}
@@ -266,8 +263,8 @@ namespace Cello
 
 		/// <summary>
 		/// Sends the contract's document and the agency's documents marked to be added automatically
-		/// through DocuSign to the agency's roles and the contractor, then lists the envelope's
-		/// recipients. A file goes with the DocuSign template of its own name, whose roles take the
+		/// through DocuSign to the agency's roles and the contractor, and keeps the envelope's ID on
+		/// the contract. A file goes with the DocuSign template of its own name, whose roles take the
 		/// recipients; with no such template it goes with none. Docusign reports a failed login or
 		/// send itself and gives no envelope.
 		/// </summary>
@@ -310,7 +307,6 @@ namespace Cello
 				if (envelopeID == null)
 					return;
 				contract.SetFieldValue("DigitalSignatureEnvelopeID", envelopeID);
-				digitalSignatureWorkflowControl.Initialize(envelopeID);
 			}
 		}
 

@@ -55,7 +55,6 @@ namespace Cello
 		private GroupBox DigitalSignaturesGroupBox;
 		private ButtonControl removButton;
 		private ButtonControl editButton;
-		private DigitalSignatureWorkflowControl digitalSignatureWorkflowControl;
 		private Label ShoreLeaveLabel;
 		private CheckBox ShoreLeaveCheckBox;
 		/// <summary>

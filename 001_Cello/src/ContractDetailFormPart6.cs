@@ -289,13 +289,13 @@ namespace Cello
 			// 
 			// QualificationListGrid
 			// 
-			this.QualificationListGrid.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top 
+			this.QualificationListGrid.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
 			this.QualificationListGrid.Location = new System.Drawing.Point(127, 14);
 			this.QualificationListGrid.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
 			this.QualificationListGrid.Name = "QualificationListGrid";
-			this.QualificationListGrid.Size = new System.Drawing.Size(817, 92);
+			this.QualificationListGrid.Size = new System.Drawing.Size(817, 190);
 			this.QualificationListGrid.TabIndex = 110;
 			// 
 			// ContractWizardButton

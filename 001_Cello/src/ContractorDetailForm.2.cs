@@ -997,14 +997,6 @@ namespace Cello
             }
         }
 
-        private void exportPayslipsButton_Click(object sender, EventArgs e)
-        {
-            using (ExportPayslipsForm form = new ExportPayslipsForm(contractor.ID))
-            {
-                form.ShowDialog();
-            }
-        }
-
         private void CCEmailButton_Click(object sender, EventArgs e)
         {
             Helper.SentEmail("mailto:" + CCEmailText.Text);

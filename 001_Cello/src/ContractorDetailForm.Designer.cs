@@ -148,7 +148,6 @@ namespace Cello
         private System.Windows.Forms.PictureBox pictureBox1;
         private System.Windows.Forms.PictureBox photoPictureBox;
         private Cello.StandardControls.ButtonControl exportToExcelButton;
-        private Cello.StandardControls.ButtonControl exportPayslipsButton;
         private System.Windows.Forms.CheckBox PayByOtherCheckBox;
         private System.Windows.Forms.CheckBox PayByChequeCheckBox;
         private Cello.StandardControls.ButtonControl CopyPostToNextOfKinButton;

@@ -302,7 +302,6 @@ namespace Cello
             this.contractorTimesheetsListControl = new ContractorTimesheetListControl();
             this.paymentsTabPage = new TabPage();
             this.exportToExcelButton = new ButtonControl();
-            this.exportPayslipsButton = new ButtonControl();
             this.currencyComboBox = new ComboBox();
             this.retainedLabel = new Label();
             this.paymentsSummaryLabel = new Label();
@@ -3654,7 +3653,6 @@ namespace Cello
 
             // paymentsTabPage
             this.paymentsTabPage.Controls.Add(this.exportToExcelButton);
-            this.paymentsTabPage.Controls.Add(this.exportPayslipsButton);
             this.paymentsTabPage.Controls.Add(this.currencyComboBox);
             this.paymentsTabPage.Controls.Add(this.retainedLabel);
             this.paymentsTabPage.Controls.Add(this.paymentsSummaryLabel);
@@ -3679,16 +3677,6 @@ namespace Cello
             this.exportToExcelButton.Text = "Export into Excel";
             this.exportToExcelButton.UseVisualStyleBackColor = true;
             this.exportToExcelButton.Click += new EventHandler(this.exportToExcelButton_Click);
-
-            // exportPayslipsButton
-            this.exportPayslipsButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.exportPayslipsButton.Location = new Point(727, 13);
-            this.exportPayslipsButton.Name = "exportPayslipsButton";
-            this.exportPayslipsButton.Size = new Size(116, 23);
-            this.exportPayslipsButton.TabIndex = 8;
-            this.exportPayslipsButton.Text = "Export Payslips";
-            this.exportPayslipsButton.UseVisualStyleBackColor = true;
-            this.exportPayslipsButton.Click += new EventHandler(this.exportPayslipsButton_Click);
 
             // currencyComboBox
             this.currencyComboBox.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;

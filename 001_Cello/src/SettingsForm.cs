@@ -77,7 +77,6 @@ namespace Cello
         private System.Windows.Forms.LinkLabel AnalysisCodesLinkLabel;
         private Label defaultAdminFeePercentLabel;
         private TabPage schemesTabPage;
-        private SchemeTemplateListControl schemeTemplateListControl;
         private Label label7;
         private Label employerNIPercentLabel;
         private Label VATRatePercentLabel;
@@ -1248,7 +1247,6 @@ namespace Cello
             this.saveBankPaymentsCheckBox = new System.Windows.Forms.CheckBox();
             this.schemesTabPage = new System.Windows.Forms.TabPage();
             this.SchemesPictureBox = new System.Windows.Forms.PictureBox();
-            this.schemeTemplateListControl = new Cello.SchemeTemplateListControl();
             this.NIThresholdNumber = new Cello.StandardControls.NumberControl();
             this.VATRateNumber = new Cello.StandardControls.NumberControl();
             this.MinCHAPSNumber = new Cello.StandardControls.NumberControl();
@@ -2290,22 +2288,11 @@ namespace Cello
             this.schemesTabPage.Controls.Add(this.employerNIPercentLabel);
             this.schemesTabPage.Controls.Add(this.VATRatePercentLabel);
             this.schemesTabPage.Controls.Add(this.label7);
-            this.schemesTabPage.Controls.Add(this.schemeTemplateListControl);
             this.schemesTabPage.Location = new System.Drawing.Point(4, 22);
             this.schemesTabPage.Name = "schemesTabPage";
             this.schemesTabPage.Size = new System.Drawing.Size(724, 554);
             this.schemesTabPage.TabIndex = 4;
             this.schemesTabPage.Text = "Schemes";
-            // 
-            // schemeTemplateListControl
-            // 
-            this.schemeTemplateListControl.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-            | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
-            this.schemeTemplateListControl.Location = new System.Drawing.Point(55, 230);
-            this.schemeTemplateListControl.Name = "schemeTemplateListControl";
-            this.schemeTemplateListControl.Size = new System.Drawing.Size(646, 310);
-            this.schemeTemplateListControl.TabIndex = 82;
             // 
             // SchemesPictureBox
             // 

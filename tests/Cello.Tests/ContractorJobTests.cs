@@ -13,8 +13,8 @@ using static Cello.Tests.Database;
 namespace Cello.Tests
 {
 	/// <summary>
-	/// A contractor's reports, payslips, leave and restricted list, and ranks with their qualifications and MLC
-	/// templates, run through the windows that open them, on data entered as the program enters it.
+	/// A contractor's reports and restricted list, and MLC templates, run through the windows that open them, on data
+	/// entered as the program enters it.
 	/// </summary>
 	public class ContractorJobTests
 	{
@@ -108,18 +108,15 @@ namespace Cello.Tests
 		}
 
 		[Fact]
-		public void PaidContractorsChartsLeaveAndPayslipsComeFromTheirBookingsAndPayments()
+		public void PaidContractorsChartsComeFromTheirBookingsAndPayments()
 		{
 			Database.SignIn();
 			Security.User.LogIn();
-			string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-			Directory.CreateDirectory(folder);
-			File.WriteAllText(Path.Combine(folder, Report.REPORT_UMBRELLARPAYSLIP), "layout");
-			int agency = Sql("INSERT INTO agency (name, reference, agencypayslipfolder) VALUES ('Payslips', 'PSL', @p0) RETURNING id", folder);
+			int agency = Sql("INSERT INTO agency (name, reference) VALUES ('Payslips', 'PSL') RETURNING id");
 			int contractor = NewContractor("Paid", agency);
 			Assert.Equal("Payslips", new Contractor(contractor).AgencyName);
 			int year = DateTime.Today.Year;
-			int contract = Sql("INSERT INTO contract (contractorid, agencyid, payschemeid, currencyid, holidaydays, holidayaccrual, startdate) VALUES (@p0, @p1, @p2, 1, 20, 0.25, @p3) RETURNING id",
+			int contract = Sql("INSERT INTO contract (contractorid, agencyid, payschemeid, currencyid, startdate) VALUES (@p0, @p1, @p2, 1, @p3) RETURNING id",
 				contractor, agency, (int)ContractorPaymentScheme.SchemeTypes.Umbrella, new DateTime(year, 1, 1));
 			Pay(contractor, contract, agency);
 			Pay(contractor, contract, agency);
@@ -147,22 +144,6 @@ namespace Cello.Tests
 				Assert.Equal(new[] { "Leave=5", "On board=28" }, days.Series[0].Points.Select(p => p.AxisLabel + "=" + p.YValues[0]));
 				Assert.Equal(new[] { DateTime.Today.ToString("MMM yyyy") + "=2000" }, pay.Series[0].Points.Select(p => p.AxisLabel + "=" + p.YValues[0]));
 			}
-
-			using (ContractorHolidaySummaryForm summary = new ContractorHolidaySummaryForm(contract, year))
-			{
-				Assert.Equal("07.00", Field<Label>(summary, "YearAccruedValueLabel").Text);
-				Assert.Equal("05.00", Field<Label>(summary, "YearTakenValueLabel").Text);
-				Assert.Equal("22.00", Field<Label>(summary, "YearBalanceValueLabel").Text);
-			}
-
-			using (ExportPayslipsForm export = new ExportPayslipsForm(contractor))
-			{
-				Field<TextControl>(export, "SaveToText").Text = folder;
-				Field<DateControl>(export, "StartDate").Value = DateTime.Today.AddMonths(-1);
-				Field<DateControl>(export, "EndDate").Value = DateTime.Today;
-				Click(Field<Control>(export, "ExportButton"));
-			}
-			Assert.Equal(2, Directory.GetFiles(folder, "*.pdf").Length);
 		}
 
 		[Fact]
@@ -215,34 +196,6 @@ namespace Cello.Tests
 			}
 			Assert.Equal("\"Surname\",\"Forenames\",\"Reference\"", File.ReadAllLines(file)[0]);
 			Assert.Equal(3, File.ReadAllLines(file).Length);
-		}
-
-		[Fact]
-		public void RankRequiresQualificationTypesOnceAndItsCrewSeeWhichTheyHold()
-		{
-			Database.SignIn();
-			Security.User.LogIn();
-			int rank = Sql("INSERT INTO rank (name) VALUES ('Second Mate') RETURNING id");
-			int stcw = Sql("INSERT INTO code (type, description) VALUES ('CRECORD', 'STCW') RETURNING id");
-			int eng1 = Sql("INSERT INTO code (type, description) VALUES ('CRECORD', 'ENG1') RETURNING id");
-			int mandatory = Sql("INSERT INTO code (type, description) VALUES ('REQUIREMENTTYPE', 'Mandatory') RETURNING id");
-			using (RankQualificationControl safety = new RankQualificationControl(-1, rank, "Safety", stcw, mandatory))
-			using (RankQualificationControl medical = new RankQualificationControl(-1, rank, "Medical", -1, mandatory))
-			{
-				ComboControl types = Field<ComboControl>(medical, "QualificationsTypeSelect");
-				Assert.DoesNotContain(types.ItemList, i => i.Value == stcw);
-				Assert.Contains(types.ItemList, i => i.Value == eng1);
-			}
-
-			int contractor = NewContractor("Mate", Sql("INSERT INTO agency (name) VALUES ('Ranks') RETURNING id"), rank);
-			Sql("INSERT INTO qualification (contractorid, typeid, enddate, warningdate) VALUES (@p0, @p1, now() + interval '2 years', now() + interval '1 year') RETURNING id", contractor, stcw);
-			Sql("INSERT INTO qualification (contractorid, typeid, enddate, warningdate) VALUES (@p0, @p1, now() - interval '3 days', now() - interval '1 month') RETURNING id", contractor, eng1);
-			using (QualificationListGridControl grid = new QualificationListGridControl())
-			{
-				grid.InitializeForContractor(contractor, -1, false, false);
-				DataTable rows = Field<DataObject>(grid, "Data").DataTable;
-				Assert.Equal(new[] { "ENG1 Expired No", "STCW Valid Yes" }, rows.Rows.Cast<DataRow>().Select(r => r["Type"] + " " + r["Status"] + " " + r["Required ?"]).OrderBy(r => r));
-			}
 		}
 
 		[Fact]

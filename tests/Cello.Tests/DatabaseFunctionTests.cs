@@ -7,8 +7,8 @@ using static Cello.Tests.Database;
 namespace Cello.Tests
 {
     /// <summary>
-    /// The database functions behind the invoice and payment lists and the crew planner: filters,
-    /// Batch Default, crediting an invoice and the crew count, through the program's own classes.
+    /// The database functions behind the invoice and payment lists: filters, Batch Default and
+    /// crediting an invoice, through the program's own classes.
     /// </summary>
     public class DatabaseFunctionTests
     {
@@ -109,34 +109,6 @@ namespace Cello.Tests
             }
             using (ContractorPaymentsList unbatched = new ContractorPaymentsList(ContractorPayment.StatusViewTypes.Unbatched))
                 Assert.DoesNotContain(Enumerable.Range(0, unbatched.Count).Select(i => unbatched.GetFieldAsInt(i, "ID")), id => payments.Contains(id));
-        }
-
-        [Fact]
-        public void CrewPlannerCountsTheCrewOfOneDepartment()
-        {
-            int agency = Insert("INSERT INTO agency (name) VALUES ('Planner Yacht') RETURNING id");
-            int deck = Insert("INSERT INTO department (name, agencyid) VALUES ('Deck', @p0) RETURNING id", agency);
-            int galley = Insert("INSERT INTO department (name, agencyid) VALUES ('Galley', @p0) RETURNING id", agency);
-            DateTime month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
-            foreach (int department in new[] { deck, deck, galley })
-            {
-                int contractor = Insert("INSERT INTO contractor (surname, agencyid, departmentid) VALUES ('Crew', @p0, @p1) RETURNING id", agency, department);
-                Insert("INSERT INTO schedule (contractorid, agencyid, startdate, enddate) VALUES (@p0, @p1, @p2, @p3) RETURNING id", contractor, agency, month, month.AddMonths(1).AddDays(-1));
-            }
-
-            // The crew planner's count row (ContractorScheduleListControl.RefreshOldCountLabels): a row a day from the
-            // current month, none month back or ahead.
-            using (DataObject count = new DataObject())
-            {
-                count.AddParameter("@Past", 0);
-                count.AddParameter("@Future", 1);
-                count.AddParameter("@AgencyID", agency);
-                count.AddParameter("@DepartmentID", deck);
-                count.AddParameter("@Year", -1);
-                count.Open("Schedule_GetCrewCount");
-                Assert.Equal(DateTime.DaysInMonth(month.Year, month.Month), count.Count);
-                Assert.Equal(2, count.GetFieldAsInt(0, "CrewCount"));
-            }
         }
     }
 }

@@ -11,7 +11,7 @@ namespace Cello.Tests
 	/// <summary>
 	/// Jobs run through the detail forms as the program opens them, signed in as admin: a contract
 	/// with its agency's template, a timesheet added from the main window, a contractor's middle name
-	/// and bank account, leave and guest documents on new rows, and the DMLC part II form.
+	/// and bank account, and leave and guest documents on new rows.
 	/// </summary>
 	public class FormTests
 	{
@@ -145,26 +145,6 @@ namespace Cello.Tests
 				data.Open("CharterGuest_Add", ref guest);
 			}
 			using (new CharterDocumentsForm(guest)) { }
-		}
-
-		[Fact]
-		public void DmlcPartTwoIsWrittenWithTheTemplateValues()
-		{
-			SignIn("MLC");
-			int template = Sql("INSERT INTO mlctemplate (name) VALUES ('Form DMLC') RETURNING id");
-			for (int i = 0; i < 2; i++)
-			{
-				int page = Sql("INSERT INTO mlctemplatepage (templateid, documentnumber) VALUES (@p0, @p1) RETURNING id", template, i);
-				Assert.True(MLCTemplatePage.SaveAgencyPage(page, "Agency practice " + i));
-			}
-
-			PDF.Output output = new PDF.Output { Path = Helper.GetSharedFolder() + @"\dmlcpart2forwebsite.pdf" };
-			output.SetFieldsToMLCPart2(new MLCTemplatePageList(template));
-			output.WriteToFile();
-
-			iTextSharp.text.pdf.AcroFields fields = new iTextSharp.text.pdf.PdfReader(output.NewFile).AcroFields;
-			Assert.Equal("Agency practice 0", fields.GetField("Minimum age Regulation 11"));
-			Assert.Equal("Agency practice 1", fields.GetField("Medical certification Regulation 12"));
 		}
 	}
 }

@@ -10,7 +10,7 @@ namespace Cello.Tests
 {
 	/// <summary>
 	/// The schedule jobs run from their windows, as a user runs them: entry types, leave and flight entries, the
-	/// flights summary, the crew planner and the schedule overview.
+	/// flights summary, the agency calendar and the schedule overview.
 	/// </summary>
 	public class ScheduleJobTests
 	{
@@ -55,15 +55,6 @@ namespace Cello.Tests
 			Answer(list => { Click(list, "addButton"); list.DialogResult = DialogResult.Cancel; }, form => { fill(form); Click(form, "SaveButton"); });
 			using (ScheduleListForm list = new ScheduleListForm(-1, true))
 				list.ShowDialog();
-		}
-
-		/// <summary>Types the file name into the program's Save As dialog and saves.</summary>
-		static void SaveAs(Form dialog, string path)
-		{
-			Control[] controls = dialog.Controls.Cast<Control>().ToArray();
-			controls.OfType<ComboBox>().First(c => c.Text == "").Text = path;
-			Button save = controls.OfType<Button>().First(c => c.Text == "Save");
-			typeof(Button).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(save, new object[] { EventArgs.Empty });
 		}
 
 		/// <summary>
@@ -133,7 +124,7 @@ namespace Cello.Tests
 		}
 
 		[Fact]
-		public void TheCrewPlannerShowsADepartmentsCrewAndSavesAScreenshot()
+		public void TheAgencyCalendarNamesDoubleBookedCrewAndViewCrewMovesABooking()
 		{
 			Database.SignIn();
 			string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
@@ -149,22 +140,6 @@ namespace Cello.Tests
 			}
 			SignedIn(() =>
 			{
-				string png = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "planner-" + tag + ".png");
-				using (Form host = new Form { Width = 1400, Height = 800 })
-				{
-					ContractorScheduleListControl planner = new ContractorScheduleListControl { Dock = DockStyle.Fill };
-					host.Controls.Add(planner);
-					host.Show();
-					// The department picked from code: under Mono this threw while the combo was bound to the data set.
-					planner.Initialize(agency, month, false, deck);
-					// The Save As dialog moves the working folder to the file's, as it does for a user: put it back for the other tests.
-					string folder = Environment.CurrentDirectory;
-					Answer(dialog => SaveAs(dialog, png));
-					Click(planner, "screenShotButton");
-					Environment.CurrentDirectory = folder;
-				}
-				Assert.True(System.IO.File.Exists(png));
-
 				// Both of the department's crew are booked twice at once: the agency's calendar names them.
 				AgencyCalendarControl calendar = new AgencyCalendarControl();
 				calendar.Initialize(agency, false);

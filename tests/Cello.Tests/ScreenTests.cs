@@ -111,34 +111,6 @@ namespace Cello.Tests
 		}
 
 		[Fact]
-		public void SchemesTabAddsTwoSchemeTemplates()
-		{
-			string prefix = "Scheme " + Guid.NewGuid().ToString("N").Substring(0, 6);
-			LogIn();
-			CISMessageList messages = new CISMessageList();
-			using (SettingsForm settings = new SettingsForm(ref messages))
-			{
-				ShowTab(settings, "settingsTabControl", "schemesTabPage");
-				Control list = Field<Control>(settings, "schemeTemplateListControl");
-				for (int i = 1; i <= 2; i++)
-				{
-					int n = i;
-					WhenShown<SchemeTemplateDetailsForm>(detail =>
-					{
-						Type(detail, "NameText", prefix + " " + n);
-						Type(detail, "ProviderText", "Provider " + n);
-						Type(detail, "EmployeeContributionNumber", 5 * n);
-						Click(detail, "SaveButton");
-					});
-					Click(list, "AddButton");
-				}
-				settings.Close();
-			}
-			Assert.Null(failure);
-			Assert.Equal(2, Insert("SELECT count(*) FROM schemetemplate WHERE name LIKE @p0 AND provider LIKE 'Provider _'", prefix + " %"));
-		}
-
-		[Fact]
 		public void StartPageCountsANewAgency()
 		{
 			LogIn();
@@ -153,34 +125,6 @@ namespace Cello.Tests
 			int before = agencies();
 			Insert("INSERT INTO agency (name) VALUES ('Counted') RETURNING id");
 			Assert.Equal(before + 1, agencies());
-		}
-
-		[Fact]
-		public void PaymentsTabOpensThePayslipExportOfItsContractor()
-		{
-			LogIn();
-			int contractor = Insert("INSERT INTO contractor (surname, forenames, reference) VALUES ('Slip', 'Pay', @p0) RETURNING id", "SLIP" + Guid.NewGuid().ToString("N").Substring(0, 4));
-			for (int i = 1; i <= 2; i++)
-				Insert("INSERT INTO contractorpayment (contractorid, net, dateofpayment) VALUES (@p0, @p1, current_date) RETURNING id", contractor, 100m * i);
-			string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-			Directory.CreateDirectory(folder);
-			string title = null;
-
-			using (ContractorDetailForm form = new ContractorDetailForm(contractor, false, DateTime.Now))
-			{
-				ShowTab(form, "fieldsTabControl", "paymentsTabPage");
-				WhenShown<ExportPayslipsForm>(export =>
-				{
-					title = export.Text;
-					Type(export, "SaveToText", folder);
-					Click(export, "ExportButton");
-				});
-				Click(form, "exportPayslipsButton");
-				form.Close();
-			}
-			Assert.Null(failure);
-			Assert.Equal("Export payslips for Pay Slip", title);
-			// The payslip reports (.rpt) are not in the project, so no payslip file is written here.
 		}
 
 		[Fact]
@@ -200,7 +144,6 @@ namespace Cello.Tests
 				Click(form, "uploadDocumentButton");
 				// The contract's document was made ready for the envelope; with no login nothing was sent.
 				Assert.Equal(document, File.ReadAllBytes(sent));
-				Assert.False(Field<Control>(form, "digitalSignatureWorkflowControl").Visible);
 				Assert.Equal("", Field<DataObject>(form, "contract").GetFieldAsString("DigitalSignatureEnvelopeID"));
 				form.Close();
 			}

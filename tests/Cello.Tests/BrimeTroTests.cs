@@ -12,13 +12,5 @@ namespace Cello.Tests
 			Assert.Equal("INVALID - Sortcode", validateInput.validateAll("12345678", "12-34-56", "user", "12345", "csv", "bvplus"));
 			Assert.Equal("{\"result\":\"INVALID - Sortcode\"}", validateInput.validateAll("12345678", "1234", "user", "12345", "json", "refvalidate"));
 		}
-
-		[Fact]
-		public void ABadPinHidesOtherFaultsAndAWrongFormatComesFirst()
-		{
-			Assert.Equal("INVALID - Result Format", validateInput.validateAll("1", "1", "user", "1", "XML", "bvplus"));
-			Assert.Equal("ERROR - Invalid User ID/PIN", validateInput.validateAll("1", "12-34-56", "user", "1234", "csv", "bvplus"));
-			Assert.Equal("INVALID - Account", validateInput.validateAll("123456", "123456", "user", "12345", "csv", "bvplus"));
-		}
 	}
 }

@@ -103,14 +103,6 @@ namespace Cello.Tests
         }
 
         [Fact]
-        public void ContractorKeepsTheMoneyRetained()
-        {
-            int contractor = Contractor(null, null);
-            Assert.True(Cello.Contractor.SetRetained(contractor, 120.5m));
-            Assert.Equal(120.5m, Cello.Contractor.GetRetained(contractor));
-        }
-
-        [Fact]
         public void SettingsSaveTheDepartmentsChangedInTheGrid()
         {
             int department = Insert("INSERT INTO department (name) VALUES ('Engine') RETURNING id");

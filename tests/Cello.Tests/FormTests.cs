@@ -144,7 +144,12 @@ namespace Cello.Tests
 				data.AddParameter("ID", -1, System.Data.ParameterDirection.Output);
 				data.Open("CharterGuest_Add", ref guest);
 			}
-			using (new CharterDocumentsForm(guest)) { }
+			// A new guest's passport dates are the day it was added.
+			using (CharterDocumentsForm form = new CharterDocumentsForm(guest))
+			{
+				form.Show();
+				Assert.Equal(DateTime.Today.ToString("dd MMMM yyyy"), Field<FastDateControl>(form, "expiryFastDate").Text);
+			}
 		}
 	}
 }

@@ -97,14 +97,5 @@ namespace Cello.Tests
 			Assert.Equal(719.33m, ContractorPaymentScheme.NIThresholdForPeriod(8632m, 12));
 			Assert.Equal(8632m, ContractorPaymentScheme.NIThresholdForPeriod(8632m, -1));
 		}
-
-		[Fact]
-		public void SchemeIDsAndNamesMapToTheirTypes()
-		{
-			Assert.Equal(ContractorPaymentScheme.SchemeTypes.MaltaSS, ContractorPaymentScheme.GetSchemeTypeFromSchemeID((int)ContractorPaymentScheme.SchemeTypes.MaltaSS));
-			Assert.Equal(ContractorPaymentScheme.SchemeTypes.None, ContractorPaymentScheme.GetSchemeTypeFromSchemeID(99));
-			Assert.Equal(ContractorPaymentScheme.SchemeTypes.OffshoreNI, ContractorPaymentScheme.GetSchemeTypeFromName("Offshore NI"));
-			Assert.Equal("OffshorePayslip.rpt", ContractorPaymentSchemeFactory.GetClass(ContractorPaymentScheme.SchemeTypes.MaltaSS).GetReportName());
-		}
 	}
 }

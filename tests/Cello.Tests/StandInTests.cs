@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 using static Cello.Tests.Database;
 
@@ -101,12 +103,12 @@ namespace Cello.Tests
 			Database.SignIn();
 			string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".bak");
 
-			// As Admin.BackupDatabase sends it, less the message box.
-			using (DataObject backup = new DataObject())
+			// As the Settings window's Backup Database button calls it; its closing message box is answered.
+			using (Timer timer = new Timer { Interval = 100 })
 			{
-				backup.AddParameter("@FileName", file);
-				backup.AddParameter("@DatabaseName", Setting.Application.GetFieldAsString("DatabaseName"));
-				Assert.True(backup.Execute("Admin_BackupDatabase"));
+				timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
+				timer.Start();
+				Admin.BackupDatabase(file);
 			}
 
 			Assert.True(new FileInfo(file).Length > 0);

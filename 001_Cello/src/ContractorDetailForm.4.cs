@@ -83,6 +83,16 @@ namespace Cello
                 UI.BindObjectToControl(contractor, "NINumber", NiNumberTextBox);
                 UI.BindObjectToControl(contractor, "DateOfP45", p45FastDate);
                 UI.BindObjectToControl(contractor, "CISDateMached", dateMatchedFastDate);
+                UI.BindObjectToControl(contractor, "CISSupplierCode", supplierCodeTextBox);
+                UI.BindObjectToControl(contractor, "CISUTR", UTRTextBox);
+                UI.BindObjectToControl(contractor, "CISCompanyRegNo", companyRegNoTextBox);
+                UI.BindObjectToControl(contractor, "CIS300Name", CIS300NameTextBox);
+                UI.BindObjectToControl(contractor, "CISVerificationCode", verificationCodeTextBox);
+                UI.BindObjectToControl(contractor, "CISContractAgreed", contractAgreedCheckBox);
+                UI.BindObjectToControl(contractor, "CIS333Checked", CIS333CheckBox);
+                UI.BindObjectToControl(contractor, "CISPartnerAddress", partnersAddressTextBox);
+                UI.BindObjectToControl(contractor, "CISPartnerPostCode", partnersPostCodeTextBox);
+                UI.BindObjectToControl(contractor, "CISPartnerUTR", partnersUTRTextBox);
                 UI.BindObjectToControl(contractor.ListOfTitles, "Description", "ID", contractor, "TitleID", TitleCodeSelect);
                 UI.BindObjectToControl(contractor.ListOfStatus, "Description", "ID", contractor, "StatusID", StatusCodeSelect);
                 UI.BindObjectToControl(contractor.ListOfIndustries, "Description", "ID", contractor, "IndustryID", industryComboBox);
@@ -127,6 +137,8 @@ namespace Cello
         {
             contractor.SetFieldValue("CISMessageStatusID", (int)status);
             statusTypeComboBox.SelectedValue = (int)status;
+            // A return is submitted once the contractor's verification has come back validated.
+            reportButton.Enabled = status == Contractor.CISMessageStatus.Validated;
         }
 
         private void OKButton_Click(object sender, EventArgs e)

@@ -270,5 +270,43 @@ namespace Cello.Tests
 			}
 			Assert.Equal(14, Sql("SELECT count(*) FROM mlctemplatepage WHERE templateid = @p0 AND company = 'Company action ' || documentnumber AND regulation <> ''", template));
 		}
+
+		/// <summary>Runs the message loop until the condition holds or 20 seconds pass, as the window waits on the CIS gateway.</summary>
+		static bool Await(Func<bool> condition)
+		{
+			for (DateTime end = DateTime.Now.AddSeconds(20); !condition() && DateTime.Now < end; System.Threading.Thread.Sleep(20))
+				Application.DoEvents();
+			return condition();
+		}
+
+		[Fact]
+		public void CisDetailsTypedOnTheFormAreSavedAndAVerifiedContractorSubmitsItsReturn()
+		{
+			Database.SignIn();
+			Security.User.LogIn();
+			int id = Insert("INSERT INTO contractor (surname, forenames, reference) VALUES ('Mason', 'Jo', @p0) RETURNING id", "CIS" + Guid.NewGuid().ToString("N").Substring(0, 5));
+			using (ContractorDetailForm form = new ContractorDetailForm(id, new CISMessageList(), false))
+			{
+				form.Show();
+				((TabControl)Field<Control>(form, "fieldsTabControl")).SelectedTab = Field<TabPage>(form, "CISTabPage");
+				Field<TextBox>(form, "UTRTextBox").Text = "1234567890";
+				Field<TextBox>(form, "NiNumberTextBox").Text = "AB123456C";
+				Field<TextBox>(form, "partnersPostCodeTextBox").Text = "SW1A 1AA";
+				Field<CheckBox>(form, "CIS333CheckBox").Checked = true;
+				// As the user leaves each field.
+				form.ValidateChildren();
+				Click(Field<Control>(form, "applyButton"));
+				Assert.Equal("1234567890 SW1A 1AA true", Scalar("Cello", "SELECT cisutr || ' ' || cispartnerpostcode || ' ' || cis333checked FROM contractor WHERE id = @p0", id));
+
+				Control report = Field<Control>(form, "reportButton");
+				Assert.False(report.Enabled);
+				Click(Field<Control>(form, "validateButton"));
+				Assert.True(Await(() => report.Enabled));
+				Click(report);
+				Assert.False(report.Enabled);
+				// Off while the return is with the gateway; on again once its answer validates it.
+				Assert.True(Await(() => report.Enabled));
+			}
+		}
 	}
 }

@@ -97,6 +97,7 @@ namespace Cello
                 UI.BindObjectToControl(contractor.ListOfStatus, "Description", "ID", contractor, "StatusID", StatusCodeSelect);
                 UI.BindObjectToControl(contractor.ListOfIndustries, "Description", "ID", contractor, "IndustryID", industryComboBox);
                 UI.BindObjectToControl(StatusType, "Description", "ID", contractor, "CISMessageStatusID", statusTypeComboBox);
+                taxOfficeButton.Tag = contractor.IDOfTaxAddres = contractor.GetFieldAsInt("TaxAddressID");
                 BindListOfLinkedAccountsDatabases();
                 RefreshAgencyName();
                 ShowBankName();

@@ -3152,6 +3152,7 @@ namespace Cello
             this.taxOfficeButton.Size = new Size(24, 22);
             this.taxOfficeButton.TabIndex = 175;
             this.taxOfficeButton.Text = "...";
+            this.taxOfficeButton.Click += new EventHandler(this.taxOfficeButton_Click);
 
             // taxRefLabel
             this.taxRefLabel.AutoSize = true;

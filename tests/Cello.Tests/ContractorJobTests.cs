@@ -308,5 +308,33 @@ namespace Cello.Tests
 				Assert.True(Await(() => report.Enabled));
 			}
 		}
+
+		[Fact]
+		public void TaxOfficePickedOnThePayeTabIsKeptByTheSave()
+		{
+			Database.SignIn();
+			Security.User.LogIn();
+			int office = Insert("INSERT INTO address (reference, details) VALUES (@p0, 'Tax office') RETURNING id", "TAX" + Guid.NewGuid().ToString("N").Substring(0, 5));
+			int id = Insert("INSERT INTO contractor (surname, forenames, reference) VALUES ('Payer', 'Jo', @p0) RETURNING id", "TAX" + Guid.NewGuid().ToString("N").Substring(0, 5));
+			using (ContractorDetailForm form = new ContractorDetailForm(id, false, DateTime.Now))
+			{
+				form.Show();
+				Timer timer = new Timer { Interval = 200 };
+				timer.Tick += (s, e) =>
+				{
+					AddressListForm list = Application.OpenForms.OfType<AddressListForm>().FirstOrDefault(f => f.Visible);
+					if (list == null)
+						return;
+					timer.Dispose();
+					// The office double-clicked in the list.
+					Field<StandardControls.SimpleListControl>(list, "ItemsList").SelectedID = office;
+					list.GetType().GetMethod("ItemsList_ItemSelected", ANY).Invoke(list, new object[] { null, EventArgs.Empty });
+				};
+				timer.Start();
+				Click(Field<Control>(form, "taxOfficeButton"));
+				Click(Field<Control>(form, "applyButton"));
+			}
+			Assert.Equal(office, Insert("SELECT taxaddressid FROM contractor WHERE id = @p0", id));
+		}
 	}
 }

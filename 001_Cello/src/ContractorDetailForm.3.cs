@@ -156,9 +156,11 @@ namespace Cello
 
             // Binding members are set before DataSource so the list binds to the right columns at
             // once.
-            this.documentsListBox.DisplayMember = docTable.GetDataBindingName("DocumentName");
-            this.documentsListBox.ValueMember = docTable.GetDataBindingName("DocumentID");
-            this.documentsListBox.DataSource = docTable.DataSet;
+            // Bound to the table itself: under Mono a list box given the data set's "table.column"
+            // members shows the type name of its rows.
+            this.documentsListBox.DisplayMember = "DocumentName";
+            this.documentsListBox.ValueMember = "DocumentID";
+            this.documentsListBox.DataSource = docTable.DataTable;
         }
 
         private void ViewDocument()

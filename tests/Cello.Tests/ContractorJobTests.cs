@@ -336,5 +336,21 @@ namespace Cello.Tests
 			}
 			Assert.Equal(office, Insert("SELECT taxaddressid FROM contractor WHERE id = @p0", id));
 		}
+
+		[Fact]
+		public void ContractorsDocumentsAreListedByName()
+		{
+			Database.SignIn();
+			int id = Insert("INSERT INTO contractor (surname, forenames, reference) VALUES ('Filer', 'Jo', @p0) RETURNING id", "DOC" + Guid.NewGuid().ToString("N").Substring(0, 5));
+			Insert("INSERT INTO contractordocument (contractorid, documentid, documentname) VALUES (@p0, 41, 'Passport.pdf'), (@p0, 42, 'Visa.pdf') RETURNING id", id);
+			using (ContractorDetailForm form = new ContractorDetailForm(id, false, DateTime.Now))
+			{
+				form.Show();
+				ListBox documents = Field<ListBox>(form, "documentsListBox");
+				Assert.Equal(new[] { "Passport.pdf", "Visa.pdf" }, documents.Items.Cast<object>().Select(documents.GetItemText));
+				documents.SelectedIndex = 1;
+				Assert.Equal(42, documents.SelectedValue);
+			}
+		}
 	}
 }

@@ -13,8 +13,18 @@ namespace Cello
         /// </summary>
         public ContractorDetailForm(int ID, CISMessageList cisMessages, bool locked) : this(ID, locked, DateTime.Now)
         {
+            TakeMessageFrom(cisMessages);
+        }
+
+        /// <summary>
+        /// The list drops a message once it is answered, so the next one this form sends (the return after the
+        /// verification) is taken from the list again.
+        /// </summary>
+        private void TakeMessageFrom(CISMessageList cisMessages)
+        {
             _CISMessage = cisMessages.GetMessageByContractor(contractor);
             ShowStatusOf(_CISMessage);
+            _CISMessage.MessageFinished += message => { if (!IsDisposed) TakeMessageFrom(cisMessages); };
         }
 
         /// <summary>

@@ -74,7 +74,7 @@ namespace Cello
                 UI.ShowErrorDialog("Your user account has not been granted permission to perform this action.");
                 return;
             }
-            using (ContractorAddForm form = new ContractorAddForm(new CISMessageList()))
+            using (ContractorAddForm form = new ContractorAddForm(((MainForm)FindForm()).CISMessages))
             {
                 form.ShowDialog();
             }
@@ -94,7 +94,7 @@ namespace Cello
             try
             {
                 _lock = new Lock(Lock.LockTypes.Contractor, Security.User.GetFieldAsInt("ID"), contractorID, DateTime.Now);
-                using (ContractorDetailForm form = new ContractorDetailForm(contractorID, new CISMessageList(), false))
+                using (ContractorDetailForm form = new ContractorDetailForm(contractorID, ((MainForm)FindForm()).CISMessages, false))
                 {
                     if (form.ShowDialog() == DialogResult.OK)
                     {

@@ -285,7 +285,8 @@ namespace Cello.Tests
 			Database.SignIn();
 			Security.User.LogIn();
 			int id = Insert("INSERT INTO contractor (surname, forenames, reference) VALUES ('Mason', 'Jo', @p0) RETURNING id", "CIS" + Guid.NewGuid().ToString("N").Substring(0, 5));
-			using (ContractorDetailForm form = new ContractorDetailForm(id, new CISMessageList(), false))
+			CISMessageList messages = new CISMessageList();
+			using (ContractorDetailForm form = new ContractorDetailForm(id, messages, false))
 			{
 				form.Show();
 				((TabControl)Field<Control>(form, "fieldsTabControl")).SelectedTab = Field<TabPage>(form, "CISTabPage");
@@ -304,6 +305,8 @@ namespace Cello.Tests
 				Assert.True(Await(() => report.Enabled));
 				Click(report);
 				Assert.False(report.Enabled);
+				// Pending for the main window's exit prompt.
+				Assert.Contains(messages.GetContractorsActive().Cast<CISMessage>(), m => m._Contractor.ID == id);
 				// Off while the return is with the gateway; on again once its answer validates it.
 				Assert.True(Await(() => report.Enabled));
 			}

@@ -13,8 +13,18 @@ namespace Cello
         /// </summary>
         public ContractorDetailForm(int ID, CISMessageList cisMessages, bool locked) : this(ID, locked, DateTime.Now)
         {
+            TakeMessageFrom(cisMessages);
+        }
+
+        /// <summary>
+        /// The list drops a message once it is answered, so the next one this form sends (the return after the
+        /// verification) is taken from the list again.
+        /// </summary>
+        private void TakeMessageFrom(CISMessageList cisMessages)
+        {
             _CISMessage = cisMessages.GetMessageByContractor(contractor);
             ShowStatusOf(_CISMessage);
+            _CISMessage.MessageFinished += message => { if (!IsDisposed) TakeMessageFrom(cisMessages); };
         }
 
         /// <summary>
@@ -83,10 +93,21 @@ namespace Cello
                 UI.BindObjectToControl(contractor, "NINumber", NiNumberTextBox);
                 UI.BindObjectToControl(contractor, "DateOfP45", p45FastDate);
                 UI.BindObjectToControl(contractor, "CISDateMached", dateMatchedFastDate);
+                UI.BindObjectToControl(contractor, "CISSupplierCode", supplierCodeTextBox);
+                UI.BindObjectToControl(contractor, "CISUTR", UTRTextBox);
+                UI.BindObjectToControl(contractor, "CISCompanyRegNo", companyRegNoTextBox);
+                UI.BindObjectToControl(contractor, "CIS300Name", CIS300NameTextBox);
+                UI.BindObjectToControl(contractor, "CISVerificationCode", verificationCodeTextBox);
+                UI.BindObjectToControl(contractor, "CISContractAgreed", contractAgreedCheckBox);
+                UI.BindObjectToControl(contractor, "CIS333Checked", CIS333CheckBox);
+                UI.BindObjectToControl(contractor, "CISPartnerAddress", partnersAddressTextBox);
+                UI.BindObjectToControl(contractor, "CISPartnerPostCode", partnersPostCodeTextBox);
+                UI.BindObjectToControl(contractor, "CISPartnerUTR", partnersUTRTextBox);
                 UI.BindObjectToControl(contractor.ListOfTitles, "Description", "ID", contractor, "TitleID", TitleCodeSelect);
                 UI.BindObjectToControl(contractor.ListOfStatus, "Description", "ID", contractor, "StatusID", StatusCodeSelect);
                 UI.BindObjectToControl(contractor.ListOfIndustries, "Description", "ID", contractor, "IndustryID", industryComboBox);
                 UI.BindObjectToControl(StatusType, "Description", "ID", contractor, "CISMessageStatusID", statusTypeComboBox);
+                taxOfficeButton.Tag = contractor.IDOfTaxAddres = contractor.GetFieldAsInt("TaxAddressID");
                 BindListOfLinkedAccountsDatabases();
                 RefreshAgencyName();
                 ShowBankName();
@@ -127,6 +148,8 @@ namespace Cello
         {
             contractor.SetFieldValue("CISMessageStatusID", (int)status);
             statusTypeComboBox.SelectedValue = (int)status;
+            // A return is submitted once the contractor's verification has come back validated.
+            reportButton.Enabled = status == Contractor.CISMessageStatus.Validated;
         }
 
         private void OKButton_Click(object sender, EventArgs e)

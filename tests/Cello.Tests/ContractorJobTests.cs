@@ -223,5 +223,90 @@ namespace Cello.Tests
 			}
 			Assert.Equal(14, Sql("SELECT count(*) FROM mlctemplatepage WHERE templateid = @p0 AND company = 'Company action ' || documentnumber AND regulation <> ''", template));
 		}
+
+		/// <summary>Runs the message loop until the condition holds or 20 seconds pass, as the window waits on the CIS gateway.</summary>
+		static bool Await(Func<bool> condition)
+		{
+			for (DateTime end = DateTime.Now.AddSeconds(20); !condition() && DateTime.Now < end; System.Threading.Thread.Sleep(20))
+				Application.DoEvents();
+			return condition();
+		}
+
+		[Fact]
+		public void CisDetailsTypedOnTheFormAreSavedAndAVerifiedContractorSubmitsItsReturn()
+		{
+			Database.SignIn();
+			Security.User.LogIn();
+			int id = Insert("INSERT INTO contractor (surname, forenames, reference) VALUES ('Mason', 'Jo', @p0) RETURNING id", "CIS" + Guid.NewGuid().ToString("N").Substring(0, 5));
+			CISMessageList messages = new CISMessageList();
+			using (ContractorDetailForm form = new ContractorDetailForm(id, messages, false))
+			{
+				form.Show();
+				((TabControl)Field<Control>(form, "fieldsTabControl")).SelectedTab = Field<TabPage>(form, "CISTabPage");
+				Field<TextBox>(form, "UTRTextBox").Text = "1234567890";
+				Field<TextBox>(form, "NiNumberTextBox").Text = "AB123456C";
+				Field<TextBox>(form, "partnersPostCodeTextBox").Text = "SW1A 1AA";
+				Field<CheckBox>(form, "CIS333CheckBox").Checked = true;
+				// As the user leaves each field.
+				form.ValidateChildren();
+				Click(Field<Control>(form, "applyButton"));
+				Assert.Equal("1234567890 SW1A 1AA true", Scalar("Cello", "SELECT cisutr || ' ' || cispartnerpostcode || ' ' || cis333checked FROM contractor WHERE id = @p0", id));
+
+				Control report = Field<Control>(form, "reportButton");
+				Assert.False(report.Enabled);
+				Click(Field<Control>(form, "validateButton"));
+				Assert.True(Await(() => report.Enabled));
+				Click(report);
+				Assert.False(report.Enabled);
+				// Pending for the main window's exit prompt.
+				Assert.Contains(messages.GetContractorsActive().Cast<CISMessage>(), m => m._Contractor.ID == id);
+				// Off while the return is with the gateway; on again once its answer validates it.
+				Assert.True(Await(() => report.Enabled));
+			}
+		}
+
+		[Fact]
+		public void TaxOfficePickedOnThePayeTabIsKeptByTheSave()
+		{
+			Database.SignIn();
+			Security.User.LogIn();
+			int office = Insert("INSERT INTO address (reference, details) VALUES (@p0, 'Tax office') RETURNING id", "TAX" + Guid.NewGuid().ToString("N").Substring(0, 5));
+			int id = Insert("INSERT INTO contractor (surname, forenames, reference) VALUES ('Payer', 'Jo', @p0) RETURNING id", "TAX" + Guid.NewGuid().ToString("N").Substring(0, 5));
+			using (ContractorDetailForm form = new ContractorDetailForm(id, false, DateTime.Now))
+			{
+				form.Show();
+				Timer timer = new Timer { Interval = 200 };
+				timer.Tick += (s, e) =>
+				{
+					AddressListForm list = Application.OpenForms.OfType<AddressListForm>().FirstOrDefault(f => f.Visible);
+					if (list == null)
+						return;
+					timer.Dispose();
+					// The office double-clicked in the list.
+					Field<StandardControls.SimpleListControl>(list, "ItemsList").SelectedID = office;
+					list.GetType().GetMethod("ItemsList_ItemSelected", ANY).Invoke(list, new object[] { null, EventArgs.Empty });
+				};
+				timer.Start();
+				Click(Field<Control>(form, "taxOfficeButton"));
+				Click(Field<Control>(form, "applyButton"));
+			}
+			Assert.Equal(office, Insert("SELECT taxaddressid FROM contractor WHERE id = @p0", id));
+		}
+
+		[Fact]
+		public void ContractorsDocumentsAreListedByName()
+		{
+			Database.SignIn();
+			int id = Insert("INSERT INTO contractor (surname, forenames, reference) VALUES ('Filer', 'Jo', @p0) RETURNING id", "DOC" + Guid.NewGuid().ToString("N").Substring(0, 5));
+			Insert("INSERT INTO contractordocument (contractorid, documentid, documentname) VALUES (@p0, 41, 'Passport.pdf'), (@p0, 42, 'Visa.pdf') RETURNING id", id);
+			using (ContractorDetailForm form = new ContractorDetailForm(id, false, DateTime.Now))
+			{
+				form.Show();
+				ListBox documents = Field<ListBox>(form, "documentsListBox");
+				Assert.Equal(new[] { "Passport.pdf", "Visa.pdf" }, documents.Items.Cast<object>().Select(documents.GetItemText));
+				documents.SelectedIndex = 1;
+				Assert.Equal(42, documents.SelectedValue);
+			}
+		}
 	}
 }

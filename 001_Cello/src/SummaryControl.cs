@@ -6,7 +6,7 @@ namespace Cello
 {
     /// <summary>
     /// The main window's start page: shortcuts that the main window answers through the events
-    /// below, and the counts of AppStats.
+    /// below.
     /// </summary>
     public class SummaryControl : UserControl
     {
@@ -32,7 +32,6 @@ namespace Cello
 
         private TextBox findTextBox;
         private FlowLayoutPanel linksPanel;
-        private Label statsLabel;
 
         public SummaryControl()
         {
@@ -57,28 +56,9 @@ namespace Cello
             AddLink("Show " + Setting.Global.TimesheetNamePlural, () => OnShowTimesheetListEvent?.Invoke());
             AddLink("Show " + Setting.Global.AgencyNameSingular + " Invoices", () => OnShowAgencyInvoiceListEvent?.Invoke());
             AddLink("Show " + Setting.Global.ContractorNameSingular + " Payments", () => OnShowContractorPaymentListEvent?.Invoke());
-            statsLabel = new Label();
-            statsLabel.AutoSize = true;
-            statsLabel.Margin = new Padding(3, 20, 3, 3);
-            statsLabel.Name = "statsLabel";
-            linksPanel.Controls.Add(statsLabel);
-            ShowStats();
             Controls.Add(linksPanel);
             Name = "SummaryControl";
             ResumeLayout(false);
-        }
-
-        private void ShowStats()
-        {
-            AppStats stats = new AppStats();
-            stats.Open();
-            statsLabel.Text = string.Join(Environment.NewLine, new string[] {
-                Setting.Global.AgencyNamePlural + ": " + stats.CountOfAgencies + " (" + stats.CountOfAgenciesWithWarning + " with warnings, " + stats.CountOfAgenciesWithExpired + " expired)",
-                Setting.Global.ContractorNamePlural + ": " + stats.CountOfActiveContractors + " active, " + stats.CountOfInactiveContractors + " inactive (" + stats.CountOfContractorsWithWarning + " with warnings, " + stats.CountOfContractorsWithExpired + " expired)",
-                "Unprocessed " + Setting.Global.TimesheetNamePlural + ": " + stats.CountOfUnprocessedTimesheets,
-                "Unprocessed " + Setting.Global.ContractorNameSingular + " Payments: " + stats.CountOfUnallocatedWeeklyAgencyPayments + " in the last week, " + stats.CountOfUnallocatedMonthlyAgencyPayments + " in the last month",
-                "Unallocated " + Setting.Global.AgencyNameSingular + " Payments: " + stats.CountOfUnallocatedAgencyPayments,
-                "Unallocated " + Setting.Global.AgencyNameSingular + " Invoices: " + stats.CountOfUnallocatedAgencyInvoices + ", unprocessed: " + stats.CountOfUnprocessedAgencyInvoices });
         }
 
         private void AddLink(string text, Action action)

@@ -8,8 +8,8 @@ using static Cello.Tests.Database;
 namespace Cello.Tests
 {
     /// <summary>
-    /// The start page's counts, the qualification grid's status and the settings' department save,
-    /// through the program's own classes.
+    /// The qualification grid's status and the settings' department save, through the program's
+    /// own classes.
     /// </summary>
     public class DatabaseRestTests
     {
@@ -20,24 +20,6 @@ namespace Cello.Tests
             if (end != null)
                 Insert("INSERT INTO qualification (contractorid, enddate, warningdate) VALUES (@p0, @p1, @p2) RETURNING id", contractor, end, warning);
             return contractor;
-        }
-
-        [Fact]
-        public void StartPageCountsOnlyTheContractorsWithAWarningOrAnExpiredQualification()
-        {
-            Database.SignIn();
-            AppStats before = new AppStats();
-            Assert.True(before.Open());
-            Contractor(DateTime.Today.AddDays(-1), DateTime.Today.AddDays(-30));
-            Contractor(DateTime.Today.AddDays(20), DateTime.Today.AddDays(-1));
-            Contractor(DateTime.Today.AddYears(1), DateTime.Today.AddMonths(11));
-            Insert("INSERT INTO contractor (surname, statusid) VALUES ('Stats', (SELECT id FROM code WHERE type = 'STATUS' AND description = 'Closed')) RETURNING id");
-            AppStats after = new AppStats();
-            Assert.True(after.Open());
-            Assert.Equal(1, after.CountOfContractorsWithExpired - before.CountOfContractorsWithExpired);
-            Assert.Equal(1, after.CountOfContractorsWithWarning - before.CountOfContractorsWithWarning);
-            Assert.Equal(3, after.CountOfActiveContractors - before.CountOfActiveContractors);
-            Assert.Equal(1, after.CountOfInactiveContractors - before.CountOfInactiveContractors);
         }
 
         [Fact]

@@ -139,23 +139,6 @@ namespace Cello.Tests
 		}
 
 		[Fact]
-		public void StartPageCountsANewAgency()
-		{
-			LogIn();
-			Func<int> agencies = () =>
-			{
-				using (SummaryControl start = new SummaryControl())
-				{
-					string line = Field<Label>(start, "statsLabel").Text.Split('\n')[0];
-					return int.Parse(line.Substring(line.IndexOf(':') + 1).Split('(')[0].Trim());
-				}
-			};
-			int before = agencies();
-			Insert("INSERT INTO agency (name) VALUES ('Counted') RETURNING id");
-			Assert.Equal(before + 1, agencies());
-		}
-
-		[Fact]
 		public void PaymentsTabOpensThePayslipExportOfItsContractor()
 		{
 			LogIn();

@@ -98,6 +98,7 @@ namespace Cello
 			// agencyPaymentListGrid
 			// 
 			this.agencyPaymentListGrid.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
+			this.agencyPaymentListGrid.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
 			this.agencyPaymentListGrid.DataMember = "";
 			this.agencyPaymentListGrid.GridFont = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.agencyPaymentListGrid.Location = new System.Drawing.Point(15, 76);
@@ -186,6 +187,7 @@ namespace Cello
 			this.agencyInvociesListGrid.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
+			this.agencyInvociesListGrid.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
 			this.agencyInvociesListGrid.DataMember = "";
 			this.agencyInvociesListGrid.GridFont = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.agencyInvociesListGrid.Location = new System.Drawing.Point(13, 76);

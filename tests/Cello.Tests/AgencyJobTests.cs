@@ -155,6 +155,21 @@ namespace Cello.Tests
 		}
 
 		[Fact]
+		public void TheAllocationWindowsButtonsAreWhereAClickReachesThem()
+		{
+			Database.SignIn();
+			using (AgencyPaymentAllocationForm form = new AgencyPaymentAllocationForm())
+			{
+				form.Show();
+				foreach (string name in new[] { "addPaymentButton", "removePaymentButton", "allocateButton" })
+				{
+					Control button = Field<Control>(form, name);
+					Assert.Same(button, button.Parent.GetChildAtPoint(new System.Drawing.Point(button.Left + button.Width / 2, button.Top + button.Height / 2)));
+				}
+			}
+		}
+
+		[Fact]
 		public void QuickTimesheetsAreMadeForTheContractorsPickedFromTheAgencyWindow()
 		{
 			int vat = Insert("INSERT INTO code (type, description) VALUES ('VATRATE', '20') RETURNING id");

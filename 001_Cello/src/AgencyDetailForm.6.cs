@@ -582,6 +582,7 @@ namespace Cello
             this.yachtMobileControl.Location = new System.Drawing.Point(6, 964);
             this.yachtMobileControl.Size = new System.Drawing.Size(300, 45);
             this.yachtMobileControl.Label = "Yacht Mobile";
+            this.yachtMobileControl.ShowButton = true;
             this.yachtPhoneControl.Name = "yachtPhoneControl";
             this.yachtPhoneControl.Location = new System.Drawing.Point(312, 964);
             this.yachtPhoneControl.Size = new System.Drawing.Size(300, 45);
@@ -1082,6 +1083,7 @@ namespace Cello
             this.aircraftMobileControl.Location = new System.Drawing.Point(162, 1088);
             this.aircraftMobileControl.Size = new System.Drawing.Size(300, 45);
             this.aircraftMobileControl.Label = "Aircraft Mobile";
+            this.aircraftMobileControl.ShowButton = true;
             this.aircraftPhoneControl.Name = "aircraftPhoneControl";
             this.aircraftPhoneControl.Location = new System.Drawing.Point(468, 1088);
             this.aircraftPhoneControl.Size = new System.Drawing.Size(300, 45);

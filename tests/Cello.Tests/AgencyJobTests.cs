@@ -170,6 +170,36 @@ namespace Cello.Tests
 		}
 
 		[Fact]
+		public void TheAgencysMobileButtonTextsItsNumber()
+		{
+			int agencyID = int.Parse(NewAgency("Texted"));
+			Setting.Global.SetFieldValue("SMSProviderCode", SMSMessage.SMSPROVIDER_TEXTANYWHERE);
+			Setting.Global.SetFieldValue("SMSUsername", "agency");
+			Setting.Global.SetFieldValue("SMSPassword", "secret");
+			Setting.Global.SetFieldValue("SMSGateway", "http://127.0.0.1:" + (Environment.GetEnvironmentVariable("SERVICES_PORT") ?? "14340") + "/sms/");
+			string text = "Crew change " + Guid.NewGuid().ToString("N");
+			Action<Form> write = form => { Field<TextBox>(form, "SummaryTextBox").Text = text; Click(Field<Control>(form, "OKButton")); };
+			// Two texts are sent; the third, left empty, is not.
+			Answer(write, Press(DialogResult.Yes), Press(DialogResult.OK), write, Press(DialogResult.Yes), Press(DialogResult.OK), Press(DialogResult.OK));
+
+			using (AgencyDetailForm form = new AgencyDetailForm(agencyID, false))
+			{
+				form.Show();
+				TextControl mobile = Field<TextControl>(form, "aircraftMobileControl");
+				Assert.True(mobile.ShowButton);
+				foreach (string number in new[] { "07700900123", "07700900456", "07700900789" })
+				{
+					mobile.Text = number;
+					Click(Field<Control>(mobile, "OptionsButton"));
+				}
+			}
+
+			string[] kept = Directory.GetFiles(Path.Combine(Environment.GetEnvironmentVariable("SERVICES_DATA") ?? "/tmp/cello-services", "sms")).Select(File.ReadAllText).ToArray();
+			Assert.Equal(new[] { "07700900123", "07700900456" }, kept.Where(m => m.Contains(text)).Select(m => m.Split(new[] { "DestinationEx>" }, 0)[1].TrimEnd('<', '/')).OrderBy(n => n));
+			Assert.DoesNotContain(kept, m => m.Contains(">07700900789<"));
+		}
+
+		[Fact]
 		public void QuickTimesheetsAreMadeForTheContractorsPickedFromTheAgencyWindow()
 		{
 			int vat = Insert("INSERT INTO code (type, description) VALUES ('VATRATE', '20') RETURNING id");

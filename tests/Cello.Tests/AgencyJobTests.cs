@@ -92,35 +92,30 @@ namespace Cello.Tests
 			return Insert("INSERT INTO agency (name, reference, vatrateid) VALUES (@p0, @p1, @p2) RETURNING id", name + " " + suffix, name.Substring(0, 2).ToUpper() + suffix, vatRate).ToString();
 		}
 
-		static void Bill(Agency agency, int batchCode, bool invoice)
+		/// <summary>Fills the billing window the list opened: two lines (a third, without a cost, is refused), then makes it.</summary>
+		static Action<Form> Bill(int batchCode, bool invoice)
 		{
-			using (Form host = new Form())
+			return host =>
 			{
-				DirectBillingDetailControl control = new DirectBillingDetailControl();
-				host.Controls.Add(control);
-				host.Show();
-				control.Initialize(ref agency, -1);
-				// The billing is saved when the invoice is made, so that its totals see its lines.
-				control.InvoiceProcessed += control.Save;
+				DirectBillingDetailControl control = host.Controls.OfType<DirectBillingDetailControl>().Single();
 				Field<ComboControl>(control, "BatchCodeComboControl").SelectedValue = batchCode;
 				for (int i = 0; i < 3; i++)
 				{
 					Field<BaseControl>(control, "LinesDescriptionTextControl").Text = "Crew fee *month*";
 					Field<BaseControl>(control, "UnitsNumberControl").Text = (i + 1).ToString();
-					// A line without a cost is refused: its add button stays disabled.
 					Field<BaseControl>(control, "CostNumberControl").Text = i == 2 ? "0" : "100";
+					// A line without a cost is refused: its add button stays disabled.
 					Control add = Field<Control>(control, "AddLineIconControl");
-					Assert.Equal(i < 2, add.Enabled);
 					if (add.Enabled)
 						Click(add);
 				}
 				Field<RadioButton>(control, invoice ? "invoiceTypeRadioButton" : "creditNoteTypeRadioButton").Checked = true;
 				Click(Field<Control>(control, "createInvoiceButton"));
-			}
+			};
 		}
 
 		[Fact]
-		public void DirectBillingMakesAnInvoiceOfItsLinesAndACreditNotePayment()
+		public void DirectBillingListMakesAnInvoiceOfItsLinesAndACreditNotePayment()
 		{
 			int agencyID = int.Parse(NewAgency("Billing"));
 			Insert("INSERT INTO bankaccount (name, number, agencyid, useasdefaultaccount, currencyid) VALUES ('Agency GBP', '11112222', @p0, true, (SELECT min(id) FROM currency WHERE code = 'GBP')) RETURNING id", agencyID);
@@ -131,12 +126,25 @@ namespace Cello.Tests
 			File.WriteAllText(Path.Combine(folder, "Reports", "DirectBillingCreditNote.rpt"), "layout");
 			Setting.Global.SetFieldValue("SharedApplicationFolder", folder);
 			string preview = null;
-			List<string> seen = Answer(form => { preview = form.Controls.OfType<RichTextBox>().Single().Text; form.Close(); }, Press(DialogResult.Yes));
+			int lines = 0;
+			List<string> seen = Answer(Bill(code, true), Bill(code, false), form => { preview = form.Controls.OfType<RichTextBox>().Single().Text; form.Close(); }, Press(DialogResult.Yes),
+				form => { lines = Field<Janus.Windows.GridEX.GridEX>(form.Controls[0], "linesListGrid").RowCount; form.Close(); });
 			try
 			{
-				Agency agency = new Agency(agencyID);
-				Bill(agency, code, true);
-				Bill(agency, code, false);
+				using (Form tab = new Form())
+				{
+					Agency agency = new Agency(agencyID);
+					DirectBillingListControl list = new DirectBillingListControl();
+					tab.Controls.Add(list);
+					tab.Show();
+					list.Initialize(ref agency);
+					Click(Field<Control>(list, "AddButton"));
+					Click(Field<Control>(list, "AddButton"));
+					// The billing made first opens again from its row, with its two lines.
+					DataGridView rows = Field<GridControl>(list, "itemGridControl").Controls.Cast<Control>().SelectMany(c => c.Controls.OfType<DataGridView>()).Single();
+					Assert.Equal(2, rows.Rows.Count);
+					typeof(DataGridView).GetMethod("OnCellMouseDoubleClick", ANY).Invoke(rows, new object[] { new DataGridViewCellMouseEventArgs(0, 0, 1, 1, new MouseEventArgs(MouseButtons.Left, 2, 1, 1, 0)) });
+				}
 			}
 			finally
 			{
@@ -150,8 +158,9 @@ namespace Cello.Tests
 				Assert.Equal(DateTime.Today, invoices.GetFieldAsDateTime(0, "IssuedDate"));
 			}
 			Assert.Equal(300, Insert("SELECT amount FROM agencypayment WHERE agencyid = @p0", agencyID));
-			Assert.Equal(new[] { "ReportPreviewForm", "MessageBoxForm" }, seen);
+			Assert.Equal(new[] { "FormControl", "FormControl", "ReportPreviewForm", "MessageBoxForm", "FormControl" }, seen);
 			Assert.StartsWith("DirectBillingCreditNote", preview);
+			Assert.Equal(2, lines);
 		}
 
 		[Fact]

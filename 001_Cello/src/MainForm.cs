@@ -1681,6 +1681,12 @@ namespace Cello
             else
             {
                 ShowView(ViewTypes.Contractor);
+                // The start page, whose shortcuts are wired above, opens over the contractor list.
+                if (Security.CanViewAgencies)
+                {
+                    summaryControl.BringToFront();
+                    contractorsSectionIcon.Selected = false;
+                }
             }
 
             // The side image is only applied when the setting holds an image, so the picture box

@@ -12,8 +12,9 @@ namespace Cello.Tests
 {
 	/// <summary>
 	/// Agency jobs run from the control or window the program opens them from, with the dialogs
-	/// they open answered as a user would: direct billing, quick timesheets, the batch grid, new
-	/// starters from PDF forms.
+	/// they open answered as a user would: the start page's adds, direct billing, the mobile's SMS
+	/// button, the allocation window's buttons, quick timesheets, the batch grid, new starters from
+	/// PDF forms.
 	/// </summary>
 	public class AgencyJobTests : IDisposable
 	{
@@ -90,6 +91,28 @@ namespace Cello.Tests
 		{
 			string suffix = Guid.NewGuid().ToString("N").Substring(0, 4);
 			return Insert("INSERT INTO agency (name, reference, vatrateid) VALUES (@p0, @p1, @p2) RETURNING id", name + " " + suffix, name.Substring(0, 2).ToUpper() + suffix, vatRate).ToString();
+		}
+
+		[Fact]
+		public void TheStartPageAddsAnAgencyAndAContractor()
+		{
+			Database.SignIn();
+			Security.User.LogIn();
+			string name = "Start " + Guid.NewGuid().ToString("N");
+			Answer(form => { BaseControl field = Field<BaseControl>(form, "nameControl"); field.Focus(); field.Text = name; Field<Control>(form, "OKButton").Focus(); Click(Field<Control>(form, "OKButton")); },
+				form => { Field<BaseControl>(form, "SurnameTextControl").Text = name; Field<BaseControl>(form, "ForenamesTextControl").Text = "Ann"; Click(Field<Control>(form, "AddButtonControl")); });
+
+			using (MainForm main = new MainForm())
+			{
+				main.Show();
+				Control start = Field<Control>(main, "summaryControl");
+				Assert.Equal(0, start.Parent.Controls.GetChildIndex(start));
+				foreach (string add in new[] { Setting.Global.AgencyNameSingular, Setting.Global.ContractorNameSingular })
+					typeof(LinkLabel).GetMethod("OnLinkClicked", ANY).Invoke(start.Controls[0].Controls.OfType<LinkLabel>().Single(l => l.Text == "Add " + add), new object[] { new LinkLabelLinkClickedEventArgs(null) });
+			}
+
+			Assert.Equal(1, Insert("SELECT count(*) FROM agency WHERE name = @p0", name));
+			Assert.Equal(1, Insert("SELECT count(*) FROM contractor WHERE surname = @p0", name));
 		}
 
 		/// <summary>Fills the billing window the list opened: two lines (a third, without a cost, is refused), then makes it.</summary>

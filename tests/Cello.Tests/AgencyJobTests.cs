@@ -12,8 +12,9 @@ namespace Cello.Tests
 {
 	/// <summary>
 	/// Agency jobs run from the control or window the program opens them from, with the dialogs
-	/// they open answered as a user would: direct billing, quick timesheets, the batch grid, new
-	/// starters from PDF forms.
+	/// they open answered as a user would: the start page's adds, direct billing, the mobile's SMS
+	/// button, the allocation window's buttons, quick timesheets, the batch grid, new starters from
+	/// PDF forms.
 	/// </summary>
 	public class AgencyJobTests : IDisposable
 	{
@@ -92,35 +93,52 @@ namespace Cello.Tests
 			return Insert("INSERT INTO agency (name, reference, vatrateid) VALUES (@p0, @p1, @p2) RETURNING id", name + " " + suffix, name.Substring(0, 2).ToUpper() + suffix, vatRate).ToString();
 		}
 
-		static void Bill(Agency agency, int batchCode, bool invoice)
+		[Fact]
+		public void TheStartPageAddsAnAgencyAndAContractor()
 		{
-			using (Form host = new Form())
+			Database.SignIn();
+			Security.User.LogIn();
+			string name = "Start " + Guid.NewGuid().ToString("N");
+			Answer(form => { BaseControl field = Field<BaseControl>(form, "nameControl"); field.Focus(); field.Text = name; Field<Control>(form, "OKButton").Focus(); Click(Field<Control>(form, "OKButton")); },
+				form => { Field<BaseControl>(form, "SurnameTextControl").Text = name; Field<BaseControl>(form, "ForenamesTextControl").Text = "Ann"; Click(Field<Control>(form, "AddButtonControl")); });
+
+			using (MainForm main = new MainForm())
 			{
-				DirectBillingDetailControl control = new DirectBillingDetailControl();
-				host.Controls.Add(control);
-				host.Show();
-				control.Initialize(ref agency, -1);
-				// The billing is saved when the invoice is made, so that its totals see its lines.
-				control.InvoiceProcessed += control.Save;
+				main.Show();
+				Control start = Field<Control>(main, "summaryControl");
+				Assert.Equal(0, start.Parent.Controls.GetChildIndex(start));
+				foreach (string add in new[] { Setting.Global.AgencyNameSingular, Setting.Global.ContractorNameSingular })
+					typeof(LinkLabel).GetMethod("OnLinkClicked", ANY).Invoke(start.Controls[0].Controls.OfType<LinkLabel>().Single(l => l.Text == "Add " + add), new object[] { new LinkLabelLinkClickedEventArgs(null) });
+			}
+
+			Assert.Equal(1, Insert("SELECT count(*) FROM agency WHERE name = @p0", name));
+			Assert.Equal(1, Insert("SELECT count(*) FROM contractor WHERE surname = @p0", name));
+		}
+
+		/// <summary>Fills the billing window the list opened: two lines (a third, without a cost, is refused), then makes it.</summary>
+		static Action<Form> Bill(int batchCode, bool invoice)
+		{
+			return host =>
+			{
+				DirectBillingDetailControl control = host.Controls.OfType<DirectBillingDetailControl>().Single();
 				Field<ComboControl>(control, "BatchCodeComboControl").SelectedValue = batchCode;
 				for (int i = 0; i < 3; i++)
 				{
 					Field<BaseControl>(control, "LinesDescriptionTextControl").Text = "Crew fee *month*";
 					Field<BaseControl>(control, "UnitsNumberControl").Text = (i + 1).ToString();
-					// A line without a cost is refused: its add button stays disabled.
 					Field<BaseControl>(control, "CostNumberControl").Text = i == 2 ? "0" : "100";
+					// A line without a cost is refused: its add button stays disabled.
 					Control add = Field<Control>(control, "AddLineIconControl");
-					Assert.Equal(i < 2, add.Enabled);
 					if (add.Enabled)
 						Click(add);
 				}
 				Field<RadioButton>(control, invoice ? "invoiceTypeRadioButton" : "creditNoteTypeRadioButton").Checked = true;
 				Click(Field<Control>(control, "createInvoiceButton"));
-			}
+			};
 		}
 
 		[Fact]
-		public void DirectBillingMakesAnInvoiceOfItsLinesAndACreditNotePayment()
+		public void DirectBillingListMakesAnInvoiceOfItsLinesAndACreditNotePayment()
 		{
 			int agencyID = int.Parse(NewAgency("Billing"));
 			Insert("INSERT INTO bankaccount (name, number, agencyid, useasdefaultaccount, currencyid) VALUES ('Agency GBP', '11112222', @p0, true, (SELECT min(id) FROM currency WHERE code = 'GBP')) RETURNING id", agencyID);
@@ -131,12 +149,25 @@ namespace Cello.Tests
 			File.WriteAllText(Path.Combine(folder, "Reports", "DirectBillingCreditNote.rpt"), "layout");
 			Setting.Global.SetFieldValue("SharedApplicationFolder", folder);
 			string preview = null;
-			List<string> seen = Answer(form => { preview = form.Controls.OfType<RichTextBox>().Single().Text; form.Close(); }, Press(DialogResult.Yes));
+			int lines = 0;
+			List<string> seen = Answer(Bill(code, true), Bill(code, false), form => { preview = form.Controls.OfType<RichTextBox>().Single().Text; form.Close(); }, Press(DialogResult.Yes),
+				form => { lines = Field<Janus.Windows.GridEX.GridEX>(form.Controls[0], "linesListGrid").RowCount; form.Close(); });
 			try
 			{
-				Agency agency = new Agency(agencyID);
-				Bill(agency, code, true);
-				Bill(agency, code, false);
+				using (Form tab = new Form())
+				{
+					Agency agency = new Agency(agencyID);
+					DirectBillingListControl list = new DirectBillingListControl();
+					tab.Controls.Add(list);
+					tab.Show();
+					list.Initialize(ref agency);
+					Click(Field<Control>(list, "AddButton"));
+					Click(Field<Control>(list, "AddButton"));
+					// The billing made first opens again from its row, with its two lines.
+					DataGridView rows = Field<GridControl>(list, "itemGridControl").Controls.Cast<Control>().SelectMany(c => c.Controls.OfType<DataGridView>()).Single();
+					Assert.Equal(2, rows.Rows.Count);
+					typeof(DataGridView).GetMethod("OnCellMouseDoubleClick", ANY).Invoke(rows, new object[] { new DataGridViewCellMouseEventArgs(0, 0, 1, 1, new MouseEventArgs(MouseButtons.Left, 2, 1, 1, 0)) });
+				}
 			}
 			finally
 			{
@@ -150,8 +181,54 @@ namespace Cello.Tests
 				Assert.Equal(DateTime.Today, invoices.GetFieldAsDateTime(0, "IssuedDate"));
 			}
 			Assert.Equal(300, Insert("SELECT amount FROM agencypayment WHERE agencyid = @p0", agencyID));
-			Assert.Equal(new[] { "ReportPreviewForm", "MessageBoxForm" }, seen);
+			Assert.Equal(new[] { "FormControl", "FormControl", "ReportPreviewForm", "MessageBoxForm", "FormControl" }, seen);
 			Assert.StartsWith("DirectBillingCreditNote", preview);
+			Assert.Equal(2, lines);
+		}
+
+		[Fact]
+		public void TheAllocationWindowsButtonsAreWhereAClickReachesThem()
+		{
+			Database.SignIn();
+			using (AgencyPaymentAllocationForm form = new AgencyPaymentAllocationForm())
+			{
+				form.Show();
+				foreach (string name in new[] { "addPaymentButton", "removePaymentButton", "allocateButton" })
+				{
+					Control button = Field<Control>(form, name);
+					Assert.Same(button, button.Parent.GetChildAtPoint(new System.Drawing.Point(button.Left + button.Width / 2, button.Top + button.Height / 2)));
+				}
+			}
+		}
+
+		[Fact]
+		public void TheAgencysMobileButtonTextsItsNumber()
+		{
+			int agencyID = int.Parse(NewAgency("Texted"));
+			Setting.Global.SetFieldValue("SMSProviderCode", SMSMessage.SMSPROVIDER_TEXTANYWHERE);
+			Setting.Global.SetFieldValue("SMSUsername", "agency");
+			Setting.Global.SetFieldValue("SMSPassword", "secret");
+			Setting.Global.SetFieldValue("SMSGateway", "http://127.0.0.1:" + (Environment.GetEnvironmentVariable("SERVICES_PORT") ?? "14340") + "/sms/");
+			string text = "Crew change " + Guid.NewGuid().ToString("N");
+			Action<Form> write = form => { Field<TextBox>(form, "SummaryTextBox").Text = text; Click(Field<Control>(form, "OKButton")); };
+			// Two texts are sent; the third, left empty, is not.
+			Answer(write, Press(DialogResult.Yes), Press(DialogResult.OK), write, Press(DialogResult.Yes), Press(DialogResult.OK), Press(DialogResult.OK));
+
+			using (AgencyDetailForm form = new AgencyDetailForm(agencyID, false))
+			{
+				form.Show();
+				TextControl mobile = Field<TextControl>(form, "aircraftMobileControl");
+				Assert.True(mobile.ShowButton);
+				foreach (string number in new[] { "07700900123", "07700900456", "07700900789" })
+				{
+					mobile.Text = number;
+					Click(Field<Control>(mobile, "OptionsButton"));
+				}
+			}
+
+			string[] kept = Directory.GetFiles(Path.Combine(Environment.GetEnvironmentVariable("SERVICES_DATA") ?? "/tmp/cello-services", "sms")).Select(File.ReadAllText).ToArray();
+			Assert.Equal(new[] { "07700900123", "07700900456" }, kept.Where(m => m.Contains(text)).Select(m => m.Split(new[] { "DestinationEx>" }, 0)[1].TrimEnd('<', '/')).OrderBy(n => n));
+			Assert.DoesNotContain(kept, m => m.Contains(">07700900789<"));
 		}
 
 		[Fact]

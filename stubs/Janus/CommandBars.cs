@@ -81,7 +81,7 @@ namespace Janus.Windows.UI.CommandBars
 
 	/// <summary>
 	/// A command. A command placed on a bar or under another command refers by Key to the manager's command of that
-	/// key, which holds the text, image, state, sub-commands and Click handlers.
+	/// key, which holds the text, image, state and sub-commands; a click raises the Click of both.
 	/// </summary>
 	public class UICommand : Component
 	{
@@ -246,15 +246,16 @@ namespace Janus.Windows.UI.CommandBars
 					// Sub-commands are read when the menu opens, so commands added at run time show up.
 					item.DropDownOpening += (s, e) => { item.DropDownItems.Clear(); AddItems(item.DropDownItems, command.Commands); };
 				}
-				else item.Click += (s, e) => Execute(command);
+				else item.Click += (s, e) => Execute(p, command);
 				target.Add(item);
 			}
 		}
 
-		void Execute(UICommand command)
+		void Execute(UICommand placed, UICommand command)
 		{
 			var e = new CommandEventArgs(command);
 			command.RaiseClick(e);
+			if (placed != command) placed.RaiseClick(e);
 			if (CommandClick != null) CommandClick(this, e);
 			if (CommandManager != null) CommandManager.OnCommandClick(e);
 		}

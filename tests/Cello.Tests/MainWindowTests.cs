@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -70,6 +71,20 @@ namespace Cello.Tests
                 Call(typeof(MainForm), form, "ShowView", MainForm.ViewTypes.Contractor);
                 Assert.True(IsInFront(agencies));
                 Assert.False(IsInFront(View(form, "contractorListControl")));
+            }
+        }
+
+        [Fact]
+        public void ViewChartersInTheMenuShowsTheCharterList()
+        {
+            LogIn(VIEW, VIEW);
+            using (MainForm form = new MainForm())
+            {
+                form.Show();
+                ToolStripMenuItem view = ((MenuStrip)View(form, "uiCommandBar1")).Items.OfType<ToolStripMenuItem>().First(i => i.Text == "View");
+                view.ShowDropDown();
+                view.DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text == "Charters").PerformClick();
+                Assert.True(IsInFront(View(form, "charterListControl")));
             }
         }
     }

@@ -221,6 +221,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 	public class GridView : BaseView
 	{
 		DataGridView grid;
+		int[] selectedBefore = new int[0];
 		Form customization;
 		string pendingLayout;
 		public GridView() { }
@@ -251,6 +252,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 		internal override void Attach(DataGridView g)
 		{
 			grid = g;
+			g.MouseDown += (s, e) => selectedBefore = GetSelectedRows();
 			g.CellMouseClick += (s, e) => { if (e.RowIndex >= 0 && e.Clicks == 1) Click(e); };
 			g.CellMouseDoubleClick += (s, e) => { if (e.RowIndex >= 0) Click(e); };
 			g.DataBindingComplete += (s, e) => OnBound();
@@ -276,6 +278,11 @@ namespace DevExpress.XtraGrid.Views.Grid
 		void Click(DataGridViewCellMouseEventArgs e)
 		{
 			grid.MultiSelect = OptionsSelection.MultiSelect;
+			// Mono's bound grid selects the pressed row alone on any button (and Ctrl then unselects it); as real grids do,
+			// Ctrl+click toggles the row among those selected before, and a right-click on one of them keeps them.
+			bool toggle = (Control.ModifierKeys & Keys.Control) != 0 && e.Button == MouseButtons.Left;
+			if (grid.MultiSelect && (toggle || e.Button == MouseButtons.Right && selectedBefore.Contains(e.RowIndex)))
+				foreach (DataGridViewRow row in grid.Rows) row.Selected = selectedBefore.Contains(row.Index) != (toggle && row.Index == e.RowIndex);
 			if (e.Button == MouseButtons.Right)
 			{
 				if (!grid.Rows[e.RowIndex].Selected) FocusedRowHandle = e.RowIndex;

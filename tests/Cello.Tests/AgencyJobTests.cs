@@ -249,5 +249,42 @@ namespace Cello.Tests
 			Assert.Equal(2, Insert("SELECT count(*) FROM contractor WHERE surname = @p0", surname));
 			Assert.Equal(1, Insert("SELECT count(*) FROM contractor WHERE surname = @p0 AND dateofbirth = '1990-04-21'", surname));
 		}
+
+		[Fact]
+		public void TwoTimesheetsPickedInTheListAreInvoicedTogether()
+		{
+			int agencyID = int.Parse(NewAgency("Picked"));
+			int contractor = Insert("INSERT INTO contractor (forenames, surname, reference) VALUES ('Crew', @p0, @p0) RETURNING id", "Picked" + agencyID);
+			int contract = Insert("INSERT INTO contract (contractorid, agencyid, currencyid) VALUES (@p0, @p1, (SELECT min(id) FROM currency)) RETURNING id", contractor, agencyID);
+			int[] timesheets = new int[3];
+			for (int i = 0; i < 3; i++)
+			{
+				timesheets[i] = Insert("INSERT INTO timesheet (contractorid, contractid, agencyid, reference, paydate, taxyear, status) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, 3) RETURNING id", contractor, contract, agencyID, "Picked" + i, DateTime.Today, DateTime.Today.Year);
+				Insert("INSERT INTO timesheetitem (timesheetid, name, units, payratevalue, cost, vat) VALUES (@p0, 'Day rate', 1, @p1, @p1, 0) RETURNING id", timesheets[i], 100 * (i + 1));
+			}
+			Answer(form => Click(Field<Control>(form, "OKButton")));
+
+			using (Form host = new Form { Height = 800 })
+			{
+				TimesheetListControl list = new TimesheetListControl { Dock = DockStyle.Fill };
+				host.Controls.Add(list);
+				host.Show();
+				list.Initialize();
+				// The first and third picked (as Ctrl+click leaves them), then the third right-clicked for its menu's Invoice.
+				GridControl grid = Field<GridControl>(list, "TimesheetGridControl");
+				DataGridView rows = (DataGridView)grid.InnerGridControl.Controls[0];
+				int first = grid.GridMainView.LocateByValue("ID", timesheets[0]), third = grid.GridMainView.LocateByValue("ID", timesheets[2]);
+				rows.FirstDisplayedScrollingRowIndex = third;
+				rows.ClearSelection();
+				rows.Rows[first].Selected = rows.Rows[third].Selected = true;
+				var row = rows.GetRowDisplayRectangle(third, false);
+				MouseEventArgs right = new MouseEventArgs(MouseButtons.Right, 1, row.X + 2, row.Y + 2, 0);
+				foreach (string step in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+					typeof(DataGridView).GetMethod(step, ANY, null, new[] { typeof(MouseEventArgs) }, null).Invoke(rows, new object[] { right });
+				list.GetType().GetMethod("TimesheetGridControl_MenuClick1", ANY).Invoke(list, new object[] { grid, EventArgs.Empty });
+			}
+
+			Assert.Equal(400, Insert("SELECT cost FROM agencyinvoice WHERE agencyid = @p0", agencyID));
+		}
 	}
 }

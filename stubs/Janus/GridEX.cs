@@ -404,10 +404,12 @@ namespace Janus.Windows.GridEX
 			properties = list == null ? null : ListBindingHelper.GetListItemProperties(list);
 			IBindingList bindingList = list as IBindingList;
 			if (bindingList != null) bindingList.ListChanged += List_ListChanged;
-			// As a bound grid does, the current row follows the form's position in the same data (another grid's click).
+			// As a bound grid does, the current row follows the form's position in the same data (another grid's click):
+			// a table of a data set, or a data view (whose own rows are the list, whatever the member).
 			if (currency != null) currency.PositionChanged -= Currency_PositionChanged;
 			DataSet set = dataSource as DataSet;
-			currency = set == null || !set.Tables.Contains(dataMember) || BindingContext == null ? null : BindingContext[set, dataMember] as CurrencyManager;
+			string member = set != null && set.Tables.Contains(dataMember) ? dataMember : dataSource is DataView ? "" : null;
+			currency = member == null || BindingContext == null ? null : BindingContext[dataSource, member] as CurrencyManager;
 			if (currency != null) currency.PositionChanged += Currency_PositionChanged;
 			rows.Clear();
 			currentItem = null;

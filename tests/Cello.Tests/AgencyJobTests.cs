@@ -286,5 +286,28 @@ namespace Cello.Tests
 
 			Assert.Equal(400, Insert("SELECT cost FROM agencyinvoice WHERE agencyid = @p0", agencyID));
 		}
+
+		[Fact]
+		public void TheInvoicePickedInTheFinancialListIsTheOneRemoved()
+		{
+			int agencyID = int.Parse(NewAgency("Financial"));
+			int first = Insert("INSERT INTO agencyinvoice (agencyid, reference, cost, issueddate) VALUES (@p0, 'FIN1', 100, @p1) RETURNING id", agencyID, DateTime.Today);
+			int second = Insert("INSERT INTO agencyinvoice (agencyid, reference, cost, issueddate) VALUES (@p0, 'FIN2', 200, @p1) RETURNING id", agencyID, DateTime.Today);
+
+			using (Form host = new Form())
+			{
+				AgencyInvoiceFinancialListControl list = new AgencyInvoiceFinancialListControl { Dock = DockStyle.Fill };
+				host.Controls.Add(list);
+				host.Show();
+				list.Initialize(agencyID, AgencyInvoice.StatusViewTypes.Unprocessed);
+				// The second picked in the grid the user sees is the row View, Print and Remove read.
+				Field<GridControl>(list, "AgencyInvoiceGridControl").SelectRowByID(second);
+				Assert.Equal(second, list.IDOfSelectedRow);
+				list.Remove();
+			}
+
+			Assert.Equal(0, Insert("SELECT count(*) FROM agencyinvoice WHERE id = @p0", second));
+			Assert.Equal(1, Insert("SELECT count(*) FROM agencyinvoice WHERE id = @p0", first));
+		}
 	}
 }

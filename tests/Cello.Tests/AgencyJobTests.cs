@@ -262,7 +262,7 @@ namespace Cello.Tests
 				timesheets[i] = Insert("INSERT INTO timesheet (contractorid, contractid, agencyid, reference, paydate, taxyear, status) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, 3) RETURNING id", contractor, contract, agencyID, "Picked" + i, DateTime.Today, DateTime.Today.Year);
 				Insert("INSERT INTO timesheetitem (timesheetid, name, units, payratevalue, cost, vat) VALUES (@p0, 'Day rate', 1, @p1, @p1, 0) RETURNING id", timesheets[i], 100 * (i + 1));
 			}
-			Answer(form => Click(Field<Control>(form, "OKButton")));
+			Answer(Press(DialogResult.Yes), form => Click(Field<Control>(form, "OKButton")));
 
 			using (Form host = new Form { Height = 800 })
 			{
@@ -272,6 +272,8 @@ namespace Cello.Tests
 				list.Initialize();
 				// The first and third picked (as Ctrl+click leaves them), then the third right-clicked for its menu's Invoice.
 				GridControl grid = Field<GridControl>(list, "TimesheetGridControl");
+				// The row menu is built but not shown; its Invoice is clicked below.
+				grid.GridMainView.PopupMenuShowing += (s, e) => e.Menu.Items.Clear();
 				DataGridView rows = (DataGridView)grid.InnerGridControl.Controls[0];
 				int first = grid.GridMainView.LocateByValue("ID", timesheets[0]), third = grid.GridMainView.LocateByValue("ID", timesheets[2]);
 				rows.FirstDisplayedScrollingRowIndex = third;

@@ -138,5 +138,23 @@ namespace Cello.Tests
                 Assert.Equal(2, count.GetFieldAsInt(0, "CrewCount"));
             }
         }
+
+        [Fact]
+        public void AuditSearchWithoutAClassFindsTheChangesOfEveryClass()
+        {
+            string change = "Reference: AUD" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            Insert("INSERT INTO auditlog (class, itemid, changelist, datestamp) VALUES ('Agency', 1, @p0, now()) RETURNING id", change);
+            using (AuditListForm form = new AuditListForm())
+            {
+                form.Show();
+                // Searched for as typed in the window's From box, first with no class chosen, then with Bank, which has no such change.
+                Field<StandardControls.TextControl>(form, "FromText").Text = change;
+                form.Search();
+                Assert.Equal(1, Field<AuditList>(form, "Data").Count);
+                Field<StandardControls.ComboControl>(form, "ClassCombo").SetText("Bank");
+                form.Search();
+                Assert.Equal(0, Field<AuditList>(form, "Data").Count);
+            }
+        }
     }
 }

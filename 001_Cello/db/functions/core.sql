@@ -30,15 +30,16 @@ CREATE OR REPLACE FUNCTION "auditlog_add"("userid" integer DEFAULT NULL, "class"
 INSERT INTO "auditlog" ("userid", "class", "itemid", "changelist", "datestamp") VALUES ("auditlog_add"."userid", "auditlog_add"."class", "auditlog_add"."itemid", "auditlog_add"."changelist", now());
 $$;
 
+-- Empty text (AuditListForm sends an unselected class and blank boxes as '') filters nothing, as NULL.
 CREATE OR REPLACE FUNCTION "auditlog_list"("class" text DEFAULT NULL, "userid" integer DEFAULT NULL, "itemid" integer DEFAULT NULL, "fieldname" text DEFAULT NULL, "from" text DEFAULT NULL, "to" text DEFAULT NULL, "datefrom" timestamp DEFAULT NULL, "dateto" timestamp DEFAULT NULL)
 RETURNS TABLE("ID" integer, "DateStamp" timestamp, "UserName" text, "Class" text, "ItemID" integer, "ChangeList" text) LANGUAGE sql AS $$
 SELECT a."id", a."datestamp", u."name", a."class", a."itemid", a."changelist" FROM "auditlog" a LEFT JOIN "user" u ON u."id" = a."userid"
-WHERE ("auditlog_list"."class" IS NULL OR a."class" = "auditlog_list"."class")
+WHERE (coalesce("auditlog_list"."class", '') = '' OR a."class" = "auditlog_list"."class")
   AND ("auditlog_list"."userid" IS NULL OR a."userid" = "auditlog_list"."userid")
   AND ("auditlog_list"."itemid" IS NULL OR a."itemid" = "auditlog_list"."itemid")
-  AND ("auditlog_list"."fieldname" IS NULL OR a."changelist" ILIKE '%' || "auditlog_list"."fieldname" || '%')
-  AND ("auditlog_list"."from" IS NULL OR a."changelist" ILIKE '%' || "auditlog_list"."from" || '%')
-  AND ("auditlog_list"."to" IS NULL OR a."changelist" ILIKE '%' || "auditlog_list"."to" || '%')
+  AND (coalesce("auditlog_list"."fieldname", '') = '' OR a."changelist" ILIKE '%' || "auditlog_list"."fieldname" || '%')
+  AND (coalesce("auditlog_list"."from", '') = '' OR a."changelist" ILIKE '%' || "auditlog_list"."from" || '%')
+  AND (coalesce("auditlog_list"."to", '') = '' OR a."changelist" ILIKE '%' || "auditlog_list"."to" || '%')
   AND ("auditlog_list"."datefrom" IS NULL OR a."datestamp" >= "auditlog_list"."datefrom")
   AND ("auditlog_list"."dateto" IS NULL OR a."datestamp" < "auditlog_list"."dateto" + interval '1 day')
 ORDER BY a."datestamp" DESC;

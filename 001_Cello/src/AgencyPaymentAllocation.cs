@@ -503,12 +503,12 @@ namespace Cello
 				bool isFullyAllocated = agencyInvoice.IsFullyPaid();
 				// Payments are created only once per invoice: on full payment, or on partial
 				// payment when the agency does not force full allocation, and only while
-				// ContractorPaymentsCreated is false.
-				bool isAgencyInvoice = isFullyAllocated && !agencyInvoice.GetFieldAsBool("ContractorPaymentsCreated");
+				// IsPaymentsCreated is false.
+				bool isAgencyInvoice = isFullyAllocated && !agencyInvoice.GetFieldAsBool("IsPaymentsCreated");
 				// If the agency does not force fully allocated invoices then create the contractor payments
 				// on a partial payment as well
 
-				if (!isFullyAllocated && !ForceFullyAllocatedInvoice && agencyInvoice.GetFieldAsBool("ContractorPaymentsCreated") == false)
+				if (!isFullyAllocated && !ForceFullyAllocatedInvoice && agencyInvoice.GetFieldAsBool("IsPaymentsCreated") == false)
 				{
 					isAgencyInvoice = true;
 				}

@@ -156,5 +156,28 @@ namespace Cello.Tests
                 Assert.Equal(0, Field<AuditList>(form, "Data").Count);
             }
         }
+
+        [Fact]
+        public void InvoicePaidInTwoAllocationsIsFullyAllocatedAndPaysItsContractorOnce()
+        {
+            int[] made = AgencyWithTimesheets("ALLO" + Guid.NewGuid().ToString("N").Substring(0, 4), 1);
+            int invoice = Invoice(made[0], made[1]);
+            int payment = Insert("INSERT INTO agencypayment (agencyid, amount, receiveddate, currencyid, reference) VALUES (@p0, 150, @p1, (SELECT min(id) FROM currency), 'ALLO') RETURNING id", made[0], DateTime.Today);
+
+            // The invoice (100) is paid 60 and 40, as the allocation window saves each amount; 30 more is refused, as the invoice owes nothing.
+            foreach (decimal amount in new[] { 60m, 40m, 30m })
+                using (AgencyPaymentAllocation allocation = new AgencyPaymentAllocation(payment, invoice))
+                {
+                    StringList errors = new StringList();
+                    allocation.SetFieldValue("Amount", amount);
+                    Assert.Equal(amount != 30m, allocation.Save(ref errors));
+                }
+
+            using (AgencyInvoice paid = new AgencyInvoice(invoice))
+                Assert.True(paid.GetFieldAsBool("IsFullyAllocated"));
+            using (AgencyPayment paying = new AgencyPayment(payment))
+                Assert.Equal(50m, paying.CalculateRemainingAmount());
+            Assert.Equal(1, Insert("SELECT count(*) FROM contractorpayment WHERE timesheetid = @p0", made[1]));
+        }
     }
 }

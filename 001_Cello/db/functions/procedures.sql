@@ -143,7 +143,7 @@ $$;
 -- The invoices with the reference, agency and pay scheme (of the first timesheet's contract) that the list shows.
 CREATE OR REPLACE FUNCTION "agencyinvoice_list"("agencypaymentid" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "status" integer DEFAULT NULL, "onlyshowunallocated" integer DEFAULT NULL) RETURNS TABLE("ID" integer, "Reference" text, "AgencyID" integer, "InvoiceTypeID" integer, "IssuedDate" timestamp, "Detailed" text, "InvoiceAddress" text, "CurrencyID" integer, "DebtorDays" text, "Cost" numeric,
     "ContractorPaymentID" integer, "IsFullyAllocated" boolean, "IsPaymentsCreated" boolean, "IsPosted" boolean, "AgencyInvoiceID" integer, "Name" text, "ContractorID" integer, "SplitAdmin" text, "AccountsDatabaseLinkID" integer, "PaySchemeID" integer, "InvoiceType" text,
-    "ContractorPaymentsCreated" boolean, "AdminFee" numeric, "VAT" numeric, "IsCreditNoted" boolean, "ContractorName" text, "InvoiceReference" text, "AgencyName" text, "Structure" text,
+    "AdminFee" numeric, "VAT" numeric, "IsCreditNoted" boolean, "ContractorName" text, "InvoiceReference" text, "AgencyName" text, "Structure" text,
     "Date" timestamp, "Invoice Ref." text, "Allocated" numeric) LANGUAGE sql AS $$
 SELECT i.*, i."Reference", a."name", s."name", i."IssuedDate", i."Reference", (SELECT coalesce(sum("amount"), 0) FROM "agencypaymentallocation" WHERE "agencyinvoiceid" = i."ID") FROM "AgencyInvoice" i LEFT JOIN "agency" a ON a."id" = i."AgencyID"
 LEFT JOIN "contractorpaymentscheme" s ON s."id" = coalesce(i."PaySchemeID", (SELECT k."payschemeid" FROM "timesheet" t JOIN "agencyinvoiceitem" ii ON ii."id" = t."agencyinvoiceitemid" JOIN "contract" k ON k."id" = t."contractid" WHERE ii."agencyinvoiceid" = i."ID" ORDER BY t."id" LIMIT 1))
@@ -208,11 +208,11 @@ INSERT INTO "agencypaymentallocation" ("agencypaymentid", "agencyinvoiceid") VAL
 $$;
 
 CREATE OR REPLACE FUNCTION "agencypaymentallocation_getamountbyinvoiceid"("agencyinvoiceid" integer DEFAULT NULL, "amount" numeric DEFAULT NULL) RETURNS TABLE("Amount" numeric) LANGUAGE sql AS $$
-SELECT "amount"::numeric FROM "agencypaymentallocation" WHERE "agencyinvoiceid" = "agencypaymentallocation_getamountbyinvoiceid"."agencyinvoiceid" LIMIT 1;
+SELECT sum("amount")::numeric FROM "agencypaymentallocation" WHERE "agencyinvoiceid" = "agencypaymentallocation_getamountbyinvoiceid"."agencyinvoiceid";
 $$;
 
 CREATE OR REPLACE FUNCTION "agencypaymentallocation_getamountbypaymentid"("agencypaymentid" integer DEFAULT NULL, "amount" numeric DEFAULT NULL) RETURNS TABLE("Amount" numeric) LANGUAGE sql AS $$
-SELECT "amount"::numeric FROM "agencypaymentallocation" WHERE "agencypaymentid" = "agencypaymentallocation_getamountbypaymentid"."agencypaymentid" LIMIT 1;
+SELECT sum("amount")::numeric FROM "agencypaymentallocation" WHERE "agencypaymentid" = "agencypaymentallocation_getamountbypaymentid"."agencypaymentid";
 $$;
 
 CREATE OR REPLACE FUNCTION "agencypaymentallocation_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "AgencyPaymentAllocation" LANGUAGE sql AS $$

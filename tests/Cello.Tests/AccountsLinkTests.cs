@@ -126,7 +126,6 @@ namespace Cello.Tests
 				using (AgencyInvoiceDetailForm form = new AgencyInvoiceDetailForm(new[] { timesheet }))
 					Assert.True(form.CreateInvoices(new[] { timesheet }, "Consolidate", DateTime.Today, 30, false, ref errors), errors.Text);
 			}
-			Insert("UPDATE agencyinvoice SET accountsdatabaselinkid = @p0 WHERE agencyid = @p1 RETURNING id", link, agency);
 			int first = Insert("SELECT min(id) FROM agencyinvoice WHERE agencyid = @p0", agency);
 			int second = Insert("SELECT max(id) FROM agencyinvoice WHERE agencyid = @p0", agency);
 			AnalysisCodes();

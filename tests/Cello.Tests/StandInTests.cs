@@ -36,7 +36,7 @@ namespace Cello.Tests
 				Assert.True(form.AddItem(payRate, "Day rate", 5, 200m, false, ref errors), errors.Text);
 			using (AgencyInvoiceDetailForm form = new AgencyInvoiceDetailForm(new[] { timesheet }))
 				Assert.True(form.CreateInvoices(new[] { timesheet }, "Consolidate", DateTime.Today, 30, false, ref errors), errors.Text);
-			int invoice = Insert("UPDATE agencyinvoice SET accountsdatabaselinkid = @p0 WHERE agencyid = @p1 RETURNING id", link, agency);
+			int invoice = Insert("SELECT id FROM agencyinvoice WHERE agencyid = @p0", agency);
 			string reference = Convert.ToString(Scalar("Cello", "SELECT reference FROM agencyinvoice WHERE id = @p0", invoice));
 
 			// The link's settings, in the settings row as the settings window keeps them, put back after.

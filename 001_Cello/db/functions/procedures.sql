@@ -113,8 +113,9 @@ $$;
 
 CREATE OR REPLACE FUNCTION "agencyinvoice_add"("reference" text DEFAULT NULL, "agencyid" integer DEFAULT NULL, "invoicetypeid" integer DEFAULT NULL, "issueddate" timestamp DEFAULT NULL, "detailed" text DEFAULT NULL, "invoiceaddress" text DEFAULT NULL, "currencyid" integer DEFAULT NULL, "debtordays" text DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
 -- ContractorID 0 until an item names the contractor (it stays 0 for direct billing); a currency of 0 (none given)
--- is taken from the first timesheet linked (timesheet_setinvoicestatus).
-INSERT INTO "agencyinvoice" ("reference", "agencyid", "invoicetypeid", "issueddate", "detailed", "invoiceaddress", "currencyid", "debtordays", "contractorid") VALUES ("agencyinvoice_add"."reference", "agencyinvoice_add"."agencyid", "agencyinvoice_add"."invoicetypeid", "agencyinvoice_add"."issueddate", "agencyinvoice_add"."detailed", "agencyinvoice_add"."invoiceaddress", nullif("agencyinvoice_add"."currencyid", 0), "agencyinvoice_add"."debtordays", 0) RETURNING "id";
+-- is taken from the first timesheet linked (timesheet_setinvoicestatus); the accounts database link is the agency's.
+INSERT INTO "agencyinvoice" ("reference", "agencyid", "invoicetypeid", "issueddate", "detailed", "invoiceaddress", "currencyid", "debtordays", "contractorid", "accountsdatabaselinkid") VALUES ("agencyinvoice_add"."reference", "agencyinvoice_add"."agencyid", "agencyinvoice_add"."invoicetypeid", "agencyinvoice_add"."issueddate", "agencyinvoice_add"."detailed", "agencyinvoice_add"."invoiceaddress", nullif("agencyinvoice_add"."currencyid", 0), "agencyinvoice_add"."debtordays", 0,
+    (SELECT "accountsdatabaselinkid" FROM "agency" WHERE "id" = "agencyinvoice_add"."agencyid")) RETURNING "id";
 $$;
 
 CREATE OR REPLACE FUNCTION "agencyinvoice_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "AgencyInvoice" LANGUAGE sql AS $$

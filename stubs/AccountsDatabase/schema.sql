@@ -306,7 +306,8 @@ RETURN QUERY SELECT id;
 END $$;
 
 -- Processes a sales order (PS_ID, its header) into a sales ledger invoice (document type I, order O) or credit note (C):
--- the transaction with its nett, VAT and gross from the lines, and one detail line per order line.
+-- the transaction with its nett, VAT and gross from the lines, and one detail line per order line. The link gives the
+-- invoice's VAT with each line that carries VAT (AccessAccountsDatabaseLink.CreateAgencyInvoice), so it is taken once.
 CREATE FUNCTION aa_sop_process_batch_s(ps_id integer, ps_document_type text, ps_user_id text, ps_process integer,
     ps_document_primary integer DEFAULT NULL, ps_error_number text DEFAULT NULL)
     RETURNS TABLE("PS_Document_Primary" integer, "PS_Error_Number" text) LANGUAGE plpgsql AS $$
@@ -321,7 +322,7 @@ IF h.oh_document_primary IS NULL THEN
         st_curr_unal, st_currencycode, st_alloc_user1, st_user_id)
     SELECT h.oh_account, CASE WHEN h.oh_type = 'C' THEN 'CRN' ELSE 'INV' END, h.oh_description, h.oh_date, h.oh_description, n.nett, n.vat,
         n.nett + n.vat, n.nett + n.vat, n.nett + n.vat, h.oh_currencycode, ps_user_id, ps_user_id
-    FROM (SELECT coalesce(sum(od_qty * od_unitcost), 0) AS nett, coalesce(sum(od_vat), 0) AS vat FROM ord_detail WHERE od_order_number = ps_id) n
+    FROM (SELECT coalesce(sum(od_qty * od_unitcost), 0) AS nett, coalesce(max(od_vat), 0) AS vat FROM ord_detail WHERE od_order_number = ps_id) n
     RETURNING st_primary INTO primary_key;
     UPDATE sl_transactions SET st_header_key = primary_key WHERE st_primary = primary_key;
     INSERT INTO sl_pl_nl_detail (det_header_key, det_header_ref, det_type, det_description, det_analysis, det_nett, det_vat)

@@ -33,7 +33,12 @@ namespace Cello.Tests
 				timesheet = sheet.ID;
 			}
 			using (TimesheetDetailForm form = new TimesheetDetailForm(timesheet))
+			{
 				Assert.True(form.AddItem(payRate, "Day rate", 5, 200m, false, ref errors), errors.Text);
+				Assert.True(form.AddItem(payRate, "Overtime", 2, 50m, false, ref errors), errors.Text);
+			}
+			// VAT at 20 % on both items (the timesheet window sets none).
+			Scalar("Cello", "UPDATE timesheetitem SET vat = cost / 5 WHERE timesheetid = @p0", timesheet);
 			using (AgencyInvoiceDetailForm form = new AgencyInvoiceDetailForm(new[] { timesheet }))
 				Assert.True(form.CreateInvoices(new[] { timesheet }, "Consolidate", DateTime.Today, 30, false, ref errors), errors.Text);
 			int invoice = Insert("SELECT id FROM agencyinvoice WHERE agencyid = @p0", agency);
@@ -63,8 +68,8 @@ namespace Cello.Tests
 					row[(string)settings[i]] = kept[i];
 			}
 
-			// 5 days at 200 and the agency's admin fee of 40.
-			Assert.Equal(1040m, Convert.ToDecimal(Scalar("Accounts", "SELECT st_gross FROM sl_transactions WHERE st_header_ref = @p0 AND st_copycust = @p1 AND st_trantype = 'INV'", reference, code)));
+			// 5 days at 200 and 2 at 50, their VAT (220) once, and the agency's admin fee of 40.
+			Assert.Equal(1360m, Convert.ToDecimal(Scalar("Accounts", "SELECT st_gross FROM sl_transactions WHERE st_header_ref = @p0 AND st_copycust = @p1 AND st_trantype = 'INV'", reference, code)));
 		}
 
 		[Fact]

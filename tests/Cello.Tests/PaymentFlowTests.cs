@@ -148,5 +148,33 @@ namespace Cello.Tests
 				}
 			}
 		}
+
+		[Fact]
+		public void AdminEditSavesAPaymentMadeByAllocation()
+		{
+			int agency = Insert("INSERT INTO agency (name, reference) VALUES ('Allotted', 'ALT') RETURNING id");
+			int contractor = Insert("INSERT INTO contractor (surname, forenames, agencyid) VALUES ('Allot', 'Al', @p0) RETURNING id", agency);
+			int contract = Insert("INSERT INTO contract (contractorid, agencyid, payschemeid, currencyid) VALUES (@p0, @p1, @p2, 1) RETURNING id",
+				contractor, agency, (int)ContractorPaymentScheme.SchemeTypes.Umbrella);
+			int invoice = Insert("INSERT INTO agencyinvoice (agencyid, reference, cost, vat) VALUES (@p0, 'ALT_1', 1200, 200) RETURNING id", agency);
+			int item = Insert("INSERT INTO agencyinvoiceitem (agencyinvoiceid, contractorid) VALUES (@p0, @p1) RETURNING id", invoice, contractor);
+			int timesheet = Insert("INSERT INTO timesheet (agencyinvoiceitemid, contractid, contractorid, agencyid, period, taxyear, currencyid) VALUES (@p0, @p1, @p2, @p3, 3, 2024, 1) RETURNING id",
+				item, contract, contractor, agency);
+			Insert("INSERT INTO timesheetitem (timesheetid, name, units, payratevalue, cost, vat, currencyid) VALUES (@p0, 'Basic', 40, 25, 1200, 200, 1) RETURNING id", timesheet);
+			StringList errors = new StringList();
+			// As an allocation that pays the invoice makes its contractor payment.
+			Assert.True(AgencyPaymentAllocation.CreateContractorPayments(new AgencyInvoice(invoice), null, false, ref errors), errors.Text);
+			int payment = Insert("SELECT contractorpaymentid FROM agencyinvoiceitem WHERE id = @p0", item);
+
+			using (DismissMessages())
+			using (ContractorPaymentAdminEditForm form = new ContractorPaymentAdminEditForm(payment))
+			{
+				form.Show();
+				Field<StandardControls.TextControl>(form, "NetNewTextControl").Text = "900";
+				Assert.True((bool)form.GetType().GetMethod("Save", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null));
+			}
+			using (ContractorPayment stored = new ContractorPayment(payment))
+				Assert.Equal(900m, stored.GetFieldAsDecimal("Net"));
+		}
 	}
 }

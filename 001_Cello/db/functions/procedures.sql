@@ -925,8 +925,9 @@ SELECT * FROM "ContractorPaymentScheme";
 $$;
 
 CREATE OR REPLACE FUNCTION "contractorpayment_add"("id" integer DEFAULT NULL, "agencyinvoiceid" integer DEFAULT NULL, "createdbyuserid" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
-INSERT INTO "contractorpayment" ("agencyinvoiceid", "createdbyuserid", "agencyid", "contractorid", "contractid", "currencyid", "invoicecost", "vat")
-SELECT "contractorpayment_add"."agencyinvoiceid", "contractorpayment_add"."createdbyuserid", i."agencyid", t."contractorid", t."contractid", t."currencyid", i."cost", i."vat"
+-- The NI and base amounts, which the admin edit shows and saves as numbers, start at 0.
+INSERT INTO "contractorpayment" ("agencyinvoiceid", "createdbyuserid", "agencyid", "contractorid", "contractid", "currencyid", "invoicecost", "vat", "employeeni", "employerni", "niadmininbase", "niinbase", "grossinbase")
+SELECT "contractorpayment_add"."agencyinvoiceid", "contractorpayment_add"."createdbyuserid", i."agencyid", t."contractorid", t."contractid", t."currencyid", i."cost", i."vat", 0, 0, 0, 0, 0
 FROM (SELECT 1) one LEFT JOIN "agencyinvoice" i ON i."id" = "contractorpayment_add"."agencyinvoiceid"
 LEFT JOIN LATERAL (SELECT t.* FROM "agencyinvoiceitem" ii JOIN "timesheet" t ON t."agencyinvoiceitemid" = ii."id" WHERE ii."agencyinvoiceid" = i."id" ORDER BY t."id" LIMIT 1) t ON true RETURNING "id";
 $$;

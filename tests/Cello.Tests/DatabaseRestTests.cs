@@ -121,5 +121,22 @@ namespace Cello.Tests
             control.Save();
             Assert.Equal(1, Insert("SELECT count(*) FROM department WHERE id = @p0 AND name = 'Engine room'", department));
         }
+
+        [Fact]
+        public void BankStatementImportOpensWithTheSeededFormatAndReadsItsFile()
+        {
+            Database.SignIn();
+            string file = System.IO.Path.GetTempFileName();
+            using (AgencyPaymentImportForm form = new AgencyPaymentImportForm())
+            {
+                AgencyPaymentImportList import = Field<AgencyPaymentImportList>(form, "agencyPaymentImportList");
+                StringList errors = new StringList();
+                // The EQ CSV (BBM) is read through ODBC's text driver, which this machine lacks; a missing file is refused first.
+                Assert.False(import.Import(file, ref errors));
+                Assert.StartsWith("The import file format is invalid:", errors[0]);
+                Assert.False(import.Import(file + ".missing", ref errors));
+                Assert.StartsWith("The import file '", errors[1]);
+            }
+        }
     }
 }

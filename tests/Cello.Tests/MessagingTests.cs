@@ -57,7 +57,6 @@ namespace Cello.Tests
 		public void SmsGoesToTheGatewayAndAnEmptyGatewayIsANetworkError()
 		{
 			Database.SignIn();
-			Setting.Global.SetFieldValue("SMSProviderCode", SMSMessage.SMSPROVIDER_TEXTANYWHERE);
 			Setting.Global.SetFieldValue("SMSUsername", "agency");
 			Setting.Global.SetFieldValue("SMSPassword", "secret");
 			Setting.Global.SetFieldValue("SMSOriginator", "Harbour");

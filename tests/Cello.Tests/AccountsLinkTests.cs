@@ -248,5 +248,38 @@ namespace Cello.Tests
 				"FROM pl_transactions WHERE pt_copysupp = @p0 AND pt_header_ref = @p1", code + "C", code + "_1")));
 			Assert.Equal(0L, Scalar("Accounts", "SELECT count(*) FROM pl_transactions WHERE pt_copysupp = @p0 AND NOT EXISTS (SELECT 1 FROM sl_allocation_history WHERE al_ledger = 'P' AND al_tran_primary = pt_primary)", code + "C"));
 		}
+
+		[Fact]
+		public void NewLinkIsAddedFromItsFormOnTheShippedReportsFolder()
+		{
+			SignIn();
+			System.Data.DataRow row = Setting.Global.DataTable.Rows[0];
+			object kept = row["AccountsAppCode"];
+			row["AccountsAppCode"] = "ACCESS";
+			string description = "Link " + Guid.NewGuid().ToString("N").Substring(0, 6);
+			List<string> messages = new List<string>();
+			try
+			{
+				// As Settings › Linked Data's New opens it: its invoice layouts are listed from the shared folder's Reports.
+				using (AccountsDatabaseLinkDetailForm form = new AccountsDatabaseLinkDetailForm(-1))
+				using (Timer timer = Answer(new Queue<decimal>(), messages))
+				{
+					form.Show();
+					TextBox text = Field<TextBox>(form, "descriptionTextBox");
+					text.Text = description;
+					UI.UpdateDataBoundControl(text);
+					Field<ComboBox>(form, "accountsDatabasesComboBox").Text = "Accounts";
+					UI.UpdateDataBoundControl(Field<ComboBox>(form, "accountsDatabasesComboBox"));
+					Click(Field<Control>(form, "OKButton"));
+					Assert.Equal(DialogResult.OK, form.DialogResult);
+				}
+			}
+			finally
+			{
+				row["AccountsAppCode"] = kept;
+			}
+			Assert.Empty(messages);
+			Assert.Equal("Accounts", Convert.ToString(Scalar("Cello", "SELECT databasename FROM accountsdatabaselink WHERE description = @p0", description)));
+		}
 	}
 }

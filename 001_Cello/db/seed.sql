@@ -49,8 +49,9 @@ UPDATE "setting" SET "bankvalukuid" = 10001, "bankvalukpin" = '12345', "bankvali
 -- The SMS gateway and HMRC's CIS gateway: the stand-ins of stubs/Services on this machine (default port).
 UPDATE "setting" SET "smsgateway" = 'http://127.0.0.1:14340/sms/', "cisgatewayurl" = 'http://127.0.0.1:14340/cis/';
 -- The SMS provider that gateway serves (TextAnywhere, SMSMessageFactory) and the bank statement import's format (BBM, the EQ
--- CSV that AgencyPaymentImportListFactory reads); no settings window sets either.
-UPDATE "setting" SET "smsprovidercode" = 'TEXTANYWHERE', "bankpaymentimportcode" = 'BBM';
+-- CSV that AgencyPaymentImportListFactory reads); no settings window sets either. For TextAnywhere the SMS settings window
+-- fixes the gateway and port, and saves the port as a number: the gateway's port.
+UPDATE "setting" SET "smsprovidercode" = 'TEXTANYWHERE', "bankpaymentimportcode" = 'BBM', "smsport" = 14340;
 
 -- The contractor status codes, by the names of Contractor.StatusViewTypes that the contractor lists filter on.
 INSERT INTO "code" ("type", "description") VALUES ('STATUS', 'Active'), ('STATUS', 'Dormant'), ('STATUS', 'Inactive'), ('STATUS', 'Closed');

@@ -57,9 +57,15 @@ namespace Cello.Tests
 		public void SmsGoesToTheGatewayAndAnEmptyGatewayIsANetworkError()
 		{
 			Database.SignIn();
-			Setting.Global.SetFieldValue("SMSUsername", "agency");
-			Setting.Global.SetFieldValue("SMSPassword", "secret");
-			Setting.Global.SetFieldValue("SMSOriginator", "Harbour");
+			// The account as typed in Settings › SMS Settings, whose gateway and port are fixed for the seeded provider.
+			using (SMSSettingForm form = new SMSSettingForm())
+			{
+				form.Show();
+				foreach (string[] box in new[] { new[] { "usernameControl", "agency" }, new[] { "passwordControl", "secret" }, new[] { "originatorControl", "Harbour" } })
+					Field<StandardControls.TextControl>(form, box[0]).Text = box[1];
+				form.GetType().GetMethod("OKButton_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+				Assert.Equal(DialogResult.OK, form.DialogResult);
+			}
 			Setting.Global.SetFieldValue("SMSGateway", Services + "/sms/");
 			string text = "Crew change " + Guid.NewGuid().ToString("N").Substring(0, 6);
 			StringList errors = new StringList();

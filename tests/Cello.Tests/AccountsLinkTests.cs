@@ -126,7 +126,6 @@ namespace Cello.Tests
 				using (AgencyInvoiceDetailForm form = new AgencyInvoiceDetailForm(new[] { timesheet }))
 					Assert.True(form.CreateInvoices(new[] { timesheet }, "Consolidate", DateTime.Today, 30, false, ref errors), errors.Text);
 			}
-			Insert("UPDATE agencyinvoice SET accountsdatabaselinkid = @p0 WHERE agencyid = @p1 RETURNING id", link, agency);
 			int first = Insert("SELECT min(id) FROM agencyinvoice WHERE agencyid = @p0", agency);
 			int second = Insert("SELECT max(id) FROM agencyinvoice WHERE agencyid = @p0", agency);
 			AnalysisCodes();
@@ -248,6 +247,39 @@ namespace Cello.Tests
 			Assert.Equal("INV 800 0, PAY 800 0", Convert.ToString(Scalar("Accounts", "SELECT string_agg(DISTINCT pt_trantype || ' ' || trim_scale(pt_gross) || ' ' || trim_scale(pt_unallocated), ', ') " +
 				"FROM pl_transactions WHERE pt_copysupp = @p0 AND pt_header_ref = @p1", code + "C", code + "_1")));
 			Assert.Equal(0L, Scalar("Accounts", "SELECT count(*) FROM pl_transactions WHERE pt_copysupp = @p0 AND NOT EXISTS (SELECT 1 FROM sl_allocation_history WHERE al_ledger = 'P' AND al_tran_primary = pt_primary)", code + "C"));
+		}
+
+		[Fact]
+		public void NewLinkIsAddedFromItsFormOnTheShippedReportsFolder()
+		{
+			SignIn();
+			System.Data.DataRow row = Setting.Global.DataTable.Rows[0];
+			object kept = row["AccountsAppCode"];
+			row["AccountsAppCode"] = "ACCESS";
+			string description = "Link " + Guid.NewGuid().ToString("N").Substring(0, 6);
+			List<string> messages = new List<string>();
+			try
+			{
+				// As Settings › Linked Data's New opens it: its invoice layouts are listed from the shared folder's Reports.
+				using (AccountsDatabaseLinkDetailForm form = new AccountsDatabaseLinkDetailForm(-1))
+				using (Timer timer = Answer(new Queue<decimal>(), messages))
+				{
+					form.Show();
+					TextBox text = Field<TextBox>(form, "descriptionTextBox");
+					text.Text = description;
+					UI.UpdateDataBoundControl(text);
+					Field<ComboBox>(form, "accountsDatabasesComboBox").Text = "Accounts";
+					UI.UpdateDataBoundControl(Field<ComboBox>(form, "accountsDatabasesComboBox"));
+					Click(Field<Control>(form, "OKButton"));
+					Assert.Equal(DialogResult.OK, form.DialogResult);
+				}
+			}
+			finally
+			{
+				row["AccountsAppCode"] = kept;
+			}
+			Assert.Empty(messages);
+			Assert.Equal("Accounts", Convert.ToString(Scalar("Cello", "SELECT databasename FROM accountsdatabaselink WHERE description = @p0", description)));
 		}
 	}
 }

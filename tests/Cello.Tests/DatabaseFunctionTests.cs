@@ -110,5 +110,46 @@ namespace Cello.Tests
             using (ContractorPaymentsList unbatched = new ContractorPaymentsList(ContractorPayment.StatusViewTypes.Unbatched))
                 Assert.DoesNotContain(Enumerable.Range(0, unbatched.Count).Select(i => unbatched.GetFieldAsInt(i, "ID")), id => payments.Contains(id));
         }
+
+        [Fact]
+        public void AuditSearchWithoutAClassFindsTheChangesOfEveryClass()
+        {
+            string change = "Reference: AUD" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            Insert("INSERT INTO auditlog (class, itemid, changelist, datestamp) VALUES ('Agency', 1, @p0, now()) RETURNING id", change);
+            using (AuditListForm form = new AuditListForm())
+            {
+                form.Show();
+                // Searched for as typed in the window's From box, first with no class chosen, then with Bank, which has no such change.
+                Field<StandardControls.TextControl>(form, "FromText").Text = change;
+                form.Search();
+                Assert.Equal(1, Field<AuditList>(form, "Data").Count);
+                Field<StandardControls.ComboControl>(form, "ClassCombo").SetText("Bank");
+                form.Search();
+                Assert.Equal(0, Field<AuditList>(form, "Data").Count);
+            }
+        }
+
+        [Fact]
+        public void InvoicePaidInTwoAllocationsIsFullyAllocatedAndPaysItsContractorOnce()
+        {
+            int[] made = AgencyWithTimesheets("ALLO" + Guid.NewGuid().ToString("N").Substring(0, 4), 1);
+            int invoice = Invoice(made[0], made[1]);
+            int payment = Insert("INSERT INTO agencypayment (agencyid, amount, receiveddate, currencyid, reference) VALUES (@p0, 150, @p1, (SELECT min(id) FROM currency), 'ALLO') RETURNING id", made[0], DateTime.Today);
+
+            // The invoice (100) is paid 60 and 40, as the allocation window saves each amount; 30 more is refused, as the invoice owes nothing.
+            foreach (decimal amount in new[] { 60m, 40m, 30m })
+                using (AgencyPaymentAllocation allocation = new AgencyPaymentAllocation(payment, invoice))
+                {
+                    StringList errors = new StringList();
+                    allocation.SetFieldValue("Amount", amount);
+                    Assert.Equal(amount != 30m, allocation.Save(ref errors));
+                }
+
+            using (AgencyInvoice paid = new AgencyInvoice(invoice))
+                Assert.True(paid.GetFieldAsBool("IsFullyAllocated"));
+            using (AgencyPayment paying = new AgencyPayment(payment))
+                Assert.Equal(50m, paying.CalculateRemainingAmount());
+            Assert.Equal(1, Insert("SELECT count(*) FROM contractorpayment WHERE timesheetid = @p0", made[1]));
+        }
     }
 }

@@ -113,8 +113,9 @@ $$;
 
 CREATE OR REPLACE FUNCTION "agencyinvoice_add"("reference" text DEFAULT NULL, "agencyid" integer DEFAULT NULL, "invoicetypeid" integer DEFAULT NULL, "issueddate" timestamp DEFAULT NULL, "detailed" text DEFAULT NULL, "invoiceaddress" text DEFAULT NULL, "currencyid" integer DEFAULT NULL, "debtordays" text DEFAULT NULL, "id" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
 -- ContractorID 0 until an item names the contractor (it stays 0 for direct billing); a currency of 0 (none given)
--- is taken from the first timesheet linked (timesheet_setinvoicestatus).
-INSERT INTO "agencyinvoice" ("reference", "agencyid", "invoicetypeid", "issueddate", "detailed", "invoiceaddress", "currencyid", "debtordays", "contractorid") VALUES ("agencyinvoice_add"."reference", "agencyinvoice_add"."agencyid", "agencyinvoice_add"."invoicetypeid", "agencyinvoice_add"."issueddate", "agencyinvoice_add"."detailed", "agencyinvoice_add"."invoiceaddress", nullif("agencyinvoice_add"."currencyid", 0), "agencyinvoice_add"."debtordays", 0) RETURNING "id";
+-- is taken from the first timesheet linked (timesheet_setinvoicestatus); the accounts database link is the agency's.
+INSERT INTO "agencyinvoice" ("reference", "agencyid", "invoicetypeid", "issueddate", "detailed", "invoiceaddress", "currencyid", "debtordays", "contractorid", "accountsdatabaselinkid") VALUES ("agencyinvoice_add"."reference", "agencyinvoice_add"."agencyid", "agencyinvoice_add"."invoicetypeid", "agencyinvoice_add"."issueddate", "agencyinvoice_add"."detailed", "agencyinvoice_add"."invoiceaddress", nullif("agencyinvoice_add"."currencyid", 0), "agencyinvoice_add"."debtordays", 0,
+    (SELECT "accountsdatabaselinkid" FROM "agency" WHERE "id" = "agencyinvoice_add"."agencyid")) RETURNING "id";
 $$;
 
 CREATE OR REPLACE FUNCTION "agencyinvoice_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "AgencyInvoice" LANGUAGE sql AS $$
@@ -143,7 +144,7 @@ $$;
 -- The invoices with the reference, agency and pay scheme (of the first timesheet's contract) that the list shows.
 CREATE OR REPLACE FUNCTION "agencyinvoice_list"("agencypaymentid" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "status" integer DEFAULT NULL, "onlyshowunallocated" integer DEFAULT NULL) RETURNS TABLE("ID" integer, "Reference" text, "AgencyID" integer, "InvoiceTypeID" integer, "IssuedDate" timestamp, "Detailed" text, "InvoiceAddress" text, "CurrencyID" integer, "DebtorDays" text, "Cost" numeric,
     "ContractorPaymentID" integer, "IsFullyAllocated" boolean, "IsPaymentsCreated" boolean, "IsPosted" boolean, "AgencyInvoiceID" integer, "Name" text, "ContractorID" integer, "SplitAdmin" text, "AccountsDatabaseLinkID" integer, "PaySchemeID" integer, "InvoiceType" text,
-    "ContractorPaymentsCreated" boolean, "AdminFee" numeric, "VAT" numeric, "IsCreditNoted" boolean, "ContractorName" text, "InvoiceReference" text, "AgencyName" text, "Structure" text,
+    "AdminFee" numeric, "VAT" numeric, "IsCreditNoted" boolean, "ContractorName" text, "InvoiceReference" text, "AgencyName" text, "Structure" text,
     "Date" timestamp, "Invoice Ref." text, "Allocated" numeric) LANGUAGE sql AS $$
 SELECT i.*, i."Reference", a."name", s."name", i."IssuedDate", i."Reference", (SELECT coalesce(sum("amount"), 0) FROM "agencypaymentallocation" WHERE "agencyinvoiceid" = i."ID") FROM "AgencyInvoice" i LEFT JOIN "agency" a ON a."id" = i."AgencyID"
 LEFT JOIN "contractorpaymentscheme" s ON s."id" = coalesce(i."PaySchemeID", (SELECT k."payschemeid" FROM "timesheet" t JOIN "agencyinvoiceitem" ii ON ii."id" = t."agencyinvoiceitemid" JOIN "contract" k ON k."id" = t."contractid" WHERE ii."agencyinvoiceid" = i."ID" ORDER BY t."id" LIMIT 1))
@@ -208,11 +209,11 @@ INSERT INTO "agencypaymentallocation" ("agencypaymentid", "agencyinvoiceid") VAL
 $$;
 
 CREATE OR REPLACE FUNCTION "agencypaymentallocation_getamountbyinvoiceid"("agencyinvoiceid" integer DEFAULT NULL, "amount" numeric DEFAULT NULL) RETURNS TABLE("Amount" numeric) LANGUAGE sql AS $$
-SELECT "amount"::numeric FROM "agencypaymentallocation" WHERE "agencyinvoiceid" = "agencypaymentallocation_getamountbyinvoiceid"."agencyinvoiceid" LIMIT 1;
+SELECT sum("amount")::numeric FROM "agencypaymentallocation" WHERE "agencyinvoiceid" = "agencypaymentallocation_getamountbyinvoiceid"."agencyinvoiceid";
 $$;
 
 CREATE OR REPLACE FUNCTION "agencypaymentallocation_getamountbypaymentid"("agencypaymentid" integer DEFAULT NULL, "amount" numeric DEFAULT NULL) RETURNS TABLE("Amount" numeric) LANGUAGE sql AS $$
-SELECT "amount"::numeric FROM "agencypaymentallocation" WHERE "agencypaymentid" = "agencypaymentallocation_getamountbypaymentid"."agencypaymentid" LIMIT 1;
+SELECT sum("amount")::numeric FROM "agencypaymentallocation" WHERE "agencypaymentid" = "agencypaymentallocation_getamountbypaymentid"."agencypaymentid";
 $$;
 
 CREATE OR REPLACE FUNCTION "agencypaymentallocation_getbyid"("id" integer DEFAULT NULL) RETURNS SETOF "AgencyPaymentAllocation" LANGUAGE sql AS $$
@@ -924,8 +925,9 @@ SELECT * FROM "ContractorPaymentScheme";
 $$;
 
 CREATE OR REPLACE FUNCTION "contractorpayment_add"("id" integer DEFAULT NULL, "agencyinvoiceid" integer DEFAULT NULL, "createdbyuserid" integer DEFAULT NULL) RETURNS TABLE("ID" integer) LANGUAGE sql AS $$
-INSERT INTO "contractorpayment" ("agencyinvoiceid", "createdbyuserid", "agencyid", "contractorid", "contractid", "currencyid", "invoicecost", "vat")
-SELECT "contractorpayment_add"."agencyinvoiceid", "contractorpayment_add"."createdbyuserid", i."agencyid", t."contractorid", t."contractid", t."currencyid", i."cost", i."vat"
+-- The NI and base amounts, which the admin edit shows and saves as numbers, start at 0.
+INSERT INTO "contractorpayment" ("agencyinvoiceid", "createdbyuserid", "agencyid", "contractorid", "contractid", "currencyid", "invoicecost", "vat", "employeeni", "employerni", "niadmininbase", "niinbase", "grossinbase")
+SELECT "contractorpayment_add"."agencyinvoiceid", "contractorpayment_add"."createdbyuserid", i."agencyid", t."contractorid", t."contractid", t."currencyid", i."cost", i."vat", 0, 0, 0, 0, 0
 FROM (SELECT 1) one LEFT JOIN "agencyinvoice" i ON i."id" = "contractorpayment_add"."agencyinvoiceid"
 LEFT JOIN LATERAL (SELECT t.* FROM "agencyinvoiceitem" ii JOIN "timesheet" t ON t."agencyinvoiceitemid" = ii."id" WHERE ii."agencyinvoiceid" = i."id" ORDER BY t."id" LIMIT 1) t ON true RETURNING "id";
 $$;

@@ -130,13 +130,14 @@ namespace Cello.Tests
 			string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
 			int agency = Insert("INSERT INTO agency (name) VALUES (@p0) RETURNING id", "Yacht " + tag);
 			int deck = Insert("INSERT INTO department (name, agencyid) VALUES ('Deck', @p0) RETURNING id", agency);
-			DateTime month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+			// From today on, as the calendar names only the conflicts that have not ended.
+			DateTime start = DateTime.Today;
 			int entry = 0;
 			foreach (string name in new[] { "Ann", "Bob" })
 			{
 				int contractor = Insert("INSERT INTO contractor (forenames, surname, agencyid, departmentid) VALUES (@p0, @p1, @p2, @p3) RETURNING id", name, "Crew " + tag, agency, deck);
-				Insert("INSERT INTO schedule (contractorid, agencyid, startdate, enddate) VALUES (@p0, @p1, @p2, @p3) RETURNING id", contractor, agency, month.AddDays(2), month.AddDays(12));
-				entry = Insert("INSERT INTO schedule (contractorid, agencyid, startdate, enddate) VALUES (@p0, @p1, @p2, @p3) RETURNING id", contractor, agency, month.AddDays(10), month.AddDays(14));
+				Insert("INSERT INTO schedule (contractorid, agencyid, startdate, enddate) VALUES (@p0, @p1, @p2, @p3) RETURNING id", contractor, agency, start.AddDays(2), start.AddDays(12));
+				entry = Insert("INSERT INTO schedule (contractorid, agencyid, startdate, enddate) VALUES (@p0, @p1, @p2, @p3) RETURNING id", contractor, agency, start.AddDays(10), start.AddDays(14));
 			}
 			SignedIn(() =>
 			{
@@ -144,7 +145,7 @@ namespace Cello.Tests
 				AgencyCalendarControl calendar = new AgencyCalendarControl();
 				calendar.Initialize(agency, false);
 				string conflicts = Field<RichTextBox>(calendar, "ScheduleConflictTextBox").Text;
-				Assert.Contains("Ann Crew " + tag + " - " + month.AddDays(10).ToString("dd/MM/yyyy"), conflicts);
+				Assert.Contains("Ann Crew " + tag + " - " + start.AddDays(10).ToString("dd/MM/yyyy"), conflicts);
 				Assert.Contains("Bob Crew " + tag, conflicts);
 
 				// View Crew: the department's crew on the timeline (the crew list read with its colours and ranks); a booking
@@ -163,7 +164,7 @@ namespace Cello.Tests
 					display.Close();
 				});
 				Click(calendar, "ViewButton");
-				Assert.Equal(month.AddDays(11).Day, Insert("SELECT extract(day FROM startdate)::int FROM schedule WHERE id = @p0", entry));
+				Assert.Equal(start.AddDays(11).Day, Insert("SELECT extract(day FROM startdate)::int FROM schedule WHERE id = @p0", entry));
 			});
 		}
 

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -19,19 +18,6 @@ namespace Cello.Tests
 	public class ContractorJobTests
 	{
 		const BindingFlags ANY = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
-
-		static int Sql(string sql, params object[] values)
-		{
-			Database.SignIn();
-			using (SqlConnection connection = new SqlConnection(Helper.GetDatabaseConnectionString()))
-			using (SqlCommand command = new SqlCommand(sql, connection))
-			{
-				for (int i = 0; i < values.Length; i++)
-					command.Parameters.AddWithValue("@p" + i, values[i]);
-				connection.Open();
-				return Convert.ToInt32(command.ExecuteScalar());
-			}
-		}
 
 		static void Click(Control button)
 		{
@@ -83,11 +69,11 @@ namespace Cello.Tests
 			Setting.Global.SetFieldValue("NIThreshold", 8632m);
 			Setting.Global.SetFieldValue("MinimumWageAmount", 8.91m);
 			Setting.Global.SetFieldValue("HolidayRatePercent", 12.07m);
-			int invoice = Sql("INSERT INTO agencyinvoice (agencyid, reference, cost, vat) VALUES (@p0, 'CJT', 1200, 200) RETURNING id", agency);
-			int item = Sql("INSERT INTO agencyinvoiceitem (agencyinvoiceid, contractorid) VALUES (@p0, @p1) RETURNING id", invoice, contractor);
-			int timesheet = Sql("INSERT INTO timesheet (agencyinvoiceitemid, contractid, contractorid, agencyid, period, taxyear, currencyid, paydate) VALUES (@p0, @p1, @p2, @p3, 3, 2024, 1, current_date) RETURNING id",
+			int invoice = Insert("INSERT INTO agencyinvoice (agencyid, reference, cost, vat) VALUES (@p0, 'CJT', 1200, 200) RETURNING id", agency);
+			int item = Insert("INSERT INTO agencyinvoiceitem (agencyinvoiceid, contractorid) VALUES (@p0, @p1) RETURNING id", invoice, contractor);
+			int timesheet = Insert("INSERT INTO timesheet (agencyinvoiceitemid, contractid, contractorid, agencyid, period, taxyear, currencyid, paydate) VALUES (@p0, @p1, @p2, @p3, 3, 2024, 1, current_date) RETURNING id",
 				item, contract, contractor, agency);
-			Sql("INSERT INTO timesheetitem (timesheetid, name, units, payratevalue, cost, vat, currencyid) VALUES (@p0, 'Basic', 40, 25, 1200, 200, 1) RETURNING id", timesheet);
+			Insert("INSERT INTO timesheetitem (timesheetid, name, units, payratevalue, cost, vat, currencyid) VALUES (@p0, 'Basic', 40, 25, 1200, 200, 1) RETURNING id", timesheet);
 			StringList errors = new StringList();
 			Assert.True(AgencyPaymentAllocation.CreateContractorPayments(new AgencyInvoice(invoice), null, false, ref errors), errors.Text);
 		}
@@ -112,16 +98,16 @@ namespace Cello.Tests
 		{
 			Database.SignIn();
 			Security.User.LogIn();
-			int agency = Sql("INSERT INTO agency (name, reference) VALUES ('Payslips', 'PSL') RETURNING id");
+			int agency = Insert("INSERT INTO agency (name, reference) VALUES ('Payslips', 'PSL') RETURNING id");
 			int contractor = NewContractor("Paid", agency);
 			Assert.Equal("Payslips", new Contractor(contractor).AgencyName);
 			int year = DateTime.Today.Year;
-			int contract = Sql("INSERT INTO contract (contractorid, agencyid, payschemeid, currencyid, startdate) VALUES (@p0, @p1, @p2, 1, @p3) RETURNING id",
+			int contract = Insert("INSERT INTO contract (contractorid, agencyid, payschemeid, currencyid, startdate) VALUES (@p0, @p1, @p2, 1, @p3) RETURNING id",
 				contractor, agency, (int)ContractorPaymentScheme.SchemeTypes.Umbrella, new DateTime(year, 1, 1));
 			Pay(contractor, contract, agency);
 			Pay(contractor, contract, agency);
-			int onBoard = Sql("INSERT INTO scheduleitem (name, doesaccrue, onboard, colour) VALUES ('On board', true, true, -16776961) RETURNING id");
-			int leave = Sql("INSERT INTO scheduleitem (name, doestake, colour) VALUES ('Leave', true, -65536) RETURNING id");
+			int onBoard = Insert("INSERT INTO scheduleitem (name, doesaccrue, onboard, colour) VALUES ('On board', true, true, -16776961) RETURNING id");
+			int leave = Insert("INSERT INTO scheduleitem (name, doestake, colour) VALUES ('Leave', true, -65536) RETURNING id");
 			Book(contractor, contract, onBoard, new DateTime(year, 1, 1), new DateTime(year, 1, 28), true);
 			Book(contractor, contract, leave, new DateTime(year, 2, 1), new DateTime(year, 2, 5), true);
 			Book(contractor, contract, leave, new DateTime(year, 2, 10), new DateTime(year, 2, 8), false);
@@ -150,15 +136,15 @@ namespace Cello.Tests
 		public void RestrictedListShowsItsDepartmentsCrewColouredAndOutputsThem()
 		{
 			Database.SignIn();
-			int deck = Sql("INSERT INTO department (name) VALUES ('Deck') RETURNING id");
-			int engine = Sql("INSERT INTO department (name) VALUES ('Engine') RETURNING id");
-			int agency = Sql("INSERT INTO agency (name, reference) VALUES ('Restricted', 'RES') RETURNING id");
-			int bosun = Sql("INSERT INTO rank (name, departmentid) VALUES ('Bosun', @p0) RETURNING id", deck);
-			int oiler = Sql("INSERT INTO rank (name, departmentid) VALUES ('Oiler', @p0) RETURNING id", engine);
+			int deck = Insert("INSERT INTO department (name) VALUES ('Deck') RETURNING id");
+			int engine = Insert("INSERT INTO department (name) VALUES ('Engine') RETURNING id");
+			int agency = Insert("INSERT INTO agency (name, reference) VALUES ('Restricted', 'RES') RETURNING id");
+			int bosun = Insert("INSERT INTO rank (name, departmentid) VALUES ('Bosun', @p0) RETURNING id", deck);
+			int oiler = Insert("INSERT INTO rank (name, departmentid) VALUES ('Oiler', @p0) RETURNING id", engine);
 			int expiring = NewContractor("Expiring", agency, bosun), expired = NewContractor("Expired", agency, bosun);
 			NewContractor("Elsewhere", agency, oiler);
-			Sql("INSERT INTO qualification (contractorid, enddate, warningdate) VALUES (@p0, now() + interval '20 days', now() - interval '1 day') RETURNING id", expiring);
-			Sql("INSERT INTO qualification (contractorid, enddate, warningdate) VALUES (@p0, now() - interval '2 days', now() - interval '30 days') RETURNING id", expired);
+			Insert("INSERT INTO qualification (contractorid, enddate, warningdate) VALUES (@p0, now() + interval '20 days', now() - interval '1 day') RETURNING id", expiring);
+			Insert("INSERT INTO qualification (contractorid, enddate, warningdate) VALUES (@p0, now() - interval '2 days', now() - interval '30 days') RETURNING id", expired);
 			User user = new User(-1);
 			user.SetFieldValue("Name", "Restricted");
 			user.SetFieldValue("Login", "restricted" + Guid.NewGuid().ToString("N").Substring(0, 6));
@@ -221,7 +207,7 @@ namespace Cello.Tests
 				Assert.Equal(DialogResult.OK, form.DialogResult);
 				template = Field<MLCTemplate>(form, "Template").GetFieldAsInt("ID");
 			}
-			Assert.Equal(14, Sql("SELECT count(*) FROM mlctemplatepage WHERE templateid = @p0 AND company = 'Company action ' || documentnumber AND regulation <> ''", template));
+			Assert.Equal(14, Insert("SELECT count(*) FROM mlctemplatepage WHERE templateid = @p0 AND company = 'Company action ' || documentnumber AND regulation <> ''", template));
 		}
 
 		/// <summary>Runs the message loop until the condition holds or 20 seconds pass, as the window waits on the CIS gateway.</summary>

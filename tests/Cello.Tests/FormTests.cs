@@ -1,5 +1,4 @@
 using System;
-using System.Data.SqlClient;
 using System.Reflection;
 using System.Windows.Forms;
 using Cello.StandardControls;
@@ -16,18 +15,6 @@ namespace Cello.Tests
 	public class FormTests
 	{
 		const BindingFlags ANY = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
-
-		static int Sql(string sql, params object[] values)
-		{
-			using (SqlConnection connection = new SqlConnection(Helper.GetDatabaseConnectionString()))
-			using (SqlCommand command = new SqlCommand(sql, connection))
-			{
-				for (int i = 0; i < values.Length; i++)
-					command.Parameters.AddWithValue("@p" + i, values[i]);
-				connection.Open();
-				return Convert.ToInt32(command.ExecuteScalar());
-			}
-		}
 
 		static void Click(object form, string handler)
 		{
@@ -53,25 +40,25 @@ namespace Cello.Tests
 			User admin = new User("admin");
 			Security.Initialize(admin);
 			admin.LogIn();
-			return Sql("INSERT INTO contractor (forenames, surname, reference) VALUES ('Ann', 'Form', @p0) RETURNING id", contractorReference + Guid.NewGuid().ToString("N").Substring(0, 4));
+			return Insert("INSERT INTO contractor (forenames, surname, reference) VALUES ('Ann', 'Form', @p0) RETURNING id", contractorReference + Guid.NewGuid().ToString("N").Substring(0, 4));
 		}
 
 		[Fact]
 		public void NewContractNamesNoAgencyAndLoadsTheAgencyTemplate()
 		{
 			int contractor = SignIn("CON");
-			int agency = Sql("INSERT INTO agency (name) VALUES ('Template Agency') RETURNING id");
-			Sql("INSERT INTO payratetemplate (agencyid, name, amount) VALUES (@p0, 'Day rate', 200), (@p0, 'Overtime', 30) RETURNING id", agency);
-			int agencies = Sql("SELECT count(*) FROM agency");
+			int agency = Insert("INSERT INTO agency (name) VALUES ('Template Agency') RETURNING id");
+			Insert("INSERT INTO payratetemplate (agencyid, name, amount) VALUES (@p0, 'Day rate', 200), (@p0, 'Overtime', 30) RETURNING id", agency);
+			int agencies = Insert("SELECT count(*) FROM agency");
 
 			using (ContractDetailForm form = new ContractDetailForm(-1, contractor))
 			{
-				Assert.Equal(agencies, Sql("SELECT count(*) FROM agency"));
+				Assert.Equal(agencies, Insert("SELECT count(*) FROM agency"));
 				Contract contract = Field<Contract>(form, "contract");
 				contract.SetFieldValue("AgencyID", agency);
 				contract.SetFieldValue("StartDate", DateTime.Today);
 				Click(form, "LoadTemplateButton_Click");
-				Assert.Equal(2, Sql("SELECT count(*) FROM contractpayrate WHERE contractid = @p0", form.ID));
+				Assert.Equal(2, Insert("SELECT count(*) FROM contractpayrate WHERE contractid = @p0", form.ID));
 			}
 		}
 
@@ -79,8 +66,8 @@ namespace Cello.Tests
 		public void TimesheetFromTheMainWindowTakesTheContractorPicked()
 		{
 			int contractor = SignIn("TSM");
-			int contract = Sql("INSERT INTO contract (contractorid, reference, isactive) VALUES (@p0, 'TSM contract', true) RETURNING id", contractor);
-			int payRate = Sql("INSERT INTO contractpayrate (contractorid, contractid, name, amount) VALUES (@p0, @p1, 'Day rate', 100) RETURNING id", contractor, contract);
+			int contract = Insert("INSERT INTO contract (contractorid, reference, isactive) VALUES (@p0, 'TSM contract', true) RETURNING id", contractor);
+			int payRate = Insert("INSERT INTO contractpayrate (contractorid, contractid, name, amount) VALUES (@p0, @p1, 'Day rate', 100) RETURNING id", contractor, contract);
 			StringList errors = new StringList();
 
 			using (TimesheetDetailForm form = new TimesheetDetailForm(-1))
@@ -102,8 +89,8 @@ namespace Cello.Tests
 		public void MiddleNameAndBankAccountAreTakenFromTheirForms()
 		{
 			int id = SignIn("PAS");
-			int bank = Sql("INSERT INTO bank (name, sortcode) VALUES ('Form Bank', '20-00-00') RETURNING id");
-			int category = Sql("INSERT INTO code (type, description) VALUES ('CATEGORY', 'Wages') RETURNING id");
+			int bank = Insert("INSERT INTO bank (name, sortcode) VALUES ('Form Bank', '20-00-00') RETURNING id");
+			int category = Insert("INSERT INTO code (type, description) VALUES ('CATEGORY', 'Wages') RETURNING id");
 			StringList errors = new StringList();
 
 			using (ContractorDetailForm form = new ContractorDetailForm(id, false, DateTime.Now))
@@ -134,9 +121,9 @@ namespace Cello.Tests
 		{
 			int contractor = SignIn("LEA");
 			using (new AppointmentEditForm(-1, contractor, -1, DateTime.Today, DateTime.Today, false))
-				Assert.Equal(1, Sql("SELECT count(*) FROM schedule WHERE contractorid = @p0", contractor));
+				Assert.Equal(1, Insert("SELECT count(*) FROM schedule WHERE contractorid = @p0", contractor));
 
-			int charter = Sql("INSERT INTO charter DEFAULT VALUES RETURNING id");
+			int charter = Insert("INSERT INTO charter DEFAULT VALUES RETURNING id");
 			int guest = -1;
 			using (DataObject data = new DataObject())
 			{

@@ -578,6 +578,7 @@ namespace Cello
             this.yachtEmailControl.Location = new System.Drawing.Point(618, 913);
             this.yachtEmailControl.Size = new System.Drawing.Size(300, 45);
             this.yachtEmailControl.Label = "Yacht Email";
+            this.yachtEmailControl.ShowButton = true;
             this.yachtMobileControl.Name = "yachtMobileControl";
             this.yachtMobileControl.Location = new System.Drawing.Point(6, 964);
             this.yachtMobileControl.Size = new System.Drawing.Size(300, 45);
@@ -879,6 +880,7 @@ namespace Cello
             this.emailAddressControl.Location = new System.Drawing.Point(618, 468);
             this.emailAddressControl.Size = new System.Drawing.Size(300, 45);
             this.emailAddressControl.Label = "Email Address";
+            this.emailAddressControl.ShowButton = true;
             this.postcodeControl.Name = "postcodeControl";
             this.postcodeControl.Location = new System.Drawing.Point(6, 519);
             this.postcodeControl.Size = new System.Drawing.Size(300, 45);
@@ -1092,6 +1094,7 @@ namespace Cello
             this.aircraftEmailControl.Location = new System.Drawing.Point(6, 1194);
             this.aircraftEmailControl.Size = new System.Drawing.Size(300, 45);
             this.aircraftEmailControl.Label = "Aircraft Email";
+            this.aircraftEmailControl.ShowButton = true;
             this.aircraftOwnerControl.Name = "aircraftOwnerControl";
             this.aircraftOwnerControl.Location = new System.Drawing.Point(312, 1194);
             this.aircraftOwnerControl.Size = new System.Drawing.Size(300, 45);
@@ -1467,18 +1470,22 @@ namespace Cello
             this.adminEmailControl.Location = new System.Drawing.Point(618, 263);
             this.adminEmailControl.Size = new System.Drawing.Size(300, 45);
             this.adminEmailControl.Label = "Admin Email";
+            this.adminEmailControl.ShowButton = true;
             this.CC1EmailControl.Name = "CC1EmailControl";
             this.CC1EmailControl.Location = new System.Drawing.Point(6, 314);
             this.CC1EmailControl.Size = new System.Drawing.Size(300, 45);
             this.CC1EmailControl.Label = "CC1Email";
+            this.CC1EmailControl.ShowButton = true;
             this.CC2EmailControl.Name = "CC2EmailControl";
             this.CC2EmailControl.Location = new System.Drawing.Point(312, 314);
             this.CC2EmailControl.Size = new System.Drawing.Size(300, 45);
             this.CC2EmailControl.Label = "CC2Email";
+            this.CC2EmailControl.ShowButton = true;
             this.BCCEmailControl.Name = "BCCEmailControl";
             this.BCCEmailControl.Location = new System.Drawing.Point(618, 314);
             this.BCCEmailControl.Size = new System.Drawing.Size(300, 45);
             this.BCCEmailControl.Label = "BCCEmail";
+            this.BCCEmailControl.ShowButton = true;
             this.invoiceDirectoryButton.Name = "invoiceDirectoryButton";
             this.invoiceDirectoryButton.Location = new System.Drawing.Point(6, 365);
             this.invoiceDirectoryButton.Size = new System.Drawing.Size(120, 26);

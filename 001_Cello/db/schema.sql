@@ -488,14 +488,16 @@ CREATE TABLE "cismessagestatus" (
 CREATE VIEW "CISMessageStatus" AS SELECT "id" AS "ID", "description" AS "Description" FROM "cismessagestatus";
 
 CREATE TABLE "cisstatustype" (
-    "id" serial PRIMARY KEY
+    "id" serial PRIMARY KEY,
+    "type" text
 );
-CREATE VIEW "CISStatusType" AS SELECT "id" AS "ID" FROM "cisstatustype";
+CREATE VIEW "CISStatusType" AS SELECT "id" AS "ID", "type" AS "Type" FROM "cisstatustype";
 
 CREATE TABLE "cistaxstatus" (
-    "id" serial PRIMARY KEY
+    "id" serial PRIMARY KEY,
+    "type" text
 );
-CREATE VIEW "CISTaxStatus" AS SELECT "id" AS "ID" FROM "cistaxstatus";
+CREATE VIEW "CISTaxStatus" AS SELECT "id" AS "ID", "type" AS "Type" FROM "cistaxstatus";
 
 CREATE TABLE "cabin" (
     "id" serial PRIMARY KEY,

@@ -108,6 +108,10 @@ INSERT INTO "country" ("countryname") VALUES ('Afghanistan'), ('Albania'), ('Alg
 
 -- The CIS message statuses a contractor's return goes through, by Contractor.CISMessageStatus.
 INSERT INTO "cismessagestatus" ("id", "description") VALUES (1, 'Not Sent'), (2, 'Sent'), (3, 'Receipt Confirmed'), (4, 'Validated');
+-- The contractor's CIS status types, by the IDs CISStatusType.IntToStatusTypes reads (any other ID is a company).
+INSERT INTO "cisstatustype" ("id", "type") VALUES (1, 'Sole trader'), (2, 'Partnership'), (3, 'Trust'), (4, 'Company');
+-- The CIS tax statuses, by the types TaxStatus.GetStatusTypeFromID reads.
+INSERT INTO "cistaxstatus" ("id", "type") VALUES (1, 'Unmatched'), (2, 'Gross'), (3, 'Standard'), (4, 'Higher');
 
 -- The contractor payment values that the accounts link's analysis codes are kept against, by the names of
 -- ContractorPaymentAccountsAnalysisCode.ContractorPaymentValueTypes.

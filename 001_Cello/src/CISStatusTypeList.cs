@@ -17,8 +17,7 @@ namespace Cello
 
         public override bool Open()
         {
-            // The statuses of the contractor's CIS message (CISMessageStatusID), as the contractor form shows them.
-            return OpenTable("CISMessageStatus");
+            return OpenTable("CISStatusType");
         }
 
         /// <summary>

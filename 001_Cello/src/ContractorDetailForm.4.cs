@@ -40,6 +40,7 @@ namespace Cello
             if (contractor.GetFieldAsInt("AgencyID") > 0)
                 agency = new Agency(contractor.GetFieldAsInt("AgencyID"));
             StatusType = new CISStatusTypeList();
+            TaxStatus = new TaxStatusList();
             _CISMessage = new CISMessage();
             ShowStatusOf(_CISMessage);
             Initialize(startDate);
@@ -100,13 +101,15 @@ namespace Cello
                 UI.BindObjectToControl(contractor, "CISVerificationCode", verificationCodeTextBox);
                 UI.BindObjectToControl(contractor, "CISContractAgreed", contractAgreedCheckBox);
                 UI.BindObjectToControl(contractor, "CIS333Checked", CIS333CheckBox);
+                UI.BindObjectToControl(contractor, "CISPartnerName", partnerNameTextBox);
                 UI.BindObjectToControl(contractor, "CISPartnerAddress", partnersAddressTextBox);
                 UI.BindObjectToControl(contractor, "CISPartnerPostCode", partnersPostCodeTextBox);
                 UI.BindObjectToControl(contractor, "CISPartnerUTR", partnersUTRTextBox);
                 UI.BindObjectToControl(contractor.ListOfTitles, "Description", "ID", contractor, "TitleID", TitleCodeSelect);
                 UI.BindObjectToControl(contractor.ListOfStatus, "Description", "ID", contractor, "StatusID", StatusCodeSelect);
                 UI.BindObjectToControl(contractor.ListOfIndustries, "Description", "ID", contractor, "IndustryID", industryComboBox);
-                UI.BindObjectToControl(StatusType, "Description", "ID", contractor, "CISMessageStatusID", statusTypeComboBox);
+                UI.BindObjectToControl(StatusType, "Type", "ID", contractor, "CISStatusTypeID", statusTypeComboBox);
+                UI.BindObjectToControl(TaxStatus, "Type", "ID", contractor, "CISTaxStatusID", taxStatusComboBox);
                 taxOfficeButton.Tag = contractor.IDOfTaxAddres = contractor.GetFieldAsInt("TaxAddressID");
                 BindListOfLinkedAccountsDatabases();
                 RefreshAgencyName();
@@ -147,7 +150,6 @@ namespace Cello
         private void UpdateCISMessageStatus(Contractor.CISMessageStatus status)
         {
             contractor.SetFieldValue("CISMessageStatusID", (int)status);
-            statusTypeComboBox.SelectedValue = (int)status;
             // A return is submitted once the contractor's verification has come back validated.
             reportButton.Enabled = status == Contractor.CISMessageStatus.Validated;
         }

@@ -252,6 +252,34 @@ namespace Cello.Tests
 		}
 
 		[Fact]
+		public void CisStatusTypeAndTaxStatusPickedOnTheFormAreKeptAndAPartnershipWantsItsPartnersUtr()
+		{
+			Database.SignIn();
+			Security.User.LogIn();
+			int id = Insert("INSERT INTO contractor (surname, forenames, reference, cisutr) VALUES ('Partner', 'Jo', @p0, '1234567890') RETURNING id", "CIS" + Guid.NewGuid().ToString("N").Substring(0, 5));
+			using (ContractorDetailForm form = new ContractorDetailForm(id, false, DateTime.Now))
+			{
+				form.Show();
+				((TabControl)Field<Control>(form, "fieldsTabControl")).SelectedTab = Field<TabPage>(form, "CISTabPage");
+				ComboBox statusType = Field<ComboBox>(form, "statusTypeComboBox");
+				ComboBox taxStatus = Field<ComboBox>(form, "taxStatusComboBox");
+				statusType.SelectedIndex = statusType.FindStringExact("Partnership");
+				taxStatus.SelectedIndex = taxStatus.FindStringExact("Gross");
+				form.ValidateChildren();
+				Click(Field<Control>(form, "applyButton"));
+			}
+			using (ContractorDetailForm form = new ContractorDetailForm(id, false, DateTime.Now))
+			{
+				form.Show();
+				Assert.Equal("Partnership", Field<ComboBox>(form, "statusTypeComboBox").Text);
+				Assert.Equal("Gross", Field<ComboBox>(form, "taxStatusComboBox").Text);
+				StringList errors = new StringList();
+				Assert.False(Field<Contractor>(form, "contractor").IsCISTabValid(ref errors));
+				Assert.Equal(Contractor.ERROR_PARTNER_UTR + "\r\n", errors.Text);
+			}
+		}
+
+		[Fact]
 		public void TaxOfficePickedOnThePayeTabIsKeptByTheSave()
 		{
 			Database.SignIn();

@@ -483,9 +483,9 @@ CREATE VIEW "BatchItems" AS SELECT "id" AS "ID", "batchid" AS "BatchID", "contra
 
 CREATE TABLE "cismessagestatus" (
     "id" integer PRIMARY KEY,
-    "description" text
+    "type" text
 );
-CREATE VIEW "CISMessageStatus" AS SELECT "id" AS "ID", "description" AS "Description" FROM "cismessagestatus";
+CREATE VIEW "CISMessageStatus" AS SELECT "id" AS "ID", "type" AS "Type" FROM "cismessagestatus";
 
 CREATE TABLE "cisstatustype" (
     "id" serial PRIMARY KEY,

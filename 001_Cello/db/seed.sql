@@ -107,7 +107,7 @@ INSERT INTO "country" ("countryname") VALUES ('Afghanistan'), ('Albania'), ('Alg
     ('Zimbabwe'), ('Åland Islands');
 
 -- The CIS message statuses a contractor's return goes through, by Contractor.CISMessageStatus.
-INSERT INTO "cismessagestatus" ("id", "description") VALUES (1, 'Not Sent'), (2, 'Sent'), (3, 'Receipt Confirmed'), (4, 'Validated');
+INSERT INTO "cismessagestatus" ("id", "type") VALUES (1, 'Not Sent'), (2, 'Sent'), (3, 'Receipt Confirmed'), (4, 'Validated');
 -- The contractor's CIS status types, by the IDs CISStatusType.IntToStatusTypes reads (any other ID is a company).
 INSERT INTO "cisstatustype" ("id", "type") VALUES (1, 'Sole trader'), (2, 'Partnership'), (3, 'Trust'), (4, 'Company');
 -- The CIS tax statuses, by the types TaxStatus.GetStatusTypeFromID reads.

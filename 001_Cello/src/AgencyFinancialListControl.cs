@@ -310,12 +310,12 @@ namespace Cello
 			// 
 			this.AutoScaleDimensions = new SizeF(6F, 13F);
 			this.AutoScaleMode = AutoScaleMode.Font;
-			this.Controls.Add(this.gridControl1);
 			this.Controls.Add(this.agencyInvoiceFinancialListControl1);
 			this.Controls.Add(this.printInvoiceButton);
 			this.Controls.Add(this.viewInvoicebutton);
 			this.Controls.Add(this.reportListBox);
 			this.Controls.Add(this.TopRebar1);
+			this.Controls.Add(this.gridControl1);
 			this.Name = "AgencyFinancialListControl";
 			this.Size = new System.Drawing.Size(1072, 564);
 			((System.ComponentModel.ISupportInitialize)(this.agencyInvoice)).EndInit();

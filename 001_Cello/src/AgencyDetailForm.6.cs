@@ -408,7 +408,7 @@ namespace Cello
             this.addEditBankAcButton.Text = "Add Edit Bank Ac";
             this.agencyFinancialListControl.Name = "agencyFinancialListControl";
             this.agencyFinancialListControl.Location = new System.Drawing.Point(6, 248);
-            this.agencyFinancialListControl.Size = new System.Drawing.Size(910, 200);
+            this.agencyFinancialListControl.Size = new System.Drawing.Size(1072, 178);
             this.vatRateButton.Name = "vatRateButton";
             this.vatRateButton.Location = new System.Drawing.Point(6, 454);
             this.vatRateButton.Size = new System.Drawing.Size(120, 26);

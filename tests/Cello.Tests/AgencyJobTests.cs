@@ -388,5 +388,50 @@ namespace Cello.Tests
 			Assert.Equal(0, Insert("SELECT count(*) FROM agencyinvoice WHERE id = @p0", second));
 			Assert.Equal(1, Insert("SELECT count(*) FROM agencyinvoice WHERE id = @p0", first));
 		}
+
+		[Fact]
+		public void TheFinancialTabShowsItsInvoicesAndViewsTheOneClicked()
+		{
+			int link = Insert("INSERT INTO accountsdatabaselink (description, invoicelayout) VALUES ('Financial tab', 'FinancialInv.rpt') RETURNING id");
+			int agencyID = Insert("INSERT INTO agency (name, reference, accountsdatabaselinkid) VALUES ('Financial tab', @p0, @p1) RETURNING id", Guid.NewGuid().ToString("N").Substring(0, 6), link);
+			int[] invoices = new int[2];
+			for (int i = 0; i < 2; i++)
+				invoices[i] = Insert("INSERT INTO agencyinvoice (agencyid, reference, cost, issueddate, isposted, isfullyallocated) VALUES (@p0, @p1, 100, @p2, true, true) RETURNING id", agencyID, "TAB" + i + agencyID, DateTime.Today);
+			string shared = Setting.Global.GetFieldAsString("SharedApplicationFolder");
+			string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+			Directory.CreateDirectory(Path.Combine(folder, "Reports"));
+			File.WriteAllText(Path.Combine(folder, "Reports", "FinancialInv.rpt"), "layout");
+			Setting.Global.SetFieldValue("SharedApplicationFolder", folder);
+			string preview = null;
+			Answer(form => { preview = form.Controls.OfType<RichTextBox>().Single().Text; form.Close(); });
+			try
+			{
+				using (AgencyDetailForm form = new AgencyDetailForm(agencyID, false))
+				{
+					form.Show();
+					TabPage tab = Field<TabPage>(form, "financialTabPage");
+					Field<TabControl>(form, "agencyTabControl").SelectedTab = tab;
+					AgencyFinancialListControl list = Field<AgencyFinancialListControl>(form, "agencyFinancialListControl");
+					// The list covers none of the tab's fields; its rows and View Invoice are where a click reaches them.
+					Assert.DoesNotContain(tab.Controls.Cast<Control>(), c => c != list && c.Visible && c.Bounds.IntersectsWith(list.Bounds));
+					Control invoiceList = Field<Control>(list, "agencyInvoiceFinancialListControl1"), view = Field<Control>(list, "viewInvoicebutton");
+					foreach (Control control in new[] { invoiceList, view })
+						Assert.Same(control, list.GetChildAtPoint(new System.Drawing.Point(control.Left + control.Width / 2, control.Top + control.Height / 2)));
+					DataGridView rows = (DataGridView)Field<GridControl>(invoiceList, "AgencyInvoiceGridControl").InnerGridControl.Controls[0];
+					Assert.Equal(2, rows.Rows.Count);
+					var second = rows.GetRowDisplayRectangle(1, false);
+					MouseEventArgs left = new MouseEventArgs(MouseButtons.Left, 1, second.X + 2, second.Y + 2, 0);
+					foreach (string step in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+						typeof(DataGridView).GetMethod(step, ANY, null, new[] { typeof(MouseEventArgs) }, null).Invoke(rows, new object[] { left });
+					Click(view);
+				}
+			}
+			finally
+			{
+				Setting.Global.SetFieldValue("SharedApplicationFolder", shared);
+			}
+
+			Assert.Equal("FinancialInv\nParameter 0\t" + invoices[1] + "\n", preview);
+		}
 	}
 }

@@ -64,7 +64,7 @@ namespace Cello.Tests
             int agency = Insert("INSERT INTO agency (name) VALUES ('Kept Yacht') RETURNING id");
             int contractor = Contractor(null, null);
             int contract = Insert("INSERT INTO contract (contractorid, agencyid) VALUES (@p0, @p1) RETURNING id", contractor, agency);
-            Insert("INSERT INTO timesheet (contractorid, contractid) VALUES (@p0, @p1) RETURNING id", contractor, contract);
+            Insert("INSERT INTO timesheet (contractorid, contractid, taxyear, status) VALUES (@p0, @p1, 2024, 3) RETURNING id", contractor, contract);
             StringList errors = new StringList();
             using (Agency kept = new Agency(agency))
                 Assert.False(kept.Remove(ref errors));

@@ -68,7 +68,7 @@ namespace Cello.Tests
 				contractor, agency, (int)ContractorPaymentScheme.SchemeTypes.Umbrella);
 			int invoice = Insert("INSERT INTO agencyinvoice (agencyid, reference, cost, vat, isfullyallocated, contractorid) VALUES (@p0, 'WIZ_1', 1200, 200, true, @p1) RETURNING id", agency, contractor);
 			int item = Insert("INSERT INTO agencyinvoiceitem (agencyinvoiceid, contractorid) VALUES (@p0, @p1) RETURNING id", invoice, contractor);
-			int timesheet = Insert("INSERT INTO timesheet (agencyinvoiceitemid, contractid, contractorid, agencyid, period, taxyear, currencyid) VALUES (@p0, @p1, @p2, @p3, 3, 2024, 1) RETURNING id",
+			int timesheet = Insert("INSERT INTO timesheet (agencyinvoiceitemid, contractid, contractorid, agencyid, period, taxyear, currencyid, status) VALUES (@p0, @p1, @p2, @p3, 3, 2024, 1, 2) RETURNING id",
 				item, contract, contractor, agency);
 			Insert("INSERT INTO timesheetitem (timesheetid, name, units, payratevalue, cost, vat, currencyid) VALUES (@p0, 'Basic', 40, 25, 1200, 200, 1) RETURNING id", timesheet);
 
@@ -158,7 +158,7 @@ namespace Cello.Tests
 				contractor, agency, (int)ContractorPaymentScheme.SchemeTypes.Umbrella);
 			int invoice = Insert("INSERT INTO agencyinvoice (agencyid, reference, cost, vat) VALUES (@p0, 'ALT_1', 1200, 200) RETURNING id", agency);
 			int item = Insert("INSERT INTO agencyinvoiceitem (agencyinvoiceid, contractorid) VALUES (@p0, @p1) RETURNING id", invoice, contractor);
-			int timesheet = Insert("INSERT INTO timesheet (agencyinvoiceitemid, contractid, contractorid, agencyid, period, taxyear, currencyid) VALUES (@p0, @p1, @p2, @p3, 3, 2024, 1) RETURNING id",
+			int timesheet = Insert("INSERT INTO timesheet (agencyinvoiceitemid, contractid, contractorid, agencyid, period, taxyear, currencyid, status) VALUES (@p0, @p1, @p2, @p3, 3, 2024, 1, 2) RETURNING id",
 				item, contract, contractor, agency);
 			Insert("INSERT INTO timesheetitem (timesheetid, name, units, payratevalue, cost, vat, currencyid) VALUES (@p0, 'Basic', 40, 25, 1200, 200, 1) RETURNING id", timesheet);
 			StringList errors = new StringList();

@@ -124,6 +124,29 @@ namespace Cello.Tests
 		}
 
 		[Fact]
+		public void AnEntryOpenedFromTheCalendarAndSavedUnchangedKeepsItsEnd()
+		{
+			string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+			int type = Insert("INSERT INTO scheduleitem (name, isagency, colour) VALUES (@p0, true, -16776961) RETURNING id", "Leave " + tag);
+			int agency = Insert("INSERT INTO agency (name) VALUES (@p0) RETURNING id", "Yacht " + tag);
+			int contractor = Insert("INSERT INTO contractor (forenames, surname, agencyid) VALUES ('Ann', @p0, @p1) RETURNING id", "Crew " + tag, agency);
+			// Ending at the last minute of its last day, as the edit form stores an entry.
+			DateTime end = DateTime.Today.AddDays(13).AddMinutes(-1);
+			int entry = Schedule.CreateNew(DateTime.Today.AddDays(10), end, contractor);
+			Insert("UPDATE schedule SET scheduleitemid = @p0, agencyid = @p1 WHERE id = @p2 RETURNING id", type, agency, entry);
+			SignedIn(() =>
+			{
+				ContractorCalenderControl calendar = new ContractorCalenderControl();
+				calendar.Initialize(contractor, agency, DateTime.Today.AddDays(10), true, false);
+				ListBox bookings = Field<ListBox>(calendar, "bookingsListBox");
+				bookings.SelectedIndex = 0;
+				Answer(form => Click(form, "SaveButton"));
+				typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(bookings, new object[] { EventArgs.Empty });
+			});
+			Assert.Equal(1, Insert("SELECT count(*)::int FROM schedule WHERE id = @p0 AND enddate = @p1", entry, end));
+		}
+
+		[Fact]
 		public void TheAgencyCalendarNamesDoubleBookedCrewAndViewCrewMovesABooking()
 		{
 			Database.SignIn();

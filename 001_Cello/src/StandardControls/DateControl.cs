@@ -62,7 +62,8 @@ namespace Cello.StandardControls
 
         public DateTime Value
         {
-            get { return IsNullDate ? InitialValue : TypedControl.Value; }
+            // Without HasTime the picker's time of day is dropped, so the chosen day is given.
+            get { return IsNullDate ? InitialValue : HasTime ? TypedControl.Value : TypedControl.Value.Date; }
             set
             {
                 // A blank control given its InitialValue (as the designer does) stays blank.

@@ -689,7 +689,8 @@ namespace Cello
 
         private static string GetCurrencyField(int currencyID, string fieldName)
         {
-            using (Currency currency = new Currency(currencyID))
+            // A currency not set (-1) opens as 0, which reads blank, as Currency(-1) would add a row.
+            using (Currency currency = new Currency(Math.Max(0, currencyID)))
             {
                 return currency.GetFieldAsString(fieldName).Trim();
             }

@@ -112,6 +112,20 @@ namespace Cello.Tests
 		}
 
 		[Fact]
+		public void TheBankFileFormatWindowWithNoFeeCurrencyAddsNoCurrencyAndSettingsStillOpen()
+		{
+			// No fee currency, as on a fresh database.
+			Insert("UPDATE setting SET feecurrencyid = NULL RETURNING id");
+			int currencies = Insert("SELECT count(*)::int FROM currency");
+			using (new BankFileDetailForm()) { }
+			Assert.Equal(currencies, Insert("SELECT count(*)::int FROM currency"));
+			// Settings opens: its exchange rates list every currency.
+			Security.User.LogIn();
+			CISMessageList messages = new CISMessageList();
+			using (new SettingsForm(ref messages)) { }
+		}
+
+		[Fact]
 		public void PayslipButtonPreviewsThePaymentsLayoutForItsID()
 		{
 			Database.SignIn();

@@ -689,8 +689,7 @@ namespace Cello
 
         private static string GetCurrencyField(int currencyID, string fieldName)
         {
-            // A currency not set (-1) opens as 0, which reads blank, as Currency(-1) would add a row.
-            using (Currency currency = new Currency(Math.Max(0, currencyID)))
+            using (Currency currency = GetCurrency(currencyID))
             {
                 return currency.GetFieldAsString(fieldName).Trim();
             }
@@ -698,7 +697,8 @@ namespace Cello
 
         public static Currency GetCurrency(int currencyID)
         {
-            return new Currency(currencyID);
+            // A currency not set (-1) opens as 0, which reads blank, as Currency(-1) would add a row.
+            return new Currency(Math.Max(0, currencyID));
         }
 
         public static Currency GetCurrency(string code)

@@ -69,11 +69,7 @@ namespace Cello.Tests
 			Setting.Global.SetFieldValue("NIThreshold", 8632m);
 			Setting.Global.SetFieldValue("MinimumWageAmount", 8.91m);
 			Setting.Global.SetFieldValue("HolidayRatePercent", 12.07m);
-			int invoice = Insert("INSERT INTO agencyinvoice (agencyid, reference, cost, vat) VALUES (@p0, 'CJT', 1200, 200) RETURNING id", agency);
-			int item = Insert("INSERT INTO agencyinvoiceitem (agencyinvoiceid, contractorid) VALUES (@p0, @p1) RETURNING id", invoice, contractor);
-			int timesheet = Insert("INSERT INTO timesheet (agencyinvoiceitemid, contractid, contractorid, agencyid, period, taxyear, currencyid, paydate, status) VALUES (@p0, @p1, @p2, @p3, 3, 2024, 1, current_date, 2) RETURNING id",
-				item, contract, contractor, agency);
-			Insert("INSERT INTO timesheetitem (timesheetid, name, units, payratevalue, cost, vat, currencyid) VALUES (@p0, 'Basic', 40, 25, 1200, 200, 1) RETURNING id", timesheet);
+			int invoice = InvoicedTimesheet(agency, contractor, contract, "CJT", out _, out _);
 			StringList errors = new StringList();
 			Assert.True(AgencyPaymentAllocation.CreateContractorPayments(new AgencyInvoice(invoice), null, false, ref errors), errors.Text);
 		}

@@ -55,6 +55,18 @@ namespace Cello.Tests
 			return Convert.ToInt32(Scalar("Cello", sql, values));
 		}
 
+		/// <summary>An invoice of one contractor's processed timesheet paid today (period 3 of 2024, 40 × 25 = 1200 and 200 VAT in
+		/// currency 1), as the payment tests set it up; gives back the invoice's ID, with its item's and the timesheet's.</summary>
+		public static int InvoicedTimesheet(int agency, int contractor, int contract, string reference, out int item, out int timesheet)
+		{
+			int invoice = Insert("INSERT INTO agencyinvoice (agencyid, reference, cost, vat) VALUES (@p0, @p1, 1200, 200) RETURNING id", agency, reference);
+			item = Insert("INSERT INTO agencyinvoiceitem (agencyinvoiceid, contractorid) VALUES (@p0, @p1) RETURNING id", invoice, contractor);
+			timesheet = Insert("INSERT INTO timesheet (agencyinvoiceitemid, contractid, contractorid, agencyid, period, taxyear, currencyid, paydate, status) VALUES (@p0, @p1, @p2, @p3, 3, 2024, 1, current_date, 2) RETURNING id",
+				item, contract, contractor, agency);
+			Insert("INSERT INTO timesheetitem (timesheetid, name, units, payratevalue, cost, vat, currencyid) VALUES (@p0, 'Basic', 40, 25, 1200, 200, 1) RETURNING id", timesheet);
+			return invoice;
+		}
+
 		/// <summary>A field of the object's type or of a type it derives from, private or not.</summary>
 		public static T Field<T>(object owner, string name)
 		{

@@ -66,11 +66,8 @@ namespace Cello.Tests
 			int contractor = Insert("INSERT INTO contractor (surname, forenames, agencyid, reference) VALUES ('Wise', 'Will', @p0, 'WISE01') RETURNING id", agency);
 			int contract = Insert("INSERT INTO contract (contractorid, agencyid, payschemeid, currencyid) VALUES (@p0, @p1, @p2, 1) RETURNING id",
 				contractor, agency, (int)ContractorPaymentScheme.SchemeTypes.Umbrella);
-			int invoice = Insert("INSERT INTO agencyinvoice (agencyid, reference, cost, vat, isfullyallocated, contractorid) VALUES (@p0, 'WIZ_1', 1200, 200, true, @p1) RETURNING id", agency, contractor);
-			int item = Insert("INSERT INTO agencyinvoiceitem (agencyinvoiceid, contractorid) VALUES (@p0, @p1) RETURNING id", invoice, contractor);
-			int timesheet = Insert("INSERT INTO timesheet (agencyinvoiceitemid, contractid, contractorid, agencyid, period, taxyear, currencyid, status) VALUES (@p0, @p1, @p2, @p3, 3, 2024, 1, 2) RETURNING id",
-				item, contract, contractor, agency);
-			Insert("INSERT INTO timesheetitem (timesheetid, name, units, payratevalue, cost, vat, currencyid) VALUES (@p0, 'Basic', 40, 25, 1200, 200, 1) RETURNING id", timesheet);
+			int invoice = InvoicedTimesheet(agency, contractor, contract, "WIZ_1", out _, out _);
+			Insert("UPDATE agencyinvoice SET isfullyallocated = true, contractorid = @p1 WHERE id = @p0 RETURNING id", invoice, contractor);
 
 			// The payroll values dialog the wizard opens modally: gross, tax and NI typed in, the net worked out, OK.
 			Timer values = new Timer { Interval = 200 };
@@ -156,11 +153,7 @@ namespace Cello.Tests
 			int contractor = Insert("INSERT INTO contractor (surname, forenames, agencyid) VALUES ('Allot', 'Al', @p0) RETURNING id", agency);
 			int contract = Insert("INSERT INTO contract (contractorid, agencyid, payschemeid, currencyid) VALUES (@p0, @p1, @p2, 1) RETURNING id",
 				contractor, agency, (int)ContractorPaymentScheme.SchemeTypes.Umbrella);
-			int invoice = Insert("INSERT INTO agencyinvoice (agencyid, reference, cost, vat) VALUES (@p0, 'ALT_1', 1200, 200) RETURNING id", agency);
-			int item = Insert("INSERT INTO agencyinvoiceitem (agencyinvoiceid, contractorid) VALUES (@p0, @p1) RETURNING id", invoice, contractor);
-			int timesheet = Insert("INSERT INTO timesheet (agencyinvoiceitemid, contractid, contractorid, agencyid, period, taxyear, currencyid, status) VALUES (@p0, @p1, @p2, @p3, 3, 2024, 1, 2) RETURNING id",
-				item, contract, contractor, agency);
-			Insert("INSERT INTO timesheetitem (timesheetid, name, units, payratevalue, cost, vat, currencyid) VALUES (@p0, 'Basic', 40, 25, 1200, 200, 1) RETURNING id", timesheet);
+			int invoice = InvoicedTimesheet(agency, contractor, contract, "ALT_1", out int item, out _);
 			StringList errors = new StringList();
 			// As an allocation that pays the invoice makes its contractor payment.
 			Assert.True(AgencyPaymentAllocation.CreateContractorPayments(new AgencyInvoice(invoice), null, false, ref errors), errors.Text);

@@ -22,11 +22,7 @@ namespace Cello.Tests
 			Insert("INSERT INTO bankaccount (contractorid, useasdefaultaccount, number, sort) VALUES (@p0, true, '12345678', '112233') RETURNING id", contractor);
 			int contract = Insert("INSERT INTO contract (contractorid, agencyid, payschemeid, currencyid) VALUES (@p0, @p1, @p2, 1) RETURNING id",
 				contractor, agency, (int)ContractorPaymentScheme.SchemeTypes.Umbrella);
-			int invoice = Insert("INSERT INTO agencyinvoice (agencyid, reference, cost, vat) VALUES (@p0, 'PAY_1', 1200, 200) RETURNING id", agency);
-			int item = Insert("INSERT INTO agencyinvoiceitem (agencyinvoiceid, contractorid) VALUES (@p0, @p1) RETURNING id", invoice, contractor);
-			int timesheet = Insert("INSERT INTO timesheet (agencyinvoiceitemid, contractid, contractorid, agencyid, period, taxyear, currencyid, status) VALUES (@p0, @p1, @p2, @p3, 3, 2024, 1, 2) RETURNING id",
-				item, contract, contractor, agency);
-			Insert("INSERT INTO timesheetitem (timesheetid, name, units, payratevalue, cost, vat, currencyid) VALUES (@p0, 'Basic', 40, 25, 1200, 200, 1) RETURNING id", timesheet);
+			int invoice = InvoicedTimesheet(agency, contractor, contract, "PAY_1", out int item, out int timesheet);
 
 			StringList errors = new StringList();
 			Assert.True(AgencyPaymentAllocation.CreateContractorPayments(new AgencyInvoice(invoice), null, false, ref errors));

@@ -143,11 +143,7 @@ namespace Cello.Tests
 			int agencyID = int.Parse(NewAgency("Billing"));
 			Insert("INSERT INTO bankaccount (name, number, agencyid, useasdefaultaccount, currencyid) VALUES ('Agency GBP', '11112222', @p0, true, (SELECT min(id) FROM currency WHERE code = 'GBP')) RETURNING id", agencyID);
 			int code = Insert("INSERT INTO batchcode (description, code) VALUES ('Fees', 'FEE') RETURNING id");
-			string shared = Setting.Global.GetFieldAsString("SharedApplicationFolder");
-			string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-			Directory.CreateDirectory(Path.Combine(folder, "Reports"));
-			File.WriteAllText(Path.Combine(folder, "Reports", "DirectBillingCreditNote.rpt"), "layout");
-			Setting.Global.SetFieldValue("SharedApplicationFolder", folder);
+			string shared = SharedReports("DirectBillingCreditNote.rpt");
 			string preview = null;
 			int lines = 0;
 			List<string> seen = Answer(Bill(code, true), Bill(code, false), form => { preview = form.Controls.OfType<RichTextBox>().Single().Text; form.Close(); }, Press(DialogResult.Yes),
@@ -389,6 +385,18 @@ namespace Cello.Tests
 			Assert.Equal(1, Insert("SELECT count(*) FROM agencyinvoice WHERE id = @p0", first));
 		}
 
+		/// <summary>Points the shared application folder at a new one whose Reports folder holds the named layout; gives back the
+		/// folder it replaced.</summary>
+		static string SharedReports(string layout)
+		{
+			string shared = Setting.Global.GetFieldAsString("SharedApplicationFolder");
+			string reports = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString(), "Reports");
+			Directory.CreateDirectory(reports);
+			File.WriteAllText(Path.Combine(reports, layout), "layout");
+			Setting.Global.SetFieldValue("SharedApplicationFolder", Path.GetDirectoryName(reports));
+			return shared;
+		}
+
 		[Fact]
 		public void TheFinancialTabShowsItsInvoicesAndViewsTheOneClicked()
 		{
@@ -397,11 +405,7 @@ namespace Cello.Tests
 			int[] invoices = new int[2];
 			for (int i = 0; i < 2; i++)
 				invoices[i] = Insert("INSERT INTO agencyinvoice (agencyid, reference, cost, issueddate, isposted, isfullyallocated) VALUES (@p0, @p1, 100, @p2, true, true) RETURNING id", agencyID, "TAB" + i + agencyID, DateTime.Today);
-			string shared = Setting.Global.GetFieldAsString("SharedApplicationFolder");
-			string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-			Directory.CreateDirectory(Path.Combine(folder, "Reports"));
-			File.WriteAllText(Path.Combine(folder, "Reports", "FinancialInv.rpt"), "layout");
-			Setting.Global.SetFieldValue("SharedApplicationFolder", folder);
+			string shared = SharedReports("FinancialInv.rpt");
 			string preview = null;
 			Answer(form => { preview = form.Controls.OfType<RichTextBox>().Single().Text; form.Close(); });
 			try

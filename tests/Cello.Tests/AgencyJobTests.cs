@@ -349,7 +349,8 @@ namespace Cello.Tests
 				grid.GridMainView.PopupMenuShowing += (s, e) => e.Menu.Items.Clear();
 				DataGridView rows = (DataGridView)grid.InnerGridControl.Controls[0];
 				int first = grid.GridMainView.LocateByValue("ID", timesheets[0]), third = grid.GridMainView.LocateByValue("ID", timesheets[2]);
-				rows.FirstDisplayedScrollingRowIndex = third;
+				// The third is scrolled into view by making it current: Mono draws no scroll for FirstDisplayedScrollingRowIndex.
+				rows.CurrentCell = rows.Rows[third].Cells[0];
 				rows.ClearSelection();
 				rows.Rows[first].Selected = rows.Rows[third].Selected = true;
 				var row = rows.GetRowDisplayRectangle(third, false);

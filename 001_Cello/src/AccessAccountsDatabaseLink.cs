@@ -2528,7 +2528,7 @@ namespace Cello
                         int primaryKey = -1;
                         objData.Open("AA_PROCESS_NL_TRN_TEMP_S", ref primaryKey);
                     }
-                    return result;
+                    return result || lineNo == 1;
                 }
             }
             catch (Exception e)
@@ -2902,7 +2902,7 @@ namespace Cello
 
                 #region Add lines
                 int lineNo = 0;
-                for (int t = 0; t < IDsOfTimesheets.Length; t++)
+                for (int t = 0; t < IDsOfTimesheets.Length && allInvoiceLinesCreated; t++)
                 {
                     TimesheetItemList listOfItems = null;
                     try
@@ -2925,10 +2925,11 @@ namespace Cello
                                 PayRateValue = TimesheetItem.GetPayRateValue(isDeduction, PayRateValue);
 
                                 // check if this pay rate is on a Foreign currency  and normalise to GBP
+                                decimal lineVAT = VAT;
                                 if (!isdefault && currencyRate != 0)
                                 {
                                     PayRateValue = PayRateValue / currencyRate;
-                                    VAT = VAT / currencyRate;
+                                    lineVAT = VAT / currencyRate;
                                 }
 
                                 string analysisCode = analysisCodes;
@@ -2963,12 +2964,11 @@ namespace Cello
                                 currencyUnitCost = TimesheetItem.GetPayRateValue(isDeduction, currencyUnitCost);
                                 onDate = objTimesheet.GetFieldAsDateTime("PayDate").Value.ToShortDateString();
                                 periodOf = objTimesheet.GetFieldAsInt("Period").ToString();
-                                allInvoiceLinesCreated = this.AddAgencyInvoiceLine(transID, agencyInvoiceReference, consultantReference, InvoiceType, lineNo, agencyReference, invoiceDate, agencyInvoiceReference, analysisCode, 0, units, PayRateValue, VAT, itemName, onDate, periodOf, currencyCode, currencyRate, currencyUnitCost, isdefault, ref errorList);
+                                allInvoiceLinesCreated = this.AddAgencyInvoiceLine(transID, agencyInvoiceReference, consultantReference, InvoiceType, lineNo, agencyReference, invoiceDate, agencyInvoiceReference, analysisCode, 0, units, PayRateValue, lineVAT, itemName, onDate, periodOf, currencyCode, currencyRate, currencyUnitCost, isdefault, ref errorList);
                                 if (!allInvoiceLinesCreated)
                                 {
-                                    // The break only leaves the item loop for this timesheet. The
-                                    // next timesheet is still processed, and its first line resets
-                                    // allInvoiceLinesCreated.
+                                    // The break leaves the item loop, and the timesheet loop stops
+                                    // on allInvoiceLinesCreated, so nothing is posted.
                                     break;
                                 }
                                 lineNo += 1;
@@ -3127,9 +3127,12 @@ namespace Cello
                     }
                     
                     // Lines use the billing item ID as the contractor reference and the loop index
-                    // as the line number, starting at 0. Only the last line's success decides
-                    // whether the invoice is posted.
+                    // as the line number, starting at 0. The first failed line stops the invoice.
                     allInvoiceLinesCreated = this.AddAgencyInvoiceLine(AgencyInvoiceID, agencyInvoiceReference, itemRef, AgencyInvoice.AgencyInvoiceTypes.Invoice, i, agencyCode, invoiceDate, agencyInvoiceReference, analysisCode, 0m, units, cost, VAT, itemName, invoiceDate.ToLongDateString(), currencyCode, currencyCode1, rate, costBefore, currencyDefault, ref errorList);
+                    if (!allInvoiceLinesCreated)
+                    {
+                        break;
+                    }
                 }
                 if (allInvoiceLinesCreated)
                 {
@@ -3405,10 +3408,13 @@ namespace Cello
                 string symbol = Helper.GetCurrencySymbol(currencyID);
                 bool isDefault = Helper.GetDefaultCurrencyID() == currencyID;
                 // The credit note is found in the sales ledger by its description, and its audit
-                // number becomes the allocation line. That result is overwritten by
-                // AllocatePayment on the next line, so only the allocation outcome is returned.
+                // number becomes the allocation line. The allocation runs only when that line
+                // was added.
                 result = this.AddAllocationLine(agencyInvoiceID, this.GetAuditNumberFromReference(newCreditNoteReference), amount, "S", symbol, ref errorList);
-                result = this.AllocatePayment(agencyInvoiceID, agencyInvoiceReference, symbol, isDefault, ref errorList);
+                if (result)
+                {
+                    result = this.AllocatePayment(agencyInvoiceID, agencyInvoiceReference, symbol, isDefault, ref errorList);
+                }
             }
             return result;
         }
@@ -4081,6 +4087,7 @@ namespace Cello
             #endregion
             try
             {
+                analysisCodes = new ContractorPaymentAccountsAnalysisCodeList();
                 for (int count = 0; count < analysisCodes.Count; count++)
                 {
                     string analysisCode = analysisCodes.GetFieldAsString(count, "AnalysisCode");
@@ -4157,6 +4164,10 @@ namespace Cello
                 {
                     contractor.Dispose();
                 }
+                if (analysisCodes != null)
+                {
+                    analysisCodes.Dispose();
+                }
             }
             return allInvoiceLinesCreated;
         }
@@ -4218,6 +4229,7 @@ namespace Cello
             try
             {
                 int GroupID = this.GetMaxGroupIDFromAllocationTempTable("P") + 1;
+                analysisCodes = new ContractorPaymentAccountsAnalysisCodeList();
                 for (int count = 0; count < analysisCodes.Count; count++)
                 {
                     string analysisCode = analysisCodes.GetFieldAsString(count, "AnalysisCode");
@@ -4241,6 +4253,7 @@ namespace Cello
 
                     #region Contractor Payment
                     int PaymentLines=0;
+                    result = true;
                     foreach (ContractorPaymentLineItem PaymentLine in BankAccountList)
                     {
                         // Only positive bank lines are posted, and each is numbered in turn. For
@@ -4255,9 +4268,13 @@ namespace Cello
                             // suffix. The payment-level suffix is not used here.
                             string currencyAnalysis = analysisCode + Helper.GetCurrencySymbolForAAC(PaymentLine.CurrencyID);
                             result = AddContractorPaymentValueLine(header, agencyInvoiceReference, valuePostType, lineNo, contractorReference, date, agencyReference, currencyAnalysis, PaymentLine.Value, analysisDetailLine, PaymentLine.CurrencyID, ref errorList);
+                            if (!result)
+                            {
+                                break;
+                            }
                         }
                     }
-                    if (CHAPSPayment > 0)
+                    if (CHAPSPayment > 0 && result)
                     {
                         lineNo++;
                         analysisDetailLine = "CHAPS Payment";
@@ -4266,7 +4283,10 @@ namespace Cello
                     // Both the payment header and the offshore invoice header are allocated for
                     // the contractor's gross amount, under the same group ID.
                     decimal allocationValue = contractorPayment.GetFieldAsDecimal("Gross");
-                    result = this.AddAllocationLine(GroupID, header, allocationValue, "P", currencySymbol, ref errorList);
+                    if (result)
+                    {
+                        result = this.AddAllocationLine(GroupID, header, allocationValue, "P", currencySymbol, ref errorList);
+                    }
 
                     #endregion
                     #region Offshore Invoice
@@ -4281,8 +4301,14 @@ namespace Cello
                         // currency suffix appended.
                         analysisCode = offshore.GetFieldAsString("AnalysisCode") + currencySymbol;
                     }
-                    result = AddContractorPaymentValueLine(header, agencyInvoiceReference, valuePostType, lineNo, contractorReference, date, agencyReference, analysisCode, allocationValue, analysisDetailLine, currencyID, ref errorList);
-                    result = this.AddAllocationLine(GroupID, header, allocationValue, "P", currencySymbol, ref errorList);
+                    if (result)
+                    {
+                        result = AddContractorPaymentValueLine(header, agencyInvoiceReference, valuePostType, lineNo, contractorReference, date, agencyReference, analysisCode, allocationValue, analysisDetailLine, currencyID, ref errorList);
+                    }
+                    if (result)
+                    {
+                        result = this.AddAllocationLine(GroupID, header, allocationValue, "P", currencySymbol, ref errorList);
+                    }
                     if (!result)
                     {
                         break;
@@ -4313,6 +4339,10 @@ namespace Cello
                 if (contractor != null)
                 {
                     contractor.Dispose();
+                }
+                if (analysisCodes != null)
+                {
+                    analysisCodes.Dispose();
                 }
             }
             return result;

@@ -805,11 +805,11 @@ namespace Cello
             string databaseFileName = string.Empty;
             try
             {
-                // The linked accounts database is found through the contractor on the invoice
-                // item, and its PayrollDatabaseName plus ".df1" in the payroll data folder gives
+                // The linked accounts database is found through the contractor on the agency
+                // invoice, and its PayrollDatabaseName plus ".df1" in the payroll data folder gives
                 // the data file.
-                AgencyInvoiceItem item = new AgencyInvoiceItem(agencyInvoiceID);
-                accountsLink = AccountsDatabaseLinkFactory.GetClass(Contractor.GetIDOfLinkedACsDatabase(item.GetFieldAsInt("ContractorID")));
+                agencyInvoice = new AgencyInvoice(agencyInvoiceID);
+                accountsLink = AccountsDatabaseLinkFactory.GetClass(Contractor.GetIDOfLinkedACsDatabase(agencyInvoice.GetFieldAsInt("ContractorID")));
                 databaseFileName = Setting.User.AccessPayrollDataFolder + "\\" + accountsLink.GetFieldAsString("PayrollDatabaseName") + AccessPayrollDatabaseLink.PAYROLL_FILEEXT;
                 Log.AddMessage("INFO: Reading from database '" + databaseFileName + "'.");
             }

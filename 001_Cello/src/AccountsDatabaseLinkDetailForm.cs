@@ -138,9 +138,9 @@ namespace Cello
                 invoiceLayoutComboBox.DisplayMember = "Display";
                 invoiceLayoutComboBox.ValueMember = "Value";
                 invoiceLayoutComboBox.DataSource = arrayOfReportFiles;
-                // The stored layout name is shown in the combo's text after the list has been
+                // The stored layout name is selected in the combo after the list has been
                 // bound.
-                invoiceLayoutComboBox.SelectedText = accountsDatabaseLink.GetFieldAsString("InvoiceLayout");
+                invoiceLayoutComboBox.Text = accountsDatabaseLink.GetFieldAsString("InvoiceLayout");
 
 
             }

@@ -2140,7 +2140,7 @@ namespace Cello.AccountsLink
                         Data.Open("AA_PROCESS_NL_TRN_TEMP_S", ref ID);
 
                         // The result of the prepaid-card posting replaces the overall result. If a
-                        // payment has no prepaid-card lines, this returns false.
+                        // payment has no prepaid-card lines, this returns true.
                         success = this.ContractorPaymentPostPrePaidCardLines(ContractorPaymentID, ref errorList, strSymbol, strCode, strCodeExt, strISOxfield, curDayRate, strDesc, strReference);
                     }
 
@@ -2233,7 +2233,7 @@ namespace Cello.AccountsLink
                         Data.Open("AA_PROCESS_NL_TRN_TEMP_S", ref ID);
                     }
 
-                    return success;
+                    return success || lineNo == 1;
                 }
             }
             catch (Exception exp)
@@ -2641,7 +2641,7 @@ namespace Cello.AccountsLink
                 string strTimesheetPeriod = string.Empty;
                 int intLineNumber = 0;
 
-                for (int sheetCount = 0; sheetCount < IDsOfTimesheets.Length; sheetCount++)
+                for (int sheetCount = 0; sheetCount < IDsOfTimesheets.Length && success; sheetCount++)
                 {
 
                     TimesheetItemList list = null;
@@ -2666,6 +2666,7 @@ namespace Cello.AccountsLink
                                 //Set the exchange values and codes
                                 decimal payRateValue = list.GetFieldAsDecimal(count, "PayRateValue");
                                 payRateValue = TimesheetItem.GetPayRateValue(deduction, payRateValue);
+                                decimal lineVAT = VAT;
 
                                 if (!isDefaultCurrency && decOriginalCognitoValue != 0.0m)
                                 {
@@ -2674,7 +2675,7 @@ namespace Cello.AccountsLink
                                     // of 1.25 becomes 160. A zero rate leaves the value
                                     // unconverted.
                                     payRateValue = payRateValue / decOriginalCognitoValue;
-                                    VAT = VAT / decOriginalCognitoValue;
+                                    lineVAT = VAT / decOriginalCognitoValue;
                                 }
 
                                 // Look up the pay rate's analysis code
@@ -2714,7 +2715,7 @@ namespace Cello.AccountsLink
                                 strTimesheetDate = timesheet.GetFieldAsDateTime("PayDate").Value.ToShortDateString();
                                 strTimesheetPeriod = timesheet.GetFieldAsInt("Period").ToString();
 
-                                success = this.AgencyInvoiceAddLine(IdOfTempTable, agencyInvoiceReference, contractorReference, InvoiceType, intLineNumber, agencyReference, invoiceDate, reference, strAnalCode, 0, units, payRateValue, VAT, description, strTimesheetDate, strTimesheetPeriod, strCurrencyCode, decOriginalCognitoValue, decOriginalAccessValue, isDefaultCurrency, ref errorList);
+                                success = this.AgencyInvoiceAddLine(IdOfTempTable, agencyInvoiceReference, contractorReference, InvoiceType, intLineNumber, agencyReference, invoiceDate, reference, strAnalCode, 0, units, payRateValue, lineVAT, description, strTimesheetDate, strTimesheetPeriod, strCurrencyCode, decOriginalCognitoValue, decOriginalAccessValue, isDefaultCurrency, ref errorList);
 
 
                                 // After the first failed line, the remaining items of this
@@ -2885,6 +2886,9 @@ namespace Cello.AccountsLink
 
 
                 success = this.AgencyInvoiceAddLine(AgencyInvoiceID, agencyInvoiceReference, intLineNumber, AgencyInvoice.AgencyInvoiceTypes.Invoice, count, agencyReference, timesheetDate, agencyInvoiceReference, strAnalCode, 0, decUnits, decCost, curVAT, strDescription, timesheetDate.ToLongDateString(), timesheetPeriod, currencyCode, decOriginalCognitoValue, curOriginalAccessValue, blnMatchesHome, ref errorList);
+
+                if (success == false)
+                    break;
             }
            
 
@@ -3050,7 +3054,8 @@ namespace Cello.AccountsLink
                 // invoice's transactions.
                 success = this.AgencyPaymentAddAllocationLine(agencyInvoiceID, GetAuditNumberFromReference(strCreditNote), decHomeAmount, "S", strSymbol, ref errorList);
 
-                success = this.AgencyPaymentAllocate(agencyInvoiceID, strInvoiceReference, strSymbol, blnDefaultCurrency, ref errorList);
+                if (success)
+                    success = this.AgencyPaymentAllocate(agencyInvoiceID, strInvoiceReference, strSymbol, blnDefaultCurrency, ref errorList);
             }
 
             return success;
@@ -3713,6 +3718,7 @@ namespace Cello.AccountsLink
             string timesheetType = invoiceReference;
             try
             {
+                contractorPaymentValues = new ContractorPaymentAccountsAnalysisCodeList();
 
                 for (int count = 0; count < contractorPaymentValues.Count; count++)
                 {
@@ -3790,6 +3796,9 @@ namespace Cello.AccountsLink
 
                 if (contractor != null)
                     contractor.Dispose();
+
+                if (contractorPaymentValues != null)
+                    contractorPaymentValues.Dispose();
             }
 
 
@@ -3855,6 +3864,7 @@ namespace Cello.AccountsLink
                 // The allocation group ID is one above the highest group in PL_ALLOCATION_TEMP. An
                 // empty table gives 1.
                 int auditNumber = AgencyInvoiceAllocationTempTableGetMaxGroupID("P") + 1;
+                contractorPaymentValues = new ContractorPaymentAccountsAnalysisCodeList();
 
                 for (int count = 0; count < contractorPaymentValues.Count; count++)
                 {
@@ -3877,6 +3887,7 @@ namespace Cello.AccountsLink
                     // replaces them.
                     int headerPrimary = ContractorPaymentTableGetMaxID() + 1;
                     int bankLineNumber = 0;
+                    success = true;
 
                     foreach (ContractorPaymentLineItem item in BankAccountList)
                     {
@@ -3891,10 +3902,13 @@ namespace Cello.AccountsLink
                             string bankAnalysisCode = analysisCode + Helper.GetCurrencySymbolForAAC(item.CurrencyID);
 
                             success = this.ContractorPaymentAddValueLine(headerPrimary, invoiceReference, valuePostType, lineNumber, contractorReference, timesheetDate, reference, bankAnalysisCode, item.Value, description, item.CurrencyID, ref errorList);
+
+                            if (success == false)
+                                break;
                         }
                     }
 
-                    if (CHAPSPayment > 0)
+                    if (CHAPSPayment > 0 && success)
                     {
                         lineNumber++;
                         description = "CHAPS Payment";
@@ -3904,7 +3918,8 @@ namespace Cello.AccountsLink
 
                     decimal gross = contractorPayment.GetFieldAsDecimal("Gross");
 
-                    success = this.AgencyPaymentAddAllocationLine(auditNumber, headerPrimary, gross, "P", paySymbol, ref errorList);
+                    if (success)
+                        success = this.AgencyPaymentAddAllocationLine(auditNumber, headerPrimary, gross, "P", paySymbol, ref errorList);
 
 
 
@@ -3917,9 +3932,11 @@ namespace Cello.AccountsLink
                     using (ContractorPaymentAccountsAnalysisCode contractorPaymentAccountsAnalysisCode = new ContractorPaymentAccountsAnalysisCode(ContractorPaymentAccountsAnalysisCode.ContractorPaymentValueTypes.Salary))
                         analysisCode = contractorPaymentAccountsAnalysisCode.GetFieldAsString("AnalysisCode") + paySymbol;
 
-                    success = this.ContractorPaymentAddValueLine(headerPrimary, invoiceReference, valuePostType, lineNumber, contractorReference, timesheetDate, reference, analysisCode, gross, description, invoiceCurrency, ref errorList);
+                    if (success)
+                        success = this.ContractorPaymentAddValueLine(headerPrimary, invoiceReference, valuePostType, lineNumber, contractorReference, timesheetDate, reference, analysisCode, gross, description, invoiceCurrency, ref errorList);
 
-                    success = this.AgencyPaymentAddAllocationLine(auditNumber, headerPrimary, gross, "P", paySymbol, ref errorList);
+                    if (success)
+                        success = this.AgencyPaymentAddAllocationLine(auditNumber, headerPrimary, gross, "P", paySymbol, ref errorList);
 
                     if (success == false)
                         break;
@@ -3947,6 +3964,9 @@ namespace Cello.AccountsLink
 
                 if (contractor != null)
                     contractor.Dispose();
+
+                if (contractorPaymentValues != null)
+                    contractorPaymentValues.Dispose();
             }
 
             return success;

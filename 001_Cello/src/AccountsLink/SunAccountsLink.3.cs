@@ -9,7 +9,7 @@ namespace Cello.AccountsLink
     /// <summary>
     ///     The accounts link class for Sun
     /// </summary>
-    public class SunAccountsLink : AccountsLink
+    public partial class SunAccountsLink : AccountsLink
     {
         #region Create Accounts Items
 

@@ -26,6 +26,8 @@ namespace Cello.AccountsLink
             }
             else
             {
+                try
+                {
                 string result = await Authenticate();
 
                 // The journal number is saved only when the post succeeds; on failure nothing is
@@ -54,6 +56,11 @@ namespace Cello.AccountsLink
                         db.AddParameter("@JournalNumber", journalNumber);
                         db.Execute("ContractorPayment_AddSunJournalNumber");
                     }
+                }
+                }
+                catch (Exception ex)
+                {
+                    Log.AddException("Error trying to post the payment list to Sun", ex, false, true);
                 }
             }
         }

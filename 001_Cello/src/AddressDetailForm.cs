@@ -61,7 +61,12 @@ namespace Cello
                 UI.ShowErrorDialog("Changes cannot be saved due to errors on this form.\r\r" + slMessages.Text);
                 return;
             }
-            AddressData.Save(ref slMessages);
+            if (AddressData.Save(ref slMessages) == false)
+            {
+                UI.ShowErrorDialog("Changes cannot be saved due to errors on this form.\r\r" + slMessages.Text);
+                this.DialogResult = System.Windows.Forms.DialogResult.None;
+                return;
+            }
 
             // Take the ID from the record after saving so callers read the stored record's ID.
             ID = AddressData.GetFieldAsInt("ID");

@@ -617,7 +617,7 @@ namespace Cello
                                 // The message reads as, for example, "Updating … with database 2
                                 // of 5", counting from 1.
                                 form.Message = ERROR_SYNCHAGENCY + " " + Convert.ToString(i + 1) + " of " + tmpAL.Count.ToString();
-                                tmpADL = AccountsDatabaseLinkFactory.GetClass(tmpAL.GetFieldAsInt("AccountsDatabaseLinkID"));
+                                tmpADL = AccountsDatabaseLinkFactory.GetClass(tmpAL.GetFieldAsInt(i, "AccountsDatabaseLinkID"));
                                 // Each link's result overwrites output, so the value returned
                                 // reflects the last linked database only. With no links, output
                                 // stays true from the update.

@@ -311,10 +311,11 @@ namespace Cello
                 if (!agency.Save(ref errorMessages))
                 {
                     UI.ShowErrorDialog(errorMessages.Text);
+                    return;
                 }
-                // Save failures are reported but do not return early. The ID is still copied back
-                // and the signature roles and documents are still saved even if agency.Save
-                // failed. An ID of -1 marks a record that has not been saved yet.
+                // Save failures are reported and return early. The ID is copied back and the
+                // signature roles and documents are saved only once agency.Save has succeeded.
+                // An ID of -1 marks a record that has not been saved yet.
                 if (IDOfAgency == -1)
                 {
                     IDOfAgency = agency.ID;

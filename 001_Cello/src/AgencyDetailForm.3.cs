@@ -696,10 +696,12 @@ namespace Cello
             if (agencyTabControl.SelectedIndex == agencyTabControl.TabPages.IndexOf(creditPage))
             {
                 // The handler is attached every time the credit tab is selected while the box is
-                // unticked, so repeated visits add it more than once and one click runs it several
-                // times.
+                // unticked; it is detached first so repeated visits leave a single subscription.
                 if (!useMultiCurrCheckbox.Checked)
+                {
+                    useMultiCurrCheckbox.CheckedChanged -= useMultiCurrCheckbox_CheckedChanged;
                     useMultiCurrCheckbox.CheckedChanged += useMultiCurrCheckbox_CheckedChanged;
+                }
                 else
                     useMultiCurrCheckbox.Enabled = false;
             }

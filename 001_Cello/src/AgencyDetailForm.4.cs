@@ -212,8 +212,8 @@ namespace Cello
         /// </summary>
         private void EditListofVATRates()
         {
-            // This throws if nothing is selected in the combo.
-            int selectedID = System.Convert.ToInt32(servicesVATRateCustomComboBox.SelectedItem.Value);
+            // With nothing selected in the combo, -1 is passed as the ID.
+            int selectedID = servicesVATRateCustomComboBox.SelectedItem != null ? System.Convert.ToInt32(servicesVATRateCustomComboBox.SelectedItem.Value) : -1;
             using (CodeListForm form = new CodeListForm(Code.CodeTypes.VatRate, selectedID))
             {
                 form.ShowDialog();
@@ -323,7 +323,7 @@ namespace Cello
                             data.Open("AgencyDigitalSignatureDocument_UpdateByID", ref newID);
                             // Both Tags are updated so the checkbox stays in step with its
                             // document. The delete button's Tag is not changed here, so
-                            // DeleteDocument still reads that button's original Tag.
+                            // DeleteDocument reads the document control's Tag instead.
                             selectDocumentControl.Tag = newID;
                             checkbox.Tag = newID;
                         }
@@ -420,15 +420,15 @@ namespace Cello
         {
             SelectDocumentControl selectDocumentControl = deleteButtons[deleteButton];
             CheckBox checkbox = documentsList[selectDocumentControl];
-            // The Tag is unboxed as int, so each delete button must be created with an int Tag, as
-            // both creation paths do.
-            if ((int)deleteButton.Tag != -1)
+            // The Tag is unboxed as int, so each document control must be given an int Tag, as
+            // both creation paths and the save do.
+            if ((int)selectDocumentControl.Tag != -1)
             {
                 if (MessageBox.Show("Are you sure you want to remove this item from the list? (This will not delete the file)", "Remove item", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
                     using (DataObject data = new DataObject())
                     {
-                        data.AddParameter("ID", deleteButton.Tag);
+                        data.AddParameter("ID", selectDocumentControl.Tag);
                         data.Execute("AgencyDigitalSignatureDocument_RemoveByID");
                     }
                     // The panel controls are removed only after the stored row has been removed.

@@ -305,6 +305,7 @@ namespace Cello
 			this.gridControl1.SelectedID = -1;
 			this.gridControl1.Size = new System.Drawing.Size(707, 532);
 			this.gridControl1.TabIndex = 229;
+			this.gridControl1.Visible = false;
 			// 
 			// AgencyFinancialListControl
 			// 

@@ -136,7 +136,7 @@ namespace Cello
 
 		public AgencyInvoice(int agencyID, DateTime invoiceDate, int invoiceTypeID, int DebtorDays)
 		{
-			string agencyInvoiceReference = GenerateReference(agencyID);
+			string agencyInvoiceReference = GenerateReference(agencyID, false);
 			IDOfAgencyInvoice = New(agencyID, agencyInvoiceReference, invoiceDate, invoiceTypeID, DebtorDays);
 		}
 
@@ -904,9 +904,6 @@ namespace Cello
 						PaymentScheme = (ContractorPaymentScheme.SchemeTypes)schemeId;
 					}
 
-                    currencyID = contract.GetFieldAsInt("CurrencyID");
-                    contractAgencyID = contract.GetFieldAsInt("AgencyID");
-	
 					if (currencyID == -1)
 					{
                         currencyID = contract.GetFieldAsInt("CurrencyID");
@@ -1193,7 +1190,7 @@ namespace Cello
 
 			if (!outcome) return false;
 
-            outcome = Agency.IncrementAgencyInvoiceReference(IDOfAgencyInvoice);
+            outcome = Agency.IncrementAgencyInvoiceReference(GetFieldAsInt("AgencyID"));
 
 			return outcome;
 		}

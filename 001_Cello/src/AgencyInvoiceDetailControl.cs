@@ -47,11 +47,12 @@ namespace Cello
 
         public void Initialize(int[] TimesheetIDs, string Format)
         {
-            // A non-null array is added to the existing dictionaries without clearing them, while
+            // A non-null array replaces the existing dictionaries and controls, while
             // a null array removes and disposes the current batch and divider controls.
             if (TimesheetIDs != null)
             {
                 IDsOfTimesheets = TimesheetIDs;
+                ResetControls();
                 CreateTimesheetDictionaries(TimesheetIDs);// sort the timesheetIDs into agencies,batches,contractors,currencies
             }
             else
@@ -75,6 +76,14 @@ namespace Cello
 
         private void CreateTimesheetDictionaries(int[] UnsortedIDs)
         {
+            TimesheetAgencyBatches.Clear();
+            TimesheetAgencyCurrencies.Clear();
+            TimesheetAgencies.Clear();
+            TimesheetBatches.Clear();
+            TimesheetCurrencies.Clear();
+            TimesheetIndividual.Clear();
+            TimesheetAgencyNames.Clear();
+            TimesheetBatchNames.Clear();
             for (int i = 0; i < UnsortedIDs.Length; i++)
             {
                 // The timesheet is disposed after its three IDs and the agency name are read.
@@ -454,9 +463,8 @@ namespace Cello
                 Newdivider.Name = "divider" + Counter.ToString();
                 Newdivider.Location = new Point(xTL, yTL);
                 Newdivider.Size = new Size(this.Width - 20, 62);
-                // This reads Parent.Width, so the control must already be placed in a parent
-                // before Initialize is called.
-                Newdivider.MaximumSize = new Size(this.Parent.Width, System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height);
+                // This reads Parent.Width when a parent exists, and the screen width otherwise.
+                Newdivider.MaximumSize = new Size(this.Parent != null ? this.Parent.Width : System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width, System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height);
                 Newdivider.Visible = true;
                 this.Controls.Add(Newdivider);
                 Dividers.Add(Newdivider);

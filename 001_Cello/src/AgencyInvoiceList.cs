@@ -91,9 +91,11 @@ namespace Cello
 
 		public override bool Refresh()
 		{
-			// Open's parameters are cleared, so a refresh sends only the unallocated flag and
-			// status, not the agency or payment IDs.
+			// Open's parameters are cleared, so a refresh sends the agency and payment IDs, the
+			// unallocated flag and status again.
 			Parameters.Clear();
+			AddParameter("@AgencyPaymentID", IDOfAgencyPayment);
+			AddParameter("@AgencyID", IDOfAgency);
 
 			//parameters
 			if (onlyShowUnallocatedInvoices)

@@ -493,6 +493,12 @@ namespace Cello
 
         public void AddPayment()
         {
+            if (!Security.CanEditAgencyPayments)
+            {
+                UI.ShowErrorDialog("Your user account has not been granted permission to perform this action.");
+                return;
+            }
+
             // Nothing happens when no invoice is selected.
             if (this.IDOfSelectedRow != -1)
             {

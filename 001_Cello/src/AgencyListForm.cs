@@ -571,7 +571,7 @@ namespace Cello
                 string templateText = referenceText + nameText;
                 // The vessel column starts 10 pixels right of the measured reference-plus-name
                 // text.
-                Name = e.Graphics.MeasureString(templateText, nameFont);
+                Name = e.Graphics.MeasureString(templateText, nameFont != null ? nameFont : e.Font);
 
                 // Sales order ID.
                 string salesOrderID;

@@ -369,7 +369,7 @@ namespace Cello
 					success = insertOrUpdate.Execute("AgencyPayment_RemoveByID");
 				}
 
-				return true;
+				return success;
 			}
 			catch (Exception exception)
 			{

@@ -258,7 +258,7 @@ namespace Cello
 		{
 			// Both lists must hold rows; listOfAgencyInvoices is only assigned by
 			// ListInvoicesForAgency, so a payment row must have been selected first.
-			if (listOfAgencyPayments.Count < 1 || listOfAgencyInvoices.Count < 1)
+			if (listOfAgencyPayments.Count < 1 || listOfAgencyInvoices == null || listOfAgencyInvoices.Count < 1)
 				return;
 
             // Allocation is refused until exchange rates are configured, before any detail dialog
@@ -286,8 +286,9 @@ namespace Cello
 		{
             using (AgencyPaymentImportForm agencyPaymentImportForm = new AgencyPaymentImportForm())
             {
-					// The import result is ignored; the payment list is not refreshed afterwards.
+					// The import result is ignored; the payment list is refreshed afterwards.
 					agencyPaymentImportForm.ShowDialog();
+					RefreshListOfPayments();
 			}
 		}
 

@@ -145,7 +145,12 @@ namespace Cello
                 this.DialogResult = DialogResult.None;
                 return;
             }
-            agencyPayment.Save(ref message);
+            if (!agencyPayment.Save(ref message))
+            {
+                UI.ShowErrorDialog("Changes cannot be saved due to errors on this form.\r\r" + message.Text);
+                this.DialogResult = DialogResult.None;
+                return;
+            }
             this.DialogResult = DialogResult.OK;
         }
 
@@ -294,9 +299,10 @@ namespace Cello
             }
             else
             {
-                // Answering No still ends in Cancel, so a newly created payment is removed, and
-                // the OK button's DialogResult still closes the form.
+                // Answering No ends in Cancel, so a newly created payment is removed, and
+                // the form closes reporting Cancel.
                 Cancel();
+                this.DialogResult = DialogResult.Cancel;
             }
         }
 

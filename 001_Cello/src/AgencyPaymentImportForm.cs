@@ -211,6 +211,10 @@ namespace Cello
             StringList messages = new StringList();
             agencyPaymentImportList.AllocatePayments(ref messages);
             busyForm.Hide();
+            if (!string.IsNullOrEmpty(messages.Text))
+            {
+                UI.ShowErrorDialog(messages.Text);
+            }
 
             // Remember the import file path
             if (Helper.DoesFileExist(importFileLocationTextBox.Text))

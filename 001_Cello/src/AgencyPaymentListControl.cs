@@ -702,11 +702,14 @@ namespace Cello
             NewGridBinding();
 
             // The control counts as initialized even when the user cannot view payments; in that
-            // case the grid is simply hidden.
+            // case both grids are simply hidden.
             isInitialized = true;
 
             if (!Security.CanViewAgencyPayments)
+            {
                 this.agencyPaymentListGrid.Visible = false;
+                this.AgencyPaymentGridControl.Visible = false;
+            }
         }
 
 		/// <summary>

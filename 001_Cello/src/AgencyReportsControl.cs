@@ -298,9 +298,9 @@ namespace Cello
 
         private void Chart3_Click(object sender, EventArgs e)
         {
-            // With fewer than three charts, index 2 does not exist, and clicking this chart
-            // throws.
-            if (this.ChartsList.Count > 0)
+            // With fewer than three charts, index 2 does not exist, so clicking this chart does
+            // nothing.
+            if (this.ChartsList.Count > 2)
             {
                 if (this.Chart_3_Full)
                 {

@@ -124,12 +124,27 @@ namespace Cello
         {
             // Get version numbers to compare
             int newVersion = GetVersionNumber();
-            int oldVersion = Convert.ToInt32(Helper.GetApplicationVersionString().Replace(".", ""));
+            if (newVersion < 0)
+                return false;
 
-            if (newVersion > oldVersion)
+            if (CompareVersions(GetFieldAsString("Version"), Helper.GetApplicationVersionString()) > 0)
                 return true;
 
             return false;
+        }
+
+        private static int CompareVersions(string first, string second)
+        {
+            string[] a = first.Split('.');
+            string[] b = second.Split('.');
+            for (int i = 0; i < Math.Max(a.Length, b.Length); i++)
+            {
+                int x = (i < a.Length && a[i].Trim().Length > 0) ? Convert.ToInt32(a[i]) : 0;
+                int y = (i < b.Length && b[i].Trim().Length > 0) ? Convert.ToInt32(b[i]) : 0;
+                if (x != y)
+                    return x.CompareTo(y);
+            }
+            return 0;
         }
 
         /// <summary>

@@ -134,9 +134,15 @@ namespace Cello
                 currentitem.SetFieldValue("UserFlag10", this.CUserFlag10CheckBox.Checked);
 
                 StringList errors = new StringList();
-                // Any errors from the store are gathered here, but Save still returns true
-                // whatever they are.
-                currentitem.Save(ref errors);
+                // Any errors from the store are gathered here and shown, and Save returns false when
+                // the store refuses the entry. A database error is shown by the log and leaves the
+                // list empty.
+                if (!currentitem.Save(ref errors))
+                {
+                    if (errors.Count > 0)
+                        UI.ShowErrorDialog(errors.Text);
+                    return false;
+                }
             }
 
             return true;
@@ -179,7 +185,7 @@ namespace Cello
 
             // The details panel is resized after the visibility changes, so it fills the height
             // left in the flow panel.
-            DetailsPanel.Height = FlowLayoutPanel.Height - DetailsPanel.Location.X;
+            DetailsPanel.Height = FlowLayoutPanel.Height - DetailsPanel.Location.Y;
         }
         #endregion
 

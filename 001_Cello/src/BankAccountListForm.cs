@@ -86,7 +86,7 @@ namespace Cello
 			// selection.
 			InitializeComponent();
 
-			// Refresh inside Initialize reads IDOfSelectedRow, so it must be set before this call
+			// Initialize reads IDOfSelectedRow, so it must be set before this call
 			// for the passed bank account to be preselected.
 			Initialize();
 		}
@@ -388,7 +388,7 @@ namespace Cello
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
 			this.PrepaidCardsListBox.BackColor = System.Drawing.SystemColors.Control;
-			this.PrepaidCardsListBox.ContextMenu = this.listContextMenu;
+			this.PrepaidCardsListBox.ContextMenu = new System.Windows.Forms.ContextMenu(new System.Windows.Forms.MenuItem[] { new System.Windows.Forms.MenuItem("Add", this.AddCardButton_Click), new System.Windows.Forms.MenuItem("-"), new System.Windows.Forms.MenuItem("Edit", this.editcardButton_Click), new System.Windows.Forms.MenuItem("-"), new System.Windows.Forms.MenuItem("Remove", this.removecardButton_Click) });
 			this.PrepaidCardsListBox.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
 			this.PrepaidCardsListBox.Font = new System.Drawing.Font("Segoe UI", 10F);
 			this.PrepaidCardsListBox.ForeColor = System.Drawing.SystemColors.WindowText;
@@ -668,18 +668,23 @@ namespace Cello
 
 			// ValueMember is a name column. IDs are read back through the UI helpers, not through
 			// SelectedValue.
+			int initialID = this.IDOfSelectedRow;
 			this.bankAccountsListBox.DataSource = listOfBankAccounts.DataSet;
 			this.bankAccountsListBox.ValueMember = listOfBankAccounts.GetDataBindingName("Name");
+			if (this.listOfBankAccounts.FindRow("ID", initialID) != -1)
+			{
+				this.bankAccountsListBox.SelectedIndex = this.listOfBankAccounts.FindRow("ID", initialID);
+			}
 
 			this.PrepaidCardsListBox.DataSource = listofPrepaidCards.DataSet;
 			this.PrepaidCardsListBox.ValueMember = listofPrepaidCards.GetDataBindingName("Name");
 
-			// The ID passed to the constructor only serves the first selection in Refresh.
+			// The ID passed to the constructor only serves the first selection above.
 			// Clearing it here makes later selections start from no row.
 			IDOfSelectedRow = -1;
 
 			// This only disables the bank account buttons. The card buttons, the context menu and
-			// double click stay live, which is why Edit and editcardButton_Click repeat this
+			// double click stay live, which is why the methods they reach repeat this
 			// check.
 			if (Security.CanEditContractors == false) 
 			{
@@ -721,7 +726,10 @@ namespace Cello
 
 				// FindRow turns the remembered ID into a row index. After an add this selects the
 				// new account.
-				this.bankAccountsListBox.SelectedIndex			= this.listOfBankAccounts.FindRow("ID", this.IDOfSelectedRow);
+				if (this.bankAccountsListBox.DataSource != null)
+				{
+					this.bankAccountsListBox.SelectedIndex			= this.listOfBankAccounts.FindRow("ID", this.IDOfSelectedRow);
+				}
 				ToggleControls();
 
 			}
@@ -738,6 +746,7 @@ namespace Cello
 		//--------------------------------------------------------------------------------------
 		private void New()
 		{
+			if (Security.CanEditContractors == false) return;
 			// An ID of -1 asks the detail form for a new account. Its ID is kept on OK so Refresh
 			// can select it.
 			using (BankAccountWithCheckDetailForm detailForm = new BankAccountWithCheckDetailForm(this.IDOfParentContractor, this.IDOfParentAgency, -1))
@@ -791,6 +800,7 @@ namespace Cello
 		//--------------------------------------------------------------------------------------
 		private void Remove()
 		{
+			if (Security.CanEditContractors == false) return;
 			if (listOfBankAccounts.Count < 1) return;
 			if (this.bankAccountsListBox.SelectedIndex == -1) return;
 
@@ -1032,6 +1042,7 @@ namespace Cello
 		{
 			// An ID of -1 opens an empty card form. The list is refreshed whatever the dialog
 			// result.
+			if (Security.CanEditContractors == false) return;
 			PrepaidCardDetailForm bForm = new PrepaidCardDetailForm(IDOfParentContractor, -1);
 			bForm.ShowDialog();
 			Refresh();
@@ -1061,6 +1072,7 @@ namespace Cello
 
 		private void removecardButton_Click(object sender, EventArgs e)
 		{
+			if (Security.CanEditContractors == false) return;
 			if (listofPrepaidCards.Count < 1) return;
 			if (this.PrepaidCardsListBox.SelectedIndex == -1) return;
 

@@ -488,8 +488,14 @@ namespace Cello
 				this.DialogResult = DialogResult.None;
 				return;
 			}
-			// Errors from Save are collected but not shown; the dialog closes with OK regardless.
-			bankAccount.Save(ref errors);
+			// Errors from Save are shown and keep the dialog open; otherwise it closes with OK.
+			errors = new StringList();
+			if(!bankAccount.Save(ref errors))
+			{
+				UI.ShowErrorDialog("Changes cannot be saved due to errors on this form.\r\r" + errors.Text);
+				this.DialogResult = DialogResult.None;
+				return;
+			}
 			this.DialogResult = DialogResult.OK;
 		}
 

@@ -252,7 +252,8 @@ namespace Cello
 			// DataSource is set after Refresh because Refresh creates the list on first call.
 			bankAccountsListBox.DataSource = listOfBankAccounts.DataSet;
 			bankAccountsListBox.ValueMember = listOfBankAccounts.GetDataBindingName("Name");
-			// The selection ID passed to the constructor is only used by the first Refresh to
+			bankAccountsListBox.SelectedIndex = listOfBankAccounts.FindRow("ID",IDOfSelectedRow);
+			// The selection ID passed to the constructor is only used here, once the list is bound, to
 			// preselect a row, then cleared to -1 until the user picks one.
 			IDOfSelectedRow = -1;
 		}
@@ -276,7 +277,10 @@ namespace Cello
 				}
 				// FindRow is expected to return -1 when no row has this ID, which leaves nothing
 				// selected.
-				bankAccountsListBox.SelectedIndex = listOfBankAccounts.FindRow("ID",IDOfSelectedRow);
+				if(bankAccountsListBox.DataSource != null)
+				{
+					bankAccountsListBox.SelectedIndex = listOfBankAccounts.FindRow("ID",IDOfSelectedRow);
+				}
 
 
 				ToggleControls();

@@ -99,7 +99,10 @@ namespace Cello
             {
                 DialogResult result = UI.ShowQueryDialog(WARNING_THISWILLCHANGEACCOUNTS);
                 if (result != DialogResult.Yes)
+                {
+                    this.DialogResult = DialogResult.None;
                     return;
+                }
             }
 
             StringList errors = new StringList();
@@ -127,7 +130,12 @@ namespace Cello
                 bank.SetFieldValue("FileFormatType", (int)BankFileFormat.FileFormatType.CSV);
             #endregion
 
-            bank.Save(ref errors);
+            if (!bank.Save(ref errors))
+            {
+                UI.ShowErrorDialog("Changes cannot be saved due to errors on this form.\r\r" + errors.Text);
+                this.DialogResult = DialogResult.None;
+                return;
+            }
 
             // Read back after saving so ID reflects the saved bank.
             IDOfBank = bank.ID;

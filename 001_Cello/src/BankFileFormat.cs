@@ -85,7 +85,7 @@ namespace Cello
 
         /// <summary>
         /// Any stored number not matched below reads as JalraRia, including 0 and unknown values. CSV
-        /// is never returned even when stored as 6, so it also reads as JalraRia.
+        /// is returned when stored as 6.
         /// </summary>
         public FileFormatType FormatType
         {
@@ -99,6 +99,8 @@ namespace Cello
                     return FileFormatType.HSBC;
                 else if (_FormatType == (int)FileFormatType.SEPA)
                     return FileFormatType.SEPA;
+                else if (_FormatType == (int)FileFormatType.CSV)
+                    return FileFormatType.CSV;
                 else if (_FormatType == (int)FileFormatType.BarclaysBusinessMaster)
                     return FileFormatType.BarclaysBusinessMaster;
                 else if (_FormatType == (int)FileFormatType.BarclaysMT103)

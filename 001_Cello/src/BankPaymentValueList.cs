@@ -655,8 +655,8 @@ namespace Cello
                 if (Value.GetType() == typeof(int))
                 {
                     // Numbers are zero-padded; for example, 42 with format "0" and Length 6,
-                    // right-aligned, gives "000042". Left-aligned it gives "420000", which changes
-                    // the value.
+                    // right-aligned, gives "000042". Left-aligned it is padded with spaces instead,
+                    // giving "42    ".
                     padChar = '0';
                     returnValue = Convert.ToInt32(Value).ToString(FormatString);
                 }
@@ -685,7 +685,7 @@ namespace Cello
                 }
                 else
                 {
-                    returnValue = returnValue.PadRight(Length, padChar);
+                    returnValue = returnValue.PadRight(Length, ' ');
                 }
             }
             return returnValue;

@@ -96,7 +96,8 @@ namespace Cello
 						{
 							ContractorPaymentIDsGroupedByPayerAcc.Add(tempID, new List<int>());
 						}
-						ContractorPaymentIDsGroupedByPayerAcc[tempID].Add(cpID);
+						if (!ContractorPaymentIDsGroupedByPayerAcc[tempID].Contains(cpID))
+							ContractorPaymentIDsGroupedByPayerAcc[tempID].Add(cpID);
 
 						string AgencyBankRef = string.Empty;	//"AgencyBankRef"
 						decimal GrossAmount = 0;				//"GrossAmount"
@@ -178,6 +179,7 @@ namespace Cello
 					}	
 					catch (Exception ex)
 					{
+						ContractorPaymentIDsGroupedByPayerAcc[epv.PayerAccountID].Remove(epv.ContractorPaymentID);
 						errorList.Add(ERROR_FAILEDTOEXPORT + "\r\n" + ex.Message);
 					}
 					finally {

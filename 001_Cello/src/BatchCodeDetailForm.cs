@@ -124,7 +124,11 @@ namespace Cello
 			{
 				return;
 			}
-			Validate();
+			if (!Validate())
+			{
+				this.DialogResult = DialogResult.None;
+				return;
+			}
 			
 			StringList messages = new StringList();
 			if (batchCode.Validate(ref messages) == true)

@@ -40,6 +40,12 @@ namespace Cello
 			Log.OnNewMessage -= Log_OnNewMessage;
 		}
 		
+		protected override void OnFormClosed(FormClosedEventArgs e)
+		{
+			Log.OnNewMessage -= Log_OnNewMessage;
+			base.OnFormClosed(e);
+		}
+		
 		public void Run()
 		{
 			// Activated fires every time the window regains focus, so this flag makes the sync

@@ -44,9 +44,10 @@ namespace Cello
         };
 
         /// <summary>
-        /// This field is static, so all messages share it, and the status handlers report to
-        /// whichever worker most recently started DoWork.
+        /// This field is thread-static, so the status handlers report to the worker whose DoWork
+        /// is running on the current thread.
         /// </summary>
+        [ThreadStatic]
         private static BackgroundWorker BackgroudW;
 
 

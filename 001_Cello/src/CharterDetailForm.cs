@@ -66,6 +66,8 @@ namespace Cello
             // This must run after InitializeComponent, because it fills the designer's controls,
             // including guestPanel and the date fields.
             Initialize();
+
+            GuestList.PrintPage += printDocument1_PrintPage;
         }
 
         #endregion

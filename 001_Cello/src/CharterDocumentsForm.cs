@@ -168,7 +168,7 @@ namespace Cello
             {
                 // Takes the extension with its dot, e.g. "C:\\scans\\pass.port.pdf" gives ".pdf"
                 // and the name "pass.port".
-                FileExt = file.Substring(file.LastIndexOf('.'));
+                FileExt = Path.GetExtension(file);
                 FileName = file.Substring(file.LastIndexOf("\\") + 1);
                 FileName = Path.GetFileNameWithoutExtension(FileName);
                 // Apostrophes are removed from the displayed name before it is saved with the

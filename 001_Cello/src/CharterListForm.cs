@@ -175,6 +175,7 @@ namespace Cello
 			// 
 			this.listContextMenuAddItem.Index = 0;
 			this.listContextMenuAddItem.Text = "Add";
+			this.listContextMenuAddItem.Click += new System.EventHandler(this.addButton_Click);
 			// 
 			// menuItem2
 			// 
@@ -185,6 +186,7 @@ namespace Cello
 			// 
 			this.listContextMenuEditItem.Index = 2;
 			this.listContextMenuEditItem.Text = "Edit";
+			this.listContextMenuEditItem.Click += new System.EventHandler(this.editButton_Click);
 			// 
 			// menuItem4
 			// 
@@ -195,6 +197,7 @@ namespace Cello
 			// 
 			this.listContextMenuRemoveItem.Index = 4;
 			this.listContextMenuRemoveItem.Text = "Remove";
+			this.listContextMenuRemoveItem.Click += new System.EventHandler(this.removeButton_Click);
 			// 
 			// menuItem3
 			// 
@@ -205,6 +208,7 @@ namespace Cello
 			// 
 			this.listContextMenuFindItem.Index = 6;
 			this.listContextMenuFindItem.Text = "Find";
+			this.listContextMenuFindItem.Click += new System.EventHandler(this.findButton_Click);
 			// 
 			// CharterListForm
 			// 

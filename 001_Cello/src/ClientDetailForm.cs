@@ -183,7 +183,16 @@ namespace Cello
 			}
 					
 			//Save the changes.
-            this.client.Save(ref reasons);
+			if (this.client.Save(ref reasons) == false)
+			{
+				UI.ShowErrorDialog("Changes could not be saved." 
+									+ "\r"
+									+ "\r"
+									+ reasons.Text);
+
+				this.DialogResult = DialogResult.None;
+				return;
+			}
 			
 			DialogResult = DialogResult.OK;
 		}

@@ -394,7 +394,7 @@ namespace Cello
 					StringList errorList = new StringList();
 					// Save fails if validation finds a blank or duplicate description, giving -1.
 					if (code.Save(ref errorList))
-						return code.ID;
+						return new Code(codeType, description).ID;
 					else
 						return -1;
 				}

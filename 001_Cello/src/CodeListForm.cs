@@ -77,7 +77,7 @@ namespace Cello
 			if (CodeListControl.SelectedItem == null)
 				return;
 
-			bool isSystem = (bool)CodeListControl.SelectedItem.IsSystem;
+			bool isSystem = Convert.ToBoolean(CodeListControl.SelectedItem.IsSystem);
 			bool canEdit = Security.CanEditSystemSettings && !isSystem;
 
 			editButton.Enabled = canEdit;
@@ -154,8 +154,7 @@ namespace Cello
 				typesComboBox.SelectedIndex = index;
 
 			addButton.Enabled = Security.CanEditSystemSettings;
-			editButton.Enabled = Security.CanEditSystemSettings;
-			removeButton.Enabled = Security.CanEditSystemSettings;
+			ToggleControls();
 		}
 
 		new private void Refresh()
@@ -237,10 +236,11 @@ namespace Cello
 			string theText = listOfCodes.Count.ToString() + " " + ITEMS_COUNT + ".";
 			this.countOfItemsLabel.Text = (gotOne) ? theText : ITEMS_NOCOUNT;
 
-			// Edit and Remove go on as soon as the list has entries, whatever the selected item's
-			// IsSystem flag; the selection handler narrows them again.
-			editButton.Enabled = (Security.CanEditSystemSettings && gotOne);
-			removeButton.Enabled = (Security.CanEditSystemSettings && gotOne);
+			// Edit and Remove go on when the list has entries and the selected item is not a
+			// system code.
+			bool isSystem = CodeListControl.SelectedItem != null && Convert.ToBoolean(CodeListControl.SelectedItem.IsSystem);
+			editButton.Enabled = (Security.CanEditSystemSettings && gotOne && !isSystem);
+			removeButton.Enabled = (Security.CanEditSystemSettings && gotOne && !isSystem);
 		}
 		#endregion
 

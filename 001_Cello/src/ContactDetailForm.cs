@@ -189,7 +189,11 @@ namespace Cello {
 					this.DialogResult = DialogResult.None;
 					return;
 				}
-				contact.Save(ref errors);
+				if (!contact.Save(ref errors)) {
+					UI.ShowErrorDialog("Changes could not be saved.\r\r" + errors.Text);
+					this.DialogResult = DialogResult.None;
+					return;
+				}
 				// The ID is read back after Save so a new contact exposes its stored ID through
 				// the ID property.
 				IDOfContact = contact.GetFieldAsInt("ID");

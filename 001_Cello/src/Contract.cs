@@ -657,12 +657,11 @@ namespace Cello
 							// the cost centre code depends on that formatting giving at least six
 							// characters.
 							string payRateID = cl.GetFieldAsInt("ID").ToString().SWIFT(9);
-							// Builds the cost centre code from the first four characters of the
-							// agency reference and the first six of the padded pay rate ID.
-							// Substring throws if the agency reference is shorter than four
-							// characters or the padded ID is shorter than six, and the exception
-							// escapes Save after the finally block runs.
-							string pccode = agRef.Substring(0, 4) + payRateID.Substring(0, 6);
+							// Builds the cost centre code from up to the first four characters of
+							// the agency reference and the first six of the padded pay rate ID.
+							// Substring throws if the padded ID is shorter than six, and the
+							// exception escapes Save after the finally block runs.
+							string pccode = agRef.Substring(0, Math.Min(4, agRef.Length)) + payRateID.Substring(0, 6);
 							// success is overwritten on each pass, so the value Save returns
 							// reflects only the last cost centre synchronised, not any earlier
 							// failure or the agency sync.

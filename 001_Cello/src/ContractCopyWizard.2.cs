@@ -401,7 +401,8 @@ namespace Cello
                 // The scheduled flight value is twice the entered holiday flight days, e.g. 3.5
                 // gives "7.00"; the entry is also rounded to two decimals.
                 this.ScheduleFlightValueLabel.Text = (value * 2).ToString("#0.00");
-                this.HolidayFlightsNumberControl.Text = Convert.ToString(Math.Round(value, 2));
+                if (Math.Round(value, 2) != value)
+                    this.HolidayFlightsNumberControl.Text = Convert.ToString(Math.Round(value, 2));
             }
         }
         #endregion

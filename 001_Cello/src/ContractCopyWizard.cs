@@ -95,10 +95,10 @@ namespace Cello
                 }
                 else
                 {
-                    // Unlike the contract start, the earliest payroll date is not moved on by a
-                    // day. It reuses the old latest payroll date as it stands, and the null
-                    // SqlDateTime case is handled separately above.
-                    contract.SetFieldValue("StartDate", existingLatestPayrollDate);
+                    // Like the contract start, the earliest payroll date is moved on by a day
+                    // from the old latest payroll date, and the null SqlDateTime case is
+                    // handled separately above.
+                    contract.SetFieldValue("StartDate", existingLatestPayrollDate.Value.AddDays(1));
                 }
                 UI.BindObjectToControl(contract, "StartDate", EarliestPayrollDateControl);
 

@@ -135,6 +135,8 @@ namespace Cello
       // This runs after the checkbox bindings so the unit labels match the values loaded into the
       // checkboxes.
       UpdateTypeNames();
+      EmployeeContributionIsPercentageCheckBox.CheckedChanged += (s, e) => UpdateTypeNames();
+      EmployerContributionIsPercentageCheckBox.CheckedChanged += (s, e) => UpdateTypeNames();
 
       // If the template ID has been set, pull it all in so the user can verify
       // (No point leaving it to just implicitly pull it in on save since they might go in and expect to see stuff)
@@ -272,6 +274,10 @@ namespace Cello
       {
         DialogResult = DialogResult.OK;
       }
+      else
+      {
+        UI.ShowErrorDialog("The scheme could not be saved." + Environment.NewLine + SaveErrors.Text);
+      }
     }
 
     private void ExitButton_Click(object sender, EventArgs e)
@@ -288,6 +294,7 @@ namespace Cello
       // Copy the template first, so the fields already hold its values when SelectScheme makes
       // them visible.
       PullInFromTemplate();
+      UpdateTypeNames();
       SelectScheme();
     }
 

@@ -1578,12 +1578,10 @@ namespace Cello
 
 		public static DataObject GetCalendar(int ContractorID)
 		{
-			using (DataObject TempData = new DataObject())
-			{
-				TempData.AddParameter("@ContractorID", ContractorID);
-				TempData.Open("Contractor_GetCalendarByID", "StartDate");
-				return TempData;
-			}
+			DataObject TempData = new DataObject();
+			TempData.AddParameter("@ContractorID", ContractorID);
+			TempData.Open("Contractor_GetCalendarByID", "StartDate");
+			return TempData;
 		}
 
 		#endregion

@@ -275,6 +275,7 @@ namespace Cello
                 contractor.Save(ref details);
 
                 int newContractorID = contractor.ID;
+                this.IDOfContractor = newContractorID;
 
                 // OK is set before the detail form opens, so the caller sees a created contractor
                 // even if the detail form is cancelled.

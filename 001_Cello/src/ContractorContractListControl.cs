@@ -310,19 +310,26 @@ namespace Cello
 
 		public void SaveGridLayout()
 		{
-			UI.ShowBusy(true);
+			try
+			{
+				UI.ShowBusy(true);
 
-			// remove any filters
-			contractorContractsListGrid.RootTable.RemoveFilter();
-			// Filters are cleared before saving so that a temporary filter is not written to the
-			// layout file and applied again on the next Initialize.
-			contractorContractsListGrid.RootTable.FilterCondition = null;
+				// remove any filters
+				contractorContractsListGrid.RootTable.RemoveFilter();
+				// Filters are cleared before saving so that a temporary filter is not written to the
+				// layout file and applied again on the next Initialize.
+				contractorContractsListGrid.RootTable.FilterCondition = null;
 
-			// FileMode.Create overwrites the layout file on every save. Initialize reads this same
-			// path, so the file name and folder must stay in step with the path built there.
-			FileStream FileContents = new FileStream(Helper.GetUserSettingsFolder() + @"\" + FILE_CONTRACTLIST + ".xml", FileMode.Create);
-			contractorContractsListGrid.SaveLayoutFile(FileContents);
-			FileContents.Close();
+				// FileMode.Create overwrites the layout file on every save. Initialize reads this same
+				// path, so the file name and folder must stay in step with the path built there.
+				FileStream FileContents = new FileStream(Helper.GetUserSettingsFolder() + @"\" + FILE_CONTRACTLIST + ".xml", FileMode.Create);
+				contractorContractsListGrid.SaveLayoutFile(FileContents);
+				FileContents.Close();
+			}
+			finally
+			{
+				UI.ShowBusy(false);
+			}
 		}
 
 		#endregion

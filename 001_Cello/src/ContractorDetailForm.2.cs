@@ -406,7 +406,7 @@ namespace Cello
 
         private void RefreshListOfCategories()
         {
-            contractor.ListOfOccupations.Refresh(Code.CodeTypes.ContractorCategory);
+            contractor.ListOfCategories.Refresh(Code.CodeTypes.ContractorCategory);
             UI.BindObjectToControl(contractor.ListOfCategories, "Description", "ID", contractor, "contractorCategoryID", CategoryCodeSelect);
 
 
@@ -983,17 +983,24 @@ namespace Cello
 
         private void exportToExcelButton_Click(object sender, EventArgs e)
         {
-            StringList errors = null;
+            StringList errors = new StringList();
 
             // The errors from the export are passed by reference, and the "Saved" message appears
-            // whether or not the export reported any.
+            // only when the export reported none.
             SaveFileDialog save = new SaveFileDialog();
             save.Filter = "Excel File(*.xlsx)|*.xlsx|Excel Pre 2003 File(*.xls)|*.xls";
             save.RestoreDirectory = true;
             if (save.ShowDialog() == DialogResult.OK)
             {
                 contractorsPaymentsListControl.ExportToFile(save.FileName.ToString(), Report.ReportExportTypes.Excel, ref errors);
-                MessageBox.Show(save.FileName.ToString() + " Saved");
+                if (errors != null && !string.IsNullOrEmpty(errors.Text))
+                {
+                    UI.ShowErrorDialog(errors.Text);
+                }
+                else
+                {
+                    MessageBox.Show(save.FileName.ToString() + " Saved");
+                }
             }
         }
 

@@ -216,7 +216,7 @@ namespace Cello
         private void BCCEmailButton_Click(object sender, EventArgs e)
         {
             // Hands the mailto link to the system mail handler with the address from the BCC box.
-            Helper.SentEmail("mailto:" + this.BCCEmailText.Text);
+            Helper.SentEmail("mailto:?bcc=" + this.BCCEmailText.Text);
         }
     }
 }

@@ -3431,7 +3431,7 @@ namespace Cello
 
             // partnerNameTextBox
             this.partnerNameTextBox.Location = new Point(123, 24);
-            this.partnerNameTextBox.MaxLength = 9;
+            this.partnerNameTextBox.MaxLength = 32767;
             this.partnerNameTextBox.Name = "partnerNameTextBox";
             this.partnerNameTextBox.Size = new Size(100, 21);
             this.partnerNameTextBox.TabIndex = 32;

@@ -254,6 +254,15 @@ namespace Cello
                     this.YearBalanceValueLabel.Text = "00.00";
                     this.MonthFlightTakenValueLabel.Text = "00.00";
                     this.YearFlightTakenValueLabel.Text = "00.00";
+                    this.Text = string.Format("Leave Summary for {0}", dateString);
+                    this.MonthLeaveAdjustmentValueLabel.Text = "00.00";
+                    this.YearLeaveAdjustmentValueLabel.Text = "00.00";
+                    this.MonthShoreLeaveAccruedValueLabel.Text = "00.00";
+                    this.MonthShoreLeaveTakenValueLabel.Text = "00.00";
+                    this.YearShoreLeaveAccruedValueLabel.Text = "00.00";
+                    this.YearShoreLeaveTakenValueLabel.Text = "00.00";
+                    this.FlightAllocationValueLabel.Text = "00.00";
+                    this.FlightBalanceValueLabel.Text = "00.00";
                 }                
             }
         }

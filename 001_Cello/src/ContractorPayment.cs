@@ -254,7 +254,9 @@ namespace Cello
                     // The scheme class is chosen from the contract's PaySchemeID and creates the
                     // export pay rates from the invoice unit count.
                     success = ContractorPaymentSchemeFactory.GetClass(ContractorPaymentScheme.GetSchemeTypeFromSchemeID(contract.GetFieldAsInt("PaySchemeID"))).CreateExportPayRates(this, NoOfUnits, ref errorList);
+                    _Contract = null;
                 }                
+                _AgencyInvoice = null;
                 return success;
             }
         }
@@ -774,8 +776,7 @@ namespace Cello
                     dataQuery.AddParameter("@HasBeenSentToAPI", GetField("HasBeenSentToAPI"));
                     dataQuery.AddParameter("@TimesheetID", GetField("TimesheetID"));
 
-                    // Everything below this point depends on the row being updated, except the
-                    // batching step, which runs even when the update fails.
+                    // Everything below this point depends on the row being updated.
                     var updated = dataQuery.Execute("ContractorPayment_UpdateByID");
 
                     if (updated)
@@ -790,9 +791,9 @@ namespace Cello
                         {
                             try
                             {
-                                // IDOfAgencyInvoiceItem is only set once AgencyInvoiceItemID has
-                                // been read. Until then it is 0 and no timesheet matches.
-                                dataQuery3.AddParameter("@AgencyInvoiceItemID", IDOfAgencyInvoiceItem);
+                                // Reading AgencyInvoiceItemID looks up the item ID when it has
+                                // not been set yet.
+                                dataQuery3.AddParameter("@AgencyInvoiceItemID", AgencyInvoiceItemID);
                                 dataQuery3.AddParameter("@Period", periodOfPayment);
                                 dataQuery3.Execute("Timesheet_UpdatePeriodByAgencyInvoiceID");
                             }
@@ -829,13 +830,13 @@ namespace Cello
 
                     // A payment left with a calculation error is never batched automatically, even
                     // when BatchPaymentsOnCreation is set.
-                    if (!hasError &&
+                    if (updated && !hasError &&
                         Setting.Global.GetFieldAsBool("BatchPaymentsOnCreation"))
                     {
                         BatchWithDefaults(new int[] { ID });
                     }
 
-                    return true;
+                    return updated;
                 }
                 finally
                 {
@@ -1194,11 +1195,11 @@ namespace Cello
                 cost += d * u;
             }
 
-            // Disposes the cached invoice, while _AgencyInvoice still holds a reference to that
-            // disposed object.
+            // Disposes the cached invoice and clears the cache so it is loaded again when needed.
             if (ai != null)
             {
                 ai.Dispose();
+                _AgencyInvoice = null;
             }
 
             return cost;

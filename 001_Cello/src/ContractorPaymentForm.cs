@@ -574,7 +574,7 @@ namespace Cello
 				}
 			}
 			
-			if (currentPage == 3)
+			else if (currentPage == 3)
 			{
 				Calculate();
 

@@ -153,7 +153,7 @@ namespace Cello
 			// Retained is written only when paying with no account picked; every other save clears
 			// it to 0.
 			if (Pay && SelectedID == 0)
-				_PaymentLine.SetFieldValue("RetainedValue", Value);
+				_PaymentLine.SetFieldValue("RetainedValue", Retained);
 			else
 				_PaymentLine.SetFieldValue("RetainedValue", 0);
 

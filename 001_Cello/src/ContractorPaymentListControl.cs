@@ -314,7 +314,10 @@ namespace Cello
             this.header2Label.Left = this.headerLabel.Left + this.headerLabel.Width + 5;
 
 			if (!Security.CanViewContractors)
+			{
 				this.contractorPaymentListGrid.Visible = false;
+				this.ContractorPaymentGridControl.Visible = false;
+			}
         }
 
         /// <summary>
@@ -396,10 +399,10 @@ namespace Cello
             //DevExpress grid save
             MemoryStream newMemStream = new MemoryStream();
             this.ContractorPaymentGridControl.SaveLayoutToStream(ref newMemStream);
-            // ContractorPaymentListData ends up holding the DevExpress stream, which replaces the
+            // NewContractorPaymentListData holds the DevExpress stream, alongside the
             // GridEX stream assigned just above. Both streams are still sent to the database as
             // separate parameters.
-            Security.User.ContractorPaymentListData = newMemStream;
+            Security.User.NewContractorPaymentListData = newMemStream;
 
             // Save any changes
             try

@@ -132,6 +132,11 @@ namespace Cello
         private void EditTemplate()
         {
             StringList errorMessage = new StringList();
+            if (wordReportListBox.SelectedItem == null)
+            {
+                MessageBox.Show("No files are currently available.", "No files found", MessageBoxButtons.OK);
+                return;
+            }
             // This relies on an item being selected. LoadReportLists selects the first file
             // whenever there is one.
             wordTemp.EditTemplate(folderpath, wordReportListBox.SelectedItem.ToString(), IDOfContractor, ref errorMessage);

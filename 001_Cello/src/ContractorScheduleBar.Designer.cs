@@ -231,10 +231,19 @@ namespace Cello {
                     e.Graphics.DrawLine(borderPen, item.Location.X, item.Location.Y + item.Height, item.Location.X + item.Width, item.Location.Y + item.Height);
                     e.Graphics.DrawLine(borderPen, item.Location.X, item.Location.Y, item.Location.X, item.Location.Y + item.Height);
                     e.Graphics.DrawLine(borderPen, item.Location.X + item.Width, item.Location.Y, item.Location.X + item.Width, item.Location.Y + item.Height);
+
+                    borderPen.Dispose();
+                    borderPen = null;
+                    rectBrush.Dispose();
+                    rectBrush = null;
                 }
             } finally {
                 if(borderPen != null) {
                     borderPen.Dispose();
+                }
+
+                if(rectBrush != null) {
+                    rectBrush.Dispose();
                 }
             }
         }

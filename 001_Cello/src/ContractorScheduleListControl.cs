@@ -100,7 +100,7 @@ namespace Cello
             departmentComboBox.DisplayMember = "Name";
             departmentComboBox.ValueMember = "ID";
             this.PastUpDown.Value = Past;
-            this.FutureUpDown.Value = Future;
+            this.FutureUpDown.Value = Future - 1;
             this.startFastDate.Value = DateTime.Now;
             this.endFastDate.Value = DateTime.Now;
         }
@@ -241,6 +241,12 @@ namespace Cello
             DateLabelsList.Clear();
             MonthLabelsList.Clear();
             ContractorLabels.Clear();
+            foreach (var combo in ComboBoxs)
+            {
+                Controls.Remove(combo);
+                combo.Dispose();
+            }
+            ComboBoxs.Clear();
 
             ContractorComboBox.Items.Clear();
         }
@@ -1273,9 +1279,10 @@ namespace Cello
         private void TodayButton_Click(object sender, EventArgs e)
         {
             // Past is the index of the current month's bar, because the range starts Past months
-            // before _MonthYear. The year view starts in January, so there the index need not be
-            // the current month.
-            SchedulePanel.ScrollControlIntoView(barList[Past]);
+            // before _MonthYear. The year view starts in January, so there the index is the month
+            // of _MonthYear when it falls in the shown year, and January otherwise.
+            int todayIndex = Past + Future < 36 ? Past : (year == _MonthYear.Year ? _MonthYear.Month - 1 : 0);
+            SchedulePanel.ScrollControlIntoView(barList[todayIndex]);
         }
 
         private void departmentComboBox_SelectedIndexChanged(object sender, EventArgs e)

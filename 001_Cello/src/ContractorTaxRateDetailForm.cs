@@ -136,7 +136,12 @@ namespace Cello
 			}
 
 			// Save changes
-			this.contractorTaxRate.Save(ref errors);
+			if (!this.contractorTaxRate.Save(ref errors))
+			{
+				UI.ShowErrorDialog("Changes cannot be saved due to errors on this form.\r\r" + errors.Text);
+				this.DialogResult = DialogResult.None;
+				return;
+			}
 
 			// Close
 			this.DialogResult = DialogResult.OK;

@@ -14,6 +14,7 @@ namespace Cello
     private CheckBox forceExchangeRateCheckBox;
     private CurrencyRateControl RateListControl;
     private StandardControls.GridControl AuditListGrid;
+    private DataObject auditData;
 
     public bool ForceExchangeRates
     {
@@ -33,13 +34,18 @@ namespace Cello
       // stored flag.
       forceExchangeRateCheckBox.Checked = Setting.Global.GetFieldAsBool("ForceExchangeRates");
 
-      using (DataObject DO = new DataObject())
+      DataObject DO = new DataObject();
       {
         DO.Open("Currency_AuditListRates");
-        // The grid is bound inside the using block, so it keeps a reference to an object disposed
-        // right after binding.
+        // The grid keeps a reference to this object, so it stays open until the control is
+        // disposed or re-initialized.
         this.AuditListGrid.DataSource = DO;       
       }
+      if (auditData != null)
+      {
+        auditData.Dispose();
+      }
+      auditData = DO;
 
       this.RateListControl.Initialize();
     }
@@ -56,6 +62,12 @@ namespace Cello
       if (disposing && (components != null))
       {
         components.Dispose();
+      }
+
+      if (disposing && (auditData != null))
+      {
+        auditData.Dispose();
+        auditData = null;
       }
 
       base.Dispose(disposing);

@@ -124,8 +124,15 @@ namespace Cello
                             streamWriter.Write(this.CreatePaymentTotals(TotalValues, HeaderLine));
                         }
 
+                        IDs = new Dictionary<int, List<int>>();
                         foreach (BankPaymentExportValues ExportValue in IDList)
                         {
+                            if (!IDs.ContainsKey(ExportValue.PayerAccountID))
+                            {
+                                IDs.Add(ExportValue.PayerAccountID, new List<int>());
+                            }
+                            IDs[ExportValue.PayerAccountID].Add(ExportValue.ContractorPaymentID);
+
                             //Write the payment details lines
                             string LineToWrite = CreatePaymentLine(ExportValue, ExportValue.CustomFromatString);
                             streamWriter.Write(LineToWrite);

@@ -129,7 +129,7 @@ namespace Cello
                 errorList.Add("UserName: Field cannot be blank.");
             }
 
-            if (GetFieldAsString("UserName").Length <= 1)
+            if (GetFieldAsString("UserName").Length < 6)
             {
                 errorList.Add(ERROR_USERNAMETOOSHORT);
             }

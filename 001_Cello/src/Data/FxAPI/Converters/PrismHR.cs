@@ -144,7 +144,7 @@ namespace Cello.Data.FxAPI.Converters
             newHireEmployee.middleInitial = string.IsNullOrEmpty(middleNames) ? "" : middleNames.First().ToString();
             newHireEmployee.birthDate = contractorDetails.GetFieldAsDateTime("DateOfBirth").Value.ToString("yyyy-MM-dd");
             // These fixed codes are sent for every new hire whatever the contractor's record
-            // holds: employer, gender, SSN, status, type, location, job, pay method and pay group.
+            // holds: employer, SSN, status, type, location, job, pay method and pay group.
             newHireEmployee.employerId = "99";
             newHireEmployee.ethnicCode = "";
             newHireEmployee.maritalStatus = Code.GetDescription(contractorDetails.GetFieldAsInt("MaritalStatusID"));
@@ -161,7 +161,7 @@ namespace Cello.Data.FxAPI.Converters
             newHireEmployee.blind = "";
             newHireEmployee.vietnamVeteran = "";
             newHireEmployee.disabledVeteran = "";
-            newHireEmployee.gender = "M";
+            newHireEmployee.gender = Code.GetDescription(contractorDetails.GetFieldAsInt("GenderID"));
             newHireEmployee.emergContactName = contractorDetails.GetFieldAsString("EMName");
             newHireEmployee.emergContactPhone = contractorDetails.GetFieldAsString("EMAddressTel");
             newHireEmployee.emergContactRelation = contractorDetails.GetFieldAsString("EMRelation");

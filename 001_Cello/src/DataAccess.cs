@@ -146,9 +146,9 @@ namespace Cello
 				{
 					foreach (DataColumn myProperty in schemaTable.Columns)
 					{
-						// Only the type name and base column name of each schema row are used to
+						// Only the type name and result column name of each schema row are used to
 						// build the table column.
-						if (myProperty.ColumnName == "DataType" || myProperty.ColumnName == "BaseColumnName")
+						if (myProperty.ColumnName == "DataType" || myProperty.ColumnName == "ColumnName")
 						{
 							if(myProperty.ColumnName == "DataType")
 								DataType = myField[myProperty].ToString();
@@ -161,7 +161,10 @@ namespace Cello
 					// If CreateColumn fails it returns null, and reading ColumnName from it
 					// throws; the catch below then shows the message and returns whatever rows
 					// were built.
-					OrderedColumns.Add(CreateColumn(ref data, ColumnName, DataType).ColumnName);
+					string uniqueName = ColumnName;
+					for (int n = 1; data.Columns.Contains(uniqueName); n++)
+						uniqueName = ColumnName + n;
+					OrderedColumns.Add(CreateColumn(ref data, uniqueName, DataType).ColumnName);
 				}
 
 				while (dr.Read())

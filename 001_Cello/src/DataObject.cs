@@ -172,7 +172,7 @@ namespace Cello
             get
             {
                 bool result = false;
-                if (string.IsNullOrWhiteSpace(nameOfQuery) && dataSet != null && dataSet.Tables.Count > 0 && dataSet.Tables[0].Rows.Count > 0)
+                if (!string.IsNullOrWhiteSpace(nameOfQuery) && dataSet != null && dataSet.Tables.Count > 0 && dataSet.Tables[0].Rows.Count > 0)
                 {
                     result = true;
                 }
@@ -301,6 +301,7 @@ namespace Cello
             newlyCreated = false;
             isValidated = false;
             nameOfQuery = queryName;
+            customConnectionString = string.Empty;
         }
 
         ~DataObject()
@@ -414,7 +415,7 @@ namespace Cello
 
                             if (SQLParamValue.ToString() == String.Empty)
                             {
-                                SQLParamValue = System.Convert.DBNull;
+                                SQLParamValue = "null";
                             }
                             else if (SQLParamValue.GetType() == typeof(string))
                             {
@@ -666,7 +667,7 @@ namespace Cello
             object obj = returnValue;
             if (this.Open(queryName, ref obj))
             {
-                returnValue = System.Convert.ToBoolean(obj);
+                returnValue = Convert.ToString(obj) != string.Empty && System.Convert.ToBoolean(obj);
                 return true;
             }
 
@@ -700,7 +701,7 @@ namespace Cello
             object obj = returnValue;
             if (this.Open(queryName, ref obj))
             {
-                returnValue = System.Convert.ToDateTime(obj);
+                returnValue = Convert.ToString(obj) != string.Empty ? (SqlDateTime)System.Convert.ToDateTime(obj) : SqlDateTime.Null;
                 return true;
             }
 
@@ -1335,8 +1336,8 @@ namespace Cello
                 System.Data.SqlClient.SqlCommand syncSQLCellDBUpdateCommand = new System.Data.SqlClient.SqlCommand(sqlCmdUpdText);
                 System.Data.SqlClient.SqlCommand syncSQLCellDBInsertCommand = new System.Data.SqlClient.SqlCommand(sqlCmdInsText);
 
-                syncSQLCellDBUpdateCommand.Connection = new System.Data.SqlClient.SqlConnection(Helper.GetDatabaseConnectionString());
-                syncSQLCellDBInsertCommand.Connection = new System.Data.SqlClient.SqlConnection(Helper.GetDatabaseConnectionString());
+                syncSQLCellDBUpdateCommand.Connection = new System.Data.SqlClient.SqlConnection(connectionString);
+                syncSQLCellDBInsertCommand.Connection = new System.Data.SqlClient.SqlConnection(connectionString);
 
                 SQLCellDBAdapter.UpdateCommand = syncSQLCellDBUpdateCommand;
                 SQLCellDBAdapter.InsertCommand = syncSQLCellDBInsertCommand;
@@ -1455,12 +1456,12 @@ namespace Cello
                     }
                     else if (SQLParamFieldValue.GetType() == typeof(System.DateTime))
                     {
-                        SQL += " " + SQLParamFieldName + " = '" + ((DateTime)SQLParamFieldValue).ToLongDateString() + "' ";
+                        SQL += " " + SQLParamFieldName + " = '" + ((DateTime)SQLParamFieldValue).ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "' ";
                     }
                     else if (SQLParamFieldValue.GetType() == typeof(System.Data.SqlTypes.SqlDateTime))
                     {
                         SqlDateTime dt = (SqlDateTime)SQLParamFieldValue;
-                        SQL += " " + SQLParamFieldName + " = '" + ((DateTime)dt.Value).ToLongDateString() + "' ";
+                        SQL += " " + SQLParamFieldName + " = '" + ((DateTime)dt.Value).ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "' ";
                     }
                     else if (SQLParamFieldValue.GetType() == typeof(string))
                     {
@@ -1593,16 +1594,20 @@ namespace Cello
                 }
                 else if (SQLParamFieldValue.GetType() == typeof(System.DateTime))
                 {
-                    SQLParamFieldValue = "'" + System.Convert.ToDateTime(SQLParamFieldValue).ToLongDateString() + "'";
+                    SQLParamFieldValue = "'" + System.Convert.ToDateTime(SQLParamFieldValue).ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "'";
                 }
                 else if (SQLParamFieldValue.GetType() == typeof(System.Data.SqlTypes.SqlDateTime))
                 {
                     SqlDateTime dt = (SqlDateTime)SQLParamFieldValue;
-                    SQLParamFieldValue = "'" + ((DateTime)dt.Value).ToLongDateString() + "'";
+                    SQLParamFieldValue = "'" + ((DateTime)dt.Value).ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "'";
                 }
                 else if (SQLParamFieldValue.GetType() == typeof(string))
                 {
                     SQLParamFieldValue = "'" + SQLParamFieldValue.ToString().Replace("''", "'").Replace("'", "''") + "'";
+                }
+                else if (SQLParamFieldValue.GetType() == typeof(byte[]))
+                {
+                    SQLParamFieldValue = "0x" + BitConverter.ToString((byte[])SQLParamFieldValue).Replace("-", string.Empty);
                 }
 
                 if (StartFieldName == false)
@@ -2207,7 +2212,7 @@ namespace Cello
 
             }
 
-            if ((dataSet.Tables[nameOfQuery].Rows[rowIndex][fieldName] == DBNull.Value))
+            else if ((dataSet.Tables[nameOfQuery].Rows[rowIndex][fieldName] == DBNull.Value))
             {
                 BinaryImage = null;
             }
@@ -2276,7 +2281,7 @@ namespace Cello
 
             }
 
-            if ((dataSet.Tables[nameOfQuery].Rows[rowIndex][fieldName] == DBNull.Value))
+            else if ((dataSet.Tables[nameOfQuery].Rows[rowIndex][fieldName] == DBNull.Value))
             {
                 BinaryStream = null;
             }
@@ -2914,7 +2919,7 @@ namespace Cello
 
                     data.AddParameter(ParamName, ParamValue);
                 }
-                data.Execute(ProcedureName);
+                return data.Execute(ProcedureName);
             }
             catch (Exception ex)
             {

@@ -511,6 +511,7 @@ namespace Cello
       // Stops before any field is written, so form-level errors leave the settings untouched.
       if(HasErrors != false)
       {
+        DialogResult = DialogResult.None;
         return;
       }
 

@@ -42,8 +42,8 @@ namespace Cello
 		}
 
 		/// <summary>
-		/// Walks the share recursively and gathers every .repx path. A failed PROPFIND yields an
-		/// empty list instead of an exception.
+		/// Walks the share recursively and gathers every .repx path. A failed PROPFIND throws
+		/// instead of yielding an incomplete list.
 		/// </summary>
 		private static List<string> GetReportList(string Path = "")
 		{
@@ -51,7 +51,7 @@ namespace Cello
 			var FullUrl = ReportsUpdateUrl + Path;
 			// Blocks on the async call; this runs on the calling thread.
 			var result = Client.Propfind( FullUrl ).GetAwaiter().GetResult();
-			if( !result.IsSuccessful ) return new List<string>();
+			if( !result.IsSuccessful ) throw new WebException( $"Report listing failed for {FullUrl}: {result.StatusCode}" );
 
 			List<string> OutputFiles = new List<string>();
 			// The listing includes the folder itself; skipping it stops endless recursion.

@@ -39,7 +39,7 @@ namespace Cello.DigitalSignature
                     var response = await Client.PutAsync(requestUri, httpContent);
                     string responseAsString = await response.Content.ReadAsStringAsync();
                     // If the body is not JSON, or not an object that allows member access, the
-                    // method returns quietly, adds nothing to errorList and leaves actions
+                    // raw body is added to errorList and actions is left
                     // unchanged.
                     try
                     {
@@ -56,6 +56,7 @@ namespace Cello.DigitalSignature
                         }
                     }
                     catch {
+                        errorList.Add(responseAsString);
                         return;
                     }
 

@@ -249,8 +249,13 @@ namespace Cello.DigitalSignature
                     String message = $"/v3/packages/{package_id}/documents/{documentID}";
 
                     HttpResponseMessage response = await Client.GetAsync(message);
+                    if (!response.IsSuccessStatusCode)
+                    {
+                        errorList.Add(await response.Content.ReadAsStringAsync());
+                        return null;
+                    }
 
-                    // The body is copied whatever the response status, and the returned stream is
+                    // The body is copied only on a success status, and the returned stream is
                     // left positioned at its end, so the caller must rewind it before reading.
                     MemoryStream documentStream = new MemoryStream();
                     (await response.Content.ReadAsStreamAsync()).CopyTo(documentStream);
@@ -284,12 +289,16 @@ namespace Cello.DigitalSignature
                     try
                     {
                         dynamic resultObject = JsonConvert.DeserializeObject(result);
-                        // Reading Message on a JSON object does not throw, so any object body is
-                        // recorded as an error. Only a body where the lookup throws, such as a
-                        // top-level array, is returned.
+                        // Reading Message on a JSON object does not throw; an object body is
+                        // recorded as an error only when it carries a Message. A body where the
+                        // lookup throws, such as a top-level array, is also returned.
                         try
                         {
                             string resultMsg = resultObject.Message;
+                            if (String.IsNullOrEmpty(resultMsg))
+                            {
+                                return resultObject;
+                            }
                             errorList.Add(resultMsg);
                             return null;
 

@@ -98,8 +98,8 @@ namespace Cello.DigitalSignature
                     string resultContent = await response.Content.ReadAsStringAsync();
                     try
                     {
-                        // Unlike the other calls, a reply that cannot be parsed is ignored here,
-                        // so ShareDocument reports only Message-bearing replies and exceptions.
+                        // A reply that cannot be parsed is recorded only when the status code
+                        // shows failure, so a successful share with an empty body still passes.
                         dynamic resp = JsonConvert.DeserializeObject(resultContent);
                         string message = resp.Message;
                         if (!string.IsNullOrEmpty(message))
@@ -109,7 +109,10 @@ namespace Cello.DigitalSignature
                     }
                     catch
                     {
-
+                        if (!response.IsSuccessStatusCode)
+                        {
+                            errorList.Add(resultContent);
+                        }
                     }
                 }
             }

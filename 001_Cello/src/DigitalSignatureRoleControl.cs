@@ -126,6 +126,10 @@ namespace Cello
 			{
 				NewRole = RoleTextBox.Text;
 			}
+			else
+			{
+				newRole = "";
+			}
 		}
 
 		private void EmailTextBox_Leave(object sender, EventArgs e)
@@ -134,6 +138,10 @@ namespace Cello
 			{
 				NewEmail = EmailTextBox.Text;
 			}
+			else
+			{
+				newEmail = "";
+			}
 		}
 
 		private void NameTextBox_Leave(object sender, EventArgs e)
@@ -141,6 +149,10 @@ namespace Cello
 			if (NameTextBox.Text != initialName)
 			{
 				NewName = NameTextBox.Text;
+			}
+			else
+			{
+				newName = "";
 			}
 		}
 

@@ -127,7 +127,7 @@ namespace Cello
                     bool IsCHAPS = false;
                     if (v.IsForeign)
                     {
-                        // A foreign line may come back empty (zero nett or a build error), yet its
+                        // A foreign line may come back empty (zero nett), yet its
                         // gross is still added to the totals and the count.
                         lineOutput = CreateForeignPaymentLine(v, ref errorList);
                         sw2.Write(lineOutput);
@@ -294,8 +294,9 @@ namespace Cello
             catch (Exception err)
             {
                 Log.AddException(err);
+                throw;
             }
-            // On failure this text is written into the file in place of a payment line.
+            // Not reached; a failure is passed on to the caller, which fails the export.
             return "Error Building line\r\n";
         }
 
@@ -472,8 +473,9 @@ namespace Cello
             catch (Exception err)
             {
                 Log.AddException(err);
+                throw;
             }
-            // Errors yield an empty string, so nothing is written for that payment.
+            // Not reached; a failure is passed on to the caller, which fails the export.
             return string.Empty;
         }
         private void ThrowNewException(string Message)

@@ -100,12 +100,12 @@ namespace Cello
                                 // The NI amount in base currency is the value paid, not the
                                 // payment total.
                                 decimal Amount = contractorPayment.GetFieldAsDecimal("NIInBase");
+                                int countBefore = TransactionsCount;
                                 AddPaymentLine(ref streamWriter, ref TransactionsCount, Amount,ref contractorPayment, false, ref errorList);
-                                // The total is added even when AddPaymentLine skips a zero value
-                                // or swallows an error. This can make the trailer total differ
-                                // from the lines written, while TransactionsCount counts only the
-                                // lines actually written.
-                                TotalValue = TotalValue + Amount;  
+                                // The total is added only when AddPaymentLine writes a line, so the
+                                // trailer total matches the lines counted in TransactionsCount.
+                                if (TransactionsCount > countBefore)
+                                    TotalValue = TotalValue + Amount;  
                                 HasLine = true;
                             }
                         }
@@ -421,6 +421,7 @@ namespace Cello
             catch (Exception ex)
             {
                 Log.AddException(ex);
+                errorList.Add(ERROR_FAILEDTOEXPORT + "\r\n" + ex.Message);
             }
         }
         /// <summary>

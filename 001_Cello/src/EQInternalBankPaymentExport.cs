@@ -175,7 +175,7 @@ namespace Cello
 		/// <summary>
 		/// Writes one fixed-layout "4" line. TransactionsCount is only incremented after a line is
 		/// written, so skipped zero values and failed lines are left out of the trailer count.
-		/// Exceptions are logged here and never reach the caller's errorList.
+		/// Exceptions are logged here and passed on to the caller.
 		/// </summary>
 		private void AddPaymentLine(ref StreamWriter stream,
 									ref int TransactionsCount,
@@ -298,6 +298,7 @@ namespace Cello
 			catch (Exception exc)
 			{
 				Log.AddException(exc);
+				throw;
 			}
 		}
 
@@ -350,26 +351,27 @@ namespace Cello
 
 				foreach (BankPaymentExportValues BPEV in ExportValues)
 				{
-					// IDs are recorded before the line is attempted, so a payment whose line fails
-					// or is skipped is still saved against the file.
-					if (!ContractorPaymentIDsPerPayerBankAccount.ContainsKey(BPEV.PayerAccountID))
-					{
-						ContractorPaymentIDsPerPayerBankAccount.Add(BPEV.PayerAccountID, new List<int>());
-					}
-					ContractorPaymentIDsPerPayerBankAccount[BPEV.PayerAccountID].Add(BPEV.ContractorPaymentID);
 					try
 					{
 						using (Currency C = new Currency(BPEV.CurrencyID))
 						{
 							AddPaymentLine(ref streamWriter, ref TransactionsCount, BPEV.Gross, C.GetFieldAsString("Symbol"), false, BPEV, ref errorList);
 						}
+						decExported += decimal.Parse(BPEV.Gross.ToString("#0.00"));
+						// IDs are recorded after the line is written or skipped as zero, so a
+						// payment whose line fails is not saved against the file.
+						if (!ContractorPaymentIDsPerPayerBankAccount.ContainsKey(BPEV.PayerAccountID))
+						{
+							ContractorPaymentIDsPerPayerBankAccount.Add(BPEV.PayerAccountID, new List<int>());
+						}
+						ContractorPaymentIDsPerPayerBankAccount[BPEV.PayerAccountID].Add(BPEV.ContractorPaymentID);
 					}
 					catch (Exception exc)
 					{
 						errorList.Add(ERROR_FAILEDTOEXPORT + "\r\n" + exc.Message);
 					}
 				}
-				// decExported is never added to on this path, so the trailer total is always 0.00.
+				// decExported holds the sum of the two-decimal amounts written in the lines.
 				str2 = "9" + TransactionsCount.ToString().PadLeft(5, '0') + decExported.ToString("#0.00").PadLeft(15, '0') + "\r\n";
 				streamWriter.Write(str2);
 				streamWriter.Close();
@@ -405,7 +407,7 @@ namespace Cello
 				{
 					return;
 				}
-				string PayersReference = ExportValues.Reference;
+				string PayersReference = ExportValues.Reference.PadRight(20, ' ');
 
 
 				string sortCode = ExportValues.AccountSortCode.Replace("-", "");
@@ -497,6 +499,7 @@ namespace Cello
 			catch (Exception exc)
 			{
 				Log.AddException(exc);
+				throw;
 			}
 		}
 

@@ -96,6 +96,9 @@ namespace Cello
                 }
             }
 
+            if (ExportErrorList.Count > 0)
+                UI.ShowErrorDialog(ExportErrorList.Text);
+
             DialogResult = System.Windows.Forms.DialogResult.OK;
         }
 

@@ -525,7 +525,7 @@ namespace Cello
                 this.flightGrid.SetDataBinding(this.schedule.DataSet, this.schedule.QueryName);
             }
 
-            gridLayout.LayoutString = Helper.BuildGridLayoutString((DataView)this.schedule.DataSet, string.Empty, string.Empty, string.Empty);
+            gridLayout.LayoutString = Helper.BuildGridLayoutString(this.schedule.DataTable.DefaultView, string.Empty, string.Empty, string.Empty);
             this.flightGrid.DesignTimeLayout = gridLayout;
         }
 

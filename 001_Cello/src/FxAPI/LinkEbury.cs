@@ -88,7 +88,8 @@ namespace Cello.FxAPI
             if (!String.IsNullOrEmpty(Username))
                 this._Username = Username;
 
-            this.SubClientID = Setting.Global.GetFieldAsString("PaymentProcessingClientID");
+            if (string.IsNullOrEmpty(ClientCode))
+                this.SubClientID = Setting.Global.GetFieldAsString("PaymentProcessingClientID");
         }
 
 
@@ -557,7 +558,7 @@ namespace Cello.FxAPI
         }
 
         /// <summary>
-        /// Groups the export lines by AccountCurrencyID and posts one multipayment per group with
+        /// Groups the export lines by CurrencyID and AccountCurrencyID and posts one multipayment per group with
         /// accept_immediately. It stops with false at the first failing group, and groups already
         /// posted stay posted. It returns true only when at least one group was sent and none
         /// failed, so an empty export gives false.
@@ -567,9 +568,10 @@ namespace Cello.FxAPI
             if (!CreateSession())
                 return false;
 
-            // After the loop this holds the last line's currency. Every group's request uses that
-            // one value as sell_currency.
+            // Each group's request uses the currency of its own lines as sell_currency.
             string currency = "GBP";
+
+            this.currencyGroup.Clear();
 
             foreach (BankPaymentExportValues value in this._ExportValues)
             {
@@ -580,15 +582,20 @@ namespace Cello.FxAPI
                 
                 // Group the different currencies, because you are not allowed to pay a multipayment
                 // from a different wallet
-                if (!this.currencyGroup.ContainsKey(value.AccountCurrencyID ))
-                    this.currencyGroup.Add(value.AccountCurrencyID, new List<BankPaymentExportValues>());
-                this.currencyGroup[value.AccountCurrencyID] .Add(value);
+                int groupKey = this.currencyGroup.Count;
+                foreach (KeyValuePair<int, List<BankPaymentExportValues>> g in this.currencyGroup)
+                    if (g.Value[0].CurrencyID == value.CurrencyID && g.Value[0].AccountCurrencyID == value.AccountCurrencyID)
+                        groupKey = g.Key;
+                if (!this.currencyGroup.ContainsKey(groupKey))
+                    this.currencyGroup.Add(groupKey, new List<BankPaymentExportValues>());
+                this.currencyGroup[groupKey].Add(value);
             }
 
             // For each currency carry out the multiple payment
             foreach (KeyValuePair<int,List<BankPaymentExportValues>> list in this.currencyGroup )
             {
                 List<NewMultiPayment> Payments = new List<NewMultiPayment>();
+                currency = Helper.GetCurrencyISO(list.Value[0].CurrencyID);
                 
                 foreach (BankPaymentExportValues value in list.Value.ToArray())
                 {
@@ -733,6 +740,9 @@ namespace Cello.FxAPI
 
             dynamic result = this.UploadBeneficiary(Beneficiary);
 
+            if (result == null)
+                return false;
+
             if (result.beneficiary_id == null)
             {
                 string message = result.message;
@@ -768,6 +778,12 @@ namespace Cello.FxAPI
                     NewBeneficiary Ben = new NewBeneficiary(bpe);
                     dynamic result = this.UploadBeneficiary(Ben);
 
+                    if (result == null)
+                    {
+                        Log.AddMessage(string.Format("Error creating Ebury beneficiary, {0} {1} {2}\r\n", bpe.Reference, bpe.BeneficiaryForename, bpe.BeneficiarySurname));
+                        return false;
+                    }
+
                     if (result.beneficiary_id==null)
                     {
                         string message = result.message;
@@ -797,23 +813,31 @@ namespace Cello.FxAPI
             if (!CreateSession())
                 return false;
 
-            using (var str = new StringContent(JsonConvert.SerializeObject(Ben), Encoding.UTF8, "application/json"))
+            try
             {
-                string url = string.Format("{0}/beneficiaries?client_id={1}", this._SandboxAddress,
-                                                                      this.SubClientID);
-            
-                this.AddHeaders();
-
-                using (var res = Client.PostAsync(url, str).Result)
+                using (var str = new StringContent(JsonConvert.SerializeObject(Ben), Encoding.UTF8, "application/json"))
                 {
-                    var response = res.Content.ReadAsStringAsync().Result;
+                    string url = string.Format("{0}/beneficiaries?client_id={1}", this._SandboxAddress,
+                                                                          this.SubClientID);
+                
+                    this.AddHeaders();
 
-                    object json = null;
+                    using (var res = Client.PostAsync(url, str).Result)
+                    {
+                        var response = res.Content.ReadAsStringAsync().Result;
 
-                    Helper.TryJsonDeserialize(response, out json);
+                        object json = null;
 
-                    return json;    
+                        Helper.TryJsonDeserialize(response, out json);
+
+                        return json;    
+                    }
                 }
+            }
+            catch (Exception ex)
+            {
+                Log.AddException(ex);
+                return null;
             }
         }
 
@@ -839,9 +863,8 @@ namespace Cello.FxAPI
 
                 dynamic json = null;
 
-                Helper.TryJsonDeserialize(response, out json);
-
-                message = json.message;
+                if (Helper.TryJsonDeserialize(response, out json))
+                    message = json.message;
 
                 Log.AddMessage(string.Format("Error updating Ebury beneficiary, \r\n{0}\r\n", message));
                 return false;
@@ -888,7 +911,7 @@ namespace Cello.FxAPI
 
                 Helper.TryJsonDeserialize(response, out json);
 
-                return json;
+                return res.IsSuccessStatusCode;
             }
         }
 
@@ -1006,7 +1029,7 @@ namespace Cello.FxAPI
                 this.account_number = ExportItem.AccoountNo;
                 this.bank_address_line_1 = ExportItem.BankAddress1;
                 this.bank_country_code = Helper.GetCountryCodeFromName(ExportItem.BankCountry);
-                this.bank_currency_code = Helper.GetCurrencyISO(ExportItem.CurrencyID);
+                this.bank_currency_code = Helper.GetCurrencyISO(ExportItem.AccountCurrencyID);
                 this.bank_name = ExportItem.BankName;
                 this.iban = ExportItem.AccountIBAN;
                 this.swift_code = ExportItem.AccountSwiftBIC;
@@ -1063,7 +1086,7 @@ namespace Cello.FxAPI
                 this.country_code = Helper.GetCountryCodeFromName(ExportItem.BeneficiaryCountry);
                 this.bank_country_code = Helper.GetCountryCodeFromName(ExportItem.BankCountry);
                 this.post_code = ExportItem.BenificiaryPostCode;
-                this.bank_currency_code = Helper.GetCurrencyISO(ExportItem.CurrencyID);
+                this.bank_currency_code = Helper.GetCurrencyISO(ExportItem.AccountCurrencyID);
                 // account_number carries the IBAN when there is one, and the plain account number
                 // otherwise.
                 if (String.IsNullOrWhiteSpace(ExportItem.AccountIBAN))

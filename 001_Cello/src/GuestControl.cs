@@ -240,7 +240,7 @@ namespace Cello
                                 // The key is also the text shown in the picker, so
                                 // SFrm.SelectedText maps straight back to a source guest ID. For
                                 // example, "Ann (Previously guest of Smith)".
-                                string key = ColCharter.GetFieldAsString(i, "Name") + " (Previously guest of " + Charter.GetFieldAsString("Charterer") + ")";
+                                string key = (ColCharter.GetFieldAsString(i, "Name") + " (Previously guest of " + Charter.GetFieldAsString("Charterer") + ")").Replace(",", "");
                                 // If the same name and charterer appear more than once, the first
                                 // row read supplies the ID. Rows with a blank or whitespace-only
                                 // name are never offered.

@@ -53,7 +53,6 @@ namespace Cello
                 str = FILENAME_BANKPAYMENT;
                 str = str.Replace("@DATE", System.DateTime.Today.ToLongDateString());
                 str = filePath + @"\" + str;
-                str = AddSuffixIfNeeded(str);
 
                 // The file name uses the first entry's agency reference for the whole batch. If
                 // that reference is empty, the @REF token is removed.
@@ -65,6 +64,7 @@ namespace Cello
                 {
                     str = str.Replace("@REF", "");
                 }
+                str = AddSuffixIfNeeded(str);
 
                 fs = new FileStream(str, FileMode.Create, FileAccess.Write);
                 streamWriter = new StreamWriter(fs);
@@ -116,7 +116,7 @@ namespace Cello
                         }
                         catch (Exception exc)
                         {
-                            errorList.Add(ERROR_FAILEDTOEXPORT + "\r\n" + exc.Message);
+                            throw;
                         }
                     }
                 }

@@ -84,6 +84,7 @@ namespace Cello
                         catch (Exception exc)
                         {
                             errorList.Add(ERROR_FAILEDTOEXPORT + "\r\n" + exc.Message);
+                            return false;
                         }
                     }
                 }

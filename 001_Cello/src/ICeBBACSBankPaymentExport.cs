@@ -234,6 +234,8 @@ namespace Cello
             {
                 // The underlying stream is closed here as well, so the file handle is released on
                 // early returns too.
+                if (streamOut != null)
+                    streamOut.Close();
                 if (fileOutput != null)
                     fileOutput.Close();
                 if (trustFileOutput != null)
@@ -304,13 +306,6 @@ namespace Cello
                 // Write out the relevant data for each contractor (supplier)
                 foreach (BankPaymentExportValues exportValues in ExportValues)
                 {
-                    // Setup the array of if it hasn't been done already.
-                    if (!Contractor_ContractorPaymentIDs.ContainsKey(exportValues.PayerAccountID))
-                        Contractor_ContractorPaymentIDs.Add(exportValues.PayerAccountID, new List<int>());
-
-                    // Add the ID to the list of related ContractorPaymentIDs for this ContractorID
-                    Contractor_ContractorPaymentIDs[exportValues.PayerAccountID].Add(exportValues.ContractorPaymentID);
-
                     // This is an error handling block
                     // We do not exit out the function in the event of an error
                     // but move to the next payment
@@ -333,6 +328,13 @@ namespace Cello
                         // Write the necessary text to the output file
                         streamOut.Write(SortCodeValue + AccountNumberValue + TransCodeValue + UserNameValue + LumpTotalValue + SubTotalValue + ReferenceValue + SubUserNameValue);
                         streamOut.Write("\r\n");
+
+                        // Setup the array of if it hasn't been done already.
+                        if (!Contractor_ContractorPaymentIDs.ContainsKey(exportValues.PayerAccountID))
+                            Contractor_ContractorPaymentIDs.Add(exportValues.PayerAccountID, new List<int>());
+
+                        // Add the ID to the list of related ContractorPaymentIDs for this ContractorID
+                        Contractor_ContractorPaymentIDs[exportValues.PayerAccountID].Add(exportValues.ContractorPaymentID);
                     }
                     catch (Exception exc)
                     {

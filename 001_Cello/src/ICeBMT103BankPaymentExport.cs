@@ -119,7 +119,7 @@ namespace Cello
                     }
 
                     // The ID is recorded before the block is written. If a line throws part way,
-                    // the payment is still saved against this file.
+                    // the export stops and nothing is saved against this file.
                     processedIDs[s.PayerAccountID].Add(s.ContractorPaymentID);
 
                     try
@@ -242,7 +242,7 @@ namespace Cello
                             // :57D. Otherwise the BIC and IBAN are used, even if they are blank.
                             if (s.AccountSortCode.Trim() != string.Empty && s.AccountNumber.Trim() != string.Empty)
                             {
-                                sw.Write(":57D://SC" + s.AccountSortCode + "\r\n");
+                                sw.Write(":57D://SC" + s.AccountSortCode.Replace("-", "") + "\r\n");
                                 sw.Write(":59:/" + s.AccountNumber + "\r\n");
 
                             }
@@ -288,9 +288,9 @@ namespace Cello
                     }
                     catch (Exception exc)
                     {
-                        // A failure on one payment is reported and the loop moves on. The output
-                        // may then contain a partly written block.
-                        errorList.Add(ERROR_FAILEDTOEXPORT + "\r\n" + exc.Message);
+                        // A failure on one payment would leave a partly written block, so the
+                        // whole export fails and the outer catch reports it.
+                        throw;
                     }
                     ;
                 }

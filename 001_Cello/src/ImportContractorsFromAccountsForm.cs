@@ -20,6 +20,7 @@ namespace Cello
         private const string ERROR_IMPORTSTARTED = "Beginning import...";
         private const string ERROR_NODATABASESSELECTED = "You must choose which accounts databases are to be used as sources for the import.";
         private const string ERROR_NOACCOUNTSDATABASES = "There are no accounts databases linked from which to import data.";
+        private const string ERROR_NOIMPORTTYPESELECTED = "You must choose which type of records is to be imported.";
 		private AccountsDatabaseLinkList listOfLinkedAccountsDatabases;
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.Panel headerPanel;
@@ -92,8 +93,8 @@ namespace Cello
 			}
             catch (Exception exc)
 			{
-				// A failure here is logged only, which leaves the list null and makes Import's
-				// Count check throw.
+				// A failure here is logged only, which leaves the list null; Import then reports
+				// that no databases are linked.
 				Log.AddException(exc);
 			}
 			finally
@@ -116,7 +117,7 @@ namespace Cello
 		private void Import()
 		{
 			// Check to see if there are any Account Database links
-			if (listOfLinkedAccountsDatabases.Count < 1)
+			if (listOfLinkedAccountsDatabases == null || listOfLinkedAccountsDatabases.Count < 1)
             {
                 UI.ShowErrorDialog(ERROR_NOACCOUNTSDATABASES);
                 return;
@@ -129,9 +130,18 @@ namespace Cello
                 return;
             }
 
+            // Ensure an import type has been selected
+            if (!contractorsRadioButton.Checked && !agenciesRadioButton.Checked)
+            {
+                UI.ShowErrorDialog(ERROR_NOIMPORTTYPESELECTED);
+                return;
+            }
+
             AccountsDatabaseLink databaseLink = null;
             bool importStatus = true;
             StringList importErrors = new StringList();
+            string allImportErrors = string.Empty;
+            bool importFinished = false;
 
 			try
 			{
@@ -173,8 +183,8 @@ namespace Cello
                             // attached per link and removed in the finally below.
                             databaseLink.OnImportingEvent += new AccountsDatabaseLink.OnImportingDelegate(UpdateUI);
 
-                            // Replaced for every database, so only the errors from the last
-                            // database processed reach the final dialog.
+                            // Replaced for every database; each database's errors are added to
+                            // allImportErrors for the final dialog.
                             importErrors = new StringList();
                             
                             // as differen import procedures are allowed depending upon
@@ -184,6 +194,9 @@ namespace Cello
                                 success = databaseLink.ImportContractors(overwriteExistingRadioButton.Checked, ref importErrors);
                             else if (agenciesRadioButton.Checked)
                                 success = databaseLink.ImportAgencies(overwriteExistingRadioButton.Checked, ref importErrors);
+
+                            if (!string.IsNullOrEmpty(importErrors.Text))
+                                allImportErrors += importErrors.Text + "\r";
 
                             databaseLink.Dispose();
                         }
@@ -200,6 +213,8 @@ namespace Cello
                         if (!success) importStatus = success;
                     }
                 }
+
+                importFinished = true;
 			}
 			finally
 			{
@@ -213,10 +228,10 @@ namespace Cello
 				progressBar.Visible = false;			
 					
 				// Show any error messages relevant to the overall progress...
-                if (importStatus)
+                if (importStatus && importFinished)
                     UI.ShowMessageDialog(STATUS_IMPORTCOMPLETE);
 				else
-                    UI.ShowErrorDialog(ERROR_IMPORTFAILED + "\r\r" + importErrors.Text);
+                    UI.ShowErrorDialog(ERROR_IMPORTFAILED + "\r\r" + allImportErrors);
 
 				// The proceed button stays hidden, so each opening of the form allows one import
 				// run.

@@ -69,7 +69,10 @@ namespace Cello
                 this.Close();
             }
             else
+            {
+                this.DialogResult = DialogResult.None;
                 UI.ShowMessageDialog(MsgSelectAgency);
+            }
 		}
 
         private void ImportTimesheetsDatePicker_Load(object sender, EventArgs e)

@@ -53,8 +53,7 @@ namespace Cello
                 return false;
             }
 
-            // The payment date is kept on the instance. The message file dates its lines from
-            // DateTime.Now instead.
+            // The payment date is kept on the instance. The message file dates its lines from it.
             this.DateofPayment = PaymentDate;
 
             string sFilename = string.Empty;
@@ -271,7 +270,15 @@ namespace Cello
                     fileOutputForeign.Close();
                 // The exceptions file is written even after a failure, from whatever was collected
                 // in PaymentList.
-                CreateExemptionFile(filePath);
+                try
+                {
+                    CreateExemptionFile(filePath);
+                }
+                catch (Exception excExemption)
+                {
+                    errorList.Add(JalraRiaCombinedBankPaymentExport.ERROR_FAILEDTOEXPORT + "\r\n" + excExemption.Message);
+                    Log.AddException(excExemption);
+                }
             }
 
             return true;
@@ -338,7 +345,7 @@ namespace Cello
         /// <summary>
         /// A CHAPS line goes to the message file and sets HasForeign. Any other line goes to the
         /// fixed-width file and sets HasBacsChaps, which the caller passes as HasGBP. Errors are
-        /// added to errorList, not thrown.
+        /// added to errorList and thrown again to the caller.
         /// </summary>
         private void AddPaymentLine(ref StreamWriter stream, ref StreamWriter streamForeign, ref int TransactionsCount, ref int TransactionsCountForeign,
             decimal Value, int PaymentLineBankID, ref ContractorPayment contractorPayment, bool IsDebit, bool IsCHAPS, bool IsForeign,
@@ -409,7 +416,7 @@ namespace Cello
                     {
                         streamForeign.Write(String.Format(":20:{0}\r\n", AgencyName));
                         // The amount uses a decimal comma, so 1250.50 is written as "1250,50".
-                        streamForeign.Write(String.Format(":32A:{0}GBP{1}\r\n", DateTime.Now.ToString("yyMMdd"), TotalValue.ToString().Replace('.', ',')));
+                        streamForeign.Write(String.Format(":32A:{0}GBP{1}\r\n", DateofPayment.ToString("yyMMdd"), TotalValue.ToString().Replace('.', ',')));
                         streamForeign.Write(String.Format(":50:MG\r\n"));
                         streamForeign.Write(String.Format(":53B:/D/12345678901234\r\n"));
                         // The sort code keeps any dashes here, because it is only reformatted for
@@ -468,6 +475,7 @@ namespace Cello
             {
                 errorList.Add(e.Message);
                 Log.AddException(e);
+                throw;
             }
         }
 
@@ -570,7 +578,8 @@ namespace Cello
             }
             finally
             {
-                streamOut.Close();
+                if (streamOut != null)
+                    streamOut.Close();
                 if (!LinesHasBeenWritten && File.Exists(sFilename))
                     File.Delete(sFilename);
             }

@@ -128,14 +128,15 @@ namespace Cello
             string ButtonName = Items.GetFieldAsString(LineNumber, "Description");
 
             // Rows with a blank description, or one equal to "not set" in any case or with
-            // surrounding spaces, hide their button. The button is only hidden here and never
-            // shown again, so it stays hidden if a later template fills that row.
+            // surrounding spaces, hide their button. Other rows show their button again, so a
+            // later template that fills that row makes it visible.
             if (string.IsNullOrWhiteSpace(ButtonName) || ButtonName.Trim().ToLower() == "not set")
             {
                 ButtonItem.Visible =  false;
                 return;
             }
 
+            ButtonItem.Visible = true;
             ButtonItem.Text = ButtonName;
         }
         

@@ -65,12 +65,22 @@ namespace Cello
 
             Doc.SetFieldValue("Name", NameTextControl.Text);
             Doc.Save(ref Comments);
+
+            if (Comments.Count > 0)
+            {
+                string Message = "";
+                foreach (string Comment in Comments)
+                    Message += Comment + Environment.NewLine;
+                MessageBox.Show(this, Message, Text);
+                return;
+            }
+
+            DialogResult = DialogResult.OK;
         }
 
         private void OkButton_Click(object sender, EventArgs e)
         {
             Save();
-            DialogResult = DialogResult.OK;
         }
 
         private void LoadButton_Click(object sender, EventArgs e)

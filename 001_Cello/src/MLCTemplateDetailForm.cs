@@ -110,6 +110,7 @@ namespace Cello
             // which matters when the template is new or a duplicate.
             if (Template.Save(ref ErrorList))
             {
+                bool ItemsSaved = true;
        
                 for (int LoopR = 0; Items.Count > LoopR; LoopR++)
                 {
@@ -120,7 +121,10 @@ namespace Cello
                     Item.SetFieldValue("DocumentNumber", LoopR+1);
                     Item.SetFieldValue("Description", Items.GetFieldAsString(LoopR, "Description"));
                     Item.SetFieldValue("Text", Items.GetFieldAsMemoryStream(LoopR, "Text"));
-                    Item.Save(ref ErrorList);
+                    if (!Item.Save(ref ErrorList))
+                    {
+                        ItemsSaved = false;
+                    }
                 }
 
                 mlcTemplatePage1.Save();
@@ -139,7 +143,7 @@ namespace Cello
                 mlcTemplatePage14.Save();
 
 
-                return true;
+                return ItemsSaved;
             }
 
             return false;
@@ -217,7 +221,7 @@ namespace Cello
 
         private void OkButton_Click(object sender, EventArgs e)
         {
-            // The dialog closes with OK only when the template itself saved. Otherwise it stays
+            // The dialog closes with OK only when the template and its items saved. Otherwise it stays
             // open.
             if (Save())
             {

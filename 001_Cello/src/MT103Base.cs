@@ -106,7 +106,7 @@ namespace Cello
                 foreach (BankPaymentExportValues record in ExportValues)
                 {
                     // The payment is recorded against its paying account before its block is
-                    // written, so a failed block is still saved.
+                    // written; a failed block stops the export before anything is saved.
                     if (!dictionary.ContainsKey(record.PayerAccountID))
                     {
                         dictionary.Add(record.PayerAccountID, new List<int>());
@@ -175,7 +175,7 @@ namespace Cello
                         f70 += "Salary".SWIFT(34) + "\r\n";
                         f70 += PaymentDate.ToString("MMM").ToUpper();
                         if (record.Reference.Trim().Length > 0)
-                            f70 = " " + record.Reference.Trim().PadRight(26, ' ').Substring(0, 15);
+                            f70 += " " + record.Reference.Trim().PadRight(26, ' ').Substring(0, 15);
 
                         writeFile.Write(String.Format(":70:{0}\r\n", f70));
 
@@ -206,7 +206,8 @@ namespace Cello
                     }
                     catch (Exception ex)
                     {
-                        errorList.Add("There was an error exporting the payment details to file.\r\n" + ex.Message);
+                        // A partly written block must not reach the bank; the outer catch reports it.
+                        throw;
                     }
                 }
                 writeFile.Close();

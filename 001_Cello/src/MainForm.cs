@@ -159,13 +159,8 @@ namespace Cello
         {
             if (disposing)
             {
-                // While any contractor still has an active CIS message, the user is asked before
-                // the form is torn down. Answering No returns at once, before components are
-                // released, handlers are detached, the user is logged out or base.Dispose runs.
-                if (CISMessages.GetContractorsActive().Count > 0 && UI.ShowQueryDialog(CIS_MESSAGE_WARNING) == System.Windows.Forms.DialogResult.No)
-                {
-                    return;
-                }
+                // While any contractor still has an active CIS message, the user is asked in
+                // MainForm_FormClosing, where answering No can still cancel the close.
                 if (components != null) components.Dispose();
                 // These unsubscriptions mirror the subscriptions made in Initialize.
                 // OnShowContractorPaymentListEvent and ViewChanged are subscribed there but are
@@ -178,8 +173,7 @@ namespace Cello
                 summaryControl.OnShowTimesheetListEvent -= new SummaryControl.OnShowTimesheetListDelegate(ShowTimesheetList);
                 summaryControl.OnShowAgencyInvoiceListEvent -= new SummaryControl.OnShowAgencyInvoiceListDelegate(ShowAgencyInvoiceList);
                 summaryControl.OnAddAgencyPaymentEvent -= new SummaryControl.OnAddAgencyPaymentDelegate(AddAgencyPayment);
-                // The logout runs only on the disposing path, and only after the CIS check has let
-                // disposal continue.
+                // The logout runs only on the disposing path.
                 Security.User.LogOutUser();
             }
             base.Dispose(disposing);
@@ -1259,7 +1253,7 @@ namespace Cello
 
         ~MainForm()
         {
-            // The finalizer goes through Dispose(), so the same CIS prompt and logout path in
+            // The finalizer goes through Dispose(), so the same logout path in
             // Dispose(bool) runs from here as well.
             Dispose();
         }
@@ -1354,6 +1348,11 @@ namespace Cello
 
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (CISMessages.GetContractorsActive().Count > 0 && UI.ShowQueryDialog(CIS_MESSAGE_WARNING) == System.Windows.Forms.DialogResult.No)
+            {
+                e.Cancel = true;
+                return;
+            }
             Save();
         }
 

@@ -116,7 +116,7 @@ namespace Cello
 
             // percentage shown on the display
             decimal percentage = (bankCharge + expenses) / gross * 100 +
-                                (adminFee / net) * 100;
+                                (net != 0 ? (adminFee / net) * 100 : 0);
             percentage = Helper.Round(percentage, 2);
             contractorPayment.SetFieldValue("TotalDeductionPercent", percentage);
 

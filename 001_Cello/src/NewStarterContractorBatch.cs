@@ -181,7 +181,7 @@ namespace Cello {
 			// The list is cleared first so the caller sees only errors from this call.
 			errorList.Clear();
 
-			return BatchItem.Validate(ref errorList);
+			return BatchItem == null || BatchItem.Validate(ref errorList);
 		}
 
 		public override bool Save(ref StringList errorList) {
@@ -250,10 +250,11 @@ namespace Cello {
 
 						d.Execute("NewStarterContractorBatch_UpdateDocument");
 					}
+				} else {
+					return false;
 				}
 
-				// Returns true even when Save() reported failure, since its result only decides
-				// whether the document is written.
+				// Reached only when Save() succeeded.
 				return true;
 			} catch (Exception e) {
 				Log.AddException(e);

@@ -102,7 +102,7 @@ namespace Cello.PDF
                 return newVal;
             }
 
-            if (val.Trim().ToLower() == "yes")
+            if (val != null && val.Trim().ToLower() == "yes")
             {
                 return true;
             }

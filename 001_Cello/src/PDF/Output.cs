@@ -116,8 +116,8 @@ namespace Cello.PDF
         /// <returns></returns>
         public MemoryStream Write()
         {
-            // Returns null when Fields is unset. The stamper is left open, so the caller gets the
-            // stream before the stamped document is written to it.
+            // Returns null when Fields is unset. The stamper is closed with the stream left open,
+            // so the caller gets the stream holding the complete stamped document.
             if (Fields != null)
             {
                 MemoryStream output = new MemoryStream();
@@ -128,6 +128,8 @@ namespace Cello.PDF
                 {
                     FieldList.SetField(f.Name, f.Value);
                 }
+                stamper.Writer.CloseStream = false;
+                stamper.Close();
                 return output;
             }
             return null;

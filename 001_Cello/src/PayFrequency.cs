@@ -119,9 +119,9 @@ namespace Cello
             // Apr 2024 is 365 days, and 365 / 7 gives about 52.14.
             double NoOfPeriods = Convert.ToDouble(endOfTaxYear.Subtract(firstPayDate).Days) / divisor;
 
-            // Any fractional count is rounded up, so 52.14 becomes 53. An even whole count such as
+            // Any fractional count is rounded up, so 52.14 becomes 53. A whole count such as
             // 52.0 passes through unchanged.
-            if (NoOfPeriods % 2 != 0)
+            if (NoOfPeriods % 1 != 0)
             {
                 NoOfPeriods = Convert.ToInt32(Math.Floor(NoOfPeriods) + 1);
             }
@@ -163,8 +163,8 @@ namespace Cello
             }
             else if (payFrequency == PayFrequnecyTypes.Annually)
             {
-                // Ignores period and always returns one year after the first pay date.
-                return firstPayDate.AddYears(1);
+                // Steps by whole years from the first pay date.
+                return firstPayDate.AddYears(period - 1);
             }
             else
             {

@@ -100,8 +100,12 @@ namespace Cello
             if (IDs.Count == 0)
             {
                 AddSelectedButton.Enabled = false;
-                AddAllButton.Enabled = false;
             }
+
+            AddAllButton.Enabled = IDs.Count != 0;
+            RemoveSelectedButton.Enabled = false;
+            RemoveAllButton.Enabled = false;
+            OKButton.Enabled = false;
 
             contractors.Clear();
             selected.Clear();

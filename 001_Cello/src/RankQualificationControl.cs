@@ -123,7 +123,7 @@ namespace Cello
 
 		private void EditListOfQualifications()
 		{
-			int ID = this.QualificationsTypeSelect.SelectedItem.Value;
+			int ID = this.QualificationsTypeSelect.SelectedItem != null ? this.QualificationsTypeSelect.SelectedItem.Value : IDofType;
 			try
 			{
 				// The qualification list is reloaded whatever the dialog returns, because codes
@@ -154,7 +154,7 @@ namespace Cello
 
 		private void EditListOfRequirementTypes()
 		{
-			int ID = this.RequirementTypeSelect.SelectedItem.Value;
+			int ID = this.RequirementTypeSelect.SelectedItem != null ? this.RequirementTypeSelect.SelectedItem.Value : IDofRequirementType;
 
 			using (CodeListForm frm = new CodeListForm(Code.CodeTypes.RequirementType, ID))
 			{

@@ -105,6 +105,8 @@ namespace Cello
 
 			if (this.HasErrors)
 			{
+				this.DialogResult = global::System.Windows.Forms.DialogResult.None;
+
 				return;
 			}
 

@@ -113,6 +113,9 @@ namespace Cello {
 
 		public bool Connect(string serverName, string username, string password) {
 			try {
+				this.serverName = serverName;
+				this.username = username;
+				this.password = password;
 				SQLCon = Connect(serverName, Setting.Application.DatabaseName, username, password);
 				return true;
 			}
@@ -197,6 +200,10 @@ namespace Cello {
 				UI.ShowErrorDialog("Cello has had an issue running the update script please refer the error log to support.");
 				return false;
 			}
+			finally {
+				if(conn != null && conn != SQLCon)
+					conn.Close();
+			}
 		}
 
 		public static StringList BrakeUpScript (string query) {
@@ -204,19 +211,19 @@ namespace Cello {
 			string scriptBlock = string.Empty;
 
 			// split the script up
-			foreach(string line in query.Split('\r')) {
-				// Lines of length 0 or 1 are dropped, so blank lines never reach the output.
-				if(line.Length > 1) {
+			foreach(string line in query.Replace("\r\n", "\n").Replace('\r', '\n').Split('\n')) {
+				// Empty lines are dropped, so blank lines never reach the output.
+				if(line.Length > 0) {
 					// A GO line ends the current block; empty or whitespace-only blocks are not
 					// added, so repeated GO lines add nothing.
-					if(line.Substring(1).Trim().ToUpper() == "GO") {
+					if(line.Trim().ToUpper() == "GO") {
 						if(string.IsNullOrWhiteSpace(scriptBlock) == false) {
 							Scripts.Add(scriptBlock);
 						}
 						scriptBlock = string.Empty;
 					}
 					else {
-						// Substring(0) keeps the leading '\n', and "\r\n" is added after it.
+						// The line is kept whole, and "\r\n" is added after it.
 						scriptBlock += line.Substring(0) + "\r\n";
 					}
 				}
@@ -233,8 +240,8 @@ namespace Cello {
 		}
 
 		public DataSet OpenQueryWithResults(string databaseName, string query) {
+			SqlConnection conn = null;
 			try {
-				SqlConnection conn = null;
 
 				// allow to use either default connection (no import) or build new one for import
 				if(databaseName == Setting.Application.DatabaseName) {
@@ -254,6 +261,10 @@ namespace Cello {
 				// Errors are logged and null is returned, so callers must check for null before
 				// reading tables.
 				return null;
+			}
+			finally {
+				if(conn != null && conn != SQLCon)
+					conn.Close();
 			}
 		}
 	}

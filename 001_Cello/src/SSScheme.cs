@@ -37,7 +37,11 @@ namespace Cello
             try
             {
                 StringList errors = new StringList();
-                decimal gross = CalculateGross(contractorPayment, ref errors);
+                decimal gross = CalculateGross(contractorPayment, ref errorList);
+                if (errorList.Count > 0)
+                {
+                    return false;
+                }
                 decimal holPercentage = Setting.Global.GetFieldAsDecimal("HolidayRatePercent");
                 // This is the holiday portion of gross, not VAT. With gross 1120 and holiday 12%:
                 // 1120 - (1120 / 112) * 100 = 120.

@@ -11,6 +11,7 @@ namespace Cello
 		private int ItemID;
 		private bool isNew;
 		private bool isAgency;
+		private bool isSystem;
 
 		/// <summary>
 		/// Required designer variable.
@@ -141,6 +142,7 @@ namespace Cello
 				// System entries keep their name and recorded details fixed. Leave, shore, colour
 				// and email settings stay editable.
 				if (dataObject.GetFieldAsBool("IsSystem")) {
+					isSystem = true;
 					NameTextBox.Enabled = false;
 					FromCheckBox.Enabled = false;
 					ToCheckBox.Enabled = false;
@@ -272,16 +274,16 @@ namespace Cello
 				this.onBoardCheckBox.Checked = false;
 			}
 			
-			this.FromCheckBox.Enabled = !this.LeaveAdjustmentCheckBox.Checked;
-			this.ToCheckBox.Enabled = !this.LeaveAdjustmentCheckBox.Checked;
-			this.OperatorDetailsCheckBox.Enabled = !this.LeaveAdjustmentCheckBox.Checked;
-			this.BookingLocatorCheckBox.Enabled = !this.LeaveAdjustmentCheckBox.Checked;
-			this.CrewMemberNotesCheckBox.Enabled = !this.LeaveAdjustmentCheckBox.Checked;
-			this.LocationCheckBox.Enabled = !this.LeaveAdjustmentCheckBox.Checked;
-			this.CabinCheckBox.Enabled = !this.LeaveAdjustmentCheckBox.Checked;
-			this.DaysCheckBox.Enabled = !this.LeaveAdjustmentCheckBox.Checked;
-			this.TypeCheckBox.Enabled = !this.LeaveAdjustmentCheckBox.Checked;
-			this.ContractCheckBox.Enabled = !this.LeaveAdjustmentCheckBox.Checked;
+			this.FromCheckBox.Enabled = !this.LeaveAdjustmentCheckBox.Checked && !isSystem;
+			this.ToCheckBox.Enabled = !this.LeaveAdjustmentCheckBox.Checked && !isSystem;
+			this.OperatorDetailsCheckBox.Enabled = !this.LeaveAdjustmentCheckBox.Checked && !isSystem;
+			this.BookingLocatorCheckBox.Enabled = !this.LeaveAdjustmentCheckBox.Checked && !isSystem;
+			this.CrewMemberNotesCheckBox.Enabled = !this.LeaveAdjustmentCheckBox.Checked && !isSystem;
+			this.LocationCheckBox.Enabled = !this.LeaveAdjustmentCheckBox.Checked && !isSystem;
+			this.CabinCheckBox.Enabled = !this.LeaveAdjustmentCheckBox.Checked && !isSystem;
+			this.DaysCheckBox.Enabled = !this.LeaveAdjustmentCheckBox.Checked && !isSystem;
+			this.TypeCheckBox.Enabled = !this.LeaveAdjustmentCheckBox.Checked && !isSystem;
+			this.ContractCheckBox.Enabled = !this.LeaveAdjustmentCheckBox.Checked && !isSystem;
 			this.AccruesLeaveCheckBox.Enabled = !this.LeaveAdjustmentCheckBox.Checked;
 			this.TakesLeaveCheckBox.Enabled = !this.LeaveAdjustmentCheckBox.Checked;
 			this.IsFlightCheckBox.Enabled = !this.LeaveAdjustmentCheckBox.Checked;

@@ -109,8 +109,8 @@ namespace Cello
         {
             if (ScheduleListBox.SelectedIndex == -1) return;
             // A row with no readable ID (-1) is ignored.
-            IDOfSelectedRow = UI.GetIDColumnForBoundList(ScheduleListBox);
-            if (IDOfSelectedRow != -1)
+            int removeID = UI.GetIDColumnForBoundList(ScheduleListBox);
+            if (removeID != -1)
             {
                 // The item is deleted only after the user answers Yes. The list is then reloaded
                 // so Items and the rows stay aligned.
@@ -118,7 +118,7 @@ namespace Cello
                 {
                     using (DataObject da = new DataObject())
                     {
-                        da.AddParameter("@ID", IDOfSelectedRow);
+                        da.AddParameter("@ID", removeID);
                         da.Execute("ScheduleItem_RemoveByID");
                     }
                     Initialize();
@@ -156,6 +156,7 @@ namespace Cello
                 // colour.
                 SolidBrush backgroundBrush = selected ? reportsBackgroundBrushSelected : new SolidBrush(Items[index].Colour);
                 g.FillRectangle(backgroundBrush, e.Bounds);
+                if (!selected) backgroundBrush.Dispose();
                 SolidBrush foregroundBrush = selected ? reportsForegroundBrushSelected : reportsForegroundBrush;
                 g.DrawString(text, e.Font, foregroundBrush, ScheduleListBox.GetItemRectangle(index).Location);
             }

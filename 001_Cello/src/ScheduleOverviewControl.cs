@@ -94,9 +94,9 @@ namespace Cello
 
                         R.Colour = selectData.GetFieldAsColor(i, "Colour");
                         // Bars are stacked by the contractor's position in ContractorIDs, 20
-                        // pixels per row below the 20-pixel month header. The x offset subtracts
-                        // one day, so a booking starting on 1 January begins at -3.
-                        R.Location = new Point(3 * ((StartDate - startOfYear).Days - 1), 20 + 20 * ContractorIDs.IndexOf(selectData.GetFieldAsInt(i, "ContractorID")));
+                        // pixels per row below the 20-pixel month header. The x offset is the
+                        // day count from 1 January, so a booking starting on 1 January begins at 0.
+                        R.Location = new Point(3 * (StartDate - startOfYear).Days, 20 + 20 * ContractorIDs.IndexOf(selectData.GetFieldAsInt(i, "ContractorID")));
 
                         rectangles.Add(R);
                     }
@@ -161,10 +161,11 @@ namespace Cello
                     pen.Alignment = System.Drawing.Drawing2D.PenAlignment.Inset;
                     foreach (RectangleItem R in rectangles)
                     {
-                        // A new brush is made for every bar and is never disposed here.
+                        // A new brush is made for every bar and is disposed once the bar is filled.
                         brush = new SolidBrush(R.Colour);
                         Rectangle rect = new Rectangle(R.Location.X - horizontalScroll, R.Location.Y, R.Width, R.Height);
                         e.Graphics.FillRectangle(brush, rect);
+                        brush.Dispose();
                         e.Graphics.DrawLine(pen, R.Location.X - horizontalScroll, R.Location.Y + R.Height, R.Location.X + R.Width - horizontalScroll, R.Location.Y + R.Height);
                         e.Graphics.DrawLine(pen, R.Location.X - horizontalScroll, R.Location.Y, R.Location.X - horizontalScroll, R.Location.Y + R.Height);
                         e.Graphics.DrawLine(pen, R.Location.X + R.Width - horizontalScroll, R.Location.Y, R.Location.X + R.Width - horizontalScroll, R.Location.Y + R.Height);

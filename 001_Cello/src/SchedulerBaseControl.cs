@@ -30,10 +30,10 @@ namespace Cello
         public ScheduleItemList Labels { get; set; }
         public DateTime SelectedStartDate { get { return schedulerControl1.SelectedInterval.Start; } }
         /// <summary>
-        /// The selection end runs to the start of the next day, so one day is taken off to give the
-        /// last day included.
+        /// When whole days are selected, the selection end runs to the start of the next day, so one
+        /// day is taken off to give the last day included.
         /// </summary>
-        public DateTime SelectedEndDate { get { return schedulerControl1.SelectedInterval.End.AddDays(-1); } }
+        public DateTime SelectedEndDate { get { TimeInterval interval = schedulerControl1.SelectedInterval; return (interval.End.TimeOfDay == TimeSpan.Zero && interval.End - interval.Start >= TimeSpan.FromDays(1)) ? interval.End.AddDays(-1) : interval.End; } }
 
         /// <summary>
         /// When set, appointments that ended before now cannot be dragged, resized or deleted.

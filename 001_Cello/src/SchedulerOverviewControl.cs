@@ -108,8 +108,8 @@ namespace Cello
             Style.HeadingsFont = Theme.Style.MainFont;
             Style.CalendarHeaderVisible = false;
 
-            Style.StartRangeDate = new DateTime(2018, 9, 1);
-            Style.EndRangeDate = Style.StartRangeDate.AddMonths(0).Date;
+            Style.StartRangeDate = OverviewControl.ActiveView.GetVisibleIntervals().Start.Date;
+            Style.EndRangeDate = OverviewControl.ActiveView.GetVisibleIntervals().End.AddTicks(-1).Date;
 
             Style.PageSettings.Landscape = true;
 

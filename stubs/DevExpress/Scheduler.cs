@@ -395,6 +395,14 @@ namespace DevExpress.XtraScheduler
 			set { activePrintStyle = value; }
 		}
 		public TimeInterval SelectedInterval { get; private set; }
+		/// <summary>The view on screen; this control draws its views itself.</summary>
+		public SchedulerControl ActiveView => this;
+		/// <summary>From the first day or column on screen to the end of the last.</summary>
+		public TimeInterval GetVisibleIntervals()
+		{
+			using (Graphics g = CreateGraphics()) Layout(g);
+			return new TimeInterval(cells.Min(c => c.from), cells.Max(c => c.to));
+		}
 		public Resource SelectedResource { get; internal set; }
 		public AppointmentBaseCollection SelectedAppointments { get; } = new AppointmentBaseCollection();
 

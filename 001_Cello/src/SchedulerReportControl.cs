@@ -109,22 +109,22 @@ namespace Cello
             if (yearSummary)
                 Heading = date.ToString("yyyy");
 
-            // Only the month rows are made visible, and the year rows keep their hidden designer
-            // state. yearSummary changes only the heading text, not which rows appear.
+            // yearSummary shows the year rows and hides the month rows; otherwise the month rows
+            // are shown and the year rows hidden.
             foreach (Control c in TopPanel.Controls)
             {
-                if (c.Name.Contains("Month"))
-                    c.Visible = true;
+                if (c.Name.Contains("Month") || c.Name.Contains("Year"))
+                    c.Visible = c.Name.Contains(yearSummary ? "Year" : "Month");
             }
 
             foreach (Control c in BottomPanel.Controls)
             {
-                if (c.Name.Contains("Month"))
+                if ((c.Name.Contains("Month") || c.Name.Contains("Year")) && c != YearLabel && c != YearComboBox)
                 {
-                    // Visibility is set to true first and then overridden for shore leave rows, so
-                    // the setting decides those rows and every other month row is shown.
-                    c.Visible = true;
-                    if (c.Name.Contains("ShoreLeave"))
+                    // Visibility follows yearSummary first and is then overridden for shown shore
+                    // leave rows, so the setting decides those rows.
+                    c.Visible = c.Name.Contains(yearSummary ? "Year" : "Month");
+                    if (c.Visible && c.Name.Contains("ShoreLeave"))
                         c.Visible = Setting.Global.GetFieldAsBool("EnableShoreLeave");
                 }
             }
@@ -187,6 +187,14 @@ namespace Cello
                     YearBalanceValueLabel.Text = "00.00";
                     MonthFlightTakenValueLabel.Text = "00.00";
                     YearFlightTakenValueLabel.Text = "00.00";
+                    MonthLeaveAdjustmentValueLabel.Text = "00.00";
+                    YearLeaveAdjustmentValueLabel.Text = "00.00";
+                    MonthShoreLeaveAccruedValueLabel.Text = "00.00";
+                    MonthShoreLeaveTakenValueLabel.Text = "00.00";
+                    YearShoreLeaveAccruedValueLabel.Text = "00.00";
+                    YearShoreLeaveTakenValueLabel.Text = "00.00";
+                    FlightAllocationValueLabel.Text = "00.00";
+                    FlightBalanceValueLabel.Text = "00.00";
                 }
             }
         }

@@ -74,7 +74,7 @@ namespace Cello.StandardControls
 
         public new bool ShouldSerializeFont()
         {
-            return (Font.Name != Theme.Style.MainFont.Name || Font.Size != Theme.Style.MainFont.Size);
+            return (Font.Name != Theme.Style.MainFont.Name || Font.Size != Theme.Style.MainFont.Size || Font.Style != Theme.Style.MainFont.Style);
         }
 
         [Description("The text color")]

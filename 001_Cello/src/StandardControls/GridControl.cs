@@ -472,6 +472,7 @@ namespace Cello.StandardControls
                 // Negative handles are group rows or the new-item row, which carry no ID.
                 if (rowHandle < 0) { continue; }
                 object ID_unconverted = GridMainView.GetRowCellValue(rowHandle, "ID");
+                if (ID_unconverted == null) { continue; }
 
                 // by default... default..
                 int realID = -1;

@@ -126,8 +126,7 @@ namespace Cello {
 					0,
 					0);
 
-				// Result 1 means sent. Codes not listed here fall through and are reported as
-				// success.
+				// Result 1 means sent. Codes not listed here are reported as a provider error.
 				if(sendResult == 1) {
 					return true;
 				} else if(sendResult == 2 || sendResult == 22) {
@@ -143,6 +142,9 @@ namespace Cello {
 					errorList.Add(ERROR_MESSAGEFORMAT);
 					return false;
 				} else if(sendResult == 4) {
+					errorList.Add(ERROR_PROVIDERERROR);
+					return false;
+				} else {
 					errorList.Add(ERROR_PROVIDERERROR);
 					return false;
 				}

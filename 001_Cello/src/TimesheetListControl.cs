@@ -571,7 +571,7 @@ namespace Cello
 
         /// <summary>
         /// Removes the checked timesheets after the user confirms. With several checked there is
-        /// one confirmation for all of them. With exactly one checked the current SelectedID is
+        /// one confirmation for all of them. With exactly one checked that checked timesheet is
         /// removed. With none checked nothing happens and no message is shown.
         /// </summary>
         public void Remove()
@@ -603,7 +603,7 @@ namespace Cello
                 if (UI.ShowQueryDialog(Timesheet.QUERY_REMOVETIMESHEET) == DialogResult.Yes)
                 {
                     // Remove the task.
-                    int timesheetID = TimesheetGridControl.SelectedID;
+                    int timesheetID = IDList[0];
                     RemoveTimesheet(timesheetID);
 
                     this.Refresh();

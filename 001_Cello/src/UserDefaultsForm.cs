@@ -70,7 +70,8 @@ namespace Cello
         private void OkButton_Click(object sender, EventArgs e)
         {
             Save();
-            // DialogResult is set even when Save returned early on validation errors. Setting it
+            if (HasErrors) return;
+            // DialogResult is set only when Save did not return early on validation errors. Setting it
             // is what closes the dialog as confirmed.
             DialogResult = DialogResult.OK;
         }

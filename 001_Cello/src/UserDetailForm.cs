@@ -206,6 +206,10 @@ namespace Cello
             // Set if the user is a windows user
             user.WindowsUser = WindowsAuth;
 
+            // The TLS version is not bound, so the text in the box is copied back to the record
+            decimal tlsVersion;
+            if (decimal.TryParse(tlsVersionControl.Text, out tlsVersion)) user.SetFieldValue("SMTPTLSVersion", tlsVersion);
+
             // Validate before saving
             StringList validationMessages = new StringList();
             if (user.Validate(ref validationMessages) == false)
@@ -309,7 +313,8 @@ namespace Cello
         {
             if (UseSMTPCheckBox.Checked)
             {
-                agencyTabControl.TabPages.Add(SMTPTabPage);
+                if (!agencyTabControl.TabPages.Contains(SMTPTabPage))
+                    agencyTabControl.TabPages.Add(SMTPTabPage);
             }
             else
             {

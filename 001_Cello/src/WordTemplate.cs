@@ -273,13 +273,13 @@ namespace Cello
         }
 
         /// <summary>
-        /// Always saves the copy as .docx, whatever the source extension. File.Copy throws if the
+        /// Saves the copy with the same extension as the source file. File.Copy throws if the
         /// target already exists.
         /// </summary>
         public void DuplicateTemplate(string folderPath, string fileName, string newName, ref StringList errorList)
         {
             string filePath = folderPath + "\\" + fileName;
-            string destinationPath = folderPath + "\\" + newName + ".docx";
+            string destinationPath = folderPath + "\\" + newName + Path.GetExtension(fileName);
 
 
             if (File.Exists(filePath))

@@ -23,12 +23,11 @@ namespace Cello
         private void GetWorkFlowButton_Click(object sender, EventArgs e)
         {
             // The list is copied first because disposing a control removes it from this.Controls,
-            // which would break enumeration of the live collection. Only controls whose exact type
-            // is Button survive; ButtonControl instances fail this exact-type test and are
-            // disposed too.
+            // which would break enumeration of the live collection. Only Button and ButtonControl
+            // controls survive; ButtonControl is a UserControl, not a Button, so it is named too.
             foreach(Control control in new List<Control>(this.Controls.Cast<Control>()))
             {
-                if(control.GetType() != typeof(Button))
+                if(!(control is Button || control is StandardControls.ButtonControl))
                 {
                     control.Dispose();
                 }

@@ -386,6 +386,36 @@ namespace Cello.Tests
 			Assert.Equal(1, Insert("SELECT count(*) FROM agencyinvoice WHERE id = @p0", first));
 		}
 
+		[Fact]
+		public void TheTimesheetPickedInTheListIsTheOneRemoved()
+		{
+			int agencyID = int.Parse(NewAgency("Removed"));
+			int contractor = Insert("INSERT INTO contractor (forenames, surname, reference) VALUES ('Crew', @p0, @p0) RETURNING id", "Removed" + agencyID);
+			int contract = Insert("INSERT INTO contract (contractorid, agencyid, currencyid) VALUES (@p0, @p1, (SELECT min(id) FROM currency)) RETURNING id", contractor, agencyID);
+			int[] timesheets = new int[2];
+			for (int i = 0; i < 2; i++)
+				timesheets[i] = Insert("INSERT INTO timesheet (contractorid, contractid, agencyid, reference, paydate, taxyear, status) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, 3) RETURNING id", contractor, contract, agencyID, "Removed" + i, DateTime.Today, DateTime.Today.Year);
+			Answer(Press(DialogResult.Yes));
+
+			using (Form host = new Form { Height = 800 })
+			{
+				TimesheetListControl list = new TimesheetListControl { Dock = DockStyle.Fill };
+				host.Controls.Add(list);
+				host.Show();
+				list.Initialize();
+				// The first was the row last clicked, then the second alone is ticked.
+				GridControl grid = Field<GridControl>(list, "TimesheetGridControl");
+				DataGridView rows = (DataGridView)grid.InnerGridControl.Controls[0];
+				grid.SelectedID = timesheets[0];
+				rows.ClearSelection();
+				rows.Rows[grid.GridMainView.LocateByValue("ID", timesheets[1])].Selected = true;
+				list.Remove();
+			}
+
+			Assert.Equal(0, Insert("SELECT count(*) FROM timesheet WHERE id = @p0", timesheets[1]));
+			Assert.Equal(1, Insert("SELECT count(*) FROM timesheet WHERE id = @p0", timesheets[0]));
+		}
+
 		/// <summary>Points the shared application folder at a new one whose Reports folder holds the named layout; gives back the
 		/// folder it replaced.</summary>
 		static string SharedReports(string layout)

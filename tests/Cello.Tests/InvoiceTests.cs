@@ -50,5 +50,38 @@ namespace Cello.Tests
                 using (Timesheet timesheet = new Timesheet(id))
                     Assert.Equal((int)Timesheet.StatusViewTypes.Processed, timesheet.GetFieldAsInt("Status"));
         }
+
+        [Fact]
+        public void TimesheetsOfOneContractorForTwoAgenciesAreNotInvoicedTogether()
+        {
+            int contractor = Insert("INSERT INTO contractor (surname, reference) VALUES (@p0, @p1) RETURNING id", "Twofold", "TWO01");
+            StringList errors = new StringList();
+            int[] agencies = new int[2], timesheets = new int[2];
+
+            for (int i = 0; i < 2; i++)
+            {
+                agencies[i] = Insert("INSERT INTO agency (name, reference) VALUES (@p0, @p1) RETURNING id", "Twofold Agency " + i, "TWOAG" + i);
+                int contract = Insert("INSERT INTO contract (contractorid, agencyid, currencyid) VALUES (@p0, @p1, (SELECT min(id) FROM currency)) RETURNING id", contractor, agencies[i]);
+                int payRate = Insert("INSERT INTO contractpayrate (contractorid, contractid, name, amount) VALUES (@p0, @p1, @p2, @p3) RETURNING id", contractor, contract, "Day rate", 250m);
+                using (Timesheet timesheet = new Timesheet(-1))
+                {
+                    timesheet.SetFieldValue("ContractorID", contractor);
+                    timesheet.SetFieldValue("ContractID", contract);
+                    timesheet.SetFieldValue("Reference", "TWO01_" + i);
+                    timesheet.SetFieldValue("PayDate", DateTime.Today);
+                    Assert.True(timesheet.Save(ref errors), errors.Text);
+                    timesheets[i] = timesheet.ID;
+                }
+                using (TimesheetDetailForm form = new TimesheetDetailForm(timesheets[i]))
+                    Assert.True(form.AddItem(payRate, "Day rate", 1, 250m, false, ref errors), errors.Text);
+            }
+
+            // One invoice a contractor: the second agency's timesheet must not go on the first agency's invoice.
+            using (AgencyInvoiceDetailForm form = new AgencyInvoiceDetailForm(timesheets))
+                Assert.False(form.CreateInvoices(timesheets, "Individual", DateTime.Today, 30, false, ref errors));
+            foreach (int agency in agencies)
+                using (AgencyInvoiceList invoices = new AgencyInvoiceList(agency, -1))
+                    Assert.Equal(0, invoices.Count);
+        }
     }
 }

@@ -220,8 +220,8 @@ namespace Cello{
 				StreamToDisk = new FileStream(FileName, FileMode.Create, FileAccess.Write);
 				Writer = new StreamWriter(StreamToDisk);
 				foreach (BankPaymentExportValues exportValue in ExportValues) {
-					// Payments are grouped by PayerAccountID for SaveBankPayments. A payment is
-					// grouped even if writing its line fails.
+					// Payments are grouped by PayerAccountID for SaveBankPayments. A payment whose
+					// line fails is taken out again.
 					if (!groupedDictionry.ContainsKey(exportValue.PayerAccountID)) {
 						groupedDictionry.Add(exportValue.PayerAccountID, new List<int>());
 					}
@@ -245,6 +245,7 @@ namespace Cello{
 					}
 					catch(Exception ex){
 						errorList.Add("There was an error exporting the payment details to file." + "\r\n" + ex.Message);
+						groupedDictionry[exportValue.PayerAccountID].Remove(exportValue.ContractorPaymentID);
 					}
 				}
 				Writer.Close();

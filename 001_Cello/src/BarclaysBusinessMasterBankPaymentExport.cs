@@ -63,8 +63,8 @@ namespace Cello
 
                 foreach (BankPaymentExportValues BPEV in ExportValues)
                 {
-                    // The payment ID is recorded before its line is built, so it is passed to
-                    // SaveBankPayments whether or not its line is written.
+                    // The payment ID is recorded before its line is built and taken out again if
+                    // its line fails, so only written lines reach SaveBankPayments.
                     if (!ContractorPaymentIDList.ContainsKey(BPEV.PayerAccountID))
                     {
                         ContractorPaymentIDList.Add(BPEV.PayerAccountID, new List<int>());
@@ -98,6 +98,7 @@ namespace Cello
                     catch (Exception ex)
                     {
                         errorList.Add("There was an error exporting the payment details to file.\r\n" + ex.Message);
+                        ContractorPaymentIDList[BPEV.PayerAccountID].Remove(BPEV.ContractorPaymentID);
                     }
                 }
                 // Closing the writer flushes its buffer, so the file is complete before the

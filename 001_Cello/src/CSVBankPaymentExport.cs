@@ -112,6 +112,7 @@ namespace Cello
                     catch (Exception e)
                     {
                         errorList.Add(CSVBankPaymentExport.ERROR_FAILEDTOEXPORT+ "\r\n" + e.Message);
+                        IDs[ExportValue.PayerAccountID].Remove(ExportValue.ContractorPaymentID);
                     }
                 }
 

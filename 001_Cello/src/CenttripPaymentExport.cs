@@ -77,8 +77,7 @@ namespace Cello
                 foreach (BankPaymentExportValues record in ExportValues)
                 {
                     // The payment is recorded against its paying account before its line is
-                    // written. A row that then fails to format is still in the map and still
-                    // saved.
+                    // written. A row that then fails to format is taken out of the map again.
                     if (!dictionary.ContainsKey(record.PayerAccountID))
                     {
                         dictionary.Add(record.PayerAccountID, new List<int>());
@@ -96,6 +95,7 @@ namespace Cello
                     catch (Exception ex)
                     {
                         errorList.Add("There was an error exporting the payment details to file.\r\n" + ex.Message);
+                        dictionary[record.PayerAccountID].Remove(record.ContractorPaymentID);
                     }
                 }
                 writeFile.Close();

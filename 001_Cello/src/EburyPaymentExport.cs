@@ -73,8 +73,8 @@ namespace Cello
                 writeFile.Write("\r\n");
                 foreach (BankPaymentExportValues record in ExportValues)
                 {
-                    // The payment is recorded against its account before its line is written, so a
-                    // row that fails to format is still saved.
+                    // The payment is recorded against its account before its line is written; a
+                    // row that fails to format is taken out again.
                     if (!dictionary.ContainsKey(record.PayerAccountID))
                     {
                         dictionary.Add(record.PayerAccountID, new List<int>());
@@ -92,6 +92,7 @@ namespace Cello
                     catch (Exception ex)
                     {
                         errorList.Add("There was an error exporting the payment details to file.\r\n" + ex.Message);
+                        dictionary[record.PayerAccountID].Remove(record.ContractorPaymentID);
                     }
                 }
                 writeFile.Close();

@@ -96,8 +96,8 @@ namespace Cello
 
                 foreach (BankPaymentExportValues ValuesItem in ExportValues)
                 {
-                    // Groups payments by paying account before the row is written, so a payment
-                    // whose row fails is still recorded against its account.
+                    // Groups payments by paying account before the row is written; a payment
+                    // whose row fails is taken out again.
                     if (!allPayingAccountPayments.ContainsKey(ValuesItem.PayerAccountID))
                     {
                         allPayingAccountPayments.Add(ValuesItem.PayerAccountID, new List<int>());
@@ -118,6 +118,7 @@ namespace Cello
                     catch (Exception e1)
                     {
                         errorList.Add(ERROR_FAILEDTOEXPORT + "\r\n" + e1.Message);
+                        allPayingAccountPayments[ValuesItem.PayerAccountID].Remove(ValuesItem.ContractorPaymentID);
                     }
                 }
 

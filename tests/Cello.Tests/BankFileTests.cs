@@ -99,6 +99,28 @@ namespace Cello.Tests
 		}
 
 		[Fact]
+		public void HSBCMT103Field70KeepsTheYachtSalaryAndMonthBeforeTheReference()
+		{
+			int[] payments;
+			string text = File.ReadAllText(Batch(BankFileFormat.FileFormatType.HSBC, BankPaymentExport.ExportTypes.CHAPS, out payments).Single());
+			Assert.Contains(":70:" + "Sea Star".PadRight(34) + "\r\n" + "Salary".PadRight(34) + "\r\n" + DateTime.Today.ToString("MMM").ToUpper() + " PAY0", text);
+		}
+
+		[Fact]
+		public void HSBCBACSSecondFileOfTheDayDoesNotOverwriteTheFirst()
+		{
+			int[] payments;
+			string folder = Path.GetDirectoryName(Batch(BankFileFormat.FileFormatType.HSBC, BankPaymentExport.ExportTypes.BACS, out payments).Single());
+			StringList errors = new StringList();
+			using (PaymentBatchForm form = new PaymentBatchForm(payments))
+			{
+				form.ExportType = BankPaymentExport.ExportTypes.BACS;
+				Assert.NotNull(form.CreateBankFile(folder, DateTime.Today, DateTime.Today, ref errors));
+			}
+			Assert.Equal(2, Directory.GetFiles(folder).Length);
+		}
+
+		[Fact]
 		public void EburyCsvNamesEachBeneficiaryAndTheRemitter()
 		{
 			int[] payments;

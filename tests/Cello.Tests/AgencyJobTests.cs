@@ -198,6 +198,28 @@ namespace Cello.Tests
 		}
 
 		[Fact]
+		public void ASigningRoleTypedOverAndBackIsSavedAsItWas()
+		{
+			int agencyID = int.Parse(NewAgency("Signing"));
+			int role = Insert("INSERT INTO agencydigitalsignaturerole (agencyid, rolename, email, name) VALUES (@p0, 'Master', 'master@example.com', 'Ann') RETURNING id", agencyID);
+			using (AgencyDetailForm form = new AgencyDetailForm(agencyID, false))
+			{
+				form.Show();
+				DigitalSignatureRoleControl row = Field<List<DigitalSignatureRoleControl>>(form, "rolesList").Single();
+				// Each field typed over and left, then typed back as it was and left.
+				foreach (string[] field in new[] { new[] { "RoleTextBox", "Owner", "Master" }, new[] { "EmailTextBox", "owner@example.com", "master@example.com" }, new[] { "NameTextBox", "Bob", "Ann" } })
+					foreach (string text in field.Skip(1))
+					{
+						TextBox box = Field<TextBox>(row, field[0]);
+						box.Text = text;
+						typeof(Control).GetMethod("OnLeave", ANY).Invoke(box, new object[] { EventArgs.Empty });
+					}
+				Click(Field<Control>(form, "OKButton"));
+			}
+			Assert.Equal(1, Insert("SELECT count(*)::int FROM agencydigitalsignaturerole WHERE id = @p0 AND rolename = 'Master' AND email = 'master@example.com' AND name = 'Ann'", role));
+		}
+
+		[Fact]
 		public void TheAgencysMobileButtonTextsItsNumber()
 		{
 			int agencyID = int.Parse(NewAgency("Texted"));

@@ -83,6 +83,16 @@ namespace Cello.Tests
 		}
 
 		[Fact]
+		public void ANewCodeGivesBackTheKeyItIsStoredUnder()
+		{
+			Database.SignIn();
+			string title = "Title " + Guid.NewGuid().ToString("N");
+			int id = Code.GetOrAddCode(Code.CodeTypes.Title, title);
+			Assert.True(id > 0);
+			Assert.Equal(title, Code.GetDescription(id));
+		}
+
+		[Fact]
 		public void TheLoginRefusesAWrongPassword()
 		{
 			Database.SignIn();

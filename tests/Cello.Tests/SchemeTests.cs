@@ -97,5 +97,13 @@ namespace Cello.Tests
 			Assert.Equal(719.33m, ContractorPaymentScheme.NIThresholdForPeriod(8632m, 12));
 			Assert.Equal(8632m, ContractorPaymentScheme.NIThresholdForPeriod(8632m, -1));
 		}
+
+		[Fact]
+		public void AWholeOddNumberOfWeeksLeftInTheTaxYearIsNotRoundedUp()
+		{
+			// 15 Apr 2023 to 6 Apr 2024 is 357 days, 51 weeks; 365 days from 7 Apr 2023 round up to 53.
+			Assert.Equal(51, PayFrequency.GetNumberOfPeriodsInTaxYear(new System.DateTime(2023, 4, 15), PayFrequency.PayFrequnecyTypes.Weekly));
+			Assert.Equal(53, PayFrequency.GetNumberOfPeriodsInTaxYear(new System.DateTime(2023, 4, 7), PayFrequency.PayFrequnecyTypes.Weekly));
+		}
 	}
 }

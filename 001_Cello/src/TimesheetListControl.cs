@@ -273,7 +273,10 @@ namespace Cello
 
             // Without view permission the grid is still built and bound but hidden.
             if (!Security.CanViewTimesheets)
+            {
                 this.timesheetListGrid.Visible = false;
+                this.TimesheetGridControl.Visible = false;
+            }
 
         }
 

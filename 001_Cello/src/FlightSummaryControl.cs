@@ -270,6 +270,7 @@ namespace Cello
             if (!Security.CanViewCharters)
             {
                 this.flightGrid.Visible = false;
+                this.FlightGridControl.Visible = false;
             }
         }
 

@@ -223,6 +223,7 @@ public class CharterListControl : System.Windows.Forms.UserControl
       if (!Security.CanViewCharters)
       {
           this.charterListGrid.Visible = false;
+          this.CharterGridControl.Visible = false;
       }
 
     }

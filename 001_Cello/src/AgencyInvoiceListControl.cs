@@ -278,7 +278,7 @@ namespace Cello
             this.agencyInvoiceFinancialListControl.SaveLayoutFile(gridData, ref newContractorGridData);
 
             Security.User.AgencyInvoiceListData = gridData;
-            Security.User.NewContractorListData = newContractorGridData;
+            Security.User.NewAgencyInvoiceListData = newContractorGridData;
 
             try
             {

@@ -250,6 +250,62 @@ namespace Cello.Tests
 		}
 
 		[Fact]
+		public void ForeignCurrencyInvoiceLinesEachCarryTheVatAtTheDayRate()
+		{
+			SignIn();
+			int link = Insert("INSERT INTO accountsdatabaselink (description, databasename) VALUES (@p0, @p1) RETURNING id", "Accounts stand-in", "Accounts");
+			string code = "F" + Guid.NewGuid().ToString("N").Substring(0, 7).ToUpper();
+			int dollar = Insert("INSERT INTO currency (symbol, code, currencycode, isocode, description, currencydayratevalue) VALUES ('$', 'USD', 'USD', 'USD', 'Dollar', 2) RETURNING id");
+			int agency = Insert("INSERT INTO agency (name, reference, accountsdatabaselinkid) VALUES ('Dollar Yachting', @p0, @p1) RETURNING id", code, link);
+			int contractor = Insert("INSERT INTO contractor (surname, forenames, reference, agencyid, accountsdatabaselinkid) VALUES ('Boom', 'Bo', @p0, @p1, @p2) RETURNING id", code + "C", agency, link);
+			int contract = Insert("INSERT INTO contract (contractorid, agencyid, currencyid, payschemeid) VALUES (@p0, @p1, @p2, @p3) RETURNING id",
+				contractor, agency, dollar, (int)ContractorPaymentScheme.SchemeTypes.Umbrella);
+			int payRate = Insert("INSERT INTO contractpayrate (contractorid, contractid, name, amount) VALUES (@p0, @p1, 'Day rate', 200) RETURNING id", contractor, contract);
+			StringList errors = new StringList();
+			int timesheet;
+			using (Timesheet sheet = new Timesheet(-1))
+			{
+				sheet.SetFieldValue("ContractorID", contractor);
+				sheet.SetFieldValue("ContractID", contract);
+				sheet.SetFieldValue("Reference", code + "C_1");
+				sheet.SetFieldValue("PayDate", DateTime.Today);
+				Assert.True(sheet.Save(ref errors), errors.Text);
+				timesheet = sheet.ID;
+			}
+			// Two days and three days, with VAT on the invoice.
+			using (TimesheetDetailForm form = new TimesheetDetailForm(timesheet))
+				foreach (int days in new[] { 2, 3 })
+					Assert.True(form.AddItem(payRate, "Day rate", days, 200m, false, ref errors), errors.Text);
+			Insert("UPDATE timesheetitem SET vat = 20 WHERE timesheetid = @p0 RETURNING id", timesheet);
+			using (AgencyInvoiceDetailForm form = new AgencyInvoiceDetailForm(new[] { timesheet }))
+				Assert.True(form.CreateInvoices(new[] { timesheet }, "Consolidate", DateTime.Today, 30, false, ref errors), errors.Text);
+			int invoice = Insert("SELECT max(id) FROM agencyinvoice WHERE agencyid = @p0", agency);
+
+			System.Data.DataRow row = Setting.Global.DataTable.Rows[0];
+			object[] settings = { "AccountsAppCode", "ACCESS", "AccessNominalCode", "4000", "AccessVATCode", 1, "AccessZeroVATCode", 0 };
+			object[] kept = new object[settings.Length];
+			try
+			{
+				for (int i = 0; i < settings.Length; i += 2)
+				{
+					kept[i] = row[(string)settings[i]];
+					row[(string)settings[i]] = settings[i + 1];
+				}
+				using (AccountsDatabaseLink accounts = AccountsDatabaseLinkFactory.GetClass(link))
+					Assert.True(accounts.SynchronizeAgency(agency, ref errors), errors.Text);
+				Assert.True(AgencyInvoice.PostInvoiceToAccess(invoice, ref errors), errors.Text);
+			}
+			finally
+			{
+				for (int i = 0; i < settings.Length; i += 2)
+					row[(string)settings[i]] = kept[i];
+			}
+			// The invoice's VAT of 40 dollars is 20 pounds at the rate of 2, on each line alike.
+			string reference = Convert.ToString(Scalar("Cello", "SELECT reference FROM agencyinvoice WHERE id = @p0", invoice));
+			Assert.Equal("20 20", Convert.ToString(Scalar("Accounts", "SELECT string_agg(trim_scale(od_vat)::text, ' ' ORDER BY od_line_no) FROM ord_detail JOIN ord_header ON oh_primary = od_order_number WHERE oh_description = @p0", reference)));
+		}
+
+		[Fact]
 		public void NewLinkIsAddedFromItsFormOnTheShippedReportsFolder()
 		{
 			SignIn();

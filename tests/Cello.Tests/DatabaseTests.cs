@@ -93,6 +93,15 @@ namespace Cello.Tests
 		}
 
 		[Fact]
+		public void AScriptWithNewlineEndingsIsSplitAtItsGoLines()
+		{
+			StringList blocks = SQLServer.BrakeUpScript("GO\nUPDATE bank SET name = 'A'\nGO\nUPDATE bank SET name = 'B'\n");
+			Assert.Equal(2, blocks.Count);
+			Assert.Equal("UPDATE bank SET name = 'A'\r\n", blocks[0]);
+			Assert.Equal("UPDATE bank SET name = 'B'\r\n", blocks[1]);
+		}
+
+		[Fact]
 		public void TheLoginRefusesAWrongPassword()
 		{
 			Database.SignIn();

@@ -586,7 +586,7 @@ namespace Cello
             string perceptionPath = Setting.User.AccessPayrollApp;
             if (Helper.DoesFileExist(perceptionPath))
 			{
-                if(!Helper.IaAppRunning(perceptionPath))
+                if(!Helper.IsAppRunning(perceptionPath))
                 {
                     Helper.RunApp(perceptionPath);
 				    return true;

@@ -192,7 +192,7 @@ namespace Cello
             }
         }
 
-        public static bool IaAppRunning(string fileName)
+        public static bool IsAppRunning(string fileName)
         {
             string name = Path.GetFileNameWithoutExtension(GetNameFromFileName(fileName));
             return Process.GetProcessesByName(name).Length > 0;

@@ -23,7 +23,7 @@ namespace CelloRestart
 		private const string ERROR_NOTEXISTSSOURCE = "Source doesn’t exist.";
 		private System.ComponentModel.IContainer components = null;
 
-		public static bool IaAppRunning(string appName)
+		public static bool IsAppRunning(string appName)
 		{
 			// An empty or all-space name throws before any process lookup; a null name throws on
 			// Trim.
@@ -87,7 +87,7 @@ namespace CelloRestart
 				ok = false;
 			}
 			// isn’t the app running?
-			if (IaAppRunning(APP_TARGETEXENAME) == true)
+			if (IsAppRunning(APP_TARGETEXENAME) == true)
 			{
 				listOfErrors.Add(String.Format(ERROR_APPRUNNING, APP_TARGETEXENAME));
 				ok = false;

@@ -4,7 +4,7 @@ using System.Diagnostics;
 
 namespace CelloRestart
 {
-	public class DoWrok
+	public class DoWork
 	{
 		public const string APP_TARGETEXENAME = @"\Cello.exe";
 		public const string APP_TARGETEXENAMESOURCE = @"\CelloOutput.exe";
@@ -13,7 +13,7 @@ namespace CelloRestart
 		private const string ERROR_NOTEXISTS = "Application doesn’t exist.";
 		private const string ERROR_NOTEXISTSSOURCE = "Source doesn’t exist.";
 
-		public static bool IaAppRunning(string appName)
+		public static bool IsAppRunning(string appName)
 		{
 			if (appName.Trim() == string.Empty)
 			{
@@ -51,7 +51,7 @@ namespace CelloRestart
 			}
 		}
 
-		public DoWrok()
+		public DoWork()
 		{
 			bool ok = true;
 
@@ -68,7 +68,7 @@ namespace CelloRestart
 				ok = false;
 			}
 			// isn’t the app running?
-			if (IaAppRunning(APP_TARGETEXENAME) == true)
+			if (IsAppRunning(APP_TARGETEXENAME) == true)
 			{
 				listOfErrors.Add(String.Format(ERROR_APPRUNNING, APP_TARGETEXENAME));
 				ok = false;

@@ -229,8 +229,7 @@ namespace Cello
                 string sortCode = ExportValue.AccountSortCode.Replace("-", "").SWIFT(6);
                 string accountNumber = ExportValue.AccountNumber.SWIFT(12);
                 string Nett = ExportValue.Nett.ToFormatString("#0.00", 15, true);
-                string zzz1 = "".SWIFT(8);
-                string zzz2 = "".SWIFT(8);
+                string paymentDate = "".SWIFT(8);
                 string cheque = "Y";// Process wt ch / Faster Payment/ CHAPS / Medcash Y/N/S/M
                 // A future transaction date turns the process flag from Y to N.
                 if (DateofTransaction > DateTime.Today)
@@ -239,7 +238,7 @@ namespace Cello
                 if (DateofTransaction > DateTime.Today.AddDays(2))
                     bacsuat = "N";
                 // The ISO-formatted payment date fills this field rather than blanks.
-                zzz1 = DateofPayment.ToISOString();
+                paymentDate = DateofPayment.ToISOString();
                 string beneficiaryName = ExportValue.AccountName.ToUpper().SWIFT(18);
                 string reference = ExportValue.AgencyReference.Replace("'", "").SWIFT(16);
                 string refC = "".SWIFT(16);
@@ -286,7 +285,7 @@ namespace Cello
                 string PayerRef = "N";
                 // Field order and the width of every piece set the fixed-width layout, so
                 // reordering or resizing any part shifts every later column.
-                string line = "2" + payerAC + sp1 + sp2 + sp3 + sp4 + accNo + currency + sortCode + accountNumber + Nett + zzz1 + beneficiaryName + reference + refC + payMethod + benAdd0 + benAdd1 + benAdd2 + benAdd3
+                string line = "2" + payerAC + sp1 + sp2 + sp3 + sp4 + accNo + currency + sortCode + accountNumber + Nett + paymentDate + beneficiaryName + reference + refC + payMethod + benAdd0 + benAdd1 + benAdd2 + benAdd3
                     + PayerRef + chargePayerCode + cheque + accNumber + "\r\n";
                 return line;
 
@@ -381,10 +380,10 @@ namespace Cello
                 if (!string.IsNullOrEmpty(ExportValue.ChargePayer))
                     chargePayerCode = ExportValue.ChargePayer;
                 string valueDate = "".SWIFT(8);
-                string zzz8 = "".SWIFT(8);
+                string transactionDate = "".SWIFT(8);
                 string cheque = "Y";// Process wt ch Y/N
                 string bacsuat = "N";// BACS User Affirmation Text
-                zzz8 = DateofTransaction.ToISOString();
+                transactionDate = DateofTransaction.ToISOString();
                 // A future transaction sets process N and affirmation Y, but more than two days
                 // ahead clears the affirmation back to N.
                 if (DateofTransaction > DateTime.Today)
@@ -458,7 +457,7 @@ namespace Cello
                 // column layout.
                 string line = "5" + payerAC + casor + cover + Inter1 + Inter2 +
 
-                        paymentMethod + agencyRef + PayerRef + curCode + tranAmount + bankCurCode + bankAmount + valueDate + zzz8 +
+                        paymentMethod + agencyRef + PayerRef + curCode + tranAmount + bankCurCode + bankAmount + valueDate + transactionDate +
                         chargePayerCode + chgsortCode + chgacctNumber + ChargeCurrencyNo + refId1 + refId2 + refId3 + refId4 +
                         beneficiaryAddress1 + beneficiaryAddress2 + beneficiaryAddress3 + 
                         sp32 +

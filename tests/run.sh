@@ -4,8 +4,8 @@ set -euo pipefail
 cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
 dotnet build Cello.sln -c Debug -v q -nologo -clp:ErrorsOnly
-# The database tests need PostgreSQL and the SQL Server stand-in (001_Cello/db/start.sh).
-if [ -x 001_Cello/db/start.sh ]; then 001_Cello/db/start.sh; fi
+# The database tests need PostgreSQL and the SQL Server stand-in (Cello/db/start.sh).
+if [ -x Cello/db/start.sh ]; then Cello/db/start.sh; fi
 # The outside web services' stand-in (stubs/Services).
 stubs/Services/start.sh
 out=tests/Cello.Tests/bin/Debug/net48

@@ -1,4 +1,4 @@
-// Stand-in for the bank and address validation service that BrimeTro (003_BrimeTro) calls: its UK bank checks
+// Stand-in for the bank and address validation service that BrimeTro (BrimeTro) calls: its UK bank checks
 // (bankvaluk), international checks (bankvalint) and address lookups (addrval), under /brimetro/, answering in the
 // record layouts the library parses, in xml, json or csv. Checks are computed: the modulus check of a UK account
 // with its sort code's weights, IBAN check digits (mod 97) and lengths, card numbers (Luhn), ABA check digits, the

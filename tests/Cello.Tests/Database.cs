@@ -9,7 +9,7 @@ using Xunit;
 namespace Cello.Tests
 {
 	/// <summary>
-	/// Signs the tests in to the database stand-in started by 001_Cello/db/start.sh, as admin.
+	/// Signs the tests in to the database stand-in started by Cello/db/start.sh, as admin.
 	/// Tests begin behind the licence: the settings are opened as Setting.StartUp opens them, and
 	/// the licence is not asked for.
 	/// </summary>
@@ -23,7 +23,7 @@ namespace Cello.Tests
 				return;
 			// The program's error dialogs go to the console, so that a test never waits on one.
 			Log.SuppressMessages = true;
-			// CELLO_PORT: the stand-in's port when it is not 14330 (as 001_Cello/db/start.sh takes it).
+			// CELLO_PORT: the stand-in's port when it is not 14330 (as Cello/db/start.sh takes it).
 			Setting.Application.SetFieldValue("ServerName", "127.0.0.1," + (System.Environment.GetEnvironmentVariable("CELLO_PORT") ?? "14330"));
 			Setting.Application.SetFieldValue("DatabaseName", "Cello");
 			AppConfig.UserName = "admin";

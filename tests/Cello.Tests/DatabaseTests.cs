@@ -8,7 +8,7 @@ using Xunit;
 namespace Cello.Tests
 {
 	/// <summary>
-	/// The program's data layer against the SQL Server stand-in and the schema of 001_Cello/db.
+	/// The program's data layer against the SQL Server stand-in and the schema of Cello/db.
 	/// </summary>
 	public class DatabaseTests
 	{

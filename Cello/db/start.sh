@@ -1,7 +1,7 @@
 #!/bin/sh
 # Starts a local PostgreSQL 15 cluster (DATA, PGPORT), loads the schema once, and starts the TDS stand-in on 14330
 # (built by `dotnet build Cello.sln`); returns once it listens. Does nothing that is already running.
-# Usage: [DATA=dir] [PGPORT=5432] [CELLO_PORT=14330] [STANDIN="mono .../SqlServerStandIn.exe 14330 ..."] 001_Cello/db/start.sh
+# Usage: [DATA=dir] [PGPORT=5432] [CELLO_PORT=14330] [STANDIN="mono .../SqlServerStandIn.exe 14330 ..."] Cello/db/start.sh
 set -e
 DIR=$(cd "$(dirname "$0")" && pwd)
 BIN=/usr/lib/postgresql/15/bin

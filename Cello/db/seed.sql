@@ -67,7 +67,7 @@ INSERT INTO "mlctemplatepage" ("templateid", "documentnumber", "name", "regulati
 -- The agency status codes, by the names of Agency.StatusViewTypes that the agency list filters on.
 INSERT INTO "code" ("type", "description") VALUES ('ASTATUS', 'Active'), ('ASTATUS', 'Dormant'), ('ASTATUS', 'Inactive'), ('ASTATUS', 'Closed');
 
--- The shared application folder is 001_Cello/Shared of this checkout (load.sh runs in db/): it holds the Reports folder.
+-- The shared application folder is Cello/Shared of this checkout (load.sh runs in db/): it holds the Reports folder.
 \set shared `cd .. && pwd`/Shared
 UPDATE "setting" SET "sharedapplicationfolder" = :'shared';
 

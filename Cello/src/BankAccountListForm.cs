@@ -668,12 +668,13 @@ namespace Cello
 
 			// ValueMember is a name column. IDs are read back through the UI helpers, not through
 			// SelectedValue.
-			int initialID = this.IDOfSelectedRow;
+			// The row is found before binding, whose selection change overwrites IDOfSelectedRow.
+			int initialRow = this.listOfBankAccounts.FindRow("ID", this.IDOfSelectedRow);
 			this.bankAccountsListBox.DataSource = listOfBankAccounts.DataSet;
 			this.bankAccountsListBox.ValueMember = listOfBankAccounts.GetDataBindingName("Name");
-			if (this.listOfBankAccounts.FindRow("ID", initialID) != -1)
+			if (initialRow != -1)
 			{
-				this.bankAccountsListBox.SelectedIndex = this.listOfBankAccounts.FindRow("ID", initialID);
+				this.bankAccountsListBox.SelectedIndex = initialRow;
 			}
 
 			this.PrepaidCardsListBox.DataSource = listofPrepaidCards.DataSet;

@@ -34,18 +34,15 @@ namespace Cello
       // stored flag.
       forceExchangeRateCheckBox.Checked = Setting.Global.GetFieldAsBool("ForceExchangeRates");
 
-      DataObject DO = new DataObject();
-      {
-        DO.Open("Currency_AuditListRates");
-        // The grid keeps a reference to this object, so it stays open until the control is
-        // disposed or re-initialized.
-        this.AuditListGrid.DataSource = DO;       
-      }
       if (auditData != null)
       {
         auditData.Dispose();
       }
-      auditData = DO;
+      auditData = new DataObject();
+      auditData.Open("Currency_AuditListRates");
+      // The grid keeps a reference to this object, so it stays open until the control is
+      // disposed or re-initialized.
+      this.AuditListGrid.DataSource = auditData;
 
       this.RateListControl.Initialize();
     }

@@ -36,7 +36,6 @@ namespace Cello
         {
             try
             {
-                StringList errors = new StringList();
                 decimal gross = CalculateGross(contractorPayment, ref errorList);
                 if (errorList.Count > 0)
                 {

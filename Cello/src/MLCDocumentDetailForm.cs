@@ -68,10 +68,7 @@ namespace Cello
 
             if (Comments.Count > 0)
             {
-                string Message = "";
-                foreach (string Comment in Comments)
-                    Message += Comment + Environment.NewLine;
-                MessageBox.Show(this, Message, Text);
+                MessageBox.Show(this, Comments.Text, Text);
                 return;
             }
 

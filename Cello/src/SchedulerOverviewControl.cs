@@ -108,8 +108,9 @@ namespace Cello
             Style.HeadingsFont = Theme.Style.MainFont;
             Style.CalendarHeaderVisible = false;
 
-            Style.StartRangeDate = OverviewControl.ActiveView.GetVisibleIntervals().Start.Date;
-            Style.EndRangeDate = OverviewControl.ActiveView.GetVisibleIntervals().End.AddTicks(-1).Date;
+            var visible = OverviewControl.ActiveView.GetVisibleIntervals();
+            Style.StartRangeDate = visible.Start.Date;
+            Style.EndRangeDate = visible.End.AddTicks(-1).Date;
 
             Style.PageSettings.Landscape = true;
 

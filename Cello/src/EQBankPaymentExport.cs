@@ -295,8 +295,6 @@ namespace Cello
                 Log.AddException(err);
                 throw;
             }
-            // Not reached; a failure is passed on to the caller, which fails the export.
-            return "Error Building line\r\n";
         }
 
         private string CreateForeignPaymentLine(BankPaymentExportValues ExportValue, ref StringList errorList)
@@ -474,8 +472,6 @@ namespace Cello
                 Log.AddException(err);
                 throw;
             }
-            // Not reached; a failure is passed on to the caller, which fails the export.
-            return string.Empty;
         }
         private void ThrowNewException(string Message)
         {

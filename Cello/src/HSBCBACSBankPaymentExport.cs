@@ -101,23 +101,16 @@ namespace Cello
                     }
                     ContractorPaymentIDsPerPayerBankAccount[BPEV.PayerAccountID].Add(BPEV.ContractorPaymentID);
                     {
-                        try
-                        {
-                            Helper.DoEvents();
-                            streamWriter.Write(string.Format("$LS\r\n"));
-                            streamWriter.Write(string.Format("S01:{0}\r\n", BPEV.AccountNumber));
-                            streamWriter.Write(string.Format("S02:{0}\r\n", BPEV.AccountSortCode));
-                            // The name is padded to 19 characters and then cut to 18, so short
-                            // names get trailing spaces and long ones are truncated.
-                            streamWriter.Write(string.Format("S03:{0}\r\n", BPEV.AccountName.Replace("'", "").PadRight(19, ' ').Substring(0, 18)));
-                            streamWriter.Write(string.Format("S04:{0}\r\n", BPEV.Nett.ToString("#00.00")));
-                            streamWriter.Write(string.Format("S05:{0}\r\n", BPEV.Reference));
-                            streamWriter.Write(string.Format("$LE\r\n"));
-                        }
-                        catch (Exception exc)
-                        {
-                            throw;
-                        }
+                        Helper.DoEvents();
+                        streamWriter.Write(string.Format("$LS\r\n"));
+                        streamWriter.Write(string.Format("S01:{0}\r\n", BPEV.AccountNumber));
+                        streamWriter.Write(string.Format("S02:{0}\r\n", BPEV.AccountSortCode));
+                        // The name is padded to 19 characters and then cut to 18, so short
+                        // names get trailing spaces and long ones are truncated.
+                        streamWriter.Write(string.Format("S03:{0}\r\n", BPEV.AccountName.Replace("'", "").PadRight(19, ' ').Substring(0, 18)));
+                        streamWriter.Write(string.Format("S04:{0}\r\n", BPEV.Nett.ToString("#00.00")));
+                        streamWriter.Write(string.Format("S05:{0}\r\n", BPEV.Reference));
+                        streamWriter.Write(string.Format("$LE\r\n"));
                     }
                 }
                 streamWriter.Write(string.Format("$DE\r\n"));

@@ -122,7 +122,6 @@ namespace Cello
                     // the export stops and nothing is saved against this file.
                     processedIDs[s.PayerAccountID].Add(s.ContractorPaymentID);
 
-                    try
                     {
                         FireLineOutputEvent(i, ExportValues.Length);
                         i++;
@@ -285,12 +284,6 @@ namespace Cello
                         }
                         sw.Write("-" + "\r\n");
 
-                    }
-                    catch (Exception exc)
-                    {
-                        // A failure on one payment would leave a partly written block, so the
-                        // whole export fails and the outer catch reports it.
-                        throw;
                     }
                     ;
                 }

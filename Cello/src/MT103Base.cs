@@ -114,7 +114,6 @@ namespace Cello
 
                     dictionary[record.PayerAccountID].Add(record.ContractorPaymentID);
 
-                    try
                     {
                         // Lets the UI process messages between records during long exports.
                         Helper.DoEvents();
@@ -203,11 +202,6 @@ namespace Cello
 
                         // The line holding "-" ends each payment block.
                         writeFile.Write("\r\n-\r\n");
-                    }
-                    catch (Exception ex)
-                    {
-                        // A partly written block must not reach the bank; the outer catch reports it.
-                        throw;
                     }
                 }
                 writeFile.Close();

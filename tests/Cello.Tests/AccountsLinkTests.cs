@@ -135,18 +135,10 @@ namespace Cello.Tests
 			int payment = Insert("INSERT INTO agencypayment (agencyid, amount, receiveddate, currencyid, reference, isfullyallocated) VALUES (@p0, 1500, @p1, @p2, @p3, false) RETURNING id",
 				agency, DateTime.Today, currency, code + "P");
 
-			System.Data.DataRow row = Setting.Global.DataTable.Rows[0];
-			object[] settings = { "AccountsAppCode", "ACCESS", "AccessNominalCode", "4000", "AccessVATCode", 1, "AccessZeroVATCode", 0 };
-			object[] kept = new object[settings.Length];
 			List<string> messages = new List<string>();
 			Queue<decimal> amounts = null;
-			try
+			WithAccessLedger(() =>
 			{
-				for (int i = 0; i < settings.Length; i += 2)
-				{
-					kept[i] = row[(string)settings[i]];
-					row[(string)settings[i]] = settings[i + 1];
-				}
 				using (AccountsDatabaseLink accounts = AccountsDatabaseLinkFactory.GetClass(link))
 					Assert.True(accounts.SynchronizeAgency(agency, ref errors), errors.Text);
 				foreach (int invoice in new[] { first, second })
@@ -184,12 +176,7 @@ namespace Cello.Tests
 					Assert.True(process.Enabled);
 					Click(process);
 				}
-			}
-			finally
-			{
-				for (int i = 0; i < settings.Length; i += 2)
-					row[(string)settings[i]] = kept[i];
-			}
+			});
 			Assert.Contains(messages, m => m.Contains(AgencyPaymentAllocation.ERROR_PAYMENTEXCEEDSREMAININGAMT));
 			Assert.Empty(amounts);
 
@@ -281,25 +268,12 @@ namespace Cello.Tests
 				Assert.True(form.CreateInvoices(new[] { timesheet }, "Consolidate", DateTime.Today, 30, false, ref errors), errors.Text);
 			int invoice = Insert("SELECT max(id) FROM agencyinvoice WHERE agencyid = @p0", agency);
 
-			System.Data.DataRow row = Setting.Global.DataTable.Rows[0];
-			object[] settings = { "AccountsAppCode", "ACCESS", "AccessNominalCode", "4000", "AccessVATCode", 1, "AccessZeroVATCode", 0 };
-			object[] kept = new object[settings.Length];
-			try
+			WithAccessLedger(() =>
 			{
-				for (int i = 0; i < settings.Length; i += 2)
-				{
-					kept[i] = row[(string)settings[i]];
-					row[(string)settings[i]] = settings[i + 1];
-				}
 				using (AccountsDatabaseLink accounts = AccountsDatabaseLinkFactory.GetClass(link))
 					Assert.True(accounts.SynchronizeAgency(agency, ref errors), errors.Text);
 				Assert.True(AgencyInvoice.PostInvoiceToAccess(invoice, ref errors), errors.Text);
-			}
-			finally
-			{
-				for (int i = 0; i < settings.Length; i += 2)
-					row[(string)settings[i]] = kept[i];
-			}
+			});
 			// The invoice's VAT of 40 dollars is 20 pounds at the rate of 2, on each line alike.
 			string reference = Convert.ToString(Scalar("Cello", "SELECT reference FROM agencyinvoice WHERE id = @p0", invoice));
 			Assert.Equal("20 20", Convert.ToString(Scalar("Accounts", "SELECT string_agg(trim_scale(od_vat)::text, ' ' ORDER BY od_line_no) FROM ord_detail JOIN ord_header ON oh_primary = od_order_number WHERE oh_description = @p0", reference)));

@@ -67,6 +67,29 @@ namespace Cello.Tests
 			return invoice;
 		}
 
+		/// <summary>Runs the body with the ACCESS accounts link's settings in the settings row, as the settings window keeps
+		/// them, and puts back the values they replaced.</summary>
+		public static void WithAccessLedger(Action body)
+		{
+			System.Data.DataRow row = Setting.Global.DataTable.Rows[0];
+			object[] settings = { "AccountsAppCode", "ACCESS", "AccessNominalCode", "4000", "AccessVATCode", 1, "AccessZeroVATCode", 0 };
+			object[] kept = new object[settings.Length];
+			try
+			{
+				for (int i = 0; i < settings.Length; i += 2)
+				{
+					kept[i] = row[(string)settings[i]];
+					row[(string)settings[i]] = settings[i + 1];
+				}
+				body();
+			}
+			finally
+			{
+				for (int i = 0; i < settings.Length; i += 2)
+					row[(string)settings[i]] = kept[i];
+			}
+		}
+
 		/// <summary>A field of the object's type or of a type it derives from, private or not.</summary>
 		public static T Field<T>(object owner, string name)
 		{

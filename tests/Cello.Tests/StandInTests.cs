@@ -47,28 +47,15 @@ namespace Cello.Tests
 			string reference = Convert.ToString(Scalar("Cello", "SELECT reference FROM agencyinvoice WHERE id = @p0", invoice));
 
 			// The link's settings, in the settings row as the settings window keeps them, put back after.
-			System.Data.DataRow row = Setting.Global.DataTable.Rows[0];
-			object[] settings = { "AccountsAppCode", "ACCESS", "AccessNominalCode", "4000", "AccessVATCode", 1, "AccessZeroVATCode", 0 };
-			object[] kept = new object[settings.Length];
-			try
+			WithAccessLedger(() =>
 			{
-				for (int i = 0; i < settings.Length; i += 2)
-				{
-					kept[i] = row[(string)settings[i]];
-					row[(string)settings[i]] = settings[i + 1];
-				}
 				// The agency becomes a customer of the accounts package, as saving it does.
 				using (AccountsDatabaseLink accounts = AccountsDatabaseLinkFactory.GetClass(link))
 					Assert.True(accounts.SynchronizeAgency(agency, ref errors), errors.Text);
 				// As the invoice list's Post does it, after the user agrees.
 				Assert.True(AgencyInvoice.PostInvoiceToAccess(invoice, ref errors), errors.Text);
 				Assert.True(AgencyInvoice.ConfirmDocument(invoice, ref errors), errors.Text);
-			}
-			finally
-			{
-				for (int i = 0; i < settings.Length; i += 2)
-					row[(string)settings[i]] = kept[i];
-			}
+			});
 
 			// 5 days at 200 and 2 at 50, their VAT (220) once, and the agency's admin fee of 40.
 			Assert.Equal(1360m, Convert.ToDecimal(Scalar("Accounts", "SELECT st_gross FROM sl_transactions WHERE st_header_ref = @p0 AND st_copycust = @p1 AND st_trantype = 'INV'", reference, code)));

@@ -10,8 +10,11 @@ if [ -x Cello/db/start.sh ]; then Cello/db/start.sh; fi
 stubs/Services/start.sh
 out=tests/Cello.Tests/bin/Debug/net48
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+# The tests get a home folder of their own: Mono's file dialog reopens the last folder that ~/.mono/mwf_config
+# remembers, and stops on a message box when an earlier run's folder is gone.
+home=$(mktemp -d)
 set +e
-timeout 1200 xvfb-run -a mono "$runner" "$out/Cello.Tests.dll" -xml $out/results.xml -noshadow
+timeout 1200 env HOME="$home" xvfb-run -a mono "$runner" "$out/Cello.Tests.dll" -xml $out/results.xml -noshadow
 rc=$?
 set -e
 python3 - <<'PY'

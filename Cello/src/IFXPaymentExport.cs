@@ -269,11 +269,11 @@ namespace Cello
                 valReference,
                 valAmount,
                 valPaymentDate,
-                valInvoiceNo,
                 valTransCode,
                 valOwn,
-                valCountryCode,
                 valMethod,
+                valCountryCode,
+                valInvoiceNo,
                 valInvoiceDate
             };
 

@@ -180,5 +180,43 @@ namespace Cello.Tests
 			// The layout gets only the payment's ID (its values come from the layout's own query).
 			Assert.Equal("UmbrellaPayslip\nParameter 0\t" + payment + "\n", text);
 		}
+
+		/// <summary>
+		/// A folder of its own for a bank file written by an export called straight, and a payer account of its own.
+		/// </summary>
+		static string Folder(string name, out int payer)
+		{
+			Database.SignIn();
+			payer = Insert("INSERT INTO bankaccount (name) VALUES (@p0) RETURNING id", name);
+			string folder = Path.Combine(Path.GetTempPath(), "bankfiles", name + "-" + Guid.NewGuid().ToString("N").Substring(0, 6));
+			Directory.CreateDirectory(folder);
+			return folder;
+		}
+
+		[Fact]
+		public void IFXRowsLineUpWithTheHeaderAndARowThatFailsIsNotSavedWithTheFile()
+		{
+			int payer;
+			string folder = Folder("IFX", out payer);
+			StringList errors = new StringList();
+			BankPaymentExportValues[] values = {
+				new BankPaymentExportValues { PayerAccountID = payer, ContractorPaymentID = 901, CurrencyID = 1, AccountCurrencyID = 1, BeneficiaryName = "Jane Smith", BeneficiaryCountry = "France", AccountSortCode = "20-30-40", Nett = 10.5m },
+				// No sort code: its row cannot be built.
+				new BankPaymentExportValues { PayerAccountID = payer, ContractorPaymentID = 902, CurrencyID = 1, AccountCurrencyID = 1, AccountSortCode = null } };
+			Assert.True(new IFXPaymentExport().CreateFile(folder, values, DateTime.Today, new DateTime(2024, 3, 5), ref errors));
+			string[] lines = File.ReadAllLines(Directory.GetFiles(folder).Single());
+			Assert.Equal(2, lines.Length);
+			string[] header = lines[0].Split(',');
+			string[] row = lines[1].Split(',');
+			Assert.Equal(header.Length, row.Length);
+			Func<string, string> at = name => row[Array.IndexOf(header, name)];
+			Assert.Equal("\"05/03/2024\"", at("ArriveBy"));
+			Assert.Equal("\"BUY\"", at("TransactionCode"));
+			Assert.Equal("\"SWIFT\"", at("OwningSide"));
+			Assert.Equal("\"\"", at("Method"));
+			Assert.Equal("\"FR\"", at("CountryCode"));
+			Assert.Equal("\"\"", at("InvoiceNumber"));
+			Assert.Equal("901", Convert.ToString(Scalar("Cello", "SELECT contractorpaymentids FROM bankpaymentfile WHERE bankaccountid = @p0", payer)));
+		}
 	}
 }

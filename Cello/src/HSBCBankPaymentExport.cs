@@ -66,10 +66,10 @@ namespace Cello
                         try
                         {
                             streamWriter.Write(string.Format(":20:{0}\r\n", BPEV.AgencyName));
-                            // Uses today's date, not PayDate. The amount is written with a comma
+                            // The value date is the payment date. The amount is written with a comma
                             // as the decimal separator, in the default decimal ToString form with
                             // no fixed number of decimals.
-                            streamWriter.Write(string.Format(":32A:{0}{1}{2}\r\n", System.DateTime.Now.ToString("yyMMdd"), "GBP", BPEV.Nett.ToString().Replace('.', ',')));
+                            streamWriter.Write(string.Format(":32A:{0}{1}{2}\r\n", PaymentDate.ToString("yyMMdd"), "GBP", BPEV.Nett.ToString().Replace('.', ',')));
                             streamWriter.Write(string.Format(":50:MG\r\n"));
                             streamWriter.Write(string.Format(":53B:/D/40290882756447\r\n"));
                             streamWriter.Write(string.Format(":57D://SC{0}\r\n", BPEV.AccountSortCode));

@@ -218,5 +218,17 @@ namespace Cello.Tests
 			Assert.Equal("\"\"", at("InvoiceNumber"));
 			Assert.Equal("901", Convert.ToString(Scalar("Cello", "SELECT contractorpaymentids FROM bankpaymentfile WHERE bankaccountid = @p0", payer)));
 		}
+
+		[Fact]
+		public void HSBCFileCarriesThePaymentDateAsItsValueDate()
+		{
+			int payer;
+			string folder = Folder("HSBC", out payer);
+			StringList errors = new StringList();
+			DateTime paymentDate = DateTime.Today.AddDays(3);
+			BankPaymentExportValues[] values = { new BankPaymentExportValues { PayerAccountID = payer, ContractorPaymentID = 903, AgencyName = "Harbour", Nett = 10.5m } };
+			Assert.True(new HSBCBankPaymentExport().CreateFile(folder, values, DateTime.Today, paymentDate, ref errors));
+			Assert.Contains(":32A:" + paymentDate.ToString("yyMMdd") + "GBP10,5\r\n", File.ReadAllText(Directory.GetFiles(folder).Single()));
+		}
 	}
 }

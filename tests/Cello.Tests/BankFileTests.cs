@@ -230,5 +230,17 @@ namespace Cello.Tests
 			Assert.True(new HSBCBankPaymentExport().CreateFile(folder, values, DateTime.Today, paymentDate, ref errors));
 			Assert.Contains(":32A:" + paymentDate.ToString("yyMMdd") + "GBP10,5\r\n", File.ReadAllText(Directory.GetFiles(folder).Single()));
 		}
+
+		[Fact]
+		public void MT103BlockThatFailsStopsTheExportAndSavesNothing()
+		{
+			int payer;
+			string folder = Folder("MT103", out payer);
+			StringList errors = new StringList();
+			// No first address line: its block cannot be written.
+			BankPaymentExportValues[] values = { new BankPaymentExportValues { PayerAccountID = payer, ContractorPaymentID = 904, CurrencyID = 1, AccountCurrencyID = 1, BeneficiaryAddress1 = null } };
+			Assert.False(new HSBCMT103BankPaymentExport().CreateFile(folder, values, DateTime.Today, DateTime.Today, ref errors));
+			Assert.Equal(0, Insert("SELECT count(*)::int FROM bankpaymentfile WHERE bankaccountid = @p0", payer));
+		}
 	}
 }

@@ -122,7 +122,7 @@ namespace Cello{
 								// Amounts are in pence with the decimal point removed. For
 								// example, 123.45 becomes "12345", which pads to "00000012345".
 								// The trailing spaces are cut off again by Substring.
-								amountTobe = amount.ToString().Replace(".", "");
+								amountTobe = amount.ToString("0.00").Replace(".", "");
 								amountTobe = amountTobe.PadLeft(11, Convert.ToChar("0")) + "  ";
 								amountTobe = amountTobe.Substring(0, 11);
 								
@@ -229,13 +229,12 @@ namespace Cello{
 					try
 					{
 						// generate each value
-						var sortCode = exportValue.AccountSortCode.PadRight(6, ' ').Substring(0, 6); //c1-18
+						var sortCode = exportValue.AccountSortCode.Replace("-", "").PadRight(6, ' ').Substring(0, 6); //c1-18
 						var accNumber = exportValue.AccountNumber.PadRight(8, ' ').Substring(0, 8);
 						string tranCode = " 99";
 						var blankNum = string.Empty.PadRight(18, ' ');
-						// Nett is not rounded here, so its ToString output determines the digits.
-						// 50.00 becomes "00000005000".
-						var amountTobe = exportValue.Nett.ToString().Replace(".", "").PadLeft(11, '0').Substring(0, 11);
+						// The "0.00" format always gives the pence, so 50 becomes "00000005000".
+						var amountTobe = exportValue.Nett.ToString("0.00").Replace(".", "").PadLeft(11, '0').Substring(0, 11);
 						var blankNum2 = string.Empty.PadRight(18, ' ');
 						var paymentRef = exportValue.Reference.PadRight(18, ' ').Substring(0, 18);
 						var accName = exportValue.AccountName.PadRight(18, ' ').Substring(0, 18);

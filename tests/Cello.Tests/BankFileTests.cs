@@ -242,5 +242,25 @@ namespace Cello.Tests
 			Assert.False(new HSBCMT103BankPaymentExport().CreateFile(folder, values, DateTime.Today, DateTime.Today, ref errors));
 			Assert.Equal(0, Insert("SELECT count(*)::int FROM bankpaymentfile WHERE bankaccountid = @p0", payer));
 		}
+
+		[Fact]
+		public void BarclaysBACSWritesAWholePoundNetInPenceAndTheSortCodeWithoutDashes()
+		{
+			int[] payments;
+			string folder = Path.GetDirectoryName(Batch(BankFileFormat.FileFormatType.Barclays, BankPaymentExport.ExportTypes.BACS, out payments).Single());
+			Insert("UPDATE contractorpayment SET net = 815 WHERE id = @p0 RETURNING id", payments[0]);
+			StringList errors = new StringList();
+			using (PaymentBatchForm form = new PaymentBatchForm(new[] { payments[0] }))
+				Assert.NotNull(form.CreateBankFile(folder, DateTime.Today, DateTime.Today, ref errors));
+			string line = "20304012345678 99" + "".PadRight(18) + "00000081500" + "".PadRight(18) + "PAY0".PadRight(18) + "Jane Smith".PadRight(18);
+			Assert.Equal(line, File.ReadAllLines(Directory.GetFiles(folder).Single(f => f.EndsWith(" 1.txt")))[0]);
+
+			// The export values overload writes the same line.
+			folder = Path.Combine(folder, "values");
+			Directory.CreateDirectory(folder);
+			BankPaymentExportValues value = new BankPaymentExportValues { AccountName = "Jane Smith", AccountNumber = "12345678", AccountSortCode = "20-30-40", Reference = "PAY0", Nett = 815m };
+			Assert.True(new BACCBankPaymentExport().CreateFile(folder, new[] { value }, DateTime.Today, DateTime.Today, ref errors));
+			Assert.Equal(line, File.ReadAllLines(Directory.GetFiles(folder).Single())[0]);
+		}
 	}
 }

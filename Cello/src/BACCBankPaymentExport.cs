@@ -39,6 +39,7 @@ namespace Cello{
 			FileStream StreamToDisk_Errors = null;
 			
 			StreamWriter Writer = null;
+			bool lineFailed = false;
 		
 			try{
 				// An empty batch returns true without creating a file.
@@ -158,8 +159,9 @@ namespace Cello{
 						}
 						catch(Exception ex){
 							// A failure on one row is recorded and the loop moves on to the next
-							// payment.
+							// payment; the export then returns false.
 							errorList.Add("There was an error exporting the payment details to file." + "\r\n" + ex.Message);
+							lineFailed = true;
 						}
 						finally{
 							if(oContractorPayment != null){
@@ -186,7 +188,7 @@ namespace Cello{
 				}
 			}
 			
-			return true;
+			return !lineFailed;
 		}
 		
 		/// <summary>
@@ -200,6 +202,7 @@ namespace Cello{
 			}
 			
 			var groupedDictionry = new Dictionary<int,List<int>>();
+			bool lineFailed = false;
 			
 			string FileName = string.Empty;
 			
@@ -245,6 +248,7 @@ namespace Cello{
 					catch(Exception ex){
 						errorList.Add("There was an error exporting the payment details to file." + "\r\n" + ex.Message);
 						groupedDictionry[exportValue.PayerAccountID].Remove(exportValue.ContractorPaymentID);
+						lineFailed = true;
 					}
 				}
 				Writer.Close();
@@ -264,7 +268,7 @@ namespace Cello{
 				}
 			}
 			
-			return true;
+			return !lineFailed;
 		}
 	}
 }

@@ -33,6 +33,7 @@ namespace Cello
                 return false;
             }
             Dictionary<int, List<int>> ContractorPaymentIDList = new Dictionary<int, List<int>>();
+            bool lineFailed = false;
             String FullFilename = string.Empty;
             FileStream fs = null;
             StreamWriter sw = null;
@@ -72,8 +73,7 @@ namespace Cello
                     ContractorPaymentIDList[BPEV.PayerAccountID].Add(BPEV.ContractorPaymentID);
 
                     // A failing record, such as one with a null field reaching Trim, adds an error
-                    // and the loop moves on. The method can still return true with errors in the
-                    // list.
+                    // and the loop moves on. The method then returns false.
                     try
                     {
                         // Dashes are stripped, so "20-30-40" becomes "203040".
@@ -99,6 +99,7 @@ namespace Cello
                     {
                         errorList.Add("There was an error exporting the payment details to file.\r\n" + ex.Message);
                         ContractorPaymentIDList[BPEV.PayerAccountID].Remove(BPEV.ContractorPaymentID);
+                        lineFailed = true;
                     }
                 }
                 // Closing the writer flushes its buffer, so the file is complete before the
@@ -118,7 +119,7 @@ namespace Cello
                 // This closes the stream when an exception came before the writer was closed.
                 if (fs != null) { fs.Close(); }
             }
-            return true;
+            return !lineFailed;
         }
     }
 }

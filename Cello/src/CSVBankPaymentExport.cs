@@ -50,6 +50,7 @@ namespace Cello
             }
 
             Dictionary<int, List<int>> IDs = new Dictionary<int,List<int>>();
+            bool lineFailed = false;
 
             string FileName = string.Empty;
             FileStream BankFile = null;
@@ -113,6 +114,7 @@ namespace Cello
                     {
                         errorList.Add(CSVBankPaymentExport.ERROR_FAILEDTOEXPORT+ "\r\n" + e.Message);
                         IDs[ExportValue.PayerAccountID].Remove(ExportValue.ContractorPaymentID);
+                        lineFailed = true;
                     }
                 }
 
@@ -133,7 +135,7 @@ namespace Cello
                     BankFile.Close();
                 }
             }
-            return true;
+            return !lineFailed;
         }
         
     }

@@ -48,6 +48,7 @@ namespace Cello
             // Maps each paying account ID to the payment IDs exported from it. SaveBankPayments
             // uses this map once the file is written.
             var dictionary = new Dictionary<int, List<int>>();
+            bool lineFailed = false;
 
             FileStream fileStream = null;
             StreamWriter writeFile = null;
@@ -96,6 +97,7 @@ namespace Cello
                     {
                         errorList.Add("There was an error exporting the payment details to file.\r\n" + ex.Message);
                         dictionary[record.PayerAccountID].Remove(record.ContractorPaymentID);
+                        lineFailed = true;
                     }
                 }
                 writeFile.Close();
@@ -118,7 +120,7 @@ namespace Cello
                 }
             }
 
-            return true;
+            return !lineFailed;
         }
 
         private string GetHeaderLine()

@@ -48,6 +48,7 @@ namespace Cello
             // Maps each paying account ID to the payment IDs exported from it. SaveBankPayments
             // uses this map after the file is closed.
             var dictionary = new Dictionary<int, List<int>>();
+            bool lineFailed = false;
 
             FileStream fileStream = null;
             StreamWriter writeFile = null;
@@ -93,6 +94,7 @@ namespace Cello
                     {
                         errorList.Add("There was an error exporting the payment details to file.\r\n" + ex.Message);
                         dictionary[record.PayerAccountID].Remove(record.ContractorPaymentID);
+                        lineFailed = true;
                     }
                 }
                 writeFile.Close();
@@ -114,7 +116,7 @@ namespace Cello
                 }
             }
 
-            return true;
+            return !lineFailed;
         }
 
         private string GetHeaderLine()

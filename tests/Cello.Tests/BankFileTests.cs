@@ -262,5 +262,26 @@ namespace Cello.Tests
 			Assert.True(new BACCBankPaymentExport().CreateFile(folder, new[] { value }, DateTime.Today, DateTime.Today, ref errors));
 			Assert.Equal(line, File.ReadAllLines(Directory.GetFiles(folder).Single())[0]);
 		}
+
+		[Theory]
+		[InlineData(BankFileFormat.FileFormatType.Barclays)]
+		[InlineData(BankFileFormat.FileFormatType.BarclaysBusinessMaster)]
+		[InlineData(BankFileFormat.FileFormatType.CSV)]
+		[InlineData(BankFileFormat.FileFormatType.Ebury)]
+		[InlineData(BankFileFormat.FileFormatType.Centtrip)]
+		public void APaymentWhoseLineFailsFailsTheExportAndTheOtherLinesAreStillWritten(BankFileFormat.FileFormatType format)
+		{
+			string folder = Path.Combine(Path.GetTempPath(), "bankfiles", format + "-failed-" + Guid.NewGuid().ToString("N").Substring(0, 6));
+			Directory.CreateDirectory(folder);
+			BankPaymentExportValues written = new BankPaymentExportValues { ContractorPaymentID = 1, AccountName = "Jane Smith", AccountNumber = "12345678", AccountSortCode = "20-30-40", Reference = "PAY0", BeneficiaryName = "Jane Smith", Nett = 10m };
+			BankPaymentExportValues noNumber = new BankPaymentExportValues { ContractorPaymentID = 2, AccountName = "Marc Dubois", AccountNumber = null, AccountSortCode = "20-30-40", Reference = "PAY1", BeneficiaryName = "Marc Dubois", Nett = 20m };
+			StringList errors = new StringList();
+			// The batch form shows the errors and leaves the payments unexported only when the export says it failed.
+			Assert.False(BankPaymentExportFactory.GetClass(BankPaymentExport.ExportTypes.BACS, format).CreateFile(folder, new[] { written, noNumber }, DateTime.Today, DateTime.Today, ref errors));
+			Assert.Equal(1, errors.Count);
+			string text = File.ReadAllText(Directory.GetFiles(folder).Single());
+			Assert.Contains("12345678", text);
+			Assert.DoesNotContain("Dubois", text);
+		}
 	}
 }

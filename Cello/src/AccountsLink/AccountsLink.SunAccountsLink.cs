@@ -30,10 +30,6 @@ namespace Cello.AccountsLink
 
             foreach (dynamic BillingItem in BillingItemList.Items)
             {
-                // Escapes in place, so the billing item's own Description is changed for the
-                // caller too; calling this twice on the same list escapes it twice.
-                BillingItem.Description = Helper.EscapeXMLChars(BillingItem.Description);
-
                 SunInvoiceItemDetail PostingDebit = new SunInvoiceItemDetail();
                 PostingDebit.Description = BillingItem.Description;
                 // Amounts are posted unsigned; the sign moves into IsCredit, so a line of -50

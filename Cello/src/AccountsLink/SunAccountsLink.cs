@@ -28,9 +28,6 @@ namespace Cello.AccountsLink
             {
                 Decimal Amount;
                 CurrencyISO = Helper.GetCurrencyISO(TimesheetItem.CurrencyID);
-                // The description is escaped here, and the escaped text is written back to the
-                // item, so every line built from it below carries the same escaped text.
-                TimesheetItem.Description = Helper.EscapeXMLChars(TimesheetItem.Description);
                 // Credit the Agent
                 SunInvoiceItemDetail Item = new SunInvoiceItemDetail();
                 Item.Description = TimesheetItem.Description;

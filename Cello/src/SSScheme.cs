@@ -67,8 +67,8 @@ namespace Cello
                 // Basic and Holiday pay rates are looked up by name, so both must exist in the pay
                 // rate list.
                 int basicId = PayrollPayRateList.GetByName("Basic");
-                // The entries are added before the bank lookup, so a failure further on leaves
-                // these entries in place.
+                // The entries are added before the bank lookup; when that fails they are removed
+                // again, so a later run does not add a second pair.
                 contractorPayment.ListOfPayrollPayRatePaymentEntries.Add(contractorPayment.ID, basicId, hourlyPortion, totalUnits);
                 int holId = PayrollPayRateList.GetByName("Holiday");
                 contractorPayment.ListOfPayrollPayRatePaymentEntries.Add(contractorPayment.ID, holId, hourlyHolPortion, totalUnits);
@@ -130,6 +130,13 @@ namespace Cello
                         obj.AddParameter("@ContractorPaymentID", contractorPayment.GetFieldAsInt("ID"));
                         obj.AddParameter("@CurrencyID", contractorPayment.GetFieldAsInt("CurrencyID"));
                         obj.Open("ContractorPayment_GetOffshoreBank");
+                        // No row means the contractor has no offshore account in this currency.
+                        if (obj.Count == 0)
+                        {
+                            UI.ShowErrorDialog(ERROR_NOOFFSHOREBANKACCOUNT);
+                            contractorPayment.ListOfPayrollPayRatePaymentEntries.Remove();
+                            return false;
+                        }
                         accountId = obj.GetFieldAsInt("ID");
                     }
                 }
@@ -137,6 +144,7 @@ namespace Cello
                 {
                     Log.AddMessage(ex.Message + ex.StackTrace);
                     UI.ShowErrorDialog(ERROR_NOOFFSHOREBANKACCOUNT);
+                    contractorPayment.ListOfPayrollPayRatePaymentEntries.Remove();
                     return false;
                 }
 

@@ -1,7 +1,10 @@
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
+using System.Windows.Forms;
 using Xunit;
+using static Cello.Tests.Database;
 
 namespace Cello.Tests
 {
@@ -96,6 +99,47 @@ namespace Cello.Tests
 		{
 			Assert.Equal(719.33m, ContractorPaymentScheme.NIThresholdForPeriod(8632m, 12));
 			Assert.Equal(8632m, ContractorPaymentScheme.NIThresholdForPeriod(8632m, -1));
+		}
+
+		/// <summary>
+		/// The social security scheme's pay rates of a stored payment, as the payroll wizard asks for them: with no
+		/// offshore account in the payment's currency it refuses and leaves no rates or line behind, so that once the
+		/// account is added the next try gives the one Basic and Holiday pair and a line to that account.
+		/// </summary>
+		[Fact]
+		public void SSSchemeWithoutAnOffshoreAccountLeavesNothingForTheNextTry()
+		{
+			int agency = Insert("INSERT INTO agency (name, reference) VALUES ('Offshore SS', 'OSS') RETURNING id");
+			int contractor = Insert("INSERT INTO contractor (surname, forenames, agencyid) VALUES ('Shore', 'Sid', @p0) RETURNING id", agency);
+			int contract = Insert("INSERT INTO contract (contractorid, agencyid, payschemeid, currencyid) VALUES (@p0, @p1, @p2, 1) RETURNING id",
+				contractor, agency, (int)ContractorPaymentScheme.SchemeTypes.SSScheme);
+			int invoice = InvoicedTimesheet(agency, contractor, contract, "OSS_1", out _, out _);
+			int payment = Insert("INSERT INTO contractorpayment (agencyinvoiceid, contractorid, contractid, currencyid, invoicecost, vat, status) VALUES (@p0, @p1, @p2, 1, 1200, 200, 0) RETURNING id",
+				invoice, contractor, contract);
+			string rates = "SELECT count(*) FROM payrollpayratepaymententry WHERE contractorpaymentid = @p0";
+			string lines = "SELECT string_agg(bankaccountid::text, ',') FROM contractorpaymentline WHERE contractorpaymentid = @p0";
+			StringList errors = new StringList();
+
+			// The scheme's error box is answered OK.
+			using (Timer dismiss = new Timer { Interval = 200 })
+			{
+				dismiss.Tick += (s, e) =>
+				{
+					foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name.Contains("MessageBox")).ToList())
+						box.Controls.OfType<Button>().First().PerformClick();
+				};
+				dismiss.Start();
+				using (ContractorPayment stored = new ContractorPayment(payment))
+					Assert.False(stored.CreateListOfPayrollPaymentEntries(ref errors));
+			}
+			Assert.Equal(0, Insert(rates, payment));
+			Assert.Equal("", System.Convert.ToString(Scalar("Cello", lines, payment)));
+
+			int account = Insert("INSERT INTO bankaccount (contractorid, useasoffshoreaccount, currencyid, number, sort) VALUES (@p0, true, 1, '87654321', '332211') RETURNING id", contractor);
+			using (ContractorPayment stored = new ContractorPayment(payment))
+				Assert.True(stored.CreateListOfPayrollPaymentEntries(ref errors), errors.Text);
+			Assert.Equal(2, Insert(rates, payment));
+			Assert.Equal(account.ToString(), System.Convert.ToString(Scalar("Cello", lines, payment)));
 		}
 
 		[Fact]

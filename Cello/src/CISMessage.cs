@@ -239,8 +239,11 @@ namespace Cello
         //////////////////////////////////////////////////////
         private void Bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // Raised whether the work finished, failed or was cancelled; CISMessageList uses it to
-            // drop the message from its pending list.
+            // An error the worker threw is logged and shown here, as the message handler does with
+            // its own. MessageFinished is raised whether the work finished, failed or was
+            // cancelled; CISMessageList uses it to drop the message from its pending list.
+            if (e.Error != null)
+                Log.AddException(e.Error);
             if (this.MessageFinished != null)
                 this.MessageFinished(this);
         }

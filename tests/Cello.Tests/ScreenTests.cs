@@ -131,5 +131,17 @@ namespace Cello.Tests
 				form.Close();
 			}
 		}
+
+		[Fact]
+		public void AKeyPressedOnAButtonReachesItsKeyDownHandlerOnce()
+		{
+			int presses = 0;
+			using (StandardControls.ButtonControl button = new StandardControls.ButtonControl())
+			{
+				button.KeyDown += (s, e) => presses++;
+				typeof(Control).GetMethod("OnKeyDown", ANY).Invoke(Field<Button>(button, "InnerButton"), new object[] { new KeyEventArgs(Keys.Enter) });
+			}
+			Assert.Equal(1, presses);
+		}
 	}
 }

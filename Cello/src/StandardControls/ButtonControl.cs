@@ -241,12 +241,6 @@ namespace Cello.StandardControls
             ForeColor = Theme.Style.MainForeColor;
             BackColor = Theme.Style.MainColor;
             InitializeComponent();
-            // KeyDown is subscribed both here and in InitializeComponent, so each key press raises
-            // KeyDown twice.
-            InnerButton.KeyDown += (object sender, KeyEventArgs e) =>
-            {
-                this.KeyDown?.Invoke(this, e);
-            };
             InnerButton.KeyUp += (object sender, KeyEventArgs e) =>
             {
                 this.KeyUp?.Invoke(this, e);

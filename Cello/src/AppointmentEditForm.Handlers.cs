@@ -297,6 +297,7 @@ namespace Cello
             // The first upload creates a qualification for this contractor and agency, and later
             // uploads reuse the record that already exists.
             Qualification q = (QualificationID == -1) ? new Qualification(_ContractorID, _AgencyID, -1) : new Qualification(QualificationID);
+            QualificationID = q.ID;
             q.AddDocument(1, contentType, FileData);
             // reference to document stored as DocumentName+1
             q.SetFieldValue("DocumentName1", FileName);

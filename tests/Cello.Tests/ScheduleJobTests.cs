@@ -229,5 +229,44 @@ namespace Cello.Tests
 			});
 			Assert.Equal(1, Insert("SELECT count(*)::int FROM schedule WHERE id = @p0 AND flightto = 'Ibiza' AND flightfrom = 'Nice' AND contractid IS NULL", entry));
 		}
+
+		[Fact]
+		public void DocumentsAttachedToAnEntryKeepOneQualificationStoredWithTheEntry()
+		{
+			string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
+			int type = Insert("INSERT INTO scheduleitem (name, isagency, colour) VALUES (@p0, true, -16776961) RETURNING id", "Course " + tag);
+			int agency = Insert("INSERT INTO agency (name) VALUES (@p0) RETURNING id", "Yacht " + tag);
+			int contractor = Insert("INSERT INTO contractor (forenames, surname, agencyid) VALUES ('Ann', @p0, @p1) RETURNING id", "Crew " + tag, agency);
+			int entry = Schedule.CreateNew(DateTime.Today.AddDays(10), DateTime.Today.AddDays(13).AddMinutes(-1), contractor);
+			Insert("UPDATE schedule SET scheduleitemid = @p0, agencyid = @p1 WHERE id = @p2 RETURNING id", type, agency, entry);
+			string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "Certificate " + tag + ".pdf");
+			System.IO.File.WriteAllText(file, "%PDF-1.4 certificate");
+			SignedIn(() =>
+			{
+				using (AppointmentEditForm form = new AppointmentEditForm(entry, false))
+				{
+					form.Show();
+					// The file picked twice in the open dialog, as a user who types its name and presses Open.
+					for (int i = 0; i < 2; i++)
+					{
+						Answer(dialog =>
+						{
+							foreach (ComboBox name in Controls(dialog).OfType<ComboBox>().Where(c => c.DropDownStyle == ComboBoxStyle.DropDown))
+								name.Text = file;
+							Controls(dialog).OfType<Button>().First(b => b.Text == "Open").PerformClick();
+						});
+						Click(form, "AddDoc1Button");
+					}
+					Click(form, "SaveButton");
+				}
+			});
+			Assert.Equal(1, Insert("SELECT count(*)::int FROM qualification WHERE contractorid = @p0", contractor));
+			Assert.Equal(1, Insert("SELECT count(*)::int FROM schedule s JOIN qualification q ON q.id = s.qualificationid WHERE s.id = @p0 AND q.documentname1 = @p1", entry, "Certificate " + tag + ".pdf"));
+		}
+
+		static Control[] Controls(Control parent)
+		{
+			return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c))).ToArray();
+		}
 	}
 }

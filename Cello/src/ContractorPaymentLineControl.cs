@@ -168,9 +168,7 @@ namespace Cello
 
             StringList Errors = new StringList();
 
-			// Errors from Save are dropped and the method always returns true.
-			_PaymentLine.Save(Pay, ref Errors);
-			return true;
+			return _PaymentLine.Save(Pay, ref Errors);
 		}
 
 		#region Events

@@ -51,7 +51,8 @@ namespace Cello
 			// which is -65536.
 			department.SetFieldValue("Colour", ColourButton.BackColor.ToArgb());
 			StringList msg = new StringList();
-			department.Save(ref msg);
+			if (!department.Save(ref msg) && msg.Count > 0)
+				UI.ShowErrorDialog(msg.Text);
 		}
 
 		private void ColourButton_Click(object sender, EventArgs e) {

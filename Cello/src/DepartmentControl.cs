@@ -42,6 +42,7 @@ namespace Cello
                     department.Save(ref errors);
                 }
             }
+            if (errors.Count > 0) UI.ShowErrorDialog(errors.Text);
         }
     }
 }

@@ -134,9 +134,14 @@ namespace Cello.Tests
                 timer.Start();
                 Field<Cello.StandardControls.BaseControl>(row, "NameText").Text = "";
                 row.Save();
+                // The settings page's grid says the same.
+                DepartmentControl control = new DepartmentControl();
+                control.Initialize();
+                ((DataTable)((DataGridView)control.Controls["departmentGrid"]).DataSource).Select("ID = " + department)[0]["Name"] = "";
+                control.Save();
             }
-            Assert.Equal(new[] { "Department: Field cannot be blank." }, messages);
+            Assert.Equal(new[] { "Department: Field cannot be blank.", "Department: Field cannot be blank." }, messages);
             Assert.Equal(1, Insert("SELECT count(*) FROM department WHERE id = @p0 AND name = 'Galley'", department));
         }
-	}
+    }
 }

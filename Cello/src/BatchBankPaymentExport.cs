@@ -50,6 +50,7 @@ namespace Cello
 
 			//Dictionary of all the Payments grouped by payer account (key ) value - list of cp id
 			Dictionary<int, List<int>> ContractorPaymentIDsGroupedByPayerAcc = new Dictionary<int, List<int>>();
+			bool lineFailed = false;
 			
 			string newFileName = String.Empty;
 			
@@ -86,7 +87,7 @@ namespace Cello
 					ContractorPaymentIDsGroupedByPayerAcc[epv.PayerAccountID].Add(epv.ContractorPaymentID);
                     
 					// A failure on one payment is added to errorList and the loop moves on, so the
-					// remaining lines are still written.
+					// remaining lines are still written; the method then returns false.
 					try
                     {
 						int cpID = epv.ContractorPaymentID;
@@ -181,6 +182,7 @@ namespace Cello
 					{
 						ContractorPaymentIDsGroupedByPayerAcc[epv.PayerAccountID].Remove(epv.ContractorPaymentID);
 						errorList.Add(ERROR_FAILEDTOEXPORT + "\r\n" + ex.Message);
+						lineFailed = true;
 					}
 					finally {
 						if (oCP != null)
@@ -207,7 +209,7 @@ namespace Cello
 					fs.Close();
 			}
 			
-			return true;
+			return !lineFailed;
 		}
 	}
 }

@@ -42,7 +42,8 @@ namespace Cello
         /// <summary>
         /// Returns true when the batch is empty, and no file is created. When no OffshoreNI line is
         /// written, the file is deleted after being closed. Errors for single payments go to
-        /// errorList, while a failure of the whole file returns false.
+        /// errorList and the loop goes on; the method then returns false, as for a failure of
+        /// the whole file.
         /// </summary>
         public override bool CreateFile(string filePath, PaymentBatchList paymentBatchList, DateTime TransactionDate, DateTime PaymentDate, ref StringList errorList)
         {
@@ -60,6 +61,7 @@ namespace Cello
             StreamWriter streamWriter = null;
             decimal TotalValue = default(decimal);
             int TransactionsCount = 0;
+            bool lineFailed = false;
 
             try
             {
@@ -112,6 +114,7 @@ namespace Cello
                         catch (Exception ex)
                         {
                             errorList.Add(ERROR_FAILEDTOEXPORT + "\r\n" + ex.Message);
+                            lineFailed = true;
                         }
                         finally
                         {
@@ -150,7 +153,7 @@ namespace Cello
                     fileStream.Close();
             }
 
-            return true;
+            return !lineFailed;
         }      
         /// <summary>
         /// Only the batch-list overload is supported. This overload always throws.
@@ -163,7 +166,8 @@ namespace Cello
 
         /// <summary>
         /// Builds and writes one "2" record. A zero value writes nothing. Any exception is logged
-        /// and swallowed, so the line is skipped without TransactionsCount being increased.
+        /// and passed on to the caller, so the line is skipped without TransactionsCount being
+        /// increased.
         /// </summary>
         void AddPaymentLine(ref StreamWriter stream, ref int TransactionsCount, decimal Value, ref ContractorPayment contractorPayment, 
                                     bool IsCHAPS, ref StringList errorList)
@@ -421,7 +425,7 @@ namespace Cello
             catch (Exception ex)
             {
                 Log.AddException(ex);
-                errorList.Add(ERROR_FAILEDTOEXPORT + "\r\n" + ex.Message);
+                throw;
             }
         }
         /// <summary>

@@ -34,7 +34,7 @@ namespace Cello
 		/// <summary>
 		/// Returns true without creating a file when the batch list is empty. A failure inside one
 		/// payment is added to errorList and the loop goes on, so the file can still be written
-		/// with fewer lines.
+		/// with fewer lines; the method then returns false.
 		/// </summary>
 		public override bool CreateFile(string filePath, PaymentBatchList paymentBatchList, DateTime TransactionDate, DateTime PaymentDate, ref StringList errorList)
 		{
@@ -52,6 +52,7 @@ namespace Cello
             StreamWriter streamWriter = null;
 			decimal decExported = 0;
 			int TransactionsCount = 0;
+			bool lineFailed = false;
 
 			try
 			{
@@ -142,6 +143,7 @@ namespace Cello
 						catch (Exception exc)
 						{
 							errorList.Add(ERROR_FAILEDTOEXPORT + "\r\n" + exc.Message);
+							lineFailed = true;
 						}
 						finally
 						{
@@ -169,7 +171,7 @@ namespace Cello
 				if (fs != null)
 					fs.Close();
 			}
-			return true;
+			return !lineFailed;
 		}
 
 		/// <summary>
@@ -322,6 +324,7 @@ namespace Cello
             StreamWriter streamWriter = null;
 			decimal decExported = 0;
 			int TransactionsCount = 0;
+			bool lineFailed = false;
 
 			try
 			{
@@ -369,6 +372,7 @@ namespace Cello
 					catch (Exception exc)
 					{
 						errorList.Add(ERROR_FAILEDTOEXPORT + "\r\n" + exc.Message);
+						lineFailed = true;
 					}
 				}
 				// decExported holds the sum of the two-decimal amounts written in the lines.
@@ -378,7 +382,7 @@ namespace Cello
 
 				SaveBankPayments(ContractorPaymentIDsPerPayerBankAccount, str);
 
-				return true;
+				return !lineFailed;
 			}
 			catch (Exception e)
 			{

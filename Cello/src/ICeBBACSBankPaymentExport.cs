@@ -34,8 +34,8 @@ namespace Cello
 
         /// <summary>
         /// Exports the ticked rows of the batch, using each contractor's default bank account. It
-        /// returns false only for a bad folder, missing bank details or a failure outside the
-        /// per-payment block.
+        /// returns false for a bad folder, missing bank details, a failure outside the per-payment
+        /// block or a payment that fails.
         /// </summary>
         public override bool CreateFile(string filePath, PaymentBatchList paymentBatchList, DateTime TransactionDate, DateTime PaymentDate, ref StringList errorList)
         {
@@ -50,6 +50,7 @@ namespace Cello
             FileStream fileOutput = null;
             FileStream trustFileOutput = null;
             StreamWriter streamOut = null;
+            bool lineFailed = false;
 
             try
             {
@@ -205,9 +206,10 @@ namespace Cello
                         }
                         catch (Exception exc)
                         {
-                            // Per-payment failures are collected and the loop continues, so the
-                            // method can still return true with errors listed.
+                            // Per-payment failures are collected and the loop continues; the
+                            // method then returns false.
                             errorList.Add(ERROR_FAILEDTOEXPORT + "\r\n" + exc.Message);
+                            lineFailed = true;
                         }
                         finally
                         {
@@ -242,7 +244,7 @@ namespace Cello
                     trustFileOutput.Close();
             }
 
-            return true;
+            return !lineFailed;
         }
 
         /// <summary>
@@ -267,6 +269,7 @@ namespace Cello
             // Groups the exported ContractorPaymentIDs by PayerAccountID so that SaveBankPayments
             // can record them against the file.
             Dictionary<int, List<int>> Contractor_ContractorPaymentIDs = new Dictionary<int, List<int>>();
+            bool lineFailed = false;
 
             string fileName = string.Empty;
             FileStream fileOutput = null;
@@ -339,6 +342,7 @@ namespace Cello
                     catch (Exception exc)
                     {
                         errorList.Add(ERROR_FAILEDTOEXPORT + "\r\n" + exc.Message);
+                        lineFailed = true;
                     }
                 }
 
@@ -360,7 +364,7 @@ namespace Cello
                     fileOutput.Close();
             }
 
-            return true;
+            return !lineFailed;
         }
     }
 }

@@ -48,7 +48,8 @@ namespace Cello
 
         /// <summary>
         /// Returns true without writing a file when there are no values, and false when the folder
-        /// is missing or the write fails; rows that fail individually only add to errorList.
+        /// is missing, the write fails or a row fails; a failing row adds to errorList and the
+        /// other rows are still written.
         /// </summary>
         public override bool CreateFile(string filePath, BankPaymentExportValues[] ExportValues, DateTime TransactionDate, DateTime PaymentDate, ref StringList errorList)
         {
@@ -61,6 +62,7 @@ namespace Cello
             // Maps each paying account ID to the contractor payment IDs written in this file, so
             // the batch can be recorded per account once the file is complete.
             var allPayingAccountPayments = new Dictionary<int, List<int>>();
+            bool lineFailed = false;
 
             string exportFilename = string.Empty;
             
@@ -106,8 +108,7 @@ namespace Cello
                     allPayingAccountPayments[ValuesItem.PayerAccountID].Add(ValuesItem.ContractorPaymentID);
 
                     // A failure on one row is logged to errorList and the rest of the batch
-                    // continues, so the file can be missing rows while the method still returns
-                    // true.
+                    // continues; the method then returns false.
                     try
                     {
                         LineOut = GetItemLine(ValuesItem, PaymentDate, TransactionDate);
@@ -119,6 +120,7 @@ namespace Cello
                     {
                         errorList.Add(ERROR_FAILEDTOEXPORT + "\r\n" + e1.Message);
                         allPayingAccountPayments[ValuesItem.PayerAccountID].Remove(ValuesItem.ContractorPaymentID);
+                        lineFailed = true;
                     }
                 }
 
@@ -146,7 +148,7 @@ namespace Cello
                 }
             }
 
-            return true;
+            return !lineFailed;
         }
         #endregion
 

@@ -74,6 +74,7 @@ namespace Cello
             // For no output files scenario
             bool HasGBP = false;
             bool HasForeign = false;
+            bool lineFailed = false;
 
             try
             {
@@ -113,7 +114,7 @@ namespace Cello
                     {
                         // This is a error handling block
                         // We do not exit out the function in the event of an error
-                        // but move to the next payment
+                        // but move to the next payment; the method then returns false
                         try
                         {
                             // To make sure that the the necessary data is available
@@ -237,6 +238,7 @@ namespace Cello
                         catch (Exception exc)
                         {
                             errorList.Add(JalraRiaCombinedBankPaymentExport.ERROR_FAILEDTOEXPORT + "\r\n" + exc.Message);
+                            lineFailed = true;
                         }
                         finally
                         {
@@ -281,7 +283,7 @@ namespace Cello
                 }
             }
 
-            return true;
+            return !lineFailed;
         }
 
         public override bool CreateFile(string filePath, BankPaymentExportValues[] ExportValues, DateTime TransactionDate, DateTime PaymentDate, ref StringList errorList)

@@ -203,7 +203,7 @@ namespace Cello.Tests
 				new BankPaymentExportValues { PayerAccountID = payer, ContractorPaymentID = 901, CurrencyID = 1, AccountCurrencyID = 1, BeneficiaryName = "Jane Smith", BeneficiaryCountry = "France", AccountSortCode = "20-30-40", Nett = 10.5m },
 				// No sort code: its row cannot be built.
 				new BankPaymentExportValues { PayerAccountID = payer, ContractorPaymentID = 902, CurrencyID = 1, AccountCurrencyID = 1, AccountSortCode = null } };
-			Assert.True(new IFXPaymentExport().CreateFile(folder, values, DateTime.Today, new DateTime(2024, 3, 5), ref errors));
+			Assert.False(new IFXPaymentExport().CreateFile(folder, values, DateTime.Today, new DateTime(2024, 3, 5), ref errors));
 			string[] lines = File.ReadAllLines(Directory.GetFiles(folder).Single());
 			Assert.Equal(2, lines.Length);
 			string[] header = lines[0].Split(',');
@@ -217,6 +217,20 @@ namespace Cello.Tests
 			Assert.Equal("\"FR\"", at("CountryCode"));
 			Assert.Equal("\"\"", at("InvoiceNumber"));
 			Assert.Equal("901", Convert.ToString(Scalar("Cello", "SELECT contractorpaymentids FROM bankpaymentfile WHERE bankaccountid = @p0", payer)));
+		}
+
+		[Fact]
+		public void AnEQInternalLineThatFailsFailsTheExportAndIsNotSavedWithTheFile()
+		{
+			int payer;
+			string folder = Folder("EQInternal", out payer);
+			StringList errors = new StringList();
+			BankPaymentExportValues[] values = {
+				new BankPaymentExportValues { PayerAccountID = payer, ContractorPaymentID = 911, CurrencyID = 1, AccountNumber = "12345678", AccountSortCode = "20-30-40", Reference = "PAY0", Gross = 10m },
+				// No account number: its line cannot be built.
+				new BankPaymentExportValues { PayerAccountID = payer, ContractorPaymentID = 912, CurrencyID = 1, AccountNumber = null, AccountSortCode = "20-30-40", Reference = "PAY1", Gross = 20m } };
+			Assert.False(new EQInternalBankPaymentExport().CreateFile(folder, values, DateTime.Today, DateTime.Today, ref errors));
+			Assert.Equal("911", Convert.ToString(Scalar("Cello", "SELECT contractorpaymentids FROM bankpaymentfile WHERE bankaccountid = @p0", payer)));
 		}
 
 		[Fact]
@@ -269,6 +283,7 @@ namespace Cello.Tests
 		[InlineData(BankFileFormat.FileFormatType.CSV)]
 		[InlineData(BankFileFormat.FileFormatType.Ebury)]
 		[InlineData(BankFileFormat.FileFormatType.Centtrip)]
+		[InlineData(BankFileFormat.FileFormatType.JalraRia)]
 		public void APaymentWhoseLineFailsFailsTheExportAndTheOtherLinesAreStillWritten(BankFileFormat.FileFormatType format)
 		{
 			string folder = Path.Combine(Path.GetTempPath(), "bankfiles", format + "-failed-" + Guid.NewGuid().ToString("N").Substring(0, 6));

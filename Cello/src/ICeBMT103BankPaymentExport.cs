@@ -57,18 +57,19 @@ namespace Cello
             bacs1 = (BankPaymentExportValues[])bacs.ToArray(typeof(BankPaymentExportValues));
             boss1 = (BankPaymentExportValues[])boss.ToArray(typeof(BankPaymentExportValues));
 
-            // The BACS export runs first and its return value is not checked. Its errors only
-            // appear through errorList, and the MT103 file is written either way.
+            // The BACS export runs first. The MT103 file is written either way, and the batch
+            // succeeds only when both exports do.
+            bool bacsExported = true;
             if (bacs.Count != 0)
             {
                 var bacsexport = new ICeBBACSBankPaymentExport();
-                bacsexport.CreateFile(filePath, bacs1, TransactionDate, PaymentDate, ref errorList);
+                bacsExported = bacsexport.CreateFile(filePath, bacs1, TransactionDate, PaymentDate, ref errorList);
             }
 
             // This changes the field for this instance, so any later call on the same object uses
             // the MT103 file name.
             FILENAME_BANKPAYMENT = "JALRARIA MT103 Bank payments - @DATE@SUFFIX.txt";
-            return CreateFile(filePath, boss1, TransactionDate, PaymentDate, ref errorList);
+            return CreateFile(filePath, boss1, TransactionDate, PaymentDate, ref errorList) && bacsExported;
 
         }
 

@@ -65,7 +65,7 @@ namespace Cello
 
         public bool Remove(int ID, ref StringList errorList)
         {
-            using (Agency obj = new Agency(ID))
+            using (Qualification obj = new Qualification(ID))
             {
                 return obj.Remove(ref errorList);
             }

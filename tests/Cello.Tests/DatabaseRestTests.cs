@@ -34,6 +34,17 @@ namespace Cello.Tests
         }
 
         [Fact]
+        public void QualificationRemovedFromTheListIsTheQualification()
+        {
+            int contractor = Contractor(DateTime.Today.AddDays(30), null);
+            int qualification = Insert("SELECT id FROM qualification WHERE contractorid = @p0", contractor);
+            StringList errors = new StringList();
+            using (QualificationList list = new QualificationList(contractor, true, 0, false, false))
+                Assert.True(list.Remove(qualification, ref errors), errors.Text);
+            Assert.Equal(0, Insert("SELECT count(*) FROM qualification WHERE id = @p0", qualification));
+        }
+
+        [Fact]
         public void DayRatesSetForEveryCurrencyLetPaymentsIn()
         {
             int dollar = Insert("INSERT INTO currency (symbol, code, isocode, description) VALUES ('$', 'USD', 'USD', 'Dollar') RETURNING id");

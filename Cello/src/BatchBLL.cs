@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Cello.Schemas.ContractorTableAdapters;
 using System.Transactions;
 
@@ -350,17 +351,18 @@ namespace Cello
                 {
                     TimesheetMaxID++;
 
-                    // The reference is generated before this contractor's seed is incremented
-                    // below, so two timesheets for the same contractor in one batch are both built
-                    // against the seed as it stood when loading began.
-                    TimesheetRef = Timesheet.GenerateReference(currentBatchItem.ContractorID);
+                    // The reference takes the contractor's seed as incremented in memory, so two
+                    // timesheets for the same contractor in one batch get their own numbers; a
+                    // contractor not in the loaded table takes it from the database.
+                    ContractorBLL_B.UpdateContractorTimesheetRefSeed(ref _ContractorDataTable, currentBatchItem.ContractorID);
+                    Schemas.Contractor.ContractorRow contractor = _ContractorDataTable.FirstOrDefault(c => c.ID == currentBatchItem.ContractorID);
+                    TimesheetRef = contractor != null ? contractor["Reference"] + "_" + contractor.TimesheetRefSeed : Timesheet.GenerateReference(currentBatchItem.ContractorID);
 
                     TimesheetBLL.CreateTimesheetRowWithKey(ref _TimesheetDataTable, TimesheetMaxID, TimesheetRef, currentBatchItem.ContractorID, currentBatchItem.ContractID, CurrentTaxYear, currentBatchItem.Date, TimesheetID, currentBatchItem.BatchID);
                     ContractPayRateBLL.GetContractPayRateValueFromTable_ByID(ContractPayRateDataTable_B, currentBatchItem.ContractPayRateID);
                     // Each item is attached to the timesheet key just assigned, so the key must be
                     // incremented before this line.
                     TimesheetItemBLL.CreateTimesheetItemRow(ref _TimesheetItemDataTable, TimesheetMaxID, currentBatchItem.ContractPayRateID, currentBatchItem.Cost, currentBatchItem.Units);
-                    ContractorBLL_B.UpdateContractorTimesheetRefSeed(ref _ContractorDataTable, currentBatchItem.ContractorID);
                 }
                 else
                 {

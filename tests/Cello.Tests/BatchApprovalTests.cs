@@ -36,5 +36,29 @@ namespace Cello.Tests
 			Assert.Equal(0, Insert("SELECT count(*) FROM batchitems WHERE batchid = @p0", batch));
 			Assert.Equal((int)BatchBLL.Status.Approved, Insert("SELECT status FROM batch WHERE id = @p0", batch));
 		}
+
+		[Fact]
+		public void TwoTimesheetsOfOneContractorInABatchTakeTheirOwnReferences()
+		{
+			int agency = Insert("INSERT INTO agency (name, reference) VALUES ('Batch twice', 'BT') RETURNING id");
+			int contractor = Insert("INSERT INTO contractor (forenames, surname, reference) VALUES ('Crew', 'Twice', @p0) RETURNING id", "BT" + agency);
+			int batch = Insert("INSERT INTO batch (agencyid, status) VALUES (@p0, 0) RETURNING id", agency);
+			for (int i = 0; i < 2; i++)
+			{
+				int contract = Insert("INSERT INTO contract (contractorid, agencyid, currencyid, startdate, enddate) VALUES (@p0, @p1, (SELECT min(id) FROM currency), @p2, @p3) RETURNING id", contractor, agency, DateTime.Today.AddDays(-30), DateTime.Today.AddDays(30));
+				int rate = Insert("INSERT INTO contractpayrate (name, amount, contractid, contractorid, startdate, isactive) VALUES ('Day rate', 150, @p0, @p1, @p2, true) RETURNING id", contract, contractor, DateTime.Today.AddDays(-30));
+				Insert("INSERT INTO batchitems (batchid, contractorid, contractid, contractpayrateid, date, units, cost) VALUES (@p0, @p1, @p2, @p3, @p4, 1, 150) RETURNING id", batch, contractor, contract, rate, DateTime.Today);
+			}
+
+			using (Timer close = new Timer { Interval = 100 })
+			{
+				close.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
+				close.Start();
+				Batch.Approve(batch);
+			}
+
+			Assert.Equal("BT" + agency + "_1,BT" + agency + "_2", Convert.ToString(Scalar("Cello", "SELECT string_agg(reference, ',' ORDER BY reference) FROM timesheet WHERE batchid = @p0", batch)));
+			Assert.Equal(2, Insert("SELECT timesheetrefseed FROM contractor WHERE id = @p0", contractor));
+		}
 	}
 }

@@ -71,6 +71,7 @@ namespace Cello
 			AddParameter("@AgencyID", IDOfAgency);
 			int status = AgencyInvoice.GetStatusOrdinalFromString(statusFilter.ToString());
 			AddParameter("@Status", status);
+			AddParameter("@OnlyShowPosted", onlyShowPostedInvoices ? 1 : 0);
 
 			// With a payment ID the list is opened without naming a key column; otherwise it is
 			// keyed on ID.
@@ -92,7 +93,7 @@ namespace Cello
 		public override bool Refresh()
 		{
 			// Open's parameters are cleared, so a refresh sends the agency and payment IDs, the
-			// unallocated flag and status again.
+			// unallocated and posted flags and status again.
 			Parameters.Clear();
 			AddParameter("@AgencyPaymentID", IDOfAgencyPayment);
 			AddParameter("@AgencyID", IDOfAgency);
@@ -109,6 +110,7 @@ namespace Cello
 
 			int status = AgencyInvoice.GetStatusOrdinalFromString(statusFilter.ToString());
 			AddParameter("@Status", status);
+			AddParameter("@OnlyShowPosted", onlyShowPostedInvoices ? 1 : 0);
 
 			return base.Refresh();
 		}

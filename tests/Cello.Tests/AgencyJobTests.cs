@@ -170,7 +170,7 @@ namespace Cello.Tests
 				Setting.Global.SetFieldValue("SharedApplicationFolder", shared);
 			}
 
-			using (AgencyInvoiceList invoices = new AgencyInvoiceList(agencyID, -1))
+			using (AgencyInvoiceList invoices = new AgencyInvoiceList(false, false, AgencyInvoice.StatusViewTypes.All, agencyID, -1))
 			{
 				Assert.Equal(1, invoices.Count);
 				Assert.Equal(300m, invoices.GetFieldAsDecimal(0, "Cost"));

@@ -72,6 +72,18 @@ namespace Cello.Tests
         }
 
         [Fact]
+        public void PostedOnlyListLeavesOutUnpostedInvoices()
+        {
+            int[] made = AgencyWithTimesheets("POST" + Guid.NewGuid().ToString("N").Substring(0, 4), 2);
+            int posted = Invoice(made[0], made[1]), unposted = Invoice(made[0], made[2]);
+            AgencyInvoice.SetAsPosted(true, posted);
+            AgencyInvoice.SetAsPosted(false, unposted);
+
+            using (AgencyInvoiceList list = new AgencyInvoiceList(false, true, AgencyInvoice.StatusViewTypes.All, made[0], -1))
+                Assert.Equal(new List<int> { posted }, Enumerable.Range(0, list.Count).Select(i => list.GetFieldAsInt(i, "ID")).ToList());
+        }
+
+        [Fact]
         public void CreditedInvoiceTimesheetsCanBeInvoicedAgain()
         {
             int[] made = AgencyWithTimesheets("CRED" + Guid.NewGuid().ToString("N").Substring(0, 4), 1);

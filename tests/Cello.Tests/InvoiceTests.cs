@@ -38,7 +38,7 @@ namespace Cello.Tests
             using (AgencyInvoiceDetailForm form = new AgencyInvoiceDetailForm(timesheets))
                 Assert.True(form.CreateInvoices(timesheets, "Consolidate", DateTime.Today, 30, false, ref errors), errors.Text);
 
-            using (AgencyInvoiceList invoices = new AgencyInvoiceList(agency, -1))
+            using (AgencyInvoiceList invoices = new AgencyInvoiceList(false, false, AgencyInvoice.StatusViewTypes.All, agency, -1))
             {
                 Assert.Equal(1, invoices.Count);
                 Assert.Equal(1250m, invoices.GetFieldAsDecimal(0, "Cost"));
@@ -80,7 +80,7 @@ namespace Cello.Tests
             using (AgencyInvoiceDetailForm form = new AgencyInvoiceDetailForm(timesheets))
                 Assert.False(form.CreateInvoices(timesheets, "Individual", DateTime.Today, 30, false, ref errors));
             foreach (int agency in agencies)
-                using (AgencyInvoiceList invoices = new AgencyInvoiceList(agency, -1))
+                using (AgencyInvoiceList invoices = new AgencyInvoiceList(false, false, AgencyInvoice.StatusViewTypes.All, agency, -1))
                     Assert.Equal(0, invoices.Count);
         }
     }

@@ -142,7 +142,7 @@ SELECT count(DISTINCT i."agencyinvoiceid")::integer FROM "agencyinvoiceitem" i J
 $$;
 
 -- The invoices with the reference, agency and pay scheme (of the first timesheet's contract) that the list shows.
-CREATE OR REPLACE FUNCTION "agencyinvoice_list"("agencypaymentid" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "status" integer DEFAULT NULL, "onlyshowunallocated" integer DEFAULT NULL) RETURNS TABLE("ID" integer, "Reference" text, "AgencyID" integer, "InvoiceTypeID" integer, "IssuedDate" timestamp, "Detailed" text, "InvoiceAddress" text, "CurrencyID" integer, "DebtorDays" text, "Cost" numeric,
+CREATE OR REPLACE FUNCTION "agencyinvoice_list"("agencypaymentid" integer DEFAULT NULL, "agencyid" integer DEFAULT NULL, "status" integer DEFAULT NULL, "onlyshowunallocated" integer DEFAULT NULL, "onlyshowposted" integer DEFAULT NULL) RETURNS TABLE("ID" integer, "Reference" text, "AgencyID" integer, "InvoiceTypeID" integer, "IssuedDate" timestamp, "Detailed" text, "InvoiceAddress" text, "CurrencyID" integer, "DebtorDays" text, "Cost" numeric,
     "ContractorPaymentID" integer, "IsFullyAllocated" boolean, "IsPaymentsCreated" boolean, "IsPosted" boolean, "AgencyInvoiceID" integer, "Name" text, "ContractorID" integer, "SplitAdmin" text, "AccountsDatabaseLinkID" integer, "PaySchemeID" integer, "InvoiceType" text,
     "AdminFee" numeric, "VAT" numeric, "IsCreditNoted" boolean, "ContractorName" text, "InvoiceReference" text, "AgencyName" text, "Structure" text,
     "Date" timestamp, "Invoice Ref." text, "Allocated" numeric) LANGUAGE sql AS $$
@@ -164,6 +164,7 @@ WHERE ("agencyinvoice_list"."agencyid" IS NULL OR "agencyinvoice_list"."agencyid
   AND (coalesce("agencyinvoice_list"."agencypaymentid", -1) <= 0 OR (coalesce(i."IsPosted", false) AND NOT coalesce(i."IsFullyAllocated", false))
       OR i."ID" IN (SELECT "agencyinvoiceid" FROM "agencypaymentallocation" WHERE "agencypaymentid" = "agencyinvoice_list"."agencypaymentid"))
   AND (coalesce("agencyinvoice_list"."onlyshowunallocated", 0) = 0 OR NOT coalesce(i."IsFullyAllocated", false))
+  AND (coalesce("agencyinvoice_list"."onlyshowposted", 0) = 0 OR coalesce(i."IsPosted", false))
 ORDER BY i."ID";
 $$;
 

@@ -91,9 +91,8 @@ namespace Cello
         {
 			// Parameters are added before the named query runs, so Open uses them for that call.
 			this.AddParameter("@ContractorID", this.IDOfParentContractor);
-			// Only the contractor and the expiry flag are passed; hideFromNonactiveContractors is
-			// stored but does not reach the query.
 			this.AddParameter("@HideExpired", this.hideExpiredContractrs);
+			this.AddParameter("@HideNonactive", this.hideFromNonactiveContractors);
 
             return (this.Open("Contract_ListByContractor"));
         }

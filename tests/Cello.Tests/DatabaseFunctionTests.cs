@@ -84,6 +84,18 @@ namespace Cello.Tests
         }
 
         [Fact]
+        public void ContractsOfAnInactiveContractorAreHiddenWhenAsked()
+        {
+            int contractor = Insert("INSERT INTO contractor (surname, reference, statusid) VALUES ('Resting', 'REST01', (SELECT min(id) FROM code WHERE type = 'STATUS' AND description = 'Inactive')) RETURNING id");
+            Insert("INSERT INTO contract (contractorid, currencyid) VALUES (@p0, (SELECT min(id) FROM currency)) RETURNING id", contractor);
+
+            using (ContractList list = new ContractList(contractor, true, true))
+                Assert.Equal(0, list.Count);
+            using (ContractList list = new ContractList(contractor, true, false))
+                Assert.Equal(1, list.Count);
+        }
+
+        [Fact]
         public void CreditedInvoiceTimesheetsCanBeInvoicedAgain()
         {
             int[] made = AgencyWithTimesheets("CRED" + Guid.NewGuid().ToString("N").Substring(0, 4), 1);

@@ -746,9 +746,12 @@ CREATE OR REPLACE FUNCTION "contract_getcountbyclientid"("clientid" integer DEFA
 SELECT count(*)::integer FROM "contract" WHERE "clientid" = "contract_getcountbyclientid"."clientid";
 $$;
 
-CREATE OR REPLACE FUNCTION "contract_listbycontractor"("contractorid" integer DEFAULT NULL, "hideexpired" boolean DEFAULT NULL) RETURNS SETOF "Contract" LANGUAGE sql AS $$
+CREATE OR REPLACE FUNCTION "contract_listbycontractor"("contractorid" integer DEFAULT NULL, "hideexpired" boolean DEFAULT NULL, "hidenonactive" boolean DEFAULT NULL) RETURNS SETOF "Contract" LANGUAGE sql AS $$
 SELECT * FROM "Contract" WHERE "ContractorID" = "contract_listbycontractor"."contractorid"
-  AND (NOT coalesce("contract_listbycontractor"."hideexpired", false) OR "EndDate" IS NULL OR "EndDate" >= now()::date) ORDER BY "StartDate";
+  AND (NOT coalesce("contract_listbycontractor"."hideexpired", false) OR "EndDate" IS NULL OR "EndDate" >= now()::date)
+  -- A contractor with no status code counts as active.
+  AND (NOT coalesce("contract_listbycontractor"."hidenonactive", false)
+      OR coalesce((SELECT "description" FROM "code" WHERE "id" = (SELECT "statusid" FROM "contractor" WHERE "id" = "contract_listbycontractor"."contractorid")), 'Active') ILIKE 'Active') ORDER BY "StartDate";
 $$;
 
 CREATE OR REPLACE FUNCTION "contract_removebyid"("id" integer DEFAULT NULL) RETURNS void LANGUAGE sql AS $$

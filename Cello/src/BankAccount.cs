@@ -122,8 +122,14 @@ namespace Cello
             }
             else
             {
-                // ID is still unset at this point, so this opens whatever ID currently resolves
-                // to.
+                // The agency's default bank account is opened; an agency with none leaves the ID
+                // at 0, which opens an empty row.
+                using (DataObject GetDefault = new DataObject())
+                {
+                    GetDefault.AddParameter("@AgencyID", agencyID);
+                    GetDefault.AddParameter("@Result", -1, ParameterDirection.Output);
+                    GetDefault.Open("BankAccount_GetDefaultForAgency", ref IDOfBankAccount);
+                }
                 OpenExisting(ID);
             }
 

@@ -117,6 +117,21 @@ namespace Cello.Tests
 		}
 
 		[Fact]
+		public void CustomFormatPreviewNamesTheAgencysBankAsPayerBank()
+		{
+			int contractor = SignIn("CFP");
+			int agency = Insert("INSERT INTO agency (name) VALUES ('Format Agency') RETURNING id");
+			int payerBank = Insert("INSERT INTO bank (name) VALUES ('Payer Bank') RETURNING id");
+			int payeeBank = Insert("INSERT INTO bank (name) VALUES ('Payee Bank') RETURNING id");
+			Insert("INSERT INTO bankaccount (name, agencyid, bankid, useasdefaultaccount) VALUES ('Agency account', @p0, @p1, true) RETURNING id", agency, payerBank);
+			int account = Insert("INSERT INTO bankaccount (name, contractorid, agencyid, bankid) VALUES ('Wages', @p0, @p1, @p2) RETURNING id", contractor, agency, payeeBank);
+
+			BankAccount bankAccount = new BankAccount(account);
+			using (BankAccountCustomFormatForm form = new BankAccountCustomFormatForm(account, "", ref bankAccount))
+				Assert.Equal("Payer Bank", Field<BankPaymentExportValues>(form, "Values").GetFormattedValue("PayerBankNameIn", "", 0, false));
+		}
+
+		[Fact]
 		public void LeaveAndGuestDocumentsOpenOnNewRows()
 		{
 			int contractor = SignIn("LEA");

@@ -170,6 +170,14 @@ namespace Cello
             }
             else
             {
+                // The contractor's default bank account is opened; a contractor with none leaves
+                // the ID at 0, which opens an empty row.
+                using (DataObject GetDefault = new DataObject())
+                {
+                    GetDefault.AddParameter("@ContractorID", contractorID);
+                    GetDefault.AddParameter("@Result", -1, ParameterDirection.Output);
+                    GetDefault.Open("BankAccount_GetDefaultForContractor", ref IDOfBankAccount);
+                }
                 OpenExisting(ID);
             }
         }

@@ -14,7 +14,7 @@ namespace Cello
 
         public DepartmentControl()
         {
-            departmentGrid = new DataGridView { Dock = DockStyle.Fill, Name = "departmentGrid", AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
+            departmentGrid = new DataGridView { Dock = DockStyle.Fill, Name = "departmentGrid", AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill, AllowUserToAddRows = false };
             Controls.Add(departmentGrid);
         }
 

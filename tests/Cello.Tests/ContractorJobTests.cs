@@ -43,11 +43,6 @@ namespace Cello.Tests
 			timer.Start();
 		}
 
-		static Control[] Controls(Control parent)
-		{
-			return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c))).ToArray();
-		}
-
 		static int NewContractor(string surname, int agency, int rank = -1)
 		{
 			using (Contractor contractor = new Contractor(-1))

@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 // The program keeps its settings and user in static state, so the tests run one at a time.
@@ -100,6 +103,30 @@ namespace Cello.Tests
 					return (T)field.GetValue(owner);
 			}
 			throw new MissingFieldException(owner.GetType().Name, name);
+		}
+
+		/// <summary>The control and every control inside it, at any depth.</summary>
+		public static Control[] Controls(Control parent)
+		{
+			return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c))).ToArray();
+		}
+
+		/// <summary>Answers No (or OK) to any message box, so that a failing path ends the test instead of waiting; keeps
+		/// each box's text in messages when one is given.</summary>
+		public static Timer DismissMessages(List<string> messages = null)
+		{
+			Timer timer = new Timer { Interval = 300 };
+			timer.Tick += (s, e) =>
+			{
+				foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name.Contains("MessageBox")).ToList())
+				{
+					messages?.Add(Convert.ToString(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) ?? box.Text).Trim());
+					Button[] buttons = box.Controls.OfType<Button>().ToArray();
+					(buttons.FirstOrDefault(b => b.Text.Contains("No")) ?? buttons.First()).PerformClick();
+				}
+			};
+			timer.Start();
+			return timer;
 		}
 	}
 }

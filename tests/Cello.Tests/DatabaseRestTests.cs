@@ -130,19 +130,10 @@ namespace Cello.Tests
             int agency = Insert("INSERT INTO agency (name) VALUES ('Galley agency') RETURNING id");
             int department = Insert("INSERT INTO department (name, agencyid) VALUES ('Galley', @p0) RETURNING id", agency);
             var messages = new System.Collections.Generic.List<string>();
-            using (Timer timer = new Timer { Interval = 200 })
+            // Closes the program's message boxes, keeping their text.
+            using (DismissMessages(messages))
             using (DepartmentItemControl row = new DepartmentItemControl(department))
             {
-                // Closes the program's message boxes, keeping their text.
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name.Contains("MessageBox")).ToList())
-                    {
-                        messages.Add(Convert.ToString(box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(box) ?? box.Text).Trim());
-                        box.Controls.OfType<Button>().First().PerformClick();
-                    }
-                };
-                timer.Start();
                 Field<Cello.StandardControls.BaseControl>(row, "NameText").Text = "";
                 row.Save();
                 // The settings page's grid says the same.

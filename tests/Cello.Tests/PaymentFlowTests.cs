@@ -35,22 +35,6 @@ namespace Cello.Tests
 			((StandardControls.ButtonControl)button).DialogButton.PerformClick();
 		}
 
-		/// <summary>Answers No (or OK) to any message box, so that a failing path ends the test instead of waiting.</summary>
-		static Timer DismissMessages()
-		{
-			Timer timer = new Timer { Interval = 300 };
-			timer.Tick += (s, e) =>
-			{
-				foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name.Contains("MessageBox")).ToList())
-				{
-					Button[] buttons = box.Controls.OfType<Button>().ToArray();
-					(buttons.FirstOrDefault(b => b.Text.Contains("No")) ?? buttons.First()).PerformClick();
-				}
-			};
-			timer.Start();
-			return timer;
-		}
-
 		[Fact]
 		public void PayrollWizardSavesTheManualPayrollValuesOfAPaidInvoice()
 		{

@@ -263,10 +263,5 @@ namespace Cello.Tests
 			Assert.Equal(1, Insert("SELECT count(*)::int FROM qualification WHERE contractorid = @p0", contractor));
 			Assert.Equal(1, Insert("SELECT count(*)::int FROM schedule s JOIN qualification q ON q.id = s.qualificationid WHERE s.id = @p0 AND q.documentname1 = @p1", entry, "Certificate " + tag + ".pdf"));
 		}
-
-		static Control[] Controls(Control parent)
-		{
-			return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c))).ToArray();
-		}
 	}
 }

@@ -121,17 +121,9 @@ namespace Cello.Tests
 			StringList errors = new StringList();
 
 			// The scheme's error box is answered OK.
-			using (Timer dismiss = new Timer { Interval = 200 })
-			{
-				dismiss.Tick += (s, e) =>
-				{
-					foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name.Contains("MessageBox")).ToList())
-						box.Controls.OfType<Button>().First().PerformClick();
-				};
-				dismiss.Start();
-				using (ContractorPayment stored = new ContractorPayment(payment))
-					Assert.False(stored.CreateListOfPayrollPaymentEntries(ref errors));
-			}
+			using (DismissMessages())
+			using (ContractorPayment stored = new ContractorPayment(payment))
+				Assert.False(stored.CreateListOfPayrollPaymentEntries(ref errors));
 			Assert.Equal(0, Insert(rates, payment));
 			Assert.Equal("", System.Convert.ToString(Scalar("Cello", lines, payment)));
 

@@ -81,8 +81,8 @@ namespace Cello{
 								
 								if(oBankAccount == null){
 									errorList.Add(ERROR_NOBANKACC);
-									// A missing account aborts the whole export, even though
-									// earlier lines have already been written.
+									// A missing account aborts the whole export; the lines
+									// already written stay in the file.
 									return false;
 								}
 
@@ -179,6 +179,11 @@ namespace Cello{
 				return false;
 			}
 			finally{
+				// Closing the writer writes out the lines it still holds, also when a payment
+				// stops the export.
+				if(Writer != null){
+					Writer.Close();
+				}
 				if(StreamToDisk != null){
 					StreamToDisk.Close();
 				}

@@ -277,6 +277,20 @@ namespace Cello.Tests
 			Assert.Equal(line, File.ReadAllLines(Directory.GetFiles(folder).Single())[0]);
 		}
 
+		[Fact]
+		public void BarclaysBACSPaymentWithoutADefaultAccountFailsTheExportAndKeepsTheLinesBeforeIt()
+		{
+			int[] payments;
+			string folder = Path.GetDirectoryName(Batch(BankFileFormat.FileFormatType.Barclays, BankPaymentExport.ExportTypes.BACS, out payments).Single());
+			Insert("UPDATE bankaccount SET useasdefaultaccount = false WHERE contractorid = (SELECT contractorid FROM contractorpayment WHERE id = @p0) RETURNING id", payments[1]);
+			StringList errors = new StringList();
+			using (PaymentBatchForm form = new PaymentBatchForm(payments))
+				Assert.Null(form.CreateBankFile(folder, DateTime.Today, DateTime.Today, ref errors));
+			Assert.Equal(BACCBankPaymentExport.ERROR_NOBANKACC, errors[0]);
+			string[] lines = File.ReadAllLines(Directory.GetFiles(folder).Single(f => f.EndsWith(" 1.txt")));
+			Assert.StartsWith("20304012345678 99", Assert.Single(lines));
+		}
+
 		[Theory]
 		[InlineData(BankFileFormat.FileFormatType.Barclays)]
 		[InlineData(BankFileFormat.FileFormatType.BarclaysBusinessMaster)]

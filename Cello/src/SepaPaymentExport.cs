@@ -181,7 +181,7 @@ namespace Cello {
 					Cd = "SALA"
 				},
 				RmtInf = {
-					Ustrd = "Salary 003 2013"
+					Ustrd = string.Format("Salary {0:000} {1}", ExportValue.PayDate.Month, ExportValue.PayDate.Year)
 				}
 			};
 

@@ -291,6 +291,17 @@ namespace Cello.Tests
 			Assert.StartsWith("20304012345678 99", Assert.Single(lines));
 		}
 
+		[Fact]
+		public void SEPATransferDescribesTheSalaryByThePaymentsMonthAndYear()
+		{
+			int payer;
+			string folder = Folder("SEPA", out payer);
+			StringList errors = new StringList();
+			BankPaymentExportValues[] values = { new BankPaymentExportValues { PayerAccountID = payer, ContractorPaymentID = 905, CurrencyID = 1, AccountName = "Marc Dubois", Nett = 980m, PayDate = new DateTime(2024, 7, 15) } };
+			Assert.True(new SEPAPaymentExport().CreateFile(folder, values, DateTime.Today, DateTime.Today, ref errors));
+			Assert.Contains("<Ustrd>Salary 007 2024</Ustrd>", File.ReadAllText(Directory.GetFiles(folder).Single()));
+		}
+
 		[Theory]
 		[InlineData(BankFileFormat.FileFormatType.Barclays)]
 		[InlineData(BankFileFormat.FileFormatType.BarclaysBusinessMaster)]

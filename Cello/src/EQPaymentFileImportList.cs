@@ -86,7 +86,7 @@ namespace Cello
                     catch { }
 
                     string open = string.Empty;
-                    try { open = remitDS.Tables[0].Rows[r][12].ToString(); }
+                    try { open = remitDS.Tables[0].Rows[r][9].ToString(); }
                     catch { }
 
                     DateTime dt = DateTime.Today;

@@ -313,5 +313,16 @@ namespace Cello.Tests
 				Assert.Equal(42, documents.SelectedValue);
 			}
 		}
+
+		[Fact]
+		public void NewHireSentToTheHrServiceCarriesTheContractorsOwnNiNumber()
+		{
+			Database.SignIn();
+			int id = Insert("INSERT INTO contractor (surname, forenames, reference, ninumber, dateofbirth, commencementdate) VALUES ('Hire', 'Jo', @p0, 'AB123456C', '1980-05-01', '2024-01-02') RETURNING id", "HR" + Guid.NewGuid().ToString("N").Substring(0, 5));
+			int contract = Insert("INSERT INTO contract (contractorid, reference, contractstartdate) VALUES (@p0, 'HR contract', '2024-02-01') RETURNING id", id);
+			using (Contractor contractor = new Contractor(id))
+			using (Contract details = new Contract(contract))
+				Assert.Equal("AB123456C", Data.FxAPI.Converters.PrismHR.GetNewHireEmployee(details, contractor, "000100", "", null, null).newHireEmployee[0].ssn);
+		}
 	}
 }

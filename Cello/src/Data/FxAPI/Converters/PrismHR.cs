@@ -144,7 +144,7 @@ namespace Cello.Data.FxAPI.Converters
             newHireEmployee.middleInitial = string.IsNullOrEmpty(middleNames) ? "" : middleNames.First().ToString();
             newHireEmployee.birthDate = contractorDetails.GetFieldAsDateTime("DateOfBirth").Value.ToString("yyyy-MM-dd");
             // These fixed codes are sent for every new hire whatever the contractor's record
-            // holds: employer, SSN, status, type, location, job, pay method and pay group.
+            // holds: employer, status, type, location, job, pay method and pay group.
             newHireEmployee.employerId = "99";
             newHireEmployee.ethnicCode = "";
             newHireEmployee.maritalStatus = Code.GetDescription(contractorDetails.GetFieldAsInt("MaritalStatusID"));
@@ -165,7 +165,7 @@ namespace Cello.Data.FxAPI.Converters
             newHireEmployee.emergContactName = contractorDetails.GetFieldAsString("EMName");
             newHireEmployee.emergContactPhone = contractorDetails.GetFieldAsString("EMAddressTel");
             newHireEmployee.emergContactRelation = contractorDetails.GetFieldAsString("EMRelation");
-            newHireEmployee.ssn = "000-00-0000";
+            newHireEmployee.ssn = contractorDetails.GetFieldAsString("NINumber");
             newHireEmployee.employeeStatusCode = "A";
             newHireEmployee.employeeTypeCode = "F";
             newHireEmployee.workLocationCode = "2";

@@ -141,10 +141,17 @@ namespace Cello
 
         private void uploadDocumentsButton_Click(object sender, EventArgs e)
         {
+            string path;
+            using (OpenFileDialog dialog = new OpenFileDialog())
+            {
+                if (dialog.ShowDialog() != DialogResult.OK)
+                    return;
+                path = dialog.FileName;
+            }
             MemoryStream ms = new MemoryStream();
             // The whole file is loaded in one read, so a file over int.MaxValue bytes overflows
             // the cast below.
-            using (FileStream file = File.OpenRead(@"C:\Users\user.EXAMPLECORP\Documents\Crystal Reports\Cello\Client - Site\CCD\Contracts\SEA Standard.pdf"))
+            using (FileStream file = File.OpenRead(path))
             {
                 // SetLength sizes the stream so GetBuffer returns an array large enough to read
                 // straight into.

@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Cello.StandardControls;
@@ -31,6 +33,23 @@ namespace Cello.Tests
 		{
 			combo.SelectedValue = id;
 			UI.UpdateDataBoundControl(combo);
+		}
+
+		/// <summary>Answers the next file dialog as a user who types the file name and presses Open, or Cancel when none is given.</summary>
+		static void AnswerOpenDialog(string file)
+		{
+			Timer timer = new Timer { Interval = 200 };
+			timer.Tick += (s, e) =>
+			{
+				Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().FullName.Contains("CommonDialog"));
+				if (dialog == null)
+					return;
+				timer.Dispose();
+				foreach (ComboBox name in Controls(dialog).OfType<ComboBox>().Where(c => c.DropDownStyle == ComboBoxStyle.DropDown))
+					name.Text = file;
+				Controls(dialog).OfType<Button>().First(b => b.Text == (file == null ? "Cancel" : "Open")).PerformClick();
+			};
+			timer.Start();
 		}
 
 		// The rights checks read the signed-in user's LoggedIn flag, as after the login form.
@@ -151,6 +170,21 @@ namespace Cello.Tests
 			{
 				form.Show();
 				Assert.Equal(DateTime.Today.ToString("dd MMMM yyyy"), Field<FastDateControl>(form, "expiryFastDate").Text);
+			}
+		}
+
+		[Fact]
+		public void WorkflowUploadReadsTheFilePickedAndNothingWhenCancelled()
+		{
+			SignIn("WFU");
+			string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pdf");
+			File.WriteAllText(file, "%PDF-1.4");
+			using (WorkflowHistoryForm form = new WorkflowHistoryForm())
+			{
+				AnswerOpenDialog(file);
+				Click(form, "uploadDocumentsButton_Click");
+				AnswerOpenDialog(null);
+				Click(form, "uploadDocumentsButton_Click");
 			}
 		}
 	}

@@ -166,9 +166,16 @@ namespace Cello
 
         private void button1_Click(object sender, EventArgs e)
         {
+            string path;
+            using (OpenFileDialog dialog = new OpenFileDialog())
+            {
+                if (dialog.ShowDialog() != DialogResult.OK)
+                    return;
+                path = dialog.FileName;
+            }
             MemoryStream ms = new MemoryStream();
             // Same load as the upload handler; the stream is not used after this block.
-            using (FileStream file = File.OpenRead(@"C:\Users\user.EXAMPLECORP\Documents\Crystal Reports\Cello\Client - Site\CCD\Contracts\SEA Standard.pdf"))
+            using (FileStream file = File.OpenRead(path))
             {
                 ms.SetLength(file.Length);
                 file.Read(ms.GetBuffer(), 0, (int)file.Length);

@@ -174,17 +174,20 @@ namespace Cello.Tests
 		}
 
 		[Fact]
-		public void WorkflowUploadReadsTheFilePickedAndNothingWhenCancelled()
+		public void WorkflowUploadAndAddSignatureReadTheFilePickedAndNothingWhenCancelled()
 		{
 			SignIn("WFU");
 			string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pdf");
 			File.WriteAllText(file, "%PDF-1.4");
 			using (WorkflowHistoryForm form = new WorkflowHistoryForm())
 			{
-				AnswerOpenDialog(file);
-				Click(form, "uploadDocumentsButton_Click");
-				AnswerOpenDialog(null);
-				Click(form, "uploadDocumentsButton_Click");
+				foreach (string handler in new[] { "uploadDocumentsButton_Click", "button1_Click" })
+				{
+					AnswerOpenDialog(file);
+					Click(form, handler);
+					AnswerOpenDialog(null);
+					Click(form, handler);
+				}
 			}
 		}
 	}

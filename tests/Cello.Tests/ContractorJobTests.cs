@@ -324,5 +324,14 @@ namespace Cello.Tests
 			using (Contract details = new Contract(contract))
 				Assert.Equal("AB123456C", Data.FxAPI.Converters.PrismHR.GetNewHireEmployee(details, contractor, "000100", "", null, null).newHireEmployee[0].ssn);
 		}
+
+		[Fact]
+		public void HrUpdateOfAContractorWhoHasNotLeftSendsNoPaidThroughDate()
+		{
+			Database.SignIn();
+			int id = Insert("INSERT INTO contractor (surname, forenames, reference, dateofbirth) VALUES ('Stay', 'Jo', @p0, '1980-05-01') RETURNING id", "HR" + Guid.NewGuid().ToString("N").Substring(0, 5));
+			using (Contractor contractor = new Contractor(id))
+				Assert.Equal("", Data.FxAPI.Converters.PrismHR.GetUpdateEmployee(contractor, "000100", "", null).paidThruDate);
+		}
 	}
 }

@@ -15,8 +15,7 @@ namespace Cello.Data.FxAPI.Converters
 
         /// <summary>
         /// Builds an employee update for a contractor who already has a service-side employee ID.
-        /// The date of birth and date of leaving must both be set, because .Value on an empty
-        /// nullable date throws InvalidOperationException.
+        /// The date of birth must be set, because .Value on an empty date throws.
         /// </summary>
         internal static UpdateEmployee GetUpdateEmployee(Contractor contractorDetails, string clientID, string sessionId, CodeList codeList)
         {
@@ -27,8 +26,9 @@ namespace Cello.Data.FxAPI.Converters
             // "PrismHREmployeeID". The local record ID is sent separately as clientEmployeeId.
             updateEmployee.employeeId = contractorDetails.GetFieldAsString("PrismHREmployeeID");
             // The paid-through date comes from the contractor's leaving date and is formatted as
-            // yyyy-MM-dd, the same date format every other date in these requests uses.
-            updateEmployee.paidThruDate = contractorDetails.GetFieldAsDateTime("DateOfLeaving").Value.ToString("yyyy-MM-dd");
+            // yyyy-MM-dd, the same date format every other date in these requests uses; it is ""
+            // while the contractor has not left.
+            updateEmployee.paidThruDate = contractorDetails.GetFieldAsDateTime("DateOfLeaving").IsNull ? "" : contractorDetails.GetFieldAsDateTime("DateOfLeaving").Value.ToString("yyyy-MM-dd");
             // Unused text fields are sent as empty strings rather than left null. A struct's
             // string fields would otherwise serialize as null.
             updateEmployee.providerNotifiedOn = "";

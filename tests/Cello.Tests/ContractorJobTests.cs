@@ -26,23 +26,6 @@ namespace Cello.Tests
 			typeof(Control).GetMethod("OnClick", ANY).Invoke(button, new object[] { EventArgs.Empty });
 		}
 
-		/// <summary>Answers the next file dialog with the file name, as a user who types it and presses Save.</summary>
-		static void AnswerFileDialog(string file)
-		{
-			Timer timer = new Timer { Interval = 200 };
-			timer.Tick += (s, e) =>
-			{
-				Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().FullName.Contains("CommonDialog"));
-				if (dialog == null)
-					return;
-				timer.Dispose();
-				foreach (ComboBox name in Controls(dialog).OfType<ComboBox>().Where(c => c.DropDownStyle == ComboBoxStyle.DropDown))
-					name.Text = file;
-				Controls(dialog).OfType<Button>().First(b => b.Text == "Save").PerformClick();
-			};
-			timer.Start();
-		}
-
 		static int NewContractor(string surname, int agency, int rank = -1)
 		{
 			using (Contractor contractor = new Contractor(-1))
@@ -162,7 +145,7 @@ namespace Cello.Tests
 					Assert.Equal(Constants.WarningColour, rows["Expiring"]);
 					Assert.Equal(Constants.ExpiredColour, rows["Expired"]);
 
-					AnswerFileDialog(file);
+					AnswerFileDialog(file, "Save");
 					list.GetType().GetMethod("output_Click", ANY).Invoke(list, new object[] { null, null });
 				}
 			}

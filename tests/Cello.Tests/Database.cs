@@ -111,6 +111,23 @@ namespace Cello.Tests
 			return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c))).ToArray();
 		}
 
+		/// <summary>Answers the next file dialog with the file name, as a user who types it and presses the button.</summary>
+		public static void AnswerFileDialog(string file, string button)
+		{
+			Timer timer = new Timer { Interval = 200 };
+			timer.Tick += (s, e) =>
+			{
+				Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().FullName.Contains("CommonDialog"));
+				if (dialog == null)
+					return;
+				timer.Dispose();
+				foreach (ComboBox name in Controls(dialog).OfType<ComboBox>().Where(c => c.DropDownStyle == ComboBoxStyle.DropDown))
+					name.Text = file;
+				Controls(dialog).OfType<Button>().First(b => b.Text == button).PerformClick();
+			};
+			timer.Start();
+		}
+
 		/// <summary>Answers No (or OK) to any message box, so that a failing path ends the test instead of waiting; keeps
 		/// each box's text in messages when one is given.</summary>
 		public static Timer DismissMessages(List<string> messages = null)

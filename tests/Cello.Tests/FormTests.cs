@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Cello.StandardControls;
@@ -33,23 +32,6 @@ namespace Cello.Tests
 		{
 			combo.SelectedValue = id;
 			UI.UpdateDataBoundControl(combo);
-		}
-
-		/// <summary>Answers the next file dialog as a user who types the file name and presses Open, or Cancel when none is given.</summary>
-		static void AnswerOpenDialog(string file)
-		{
-			Timer timer = new Timer { Interval = 200 };
-			timer.Tick += (s, e) =>
-			{
-				Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().FullName.Contains("CommonDialog"));
-				if (dialog == null)
-					return;
-				timer.Dispose();
-				foreach (ComboBox name in Controls(dialog).OfType<ComboBox>().Where(c => c.DropDownStyle == ComboBoxStyle.DropDown))
-					name.Text = file;
-				Controls(dialog).OfType<Button>().First(b => b.Text == (file == null ? "Cancel" : "Open")).PerformClick();
-			};
-			timer.Start();
 		}
 
 		// The rights checks read the signed-in user's LoggedIn flag, as after the login form.
@@ -183,9 +165,9 @@ namespace Cello.Tests
 			{
 				foreach (string handler in new[] { "uploadDocumentsButton_Click", "button1_Click" })
 				{
-					AnswerOpenDialog(file);
+					AnswerFileDialog(file, "Open");
 					Click(form, handler);
-					AnswerOpenDialog(null);
+					AnswerFileDialog(null, "Cancel");
 					Click(form, handler);
 				}
 			}

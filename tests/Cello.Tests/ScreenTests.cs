@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -142,6 +143,25 @@ namespace Cello.Tests
 				typeof(Control).GetMethod("OnKeyDown", ANY).Invoke(Field<Button>(button, "InnerButton"), new object[] { new KeyEventArgs(Keys.Enter) });
 			}
 			Assert.Equal(1, presses);
+		}
+
+		[Fact]
+		public void AComboBoundToATableSelectsAndReportsItsRows()
+		{
+			DataTable banks = new DataTable("Bank");
+			banks.Columns.Add("ID", typeof(int));
+			banks.Columns.Add("Name");
+			banks.Rows.Add(1, "First bank");
+			banks.Rows.Add(2, "Second bank");
+			using (Form form = new Form())
+			{
+				StandardControls.ComboControl combo = new StandardControls.ComboControl { DisplayMember = "Name", ValueMember = "ID" };
+				form.Controls.Add(combo);
+				combo.DataSource = banks;
+				Assert.True(combo.SetValue(2));
+				Assert.Equal("Second bank", combo.SelectedItem.Text);
+				Assert.Equal(new[] { 1, 2 }, combo.ItemList.Select(i => i.Value));
+			}
 		}
 	}
 }

@@ -203,10 +203,12 @@ namespace Cello.StandardControls
             {
                 if (DataSource == null) return null;
 
-                // Any DataSource other than a DataView is cast to DataSet and uses its first
-                // table, so other source types throw here.
+                // A DataView or DataTable gives its table; any other DataSource is cast to DataSet
+                // and uses its first table, so other source types throw here.
                 if (DataSource.GetType() == typeof(DataView))
                     return ((DataView)DataSource).Table;
+                else if (DataSource is DataTable)
+                    return (DataTable)DataSource;
                 else
                     return ((DataSet)DataSource).Tables[0];
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -162,6 +163,25 @@ namespace Cello.Tests
 				Assert.Equal("Second bank", combo.SelectedItem.Text);
 				Assert.Equal(new[] { 1, 2 }, combo.ItemList.Select(i => i.Value));
 			}
+		}
+
+		[Fact]
+		public void AComboRaisesNoSelectionChangedWhileItsEventsAreSuppressed()
+		{
+			int raised = 0;
+			using (StandardControls.ComboControl combo = new StandardControls.ComboControl())
+			{
+				combo.SelectionChanged += (s, e) => raised++;
+				combo.ManualBind(new List<string> { "Weekly", "Monthly", "Yearly" });
+				// A selection set as a form loads, before the combo is drawn, is still told of.
+				combo.SetValue(1);
+				Assert.Equal(1, raised);
+				combo.SuppressEvents = true;
+				combo.SetValue(2);
+				combo.SuppressEvents = false;
+				combo.SetValue(0);
+			}
+			Assert.Equal(2, raised);
 		}
 	}
 }

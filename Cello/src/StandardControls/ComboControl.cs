@@ -224,9 +224,9 @@ namespace Cello.StandardControls
 
             Paint += SelectControl_Paint;
 
-            // Starts true and is cleared on the first Invalidated event, as the control is first
-            // drawn.
-            SuppressEvents = true;
+            // Starts false, so a selection set before the control is first drawn is still raised;
+            // any Invalidated event clears it again.
+            SuppressEvents = false;
 
             Invalidated += SelectControl_Invalidated;
         }
@@ -364,6 +364,7 @@ namespace Cello.StandardControls
             if (TypedControl.SelectedItem.GetType().Name == "DataViewManagerListItemTypeDescriptor") return;
 
             CheckValue();
+            if (SuppressEvents) return;
             if (UserOnly)
             {
                 SelectionChangedByTheUser?.Invoke(this, EventArgs.Empty);

@@ -73,7 +73,7 @@ namespace Cello
 		DataObject listOfQualifications = new DataObject();
 		CodeList listOfRequirementTypes = new CodeList(Code.CodeTypes.RequirementType);
 		/// <summary>
-		/// Set while the combos are rebound, so the SelectionChanged handlers do not save mid-load.
+		/// Set while the row is loaded and the combos are rebound, so the change handlers do not save mid-load.
 		/// </summary>
 		bool Loading;
 
@@ -112,6 +112,7 @@ namespace Cello
 			this.IDofRank = RankID;
 			this.IDofRequirementType = RequirementTypeID;
 			this.IDofType = TypeID;
+			this.Loading = true;
 			this.NameText.Text = Name;
 			this.RefreshListOfQualifications();
 			if (this.QualificationsTypeSelect.ItemList.Count > 0)
@@ -238,6 +239,16 @@ namespace Cello
 			Save();
 		}
 
+		private void NameText_TextChanged(object sender, EventArgs e)
+		{
+			if (Loading)
+			{
+				return;
+			}
+
+			Save();
+		}
+
 		private void requirementTypeEditButton_Click(object sender, EventArgs e)
 		{
 			EditListOfRequirementTypes();
@@ -331,6 +342,7 @@ namespace Cello
 			NameText.Name = "NameText";
 			NameText.Size = new Size(249, 31);
 			NameText.TabIndex = 9;
+			NameText.TextChanged += new EventHandler(this.NameText_TextChanged);
 			DeleteIcon.DialogResult = DialogResult.None;
 			DeleteIcon.FlatStyle = FlatStyle.Flat;
 			DeleteIcon.Icon = Cello.StandardControls.ButtonIconControl.Icons.InlineRemove;

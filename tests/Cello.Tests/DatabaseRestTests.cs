@@ -145,5 +145,15 @@ namespace Cello.Tests
             Assert.Equal(new[] { "Department: Field cannot be blank.", "Department: Field cannot be blank." }, messages);
             Assert.Equal(1, Insert("SELECT count(*) FROM department WHERE id = @p0 AND name = 'Galley'", department));
         }
+
+        [Fact]
+        public void ARankQualificationsNameTypedIntoItsRowIsSaved()
+        {
+            int rank = Insert("INSERT INTO rank (name) VALUES ('Bosun') RETURNING id");
+            int type = Insert("INSERT INTO code (type, description) VALUES ('CRECORD', 'Deck watch') RETURNING id");
+            using (RankQualificationControl row = new RankQualificationControl(-1, rank, "Watch", type, -1))
+                Field<Cello.StandardControls.BaseControl>(row, "NameText").Text = "Deck watchkeeping";
+            Assert.Equal(1, Insert("SELECT count(*) FROM rankqualification WHERE rankid = @p0 AND name = 'Deck watchkeeping'", rank));
+        }
     }
 }

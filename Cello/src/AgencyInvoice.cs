@@ -425,6 +425,7 @@ namespace Cello
             catch (Exception ex)
             {
                 Log.AddException(ex);
+                return false;
             }
 
 			return true;

@@ -490,5 +490,26 @@ namespace Cello.Tests
 
 			Assert.Equal("FinancialInv\nParameter 0\t" + invoices[1] + "\n", preview);
 		}
+
+		[Fact]
+		public void AnInvoicePostedButNotEmailedIsNotPreviewedAsDone()
+		{
+			// The agency takes its invoices by email, but no address is kept for it, so the email fails.
+			int link = Insert("INSERT INTO accountsdatabaselink (description, invoicelayout) VALUES ('Emailed', 'EmailedInv.rpt') RETURNING id");
+			int agencyID = Insert("INSERT INTO agency (name, reference, accountsdatabaselinkid, invoicebyemail) VALUES ('Emailed', @p0, @p1, true) RETURNING id", Guid.NewGuid().ToString("N").Substring(0, 6), link);
+			int invoice = Insert("INSERT INTO agencyinvoice (agencyid, reference, cost, issueddate) VALUES (@p0, @p1, 100, @p2) RETURNING id", agencyID, "MAIL" + agencyID, DateTime.Today);
+			string shared = SharedReports("EmailedInv.rpt");
+			List<string> seen = Answer(form => form.Close(), Press(DialogResult.Yes));
+			try
+			{
+				Assert.False(AgencyInvoice.PreviewInvoice(invoice, 0));
+			}
+			finally
+			{
+				Setting.Global.SetFieldValue("SharedApplicationFolder", shared);
+			}
+			Assert.Equal(new[] { "ReportPreviewForm", "MessageBoxForm" }, seen);
+			Assert.Equal(1, Insert("SELECT count(*) FROM agencyinvoice WHERE id = @p0 AND isposted", invoice));
+		}
 	}
 }

@@ -23,6 +23,10 @@ namespace Cello
         protected string nameOfQuery;
         protected string selectForQuery;
         protected bool IsTable;
+        // The row id and filter the table was last opened with, which Refresh opens it with again.
+        private int tableRowID;
+        private bool tableIsScalar;
+        private ParameterList tableFilter = new ParameterList();
         protected int hg;
         protected string customConnectionString;
         protected System.Data.DataSet dataSet;
@@ -393,6 +397,9 @@ namespace Cello
             if ((TableName != String.Empty))
             {
                 IsTable = true;
+                tableRowID = RowID;
+                tableIsScalar = IsScalar;
+                tableFilter = new ParameterList();
                 selectForQuery = "SELECT * FROM " + TableName;
                 if (IsScalar)
                 {
@@ -408,6 +415,7 @@ namespace Cello
                         {
                             string SQLParamName = item.ParameterName;
                             object SQLParamValue = item.Value;
+                            tableFilter.Add(item);
                             if (SQLParamName.Substring(0, 1) == "@")
                             {
                                 SQLParamName = SQLParamName.Substring(1);
@@ -1265,7 +1273,16 @@ namespace Cello
             Empty();
             if (IsTable == true)
             {
-                return OpenTable(nameOfQuery);
+                // Parameters added since the open are the new filter; otherwise the open's own is used again.
+                if (listOfParameters.Count == 0)
+                {
+                    foreach (System.Data.SqlClient.SqlParameter item in tableFilter)
+                    {
+                        listOfParameters.Add(item);
+                    }
+                }
+
+                return OpenTable(nameOfQuery, tableRowID, tableIsScalar);
             }
 
             return Open(nameOfQuery);

@@ -40,6 +40,32 @@ namespace Cello.Tests
 		}
 
 		[Fact]
+		public void ARefreshReloadsTheRowsTheTableWasOpenedWith()
+		{
+			Database.SignIn();
+			string name = "Bank " + Guid.NewGuid().ToString("N");
+			Insert(name + " A");
+			int second = Insert(name + " B");
+
+			// Opened by its row id, as a bank is.
+			using (Bank bank = new Bank(second))
+			{
+				Assert.True(bank.Refresh());
+				Assert.Equal(1, bank.Count);
+				Assert.Equal(name + " B", bank.GetFieldAsString("Name"));
+			}
+			// Opened by a filter.
+			using (DataObject banks = new DataObject())
+			{
+				banks.AddParameter("@Name", name + " B");
+				Assert.True(banks.OpenTable("Bank"));
+				Assert.True(banks.Refresh());
+				Assert.Equal(1, banks.Count);
+				Assert.Equal(second, banks.GetFieldAsInt("ID"));
+			}
+		}
+
+		[Fact]
 		public void AnOutputParameterComesBack()
 		{
 			Database.SignIn();

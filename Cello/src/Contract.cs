@@ -656,7 +656,7 @@ namespace Cello
 							// The pay rate ID is formatted through SWIFT(9) before it is cut, so
 							// the cost centre code depends on that formatting giving at least six
 							// characters.
-							string payRateID = cl.GetFieldAsInt("ID").ToString().SWIFT(9);
+							string payRateID = cl.GetFieldAsInt(i, "ID").ToString().SWIFT(9);
 							// Builds the cost centre code from up to the first four characters of
 							// the agency reference and the first six of the padded pay rate ID.
 							// Substring throws if the padded ID is shorter than six, and the

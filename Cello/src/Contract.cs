@@ -639,9 +639,7 @@ namespace Cello
 					
 					link = AccountsDatabaseLinkFactory.GetClass(dbLinkID);
 	
-					// The result of the agency sync is replaced by the cost centre results
-					// whenever ResourceNominalLedger is on and the contract has at least one pay
-					// rate.
+					// Save returns false if the agency sync or any cost centre sync fails.
 					success = link.SynchronizeAgency(agencyID, ref errorList);
 
 					Agency ag = new Agency(agencyID);
@@ -662,10 +660,7 @@ namespace Cello
 							// Substring throws if the padded ID is shorter than six, and the
 							// exception escapes Save after the finally block runs.
 							string pccode = agRef.Substring(0, Math.Min(4, agRef.Length)) + payRateID.Substring(0, 6);
-							// success is overwritten on each pass, so the value Save returns
-							// reflects only the last cost centre synchronised, not any earlier
-							// failure or the agency sync.
-							success = link.SynchronizeCostCentre(IDOfContract, pccode, ref errorList);
+							success = link.SynchronizeCostCentre(IDOfContract, pccode, ref errorList) && success;
 
 						}
 					}

@@ -139,15 +139,22 @@ namespace Cello
             }
         }
 
-        private void uploadDocumentsButton_Click(object sender, EventArgs e)
+        /// <summary>
+        /// Asks for the file to read; null when the user cancels.
+        /// </summary>
+        private static string AskForFile()
         {
-            string path;
             using (OpenFileDialog dialog = new OpenFileDialog())
             {
-                if (dialog.ShowDialog() != DialogResult.OK)
-                    return;
-                path = dialog.FileName;
+                return dialog.ShowDialog() == DialogResult.OK ? dialog.FileName : null;
             }
+        }
+
+        private void uploadDocumentsButton_Click(object sender, EventArgs e)
+        {
+            string path = AskForFile();
+            if (path == null)
+                return;
             MemoryStream ms = new MemoryStream();
             // The whole file is loaded in one read, so a file over int.MaxValue bytes overflows
             // the cast below.
@@ -166,13 +173,9 @@ namespace Cello
 
         private void button1_Click(object sender, EventArgs e)
         {
-            string path;
-            using (OpenFileDialog dialog = new OpenFileDialog())
-            {
-                if (dialog.ShowDialog() != DialogResult.OK)
-                    return;
-                path = dialog.FileName;
-            }
+            string path = AskForFile();
+            if (path == null)
+                return;
             MemoryStream ms = new MemoryStream();
             // Same load as the upload handler; the stream is not used after this block.
             using (FileStream file = File.OpenRead(path))

@@ -28,7 +28,8 @@ namespace Cello.Data.FxAPI.Converters
             // The paid-through date comes from the contractor's leaving date and is formatted as
             // yyyy-MM-dd, the same date format every other date in these requests uses; it is ""
             // while the contractor has not left.
-            updateEmployee.paidThruDate = contractorDetails.GetFieldAsDateTime("DateOfLeaving").IsNull ? "" : contractorDetails.GetFieldAsDateTime("DateOfLeaving").Value.ToString("yyyy-MM-dd");
+            System.Data.SqlTypes.SqlDateTime dateOfLeaving = contractorDetails.GetFieldAsDateTime("DateOfLeaving");
+            updateEmployee.paidThruDate = dateOfLeaving.IsNull ? "" : dateOfLeaving.Value.ToString("yyyy-MM-dd");
             // Unused text fields are sent as empty strings rather than left null. A struct's
             // string fields would otherwise serialize as null.
             updateEmployee.providerNotifiedOn = "";
